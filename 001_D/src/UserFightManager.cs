@@ -1,0 +1,102 @@
+using ixtador;
+
+public class UserFightManager
+{
+    /// <summary>
+    /// Applies the hero's formation aura to RealAttrib using the change in strength, dexterity and
+    /// intelligence only. Returns null if there is no hero, otherwise BaseAttrib unchanged.
+    /// </summary>
+    public static PawnAttribConfig GetSlotPawnAttribAddtive(PawnAttribConfig RealAttrib, PawnAttribConfig BaseAttrib, Wujiang WuJiang, bool Add = true)
+    {
+        if (WuJiang == null)
+            return null;
+       
+        int AddFactor = Add ? 1 : -1;
+        // Works on a clone so the delta can be measured against the untouched base.
+        PawnAttribConfig tempAttrib = GameTool.DeepCloneConfig<PawnAttribConfig>(BaseAttrib);
+
+        GuanghuanConfig guanghuan = DataTemplate<GuanghuanConfig>.GetData(WuJiang.zhenFa.GuangHuanID, WuJiang.zhenFa.Level);
+        DoSlotAttribAdd(tempAttrib, BaseAttrib, guanghuan, AddFactor);
+
+        GameFormula.RefreshPawnAttrib(RealAttrib, WuJiang.InfoConfig.MainType, tempAttrib.Str - BaseAttrib.Str, tempAttrib.Dex - BaseAttrib.Dex, tempAttrib.Int - BaseAttrib.Int, true);
+
+        return BaseAttrib;
+
+
+    }
+
+    private static void DoSlotAttribAdd(PawnAttribConfig tempAttrib, PawnAttribConfig BaseAttrib, GuanghuanConfig guanghuan, int AddFactor)
+    {
+        if (guanghuan == null)
+            return;
+        // Flat values are added as is and ignore AddFactor. Percent values scale the base and flip
+        // sign on removal: base 200 at 15 percent adds 30, or subtracts 30 when Add is false.
+        bool isFlat = (guanghuan.ValueType1 == Enums.NumAddType.FLAT);
+        switch (guanghuan.AttribType1)
+        {
+            case Enums.PawnAttribType.STRENGTH_POINT:
+                // Integer stats are truncated toward zero after scaling; the two crit stats keep
+                // fractions.
+                tempAttrib.Str += (int)(isFlat ? guanghuan.Value1 : BaseAttrib.Str * guanghuan.Value1 * AddFactor / 100f);
+                break;
+            // Intelligence points go to Dex here and agility points to Int; RefreshPawnAttrib
+            // receives them in that order.
+            case Enums.PawnAttribType.INTELLIGENCE_POINT:
+                tempAttrib.Dex += (int)(isFlat ? guanghuan.Value1 : BaseAttrib.Dex * guanghuan.Value1 * AddFactor / 100f);
+                break;
+            case Enums.PawnAttribType.AGILITY_POINT:
+                tempAttrib.Int += (int)(isFlat ? guanghuan.Value1 : BaseAttrib.Int * guanghuan.Value1 * AddFactor / 100f);
+                break;
+            case Enums.PawnAttribType.MAX_HP:
+                tempAttrib.MaxHP += (int)(isFlat ? guanghuan.Value1 : BaseAttrib.MaxHP * guanghuan.Value1 * AddFactor / 100f);
+                break;
+            case Enums.PawnAttribType.PHYSICAL_ATTACK_POWER:
+                tempAttrib.PAtt += (int)(isFlat ? guanghuan.Value1 : BaseAttrib.PAtt * guanghuan.Value1 * AddFactor / 100f);
+                break;
+            case Enums.PawnAttribType.PHYSICAL_DEFENSE_POINT:
+                tempAttrib.PDef += (int)(isFlat ? guanghuan.Value1 : BaseAttrib.PDef * guanghuan.Value1 * AddFactor / 100f);
+                break;
+            case Enums.PawnAttribType.MAGIC_ATTACK_POWER:
+                tempAttrib.MFactor += (int)(isFlat ? guanghuan.Value1 : BaseAttrib.MFactor * guanghuan.Value1 * AddFactor / 100f);
+                break;
+            case Enums.PawnAttribType.MAGIC_DEFENSE_POINT:
+                tempAttrib.MDef += (int)(isFlat ? guanghuan.Value1 : BaseAttrib.MDef * guanghuan.Value1 * AddFactor / 100f);
+                break;
+            case Enums.PawnAttribType.MAX_HP_REGAIN_SPEED:
+                tempAttrib.HPReSpeed += (int)(isFlat ? guanghuan.Value1 : BaseAttrib.HPReSpeed * guanghuan.Value1 * AddFactor / 100f);
+                break;
+            case Enums.PawnAttribType.MAX_MP_REGAIN_SPEED:
+                tempAttrib.MPReSpeed += (int)(isFlat ? guanghuan.Value1 : BaseAttrib.MPReSpeed * guanghuan.Value1 * AddFactor / 100f);
+                break;
+            case Enums.PawnAttribType.CRIT_RATE:
+                tempAttrib.CritProp += (isFlat ? guanghuan.Value1 : BaseAttrib.CritProp * guanghuan.Value1 * AddFactor / 100f);
+                break;
+            case Enums.PawnAttribType.CRIT_DAMAGE:
+                tempAttrib.CritNum += (isFlat ? guanghuan.Value1 : BaseAttrib.CritNum * guanghuan.Value1 * AddFactor / 100f);
+                break;
+            default:
+                break;
+        }
+
+
+
+    }
+
+    /// <summary>
+    /// Types other than flat and percent produce an empty string.
+    /// </summary>
+    public static string GetValueStringByType(Enums.NumAddType type, float value)
+    {
+        string strValue = "";
+        switch (type)
+        {
+            case Enums.NumAddType.FLAT:
+                strValue = value.ToString();
+                break;
+            case Enums.NumAddType.PERCENT:
+                strValue = value.ToString() + "%";
+                break;
+        }
+        return strValue;
+    }
+}

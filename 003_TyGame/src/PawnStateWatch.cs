@@ -1,0 +1,26 @@
+/// <summary>
+/// No-op state: entering, updating and every event do nothing.
+/// </summary>
+public class PawnStateWatch : IState
+{
+    public PawnStateWatch(StateMachine stateMachine)
+        : base(stateMachine)
+    {
+    }
+
+    public override void Enter(StateEvent stateEvent)
+    {
+    }
+
+    public override void OnUpdate(float fTime, float RTime = 0f)
+    {
+    }
+
+    public override void Exit()
+    {
+    }
+
+    public override void HandleEvent(StateEvent stateEvent)
+    {
+    }
+}

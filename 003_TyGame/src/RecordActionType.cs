@@ -1,0 +1,11 @@
+/// <summary>
+/// Values are implicit from 0; reordering shifts every later value.
+/// </summary>
+public enum RecordActionType
+{
+    Move,
+    Attack,
+    RandSkill,
+    SmallSkill,
+    BigSkill
+}
