@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using protocol;
 using ixtador;
 
 /// <summary>

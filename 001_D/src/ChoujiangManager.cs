@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using protocol;
 using ixtador;
 
 public class ChoujiangManager

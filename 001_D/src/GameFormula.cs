@@ -1,7 +1,7 @@
 using ixtador;
 using System.Collections.Generic;
 using System;
-using mw.Enums;
+using static ixtador.Enums;
 using System.Linq;
 /// <summary>
 /// 游戏公式

@@ -1,4 +1,4 @@
-using mw.Enums;
+using static ixtador.Enums;
 using ixtador;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,6 @@
 using ixtador;
 using System;
-using TyJson;
+using LitJson;
 
 /// <summary>
 /// Value type, so assigning or passing it copies all six fields.

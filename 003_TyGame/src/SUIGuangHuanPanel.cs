@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using Ty;
 using ixtador;
-using TyJson;
+using LitJson;
 using Ty.UI;
 /// <summary>
 /// 光环界面

@@ -4,8 +4,7 @@ using System.Collections;
 using System.Data;
 using System.Collections.Generic;
 using System.Threading;
-using Packet;
-using TFClient.Proto;
+using static ixtador.Packet;
 namespace ixtador
 {
 	/// <summary>

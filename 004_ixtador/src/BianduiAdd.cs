@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using ProtoBuf;
-using Packet;
+using static ixtador.Packet;
 
 namespace ixtador
 {

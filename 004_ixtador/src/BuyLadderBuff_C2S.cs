@@ -46,7 +46,7 @@ namespace ixtador
         {
             BuyLadderBuff_C2S r = new BuyLadderBuff_C2S();
             r._BuffIID = buffiid;
-            global::Packet.Sender.Send(r);
+            ixtador.Packet.Sender.Send(r);
         }
         #endregion
         public delegate void ReceiveHandler(BuyLadderBuff_C2S obj, object data);

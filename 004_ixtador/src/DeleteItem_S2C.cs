@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Threading;
 using ProtoBuf;
-using Proto;
-using PTT.Common;
 
 
 namespace ixtador

@@ -3,7 +3,7 @@ using System.Data;
 using System.Threading;
 using System.Collections.Generic;
 using ProtoBuf;
-using Packet;
+using static ixtador.Packet;
 namespace ixtador
 {
 /// <summary>

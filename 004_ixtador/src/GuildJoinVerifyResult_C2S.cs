@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using TFClientId;
-using TFDataAttribute;
 using ProtoBuf;
 using ixtador;
 

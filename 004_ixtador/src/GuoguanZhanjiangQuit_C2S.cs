@@ -16,7 +16,7 @@ namespace ixtador
         public static void Send()
         {
             var pb = new global::ixtador.GuoguanZhanjiangQuit_C2S();
-            global::Packet.Sender.Send(pb);
+            ixtador.Packet.Sender.Send(pb);
         }
 
         public static void InvokeReceivedEvent(GuoguanZhanjiangQuit_C2S obj, object data)

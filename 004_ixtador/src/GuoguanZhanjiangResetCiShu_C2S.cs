@@ -17,7 +17,7 @@ namespace ixtador
         public static void Send()
         {
             var pb = new global::ixtador.GuoguanZhanjiangResetCiShu_C2S();
-            global::Packet.Sender.Send(pb);
+            ixtador.Packet.Sender.Send(pb);
         }
 
         public static void InvokeReceivedEvent(GuoguanZhanjiangResetCiShu_C2S obj, object data)

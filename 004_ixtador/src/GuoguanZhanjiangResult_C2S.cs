@@ -75,7 +75,7 @@ namespace ixtador
             pb._Result = result;
             pb._ListWujiang = listwujiang;
             pb._ListEnemyWujiang = listenemywujiang;
-            global::Packet.Sender.Send(pb);
+            ixtador.Packet.Sender.Send(pb);
         }
 
         public static void InvokeReceivedEvent(GuoguanZhanjiangResult_C2S obj, object data)

@@ -36,7 +36,7 @@ namespace ixtador
         {
             var pb = new global::ixtador.GuoguanZhanjiangResult_S2C();
             pb._Result = result;
-            global::Packet.Sender.Send(pb);
+            ixtador.Packet.Sender.Send(pb);
         }
 
         public static void InvokeReceivedEvent(GuoguanZhanjiangResult_S2C obj, object data)

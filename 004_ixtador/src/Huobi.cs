@@ -53,7 +53,7 @@ namespace ixtador
             var pb = new global::ixtador.Huobi();
             pb._ID = id;
             pb._Count = count;
-            global::Packet.Sender.Send(pb);
+            ixtador.Packet.Sender.Send(pb);
         }
 
         public static void InvokeReceivedEvent(Huobi obj, object data)

@@ -78,7 +78,7 @@ namespace ixtador
             pb._HuodongID = huodongid;
             pb._DataIndex = dataindex;
             pb._DataValue = datavalue;
-            global::Packet.Sender.Send(pb);
+            ixtador.Packet.Sender.Send(pb);
         }
 
         public static void InvokeReceivedEvent(HuodongUserData obj, object data)

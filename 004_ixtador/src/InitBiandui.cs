@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using ProtoBuf;
-using Packet;
+using static ixtador.Packet;
 
 namespace ixtador
 {

@@ -35,7 +35,7 @@ namespace ixtador
         {
             var pb = new global::ixtador.InitDropHuobi_S2C();
             pb._Huobis = huobis;
-            global::Packet.Sender.Send(pb);
+            ixtador.Packet.Sender.Send(pb);
         }
 
         public static void InvokeReceivedEvent(InitDropHuobi_S2C obj, object data)

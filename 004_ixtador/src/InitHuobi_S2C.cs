@@ -36,7 +36,7 @@ namespace ixtador
         {
             var pb = new global::ixtador.InitHuobi_S2C();
             pb._Huobis = huobis;
-            global::Packet.Sender.Send(pb);
+            ixtador.Packet.Sender.Send(pb);
         }
 
         public static void InvokeReceivedEvent(InitHuobi_S2C obj, object data)

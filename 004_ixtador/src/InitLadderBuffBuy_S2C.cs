@@ -44,7 +44,7 @@ namespace ixtador
             // The caller's list is stored by reference; changing it before the send completes
             // changes what is sent.
             r._BuffIDList = buffidlist;
-            global::Packet.Sender.Send(r);
+            ixtador.Packet.Sender.Send(r);
         }
         #endregion
         public delegate void ReceiveHandler(InitLadderBuffBuy_S2C obj, object data);

@@ -44,7 +44,7 @@ namespace ixtador
             // Stored by reference, so the caller must not change the list until the packet has
             // been sent.
             r._Buffs = buffs;
-            global::Packet.Sender.Send(r);
+            ixtador.Packet.Sender.Send(r);
         }
         #endregion
         public delegate void ReceiveHandler(InitLadderBuff_S2C obj, object data);

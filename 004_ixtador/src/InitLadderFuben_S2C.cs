@@ -43,7 +43,7 @@ namespace ixtador
             InitLadderFuben_S2C r = new InitLadderFuben_S2C();
             // The caller's list is kept by reference and read when the packet is serialized.
             r._Fubens = fubens;
-            global::Packet.Sender.Send(r);
+            ixtador.Packet.Sender.Send(r);
         }
         #endregion
         public delegate void ReceiveHandler(InitLadderFuben_S2C obj, object data);

@@ -107,7 +107,7 @@ namespace ixtador
             obj._MailItemList = mailitemlist;
             obj._MailHuobiList = mailhuobilist;
             obj._MailWujiangList = mailwujianglist;
-            global::Packet.Sender.Send(obj);
+            ixtador.Packet.Sender.Send(obj);
         }
         public static void InvokeReceivedEvent(InitMail_S2C obj, object data)
         {

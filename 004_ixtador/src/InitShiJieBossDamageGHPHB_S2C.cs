@@ -4,8 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using ProtoBuf;
-using Packet;
-using ProtoErrorCode;
+using static ixtador.Packet;
 
 #endregion
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using ProtoBuf;
 using ProtoBuf.Meta;
-using GarvobexProtocal;
 
 namespace ixtador
 {

@@ -63,7 +63,7 @@ namespace ixtador
             LadderBuff r = new LadderBuff();
             r._BuyID = buyid;
             r._BuffID = buffid;
-            global::Packet.Sender.Send(r);
+            ixtador.Packet.Sender.Send(r);
         }
         #endregion
         public delegate void ReceiveHandler(LadderBuff obj, object data);

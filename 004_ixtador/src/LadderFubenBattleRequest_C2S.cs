@@ -65,7 +65,7 @@ namespace ixtador
             LadderFubenBattleRequest_C2S r = new LadderFubenBattleRequest_C2S();
             r._FuBenID = fubenid;
             r._SaodangCishu = saodangcishu;
-            global::Packet.Sender.Send(r);
+            ixtador.Packet.Sender.Send(r);
         }
         #endregion
         public delegate void ReceiveHandler(LadderFubenBattleRequest_C2S obj, object data);

@@ -26,7 +26,7 @@ namespace ixtador
         public static void Send()
         {
             LadderFubenSaodang_C2S r = new LadderFubenSaodang_C2S();
-            global::Packet.Sender.Send(r);
+            ixtador.Packet.Sender.Send(r);
         }
         #endregion
         public delegate void ReceiveHandler(LadderFubenSaodang_C2S obj, object data);

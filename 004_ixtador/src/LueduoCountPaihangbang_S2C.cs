@@ -3,7 +3,6 @@ namespace ixtador
 	using System;
 	using System.Data;
 	using ProtoBuf;
-	using TyProtoTool;
 	using System.Collections;
 	using System.Collections.Generic;
 	

@@ -97,7 +97,7 @@ namespace ixtador
             obj._MailID = mailid;
             obj._HuobiID = huobiid;
             obj._HuobiCount = huobicount;
-            global::Packet.Sender.Send(obj);
+            ixtador.Packet.Sender.Send(obj);
         }
         public static void InvokeReceivedEvent(MailHuobi obj, object data)
         {

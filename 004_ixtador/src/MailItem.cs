@@ -128,7 +128,7 @@ namespace ixtador
             obj._ItemCount = itemcount;
             obj._ItemQuality = itemquality;
             obj._ItemLevel = itemlevel;
-            global::Packet.Sender.Send(obj);
+            ixtador.Packet.Sender.Send(obj);
         }
         public static void InvokeReceivedEvent(MailItem obj, object data)
         {

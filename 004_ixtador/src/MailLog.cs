@@ -3,7 +3,6 @@ using System.Data;
 using System.Collections.Generic;
 using ProtoBuf;
 using ixtador;
-using ixtador.TyData;
 #pragma warning disable 1591
 
 namespace ixtador

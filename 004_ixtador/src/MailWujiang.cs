@@ -131,7 +131,7 @@ namespace ixtador
             obj._WujiangLevel = wujianglevel;
             obj._WujiangLunhui = wujianglunhui;
             obj._WujiangJinjie = wujiangjinjie;
-            global::Packet.Sender.Send(obj);
+            ixtador.Packet.Sender.Send(obj);
         }
         public static void InvokeReceivedEvent(MailWujiang obj, object data)
         {

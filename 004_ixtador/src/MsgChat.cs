@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using ProtoBuf;
 using ProtoBuf.Meta;
-using ProtoBuf.Property;
-using ProtoBuf.IO;
-using ProtoBuf.Invoke;
 using ixtador;
 namespace ixtador
 {

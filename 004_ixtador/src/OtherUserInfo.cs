@@ -4,7 +4,7 @@ namespace ixtador
     using System.Data;
     using System.Collections.Generic;
     using ProtoBuf;
-    using Packet;
+    using static ixtador.Packet;
     using ixtador;
     /// <summary>
     /// Snapshot of another player. It nests a UserInfo_S2C message under tag 1 beside three scalar

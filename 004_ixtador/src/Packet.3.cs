@@ -4,16 +4,11 @@ using System.Collections.Generic;
 using ProtoBuf;
 
 
-using ReqC2L;
-using AckL2C;
-using NotifyL2C;
 
 
 namespace ixtador{
 	public partial class Packet {
 
-		private static Dictionary<short, Type> dic_hashCode_Type;
-		private static Dictionary<Type, short> dic_Type_hashCode;
 
 		public static Type GetTypeByID(short id)
 		{

@@ -18,11 +18,5 @@ namespace ixtador
             this.m_packetType = GetIDByType(obj.GetType());
         }
 
-        /// <summary>
-        /// These two static maps are shared by every packet and should remain exact inverses of
-        /// each other.
-        /// </summary>
-        private static Dictionary<Int16, Type> dic_hashCode_Type = new Dictionary<Int16, Type>();
-        private static Dictionary<Type, Int16> dic_Type_hashCode = new Dictionary<Type, Int16>();
     }
 }

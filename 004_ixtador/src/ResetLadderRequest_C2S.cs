@@ -27,7 +27,7 @@ namespace ixtador
         public static void Send()
         {
             ResetLadderRequest_C2S r = new ResetLadderRequest_C2S();
-            global::Packet.Sender.Send(r);
+            ixtador.Packet.Sender.Send(r);
         }
         #endregion
         public delegate void ReceiveHandler(ResetLadderRequest_C2S obj, object data);

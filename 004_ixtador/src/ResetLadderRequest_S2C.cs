@@ -24,7 +24,7 @@ namespace ixtador
         public static void Send()
         {
             ResetLadderRequest_S2C r = new ResetLadderRequest_S2C();
-            global::Packet.Sender.Send(r);
+            ixtador.Packet.Sender.Send(r);
         }
         #endregion
         public delegate void ReceiveHandler(ResetLadderRequest_S2C obj, object data);

@@ -4,8 +4,6 @@ using System.Linq;
 using System.Data;
 using System.Threading;
 using ProtoBuf;
-using Proto;
-using PTT.Common;
 
 
 namespace ixtador

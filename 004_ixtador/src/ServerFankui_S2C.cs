@@ -97,7 +97,7 @@ namespace ixtador
             obj._MsgID = msgid;
             obj._MsgContentStr = msgcontentstr;
             obj._MsgType = msgtype;
-            global::Packet.Sender.Send(obj);
+            ixtador.Packet.Sender.Send(obj);
         }
         public static void InvokeReceivedEvent(ServerFankui_S2C obj, object data)
         {

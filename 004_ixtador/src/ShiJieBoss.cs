@@ -4,8 +4,6 @@ using System.Security.Cryptography;
 using System.Data;
 using ProtoBuf;
 using System.Collections.Generic;
-using PEPacket;
-using GameLogic;
 
 namespace ixtador
 {

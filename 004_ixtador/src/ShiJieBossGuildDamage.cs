@@ -4,7 +4,6 @@ using System.Security.Cryptography;
 using System.Data;
 using ProtoBuf;
 using System.Collections.Generic;
-using PEPacket;
 
 
 namespace ixtador

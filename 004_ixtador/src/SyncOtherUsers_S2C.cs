@@ -4,7 +4,7 @@ namespace ixtador
     using System.Data;
     using System.Collections.Generic;
     using ProtoBuf;
-    using Packet;
+    using static ixtador.Packet;
     using ixtador;
     /// <summary>
     /// Batch of other players' snapshots. Both lists are optional and repeated, so an empty list is

@@ -4,7 +4,7 @@ namespace ixtador
     using System.Data;
     using System.Collections.Generic;
     using ProtoBuf;
-    using Packet;
+    using static ixtador.Packet;
     /// <summary>
     /// Wire contract for a player's login record. Field numbers 1 to 10 are what protobuf-net
     /// writes on the wire, so renumbering or reusing one breaks peers that still use the old

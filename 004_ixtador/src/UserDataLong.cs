@@ -2,9 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Threading;
-using TyDataAttribute;
 using ProtoBuf;
-using Packet;
+using static ixtador.Packet;
 namespace ixtador
 {
 	/// <summary>

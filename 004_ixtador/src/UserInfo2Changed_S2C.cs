@@ -4,7 +4,7 @@ namespace ixtador
     using System.Data;
     using System.Collections.Generic;
     using ProtoBuf;
-    using Packet;
+    using static ixtador.Packet;
     /// <summary>
     /// Same shape and tags as UserInfoChanged_S2C, but under its own contract name and its own
     /// static Received event. Messages of one type never reach the other type's handlers.

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using Packet;
+using static ixtador.Packet;
 
 namespace ixtador
 {

@@ -4,7 +4,7 @@ namespace ixtador
     using System.Data;
     using System.Collections.Generic;
     using ProtoBuf;
-    using Packet;
+    using static ixtador.Packet;
     /// <summary>
     /// Server-to-client notice that one numbered property now holds a new value. The value is a
     /// long, so one message shape carries both int and long properties.

@@ -2,7 +2,6 @@ using ProtoBuf;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using Struct;
 
 namespace ixtador
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
-using Packet;
+using static ixtador.Packet;
 using System.Data;
 using System.Threading;
 namespace ixtador

@@ -7,7 +7,6 @@ using System.Data;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
-using PKGGameProto;
 
 namespace ixtador
 {

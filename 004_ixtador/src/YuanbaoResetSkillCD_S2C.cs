@@ -3,10 +3,6 @@ using ProtoBuf;
 using System.Data;
 using System.Collections.Generic;
 using ProtoBuf.Meta;
-using TFProtobufExtend;
-using TFClassLib;
-using TFPlugin;
-using TFBinaryExtend;
 
 namespace ixtador
 {

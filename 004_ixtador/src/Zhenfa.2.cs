@@ -1,4 +1,3 @@
-using PBMessageTool;
 using ProtoBuf;
 using System;
 using System.Collections;

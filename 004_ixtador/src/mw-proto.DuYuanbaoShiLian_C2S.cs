@@ -3,8 +3,7 @@ using System.Data;
 using System.Collections.Generic;
 using System.Threading;
 using ProtoBuf;
-using Packet;
-using TFDBMetadata;
+using static ixtador.Packet;
 namespace ixtador
 {
 	#region DuYuanbaoShiLian_C2S

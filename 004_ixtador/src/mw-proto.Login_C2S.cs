@@ -4,8 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Threading;
 using ProtoBuf;
-using Packet;
-using TFDBMetadata;
+using static ixtador.Packet;
 namespace ixtador
 {
 	#region Login_C2S

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Threading;
 using ProtoBuf;
-using Ixdatec.TyData;
 
 namespace ixtador
 {

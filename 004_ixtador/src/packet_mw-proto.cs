@@ -93,10 +93,10 @@ namespace ixtador {
 		private long _BaoshiGUID;
 		/// <summary>
 		/// Tag 1 is the wire identity of this field; renumbering it breaks decoding against a peer
-		/// built from the same schema. TWOS encodes the value as plain two's-complement varint, so
+		/// built from the same schema. TwosComplement encodes the value as plain two's-complement varint, so
 		/// negative ids cost ten bytes rather than the short zigzag form.
 		/// </summary>
-		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name="BaoshiGUID", DataFormat = global::ProtoBuf.DataFormat.TWOS)]
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name="BaoshiGUID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		/// <summary>
 		/// 宝石Id
 		/// </summary>
@@ -117,7 +117,7 @@ namespace ixtador {
 			}
 		}
 		private long _TargetZhuanbeiGUID;
-		[global::ProtoBuf.ProtoMember(2, IsRequired = true, Name="TargetZhuanbeiGUID", DataFormat = global::ProtoBuf.DataFormat.TWOS)]
+		[global::ProtoBuf.ProtoMember(2, IsRequired = true, Name="TargetZhuanbeiGUID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		/// <summary>
 		/// 目标装备Id
 		/// </summary>
@@ -134,7 +134,7 @@ namespace ixtador {
 			}
 		}
 		private int _Weizhi;
-		[global::ProtoBuf.ProtoMember(3, IsRequired = true, Name="Weizhi", DataFormat = global::ProtoBuf.DataFormat.TWOS)]
+		[global::ProtoBuf.ProtoMember(3, IsRequired = true, Name="Weizhi", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		/// <summary>
 		/// 位置
 		/// </summary>
@@ -239,7 +239,7 @@ namespace ixtador {
 		/// Tag 1 in this message is independent of tag 1 in others; tags are scoped to each
 		/// contract.
 		/// </summary>
-		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name="WujiangID", DataFormat = global::ProtoBuf.DataFormat.TWOS)]
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name="WujiangID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		/// <summary>
 		/// 武将Id
 		/// </summary>
@@ -319,7 +319,7 @@ namespace ixtador {
 			remove { _EventReceived -= value; }
 		}
 		private long _TargetItemGUID;
-		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name="TargetItemGUID", DataFormat = global::ProtoBuf.DataFormat.TWOS)]
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name="TargetItemGUID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		/// <summary>
 		/// 目标道具Id
 		/// </summary>
@@ -578,9 +578,9 @@ namespace ixtador {
 		private int _DropIndex;
 		/// <summary>
 		/// DropIndex travels from server to client under tag 1; a negative index would still encode
-		/// under TWOS.
+		/// under TwosComplement.
 		/// </summary>
-		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name="DropIndex", DataFormat = global::ProtoBuf.DataFormat.TWOS)]
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name="DropIndex", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		/// <summary>
 		/// 掉落的索引
 		/// </summary>

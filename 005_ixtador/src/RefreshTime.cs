@@ -1,6 +1,4 @@
 using System;
-using Common;
-using Games.GlobeDefine;
 using ProtoBuf;
 
 namespace  ixtador

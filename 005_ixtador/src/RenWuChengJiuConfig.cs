@@ -1,6 +1,4 @@
 using System;
-using Common;
-using Games.GlobeDefine;
 using ProtoBuf;
 
 namespace  ixtador
@@ -14,11 +12,11 @@ namespace  ixtador
 	{
 		private int _ID;
 		private int _XuLiHao;
-		private Games.GlobeDefine.Enums.MissionType _RenwuType;
-		private Games.GlobeDefine.Enums.MissionTag _RenwuTag;
+		private Enums.MissionType _RenwuType;
+		private Enums.MissionTag _RenwuTag;
 		private int _LinWuMingChenZiFuChuan;
 		private int _LinWuMaoShuZiFuChuan;
-		private Games.GlobeDefine.Enums.IconAtlasType _AtlasNum;
+		private Enums.IconAtlasType _AtlasNum;
 		private string _Icon;
 		private int _LimitTime;
 		private int _bijiao;
@@ -53,14 +51,14 @@ namespace  ixtador
 		/// that raw number.
 		/// </summary>
 		[ProtoMember(3, IsRequired = true, Name=@"RenwuType", DataFormat = DataFormat.TwosComplement)]
-		public Games.GlobeDefine.Enums.MissionType RenwuType
+		public Enums.MissionType RenwuType
 		{
 			get { return _RenwuType; }
 			set { _RenwuType = value; }
 		}
 
 		[ProtoMember(4, IsRequired = true, Name=@"RenwuTag", DataFormat = DataFormat.TwosComplement)]
-		public Games.GlobeDefine.Enums.MissionTag RenwuTag
+		public Enums.MissionTag RenwuTag
 		{
 			get { return _RenwuTag; }
 			set { _RenwuTag = value; }
@@ -81,7 +79,7 @@ namespace  ixtador
 		}
 
 		[ProtoMember(7, IsRequired = true, Name=@"AtlasNum", DataFormat = DataFormat.TwosComplement)]
-		public Games.GlobeDefine.Enums.IconAtlasType AtlasNum
+		public Enums.IconAtlasType AtlasNum
 		{
 			get { return _AtlasNum; }
 			set { _AtlasNum = value; }

@@ -46,7 +46,7 @@ public sealed partial class mw_proto_serializer0 : ProtoBuf.Meta.TypeModel
         // JsonType is written even when it is zero. Only reference-typed fields are left out when
         // null, so readers always see field 1.
         int num = value.JsonType;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(num, dest);
         // A null JsonData is left off the wire. Because the reader keeps the prior value when the
         // field is absent, null and "not sent" look the same to the peer.
@@ -219,14 +219,14 @@ public sealed partial class mw_proto_serializer0 : ProtoBuf.Meta.TypeModel
         // Int32 values go out as plain varints. A negative number such as -1 is sign-extended and
         // takes 10 bytes, while 300 takes 2.
         int num = value.ZuigaoZaixianRenshu;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(num, dest);
         int num2 = value.PingjunZaixianRenshu;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
         // Time is an Int64 varint and is written even when zero.
         long num3 = value.Time;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt64(num3, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
     }
@@ -327,7 +327,7 @@ public sealed partial class mw_proto_serializer0 : ProtoBuf.Meta.TypeModel
             ThrowUnexpectedSubtype(typeof(global::ixtador.ServerXianshiXianliang), ((object)value).GetType());
         }
         long num = value.HuodongBatch;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt64(num, dest);
         string text = value.PlayerID;
         if (text != null)
@@ -336,7 +336,7 @@ public sealed partial class mw_proto_serializer0 : ProtoBuf.Meta.TypeModel
             ProtoBuf.ProtoWriter.WriteString(text, dest);
         }
         long num2 = value.Time;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt64(num2, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
     }
@@ -428,10 +428,10 @@ public sealed partial class mw_proto_serializer0 : ProtoBuf.Meta.TypeModel
             ThrowUnexpectedSubtype(typeof(global::ixtador.InitDayDayRechage_S2C), ((object)value).GetType());
         }
         int num = value.DoneData;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(num, dest);
         long num2 = value.GetData;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt64(num2, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
     }
@@ -510,7 +510,7 @@ public sealed partial class mw_proto_serializer0 : ProtoBuf.Meta.TypeModel
             ThrowUnexpectedSubtype(typeof(global::ixtador.UpdateDayDayRechage_S2C), ((object)value).GetType());
         }
         int num = value.DoneData;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(num, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
     }
@@ -581,7 +581,7 @@ public sealed partial class mw_proto_serializer0 : ProtoBuf.Meta.TypeModel
             ThrowUnexpectedSubtype(typeof(global::ixtador.DayDayRechageGetReward_C2S), ((object)value).GetType());
         }
         int num = value.DayIndex;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(num, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
     }
@@ -651,7 +651,7 @@ public sealed partial class mw_proto_serializer0 : ProtoBuf.Meta.TypeModel
             ThrowUnexpectedSubtype(typeof(global::ixtador.DayDayRechageGetReward_S2C), ((object)value).GetType());
         }
         int num = value.DayIndex;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(num, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
     }
@@ -716,7 +716,7 @@ public sealed partial class mw_proto_serializer0 : ProtoBuf.Meta.TypeModel
     {
         // The header is written before the value is validated. If the switch throws, the header
         // has already reached dest.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         switch (value)
         {
             case ixtador.GonggaoArgParseType.GonggaoArgParseType_MinuteTimer:
@@ -777,7 +777,7 @@ public sealed partial class mw_proto_serializer0 : ProtoBuf.Meta.TypeModel
         // GuildId, GuildIcon and TodayGuildExp are Int32, while Exp and CreateTime are Int64.
         // Changing one member's width requires the matching read call to change as well.
         int num = value.GuildId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(num, dest);
         string text = value.GuildName;
         if (text != null)
@@ -786,7 +786,7 @@ public sealed partial class mw_proto_serializer0 : ProtoBuf.Meta.TypeModel
             ProtoBuf.ProtoWriter.WriteString(text, dest);
         }
         long num2 = value.Exp;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt64(num2, dest);
         string text2 = value.GuildLocation;
         if (text2 != null)
@@ -801,13 +801,13 @@ public sealed partial class mw_proto_serializer0 : ProtoBuf.Meta.TypeModel
             ProtoBuf.ProtoWriter.WriteString(text3, dest);
         }
         int num3 = value.GuildIcon;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(num3, dest);
         int num4 = value.TodayGuildExp;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(num4, dest);
         long num5 = value.CreateTime;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt64(num5, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
     }

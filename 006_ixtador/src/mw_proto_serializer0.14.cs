@@ -21,11 +21,11 @@ public sealed partial class mw_proto_serializer0 : TypeModel
         var val__Verified = obj.Verified;
         // This field is written even when false, because defaults are never skipped. Header byte
         // 0x08 followed by 0 or 1 therefore always appears.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteBoolean(val__Verified, dest);
 
         var val__GuildId = obj.GuildId;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         // GuildId is an int32 varint, so 300 takes two bytes (AC 02), while any negative value is
         // sign-extended and takes ten.
         ProtoWriter.WriteInt32(val__GuildId, dest);
@@ -112,7 +112,7 @@ public sealed partial class mw_proto_serializer0 : TypeModel
         // Only field 2 is written. An incoming field 1 is not recognised by Read and lands in
         // extension data.
         var val__GuildId = obj.GuildId;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val__GuildId, dest);
         ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -172,7 +172,7 @@ public sealed partial class mw_proto_serializer0 : TypeModel
         var val__GuildId = obj.GuildId;
         // GuildId is field 1 here, header byte (1 << 3) | 0 = 0x08. Other messages put GuildId at
         // field 2, so the numbers are per message and must not be copied across.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val__GuildId, dest);
         ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -238,7 +238,7 @@ public sealed partial class mw_proto_serializer0 : TypeModel
             ProtoWriter.WriteString(val__UserId, dest);
         }
         var val__GuildId = obj.GuildId;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val__GuildId, dest);
         ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -312,7 +312,7 @@ public sealed partial class mw_proto_serializer0 : TypeModel
             ProtoWriter.WriteString(val__UserId, dest);
         }
         var val__IsRequestValid = obj.IsRequestValid;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteBoolean(val__IsRequestValid, dest);
         var val__UserInfo = obj.UserInfo;
         if (val__UserInfo is not null)
@@ -499,7 +499,7 @@ public sealed partial class mw_proto_serializer0 : TypeModel
             {
                 // Each id gets its own field header, which is the unpacked form. An empty or null
                 // list writes nothing, so the reader cannot tell the two apart.
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(item, dest);
             }
         ProtoWriter.AppendExtensionData(obj, dest);
@@ -524,7 +524,7 @@ public sealed partial class mw_proto_serializer0 : TypeModel
                     if (source.WireType == WireType.String)
                     {
                         var token = ProtoReader.StartSubItem(source);
-                        while (ProtoReader.HasSubValue(WireType.Varint, source))
+                        while (ProtoReader.HasSubValue(WireType.Variant, source))
                         {
                             (oldVal__GuildIds ??= new()).Add(source.ReadInt32());
                         }
@@ -590,7 +590,7 @@ public sealed partial class mw_proto_serializer0 : TypeModel
             ProtoWriter.WriteString(val__UserId, dest);
         }
         var val__Verified = obj.Verified;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteBoolean(val__Verified, dest);
         ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -656,7 +656,7 @@ public sealed partial class mw_proto_serializer0 : TypeModel
         if (obj.GetType() != typeof(GuildJoinVerifyResultToUser_S2C))
             ThrowUnexpectedSubtype(typeof(GuildJoinVerifyResultToUser_S2C), obj.GetType());
         var val__VerifyResult = obj.VerifyResult;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         // The enum is mapped to wire numbers 1 to 4 by explicit cases, so reordering or
         // renumbering its members in code does not change the encoding. Any other value throws
         // rather than writing an unmapped number.

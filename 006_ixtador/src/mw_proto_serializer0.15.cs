@@ -136,7 +136,7 @@ public sealed partial class mw_proto_serializer0 : TypeModel
         // The header is written before the enum is checked, so an unknown ChangeType throws with a
         // header already emitted. Discard the output on failure. The field is always written, even
         // for the default value, unlike the string fields.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         // The wire numbers are fixed here as AddMember=1, RemoveMember=2 and UpdateInfo=3,
         // independent of the enum's own numeric values. Renumbering the C# enum does not change
         // the wire format, but adding a member without a case here makes Write throw.
@@ -633,7 +633,7 @@ public sealed partial class mw_proto_serializer0 : TypeModel
         // PrayId is always written, even when 0, because there is no default check. For example,
         // PrayId 300 becomes 08 AC 02 (tag 0x08, then a two-byte varint). A negative value is
         // sign-extended and takes ten varint bytes.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(prayId, dest);
         ProtoWriter.AppendExtensionData(value, dest);
     }
@@ -717,10 +717,10 @@ public sealed partial class mw_proto_serializer0 : TypeModel
         int prayId = value.PrayId;
         // Fields 3 and 4 are always written, even when 0 (tag 0x18 for field 3, 0x20 for field 4).
         // The two strings before them are omitted when null.
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(prayId, dest);
         int prayCount = value.PrayCount;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt32(prayCount, dest);
         ProtoWriter.AppendExtensionData(value, dest);
     }
@@ -948,7 +948,7 @@ public sealed partial class mw_proto_serializer0 : TypeModel
         int position = value.Position;
         // Position is always emitted as varint field 2 (tag 0x10), even when 0. TargetUserID is
         // written first and only when non-null.
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(position, dest);
         ProtoWriter.AppendExtensionData(value, dest);
     }

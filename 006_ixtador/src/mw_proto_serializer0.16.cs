@@ -214,7 +214,7 @@ public sealed partial class mw_proto_serializer0 : global::ProtoBuf.Meta.TypeMod
 
         // Rank is written even when zero, so a zero rank still costs two bytes: tag 0x08 (field 1,
         // varint) then 0x00. A negative Int32 goes out as a ten-byte varint.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(instance.Rank, dest);
         // A null GuildInfo leaves field 2 out entirely. On read the property then keeps whatever a
         // new GuildRank holds.
@@ -230,7 +230,7 @@ public sealed partial class mw_proto_serializer0 : global::ProtoBuf.Meta.TypeMod
         }
 
         // WeekGuildExp is always written, zero included. The reader accepts fields in any order.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(instance.WeekGuildExp, dest);
 
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -506,11 +506,11 @@ public sealed partial class mw_proto_serializer0 : global::ProtoBuf.Meta.TypeMod
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(ixtador.PlayerGuildExp), type);
         }
 
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         // A varint takes one byte for 0 to 127 and two for 300 (0xAC 0x02), so small values stay
         // compact.
         global::ProtoBuf.ProtoWriter.WriteInt64(instance.ExpTime, dest);
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         // Field 2 as a varint gives the tag byte (2 << 3) | 0 = 0x10.
         global::ProtoBuf.ProtoWriter.WriteInt32(instance.GuildExp, dest);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -624,7 +624,7 @@ public sealed partial class mw_proto_serializer0 : global::ProtoBuf.Meta.TypeMod
         }
 
         // FightTime is written even when zero, as tag 0x08 then 0x00.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt64(instance.FightTime, dest);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -727,11 +727,11 @@ public sealed partial class mw_proto_serializer0 : global::ProtoBuf.Meta.TypeMod
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(ixtador.GuildFubenMonsterHp), type);
         }
 
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(instance.FubenId, dest);
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(instance.MonsterId, dest);
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
         // Field 3 as a varint has the tag byte (3 << 3) | 0 = 0x18.
         global::ProtoBuf.ProtoWriter.WriteInt32(instance.MonsterHp, dest);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -861,9 +861,9 @@ public sealed partial class mw_proto_serializer0 : global::ProtoBuf.Meta.TypeMod
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(ixtador.GuildFubenNum), type);
         }
 
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(instance.FubenId, dest);
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(instance.TodayNum, dest);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -1106,7 +1106,7 @@ public sealed partial class mw_proto_serializer0 : global::ProtoBuf.Meta.TypeMod
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(ixtador.GuildFubenReset_C2S), type);
         }
 
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(instance.FubenId, dest);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -1208,7 +1208,7 @@ public sealed partial class mw_proto_serializer0 : global::ProtoBuf.Meta.TypeMod
     {
         // The header is written before the value is checked, so an unmapped value throws with a
         // field header already in dest.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch (value)
         {
             case ixtador.GuildExpRewardType.WeekRankDailyExp:

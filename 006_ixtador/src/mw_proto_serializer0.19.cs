@@ -48,7 +48,7 @@ public sealed partial class mw_proto_serializer0 : TypeModel {
 					long current = enumerator.Current;
 					// Each GUID gets its own header, which is unpacked encoding. Three GUIDs cost
 					// three field-1 headers (0x08 each) plus their varints.
-					ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+					ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 					ProtoWriter.WriteInt64(current, dest);
 				}
 			}
@@ -100,7 +100,7 @@ public sealed partial class mw_proto_serializer0 : TypeModel {
 						// Packed form: the token bounds the block by its length prefix. EndSubItem
 						// must run after the loop so the reader resumes exactly after the block.
 						SubItemToken token = ProtoReader.StartSubItem(source);
-						while (ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source)) {
+						while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source)) {
 							guids.Add(source.ReadInt64());
 						}
 						ProtoReader.EndSubItem(token, source);
@@ -151,15 +151,15 @@ public sealed partial class mw_proto_serializer0 : TypeModel {
 		long guid = obj.GUID;
 		// Scalars are written unconditionally, even when zero. A GUID of 0 still costs two bytes:
 		// header 0x08, then value 0x00.
-		ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 		ProtoWriter.WriteInt64(guid, dest);
 		int propertyID = obj.PropertyID;
-		ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 		// A negative int32 is sign-extended to a 10-byte varint. A PropertyID of -1 therefore
 		// takes 11 bytes including its header 0x10.
 		ProtoWriter.WriteInt32(propertyID, dest);
 		long propertyValue = obj.PropertyValue;
-		ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
 		ProtoWriter.WriteInt64(propertyValue, dest);
 		ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
 	}
@@ -230,16 +230,16 @@ public sealed partial class mw_proto_serializer0 : TypeModel {
 		long guid = obj.GUID;
 		// Field numbering here starts at 2. A field 1 arriving on the wire falls to the default
 		// case and is kept as extension data.
-		ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 		ProtoWriter.WriteInt64(guid, dest);
 		int targetWuJiangID = obj.TargetWuJiangID;
-		ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
 		ProtoWriter.WriteInt32(targetWuJiangID, dest);
 		long targetItemID = obj.TargetItemID;
-		ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
 		ProtoWriter.WriteInt64(targetItemID, dest);
 		int count = obj.Count;
-		ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
 		ProtoWriter.WriteInt32(count, dest);
 		ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
 	}
@@ -316,13 +316,13 @@ public sealed partial class mw_proto_serializer0 : TypeModel {
 		int targetWuJiangID = obj.TargetWuJiangID;
 		// This message writes fields 3 to 5 only. It has no GUID field, and the item is given by
 		// ItemTemplateID instead.
-		ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
 		ProtoWriter.WriteInt32(targetWuJiangID, dest);
 		long itemTemplateID = obj.ItemTemplateID;
-		ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
 		ProtoWriter.WriteInt64(itemTemplateID, dest);
 		int count = obj.Count;
-		ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
 		ProtoWriter.WriteInt32(count, dest);
 		ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
 	}
@@ -390,10 +390,10 @@ public sealed partial class mw_proto_serializer0 : TypeModel {
 			ThrowUnexpectedSubtype(typeof(global::ixtador.SellItem_C2S), ((object)obj).GetType());
 		}
 		long guid = obj.GUID;
-		ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 		ProtoWriter.WriteInt64(guid, dest);
 		int count = obj.Count;
-		ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
 		ProtoWriter.WriteInt32(count, dest);
 		ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
 	}
@@ -458,13 +458,13 @@ public sealed partial class mw_proto_serializer0 : TypeModel {
 			ThrowUnexpectedSubtype(typeof(global::ixtador.BaoshiHecheng_C2S), ((object)obj).GetType());
 		}
 		long guid1 = obj.GUID1;
-		ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 		ProtoWriter.WriteInt64(guid1, dest);
 		long guid2 = obj.GUID2;
-		ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
 		ProtoWriter.WriteInt64(guid2, dest);
 		long guid3 = obj.GUID3;
-		ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
 		ProtoWriter.WriteInt64(guid3, dest);
 		ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
 	}
@@ -535,7 +535,7 @@ public sealed partial class mw_proto_serializer0 : TypeModel {
 			ThrowUnexpectedSubtype(typeof(global::ixtador.Choujiang_C2S), ((object)obj).GetType());
 		}
 		int choujiangType = obj.ChoujiangType;
-		ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 		ProtoWriter.WriteInt32(choujiangType, dest);
 		ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
 	}
@@ -637,14 +637,14 @@ public sealed partial class mw_proto_serializer0 : TypeModel {
 			ThrowUnexpectedSubtype(typeof(global::ixtador.Choujiang), ((object)obj).GetType());
 		}
 		int type = obj.Type;
-		ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 		ProtoWriter.WriteInt32(type, dest);
 		// Time is written as int64. A negative value costs 10 bytes plus the header 0x10.
 		long time = obj.Time;
-		ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 		ProtoWriter.WriteInt64(time, dest);
 		int count = obj.Count;
-		ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
 		ProtoWriter.WriteInt32(count, dest);
 		ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
 	}

@@ -18,11 +18,11 @@ public sealed partial class mw_proto_serializer0 : ProtoBuf.Meta.TypeModel {
         int paiming;
         // Numeric fields are always written, even when zero, so a zero rank is present on the wire
         // rather than implied by absence.
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         paiming = obj.Paiming;
         ProtoWriter.WriteInt32(paiming, dest);
         int paimingValue;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         paimingValue = obj.PaimingValue;
         ProtoWriter.WriteInt32(paimingValue, dest);
         global::System.Collections.Generic.List<global::ixtador.ArenaWuJiang> wujiangList;
@@ -165,7 +165,7 @@ public sealed partial class mw_proto_serializer0 : ProtoBuf.Meta.TypeModel {
         if(obj.GetType()!=typeof(global::ixtador.RequestPaihangbang_S2C)) ThrowUnexpectedSubtype(typeof(global::ixtador.RequestPaihangbang_S2C), obj.GetType());
         int paihangbangId;
         // The leaderboard id is always sent as field 1, and a default of zero is sent as well.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         paihangbangId = obj.PaihangbangID;
         ProtoWriter.WriteInt32(paihangbangId, dest);
         global::System.Collections.Generic.List<global::ixtador.UserPaihangbang> userPaihangbangList;
@@ -311,7 +311,7 @@ public sealed partial class mw_proto_serializer0 : ProtoBuf.Meta.TypeModel {
         long orderId;
         // OrderId is a 64-bit varint here, while RequestPay_C2S carries its OrderId as a string in
         // field 1. The two messages must not share one field definition.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         orderId = obj.OrderId;
         ProtoWriter.WriteInt64(orderId, dest);
         string platformOrderId;
@@ -323,38 +323,38 @@ public sealed partial class mw_proto_serializer0 : ProtoBuf.Meta.TypeModel {
             ProtoWriter.WriteString(platformOrderId, dest);
         }
         int amount;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         amount = obj.Amount;
         ProtoWriter.WriteInt32(amount, dest);
         int amountYuanbao;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         amountYuanbao = obj.AmountYuanbao;
         ProtoWriter.WriteInt32(amountYuanbao, dest);
         bool isProcessed;
         // A bool goes out as a varint of 0 or 1, and false is still written.
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
         isProcessed = obj.IsProcessed;
         ProtoWriter.WriteBoolean(isProcessed, dest);
         int productId;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
         productId = obj.ProductId;
         ProtoWriter.WriteInt32(productId, dest);
         long payStartTime;
         // The pay times are written as signed 64-bit varints, so negative values cost ten bytes
         // each. For example, -1 takes ten bytes where 1 takes one.
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
         payStartTime = obj.PayStartTime;
         ProtoWriter.WriteInt64(payStartTime, dest);
         long payTime;
-        ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
         payTime = obj.PayTime;
         ProtoWriter.WriteInt64(payTime, dest);
         int userLevel;
-        ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
         userLevel = obj.UserLevel;
         ProtoWriter.WriteInt32(userLevel, dest);
         int userVipLevel;
-        ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
         userVipLevel = obj.UserVIPLevel;
         ProtoWriter.WriteInt32(userVipLevel, dest);
         ProtoBuf.IExtensible extensionObj = obj;
@@ -458,7 +458,7 @@ public sealed partial class mw_proto_serializer0 : ProtoBuf.Meta.TypeModel {
         // The request body holds just the product id in field 1, and it is always sent.
         if(obj.GetType()!=typeof(global::ixtador.RequestOrderId_C2S)) ThrowUnexpectedSubtype(typeof(global::ixtador.RequestOrderId_C2S), obj.GetType());
         int productId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         productId = obj.ProductId;
         ProtoWriter.WriteInt32(productId, dest);
         ProtoBuf.IExtensible extensionObj = obj;
@@ -503,7 +503,7 @@ public sealed partial class mw_proto_serializer0 : ProtoBuf.Meta.TypeModel {
     private static void Write(global::ixtador.OrderId_S2C obj, ProtoBuf.ProtoWriter dest) {
         if(obj.GetType()!=typeof(global::ixtador.OrderId_S2C)) ThrowUnexpectedSubtype(typeof(global::ixtador.OrderId_S2C), obj.GetType());
         long orderId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         orderId = obj.OrderId;
         ProtoWriter.WriteInt64(orderId, dest);
         ProtoBuf.IExtensible extensionObj = obj;
@@ -565,7 +565,7 @@ public sealed partial class mw_proto_serializer0 : ProtoBuf.Meta.TypeModel {
         }
         int amount;
         // Amount is always written, so a zero amount still appears as field 3.
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         amount = obj.Amount;
         ProtoWriter.WriteInt32(amount, dest);
         string token;

@@ -240,7 +240,7 @@ public sealed partial class mw_proto_serializer0 : TypeModel {
     // The int is written even when it is 0, so field 1 is always present on the wire. A negative
     // value is sign-extended to a 10-byte varint: -1 takes 10 bytes, 0 takes 1, and 300 takes 2.
     int userPaiming = obj.UserPaiming;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteInt32(userPaiming, dest);
     ProtoWriter.AppendExtensionData(obj, dest);
   }
@@ -299,7 +299,7 @@ public sealed partial class mw_proto_serializer0 : TypeModel {
     }
     // The same rule as the user ranking: always written, and negative values take 10 bytes.
     int guildPaiming = obj.GuildPaiming;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteInt32(guildPaiming, dest);
     ProtoWriter.AppendExtensionData(obj, dest);
   }
@@ -367,7 +367,7 @@ public sealed partial class mw_proto_serializer0 : TypeModel {
       ProtoWriter.WriteString(value, dest);
     }
     int lastPaiMing = obj.LastPaiMing;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
     ProtoWriter.WriteInt32(lastPaiMing, dest);
     string playerName = obj.PlayerName;
     string value2 = playerName;
@@ -631,7 +631,7 @@ public sealed partial class mw_proto_serializer0 : TypeModel {
       TypeModel.ThrowUnexpectedSubtype(typeof(global::ixtador.InitShiJieBossLastDamageSelf_S2C), ((object)obj).GetType());
     }
     int damage = obj.Damage;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteInt32(damage, dest);
     ProtoWriter.AppendExtensionData(obj, dest);
   }

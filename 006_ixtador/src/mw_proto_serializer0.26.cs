@@ -18,7 +18,7 @@ public sealed partial class mw_proto_serializer0 : TypeModel
 		ixtador.ChatType chatType = a.ChatType;
 		// ChatType is always written, including the enum's default. The members map to wire
 		// numbers 1 to 6, and an unlisted value throws.
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		switch (chatType)
 		{
 			case ixtador.ChatType.CT_WORLD:
@@ -238,7 +238,7 @@ public sealed partial class mw_proto_serializer0 : TypeModel
 		}
 
 		ixtador.ChatType chatType = a.ChatType;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		switch (chatType)
 		{
 			case ixtador.ChatType.CT_WORLD:
@@ -266,7 +266,7 @@ public sealed partial class mw_proto_serializer0 : TypeModel
 
 		// Result is always written, so false is sent explicitly rather than left out.
 		bool result = a.Result;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 		ProtoWriter.WriteBoolean(result, b);
 		
 		ProtoWriter.AppendExtensionData(a, b);
@@ -392,7 +392,7 @@ public sealed partial class mw_proto_serializer0 : TypeModel
 
 		// FriendType is always written, including zero.
 		int friendType = a.FriendType;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 		ProtoWriter.WriteInt32(friendType, b);
 
 		ProtoWriter.AppendExtensionData(a, b);
@@ -494,7 +494,7 @@ public sealed partial class mw_proto_serializer0 : TypeModel
 		}
 
 		int friendType = a.FriendType;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 		ProtoWriter.WriteInt32(friendType, b);
 
 		ixtador.OtherUserInfo userInfo = a.UserInfo;
@@ -686,12 +686,12 @@ public sealed partial class mw_proto_serializer0 : TypeModel
 		}
 
 		int friendType = a.FriendType;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 		ProtoWriter.WriteInt32(friendType, b);
 
 		// IsName is always written, so false is sent explicitly.
 		bool isName = a.IsName;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 		ProtoWriter.WriteBoolean(isName, b);
 
 		ProtoWriter.AppendExtensionData(a, b);

@@ -51,7 +51,7 @@ public sealed partial class mw_proto_serializer0 : TypeModel {
 		// The flag is always written, even when false. The field is therefore present on the wire
 		// either way.
 		bool value = obj.IsAgree;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteBoolean(value, dest);
 		// Unknown fields kept from an earlier read are written back after the known ones. A
 		// message that passes through this code keeps fields it does not understand.
@@ -353,7 +353,7 @@ public sealed partial class mw_proto_serializer0 : TypeModel {
 		// The daily count is written after the id list, keeping field order ascending. A negative
 		// value still goes out as a varint and takes ten bytes.
 		int activityTodayGot = obj.ActivityTodayGot;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(activityTodayGot, dest);
 		ProtoWriter.AppendExtensionData(obj, dest);
 	}
@@ -543,7 +543,7 @@ public sealed partial class mw_proto_serializer0 : TypeModel {
 	private static void Write(ixtador.ChatType obj, ProtoWriter dest) {
 		// The header is written before the value is checked. An unmapped value throws after the
 		// header is already in the output.
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (obj)
 		{
 		// Wire numbers are fixed per member, from 1 for None through 6 for World. They do not
@@ -726,7 +726,7 @@ public sealed partial class mw_proto_serializer0 : TypeModel {
 			TypeModel.ThrowUnexpectedSubtype(typeof(ixtador.GetTaskReward_C2S), ((object)obj).GetType());
 		}
 		int iD = obj.ID;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(iD, dest);
 		ProtoWriter.AppendExtensionData(obj, dest);
 	}
@@ -850,10 +850,10 @@ public sealed partial class mw_proto_serializer0 : TypeModel {
 		// Fields are written in ascending number order. Numbers 8 to 13 are never used by this
 		// type.
 		int modle = obj.Modle;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(modle, dest);
 		int head = obj.Head;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(head, dest);
 		string name = obj.Name;
 		// A null name is left out entirely rather than written as an empty string. After a read
@@ -864,10 +864,10 @@ public sealed partial class mw_proto_serializer0 : TypeModel {
 			ProtoWriter.WriteString(name, dest);
 		}
 		int weiming = obj.Weiming;
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(weiming, dest);
 		int vIP = obj.VIP;
-		ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(vIP, dest);
 		float positionX = obj.PositionX;
 		// Positions are written as fixed 4-byte floats, not varints. Each one costs exactly 4
@@ -878,15 +878,15 @@ public sealed partial class mw_proto_serializer0 : TypeModel {
 		ProtoWriter.WriteFieldHeader(7, WireType.Fixed32, dest);
 		ProtoWriter.WriteSingle(positionZ, dest);
 		int chenghao = obj.Chenghao;
-		ProtoWriter.WriteFieldHeader(14, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(chenghao, dest);
 		int jingJiChangPaiMing = obj.JingJiChangPaiMing;
-		ProtoWriter.WriteFieldHeader(15, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(15, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(jingJiChangPaiMing, dest);
 		long lastLoginTime = obj.LastLoginTime;
 		// The login time is written as a 64-bit varint. A negative value takes ten bytes, and zero
 		// takes one.
-		ProtoWriter.WriteFieldHeader(16, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(16, WireType.Variant, dest);
 		ProtoWriter.WriteInt64(lastLoginTime, dest);
 		ProtoWriter.AppendExtensionData(obj, dest);
 	}

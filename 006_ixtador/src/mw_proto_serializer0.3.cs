@@ -55,27 +55,27 @@ public sealed partial class mw_proto_serializer0 : TypeModel
     // least one byte. For example, ID 0 takes two bytes.
     long id = obj.ID;
     // Field 1 with wire type Varint makes the header byte (1 << 3) | 0 = 0x08.
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt64(id, protoWriter);
     long mailId = obj.MailID;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt64(mailId, protoWriter);
     long time = obj.Time;
-    ProtoWriter.WriteFieldHeader(3, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(3, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt64(time, protoWriter);
     int itemTemplateId = obj.ItemTemplateID;
-    ProtoWriter.WriteFieldHeader(4, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(4, WireType.Variant, protoWriter);
     // WriteInt32 of a negative value is emitted as a ten-byte varint, because it is sign-extended
     // to 64 bits. A count or level of -1 therefore takes eleven bytes including the header.
     ProtoWriter.WriteInt32(itemTemplateId, protoWriter);
     int itemLevel = obj.ItemLevel;
-    ProtoWriter.WriteFieldHeader(5, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(5, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt32(itemLevel, protoWriter);
     int itemQuality = obj.ItemQuality;
-    ProtoWriter.WriteFieldHeader(6, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(6, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt32(itemQuality, protoWriter);
     int itemCount = obj.ItemCount;
-    ProtoWriter.WriteFieldHeader(7, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(7, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt32(itemCount, protoWriter);
     // Fields that were captured on read but have no member here are re-emitted after the known
     // ones. This lets a round trip through an older model keep data added by a newer one.
@@ -219,21 +219,21 @@ public sealed partial class mw_proto_serializer0 : TypeModel
     if (obj.GetType() != typeof (ixtador.MailHuobiLog))
       TypeModel.ThrowUnexpectedSubtype(typeof (ixtador.MailHuobiLog), obj.GetType());
     long id = obj.ID;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt64(id, protoWriter);
     long mailId = obj.MailID;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt64(mailId, protoWriter);
     long time = obj.Time;
-    ProtoWriter.WriteFieldHeader(3, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(3, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt64(time, protoWriter);
     // A huobi ID of 300 encodes as the varint bytes 0xAC 0x02, after the header byte 0x20 for
     // field 4.
     int huobiId = obj.HuobiID;
-    ProtoWriter.WriteFieldHeader(4, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(4, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt32(huobiId, protoWriter);
     int huobiCount = obj.HuobiCount;
-    ProtoWriter.WriteFieldHeader(5, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(5, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt32(huobiCount, protoWriter);
     // Unknown fields retained from an earlier read are appended after field 5.
     ProtoWriter.AppendExtensionData((IExtensible) obj, protoWriter);
@@ -352,25 +352,25 @@ public sealed partial class mw_proto_serializer0 : TypeModel
     if (obj.GetType() != typeof (ixtador.MailWujiangLog))
       TypeModel.ThrowUnexpectedSubtype(typeof (ixtador.MailWujiangLog), obj.GetType());
     long id = obj.ID;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt64(id, protoWriter);
     long mailId = obj.MailID;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt64(mailId, protoWriter);
     long time = obj.Time;
-    ProtoWriter.WriteFieldHeader(3, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(3, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt64(time, protoWriter);
     int wujiangId = obj.WujiangID;
-    ProtoWriter.WriteFieldHeader(4, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(4, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt32(wujiangId, protoWriter);
     int wujiangLevel = obj.WujiangLevel;
-    ProtoWriter.WriteFieldHeader(5, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(5, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt32(wujiangLevel, protoWriter);
     int wujiangLunhui = obj.WujiangLunhui;
-    ProtoWriter.WriteFieldHeader(6, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(6, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt32(wujiangLunhui, protoWriter);
     int wujiangJinjie = obj.WujiangJinjie;
-    ProtoWriter.WriteFieldHeader(7, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(7, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt32(wujiangJinjie, protoWriter);
     // Retained unknown fields are written last.
     ProtoWriter.AppendExtensionData((IExtensible) obj, protoWriter);
@@ -504,10 +504,10 @@ public sealed partial class mw_proto_serializer0 : TypeModel
     if (obj.GetType() != typeof (ixtador.WujiangLevelLog))
       TypeModel.ThrowUnexpectedSubtype(typeof (ixtador.WujiangLevelLog), obj.GetType());
     long id = obj.ID;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt64(id, protoWriter);
     long time = obj.Time;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt64(time, protoWriter);
     // A null UserID writes no field 3 at all, so on read the member keeps whatever the instance
     // already held. An empty string, by contrast, is written as a present field of length zero.
@@ -519,29 +519,29 @@ public sealed partial class mw_proto_serializer0 : TypeModel
       ProtoWriter.WriteString(userId, protoWriter);
     }
     int wujiangId = obj.WujiangID;
-    ProtoWriter.WriteFieldHeader(4, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(4, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt32(wujiangId, protoWriter);
     int wujiangLunhui = obj.WujiangLunhui;
-    ProtoWriter.WriteFieldHeader(5, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(5, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt32(wujiangLunhui, protoWriter);
     int wujiangJinjie = obj.WujiangJinjie;
-    ProtoWriter.WriteFieldHeader(6, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(6, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt32(wujiangJinjie, protoWriter);
     // Old and new level are stored as separate fields, not as a difference, so both values survive
     // intact. For example, 10 and 12 are written as 10 and 12, not as +2.
     int wujiangOldLevel = obj.WujiangOldLevel;
-    ProtoWriter.WriteFieldHeader(7, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(7, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt32(wujiangOldLevel, protoWriter);
     int wujiangNowLevel = obj.WujiangNowLevel;
-    ProtoWriter.WriteFieldHeader(8, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(8, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt32(wujiangNowLevel, protoWriter);
     int getExp = obj.GetExp;
-    ProtoWriter.WriteFieldHeader(9, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(9, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt32(getExp, protoWriter);
     int reason = obj.Reason;
     // Field 10 is the first number here whose header still fits in one byte while its value
     // exceeds 8: (10 << 3) | 0 = 0x50.
-    ProtoWriter.WriteFieldHeader(10, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(10, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt32(reason, protoWriter);
     // Unknown fields captured on read follow field 10.
     ProtoWriter.AppendExtensionData((IExtensible) obj, protoWriter);
@@ -705,19 +705,19 @@ public sealed partial class mw_proto_serializer0 : TypeModel
     if (obj.GetType() != typeof (ixtador.XingdongliLog))
       TypeModel.ThrowUnexpectedSubtype(typeof (ixtador.XingdongliLog), obj.GetType());
     long id = obj.ID;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt64(id, protoWriter);
     long time = obj.Time;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt64(time, protoWriter);
     int getCount = obj.GetCount;
-    ProtoWriter.WriteFieldHeader(3, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(3, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt32(getCount, protoWriter);
     int afterGetCount = obj.AfterGetCount;
-    ProtoWriter.WriteFieldHeader(4, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(4, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt32(afterGetCount, protoWriter);
     int huodeFangshi = obj.HuodeFangshi;
-    ProtoWriter.WriteFieldHeader(5, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(5, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt32(huodeFangshi, protoWriter);
     // Retained unknown fields are appended after field 5.
     ProtoWriter.AppendExtensionData((IExtensible) obj, protoWriter);
@@ -834,20 +834,20 @@ public sealed partial class mw_proto_serializer0 : TypeModel
     if (obj.GetType() != typeof (ixtador.PadaLog))
       TypeModel.ThrowUnexpectedSubtype(typeof (ixtador.PadaLog), obj.GetType());
     long id = obj.ID;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt64(id, protoWriter);
     long time = obj.Time;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt64(time, protoWriter);
     int fubenId = obj.FubenID;
-    ProtoWriter.WriteFieldHeader(3, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(3, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt32(fubenId, protoWriter);
     int star = obj.Star;
-    ProtoWriter.WriteFieldHeader(4, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(4, WireType.Variant, protoWriter);
     ProtoWriter.WriteInt32(star, protoWriter);
     // WriteBoolean emits a single byte value, so true becomes 0x28 0x01 with field 5.
     bool isSaodang = obj.IsSaodang;
-    ProtoWriter.WriteFieldHeader(5, WireType.Varint, protoWriter);
+    ProtoWriter.WriteFieldHeader(5, WireType.Variant, protoWriter);
     ProtoWriter.WriteBoolean(isSaodang, protoWriter);
     // Unknown fields captured on read are emitted after field 5.
     ProtoWriter.AppendExtensionData((IExtensible) obj, protoWriter);

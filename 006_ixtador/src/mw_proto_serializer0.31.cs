@@ -4,7 +4,7 @@
 /// never returns null. Write emits known fields in field-number order, then any unknown fields kept
 /// from an earlier read.
 /// </summary>
-public sealed class mw_proto_serializer0 : ProtoBuf.Meta.TypeModel {
+public sealed partial class mw_proto_serializer0 : ProtoBuf.Meta.TypeModel {
     /// <summary>
     /// ReceiveHandler types cannot be created here, so they can only be read into an instance the
     /// caller supplies. Any fields in their payload are skipped rather than kept.

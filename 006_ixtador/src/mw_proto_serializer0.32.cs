@@ -46,7 +46,7 @@ public sealed partial class mw_proto_serializer0 : ProtoBuf.Meta.TypeModel
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(ixtador.UserDataString), @object.GetType());
         }
         int dataType = @object.DataType;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(dataType, writer);
         string dataValue = @object.DataValue;
         // A null DataValue is omitted. On read it then stays at whatever the constructor leaves,
@@ -145,7 +145,7 @@ public sealed partial class mw_proto_serializer0 : ProtoBuf.Meta.TypeModel
     /// </summary>
     static void Write(ixtador.ShopType value, ProtoBuf.ProtoWriter writer)
     {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         // Only 1 through 7 are accepted, so 0 (the enum's default) or 8 throws. The field header
         // is already written when the check fails, so the output is left partway through a field.
         if (value >= (ixtador.ShopType)1 && value <= (ixtador.ShopType)7)
@@ -177,7 +177,7 @@ public sealed partial class mw_proto_serializer0 : ProtoBuf.Meta.TypeModel
     }
     static void Write(ixtador.RecTimeType value, ProtoBuf.ProtoWriter writer)
     {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         // Only 1 through 9 are accepted. As with ShopType, the header goes out before the range
         // check.
         if (value >= (ixtador.RecTimeType)1 && value <= (ixtador.RecTimeType)9)
@@ -420,13 +420,13 @@ public sealed partial class mw_proto_serializer0 : ProtoBuf.Meta.TypeModel
         // All three values are written even when zero, so a zero travels explicitly. As plain
         // Int32 varints, 300 takes two bytes (AC 02), while any negative value takes ten.
         int iD = @object.ID;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(iD, writer);
         int property = @object.Property;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(property, writer);
         int value = @object.Value;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(value, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(@object, writer);
     }
@@ -518,13 +518,13 @@ public sealed partial class mw_proto_serializer0 : ProtoBuf.Meta.TypeModel
         // Field numbers start at 2 for this message. An incoming field 1 is not mapped, so it
         // falls through to extension data.
         int fubenID = @object.FubenID;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(fubenID, writer);
         int zhaomuMoney = @object.ZhaomuMoney;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(zhaomuMoney, writer);
         int zhaomuYuanbao = @object.ZhaomuYuanbao;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(zhaomuYuanbao, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(@object, writer);
     }
@@ -613,7 +613,7 @@ public sealed partial class mw_proto_serializer0 : ProtoBuf.Meta.TypeModel
         }
         // Result is always written, including zero.
         int result = @object.Result;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(result, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(@object, writer);
     }
@@ -680,7 +680,7 @@ public sealed partial class mw_proto_serializer0 : ProtoBuf.Meta.TypeModel
         }
         // The single ID is always written, even when zero.
         int wujiangID = @object.WujiangID;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(wujiangID, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(@object, writer);
     }
@@ -747,7 +747,7 @@ public sealed partial class mw_proto_serializer0 : ProtoBuf.Meta.TypeModel
         }
         // The single ID is always written, even when zero.
         int wujiangID = @object.WujiangID;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(wujiangID, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(@object, writer);
     }

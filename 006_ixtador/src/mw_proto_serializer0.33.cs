@@ -7,7 +7,7 @@ public sealed partial class mw_proto_serializer0 : TypeModel
     /// type in this model's type list, so key and type must stay paired. A type inserted in the
     /// middle shifts every key after it.
     /// </summary>
-    protected internal override void Serialize(int key, object value, global::ProtoBuf.ProtoWriter dest)
+    protected override void Serialize(int key, object value, global::ProtoBuf.ProtoWriter dest)
     {
         // A key with no case matches nothing, and the method returns without writing anything and
         // without throwing. A caller cannot tell an unknown key from a message that wrote zero

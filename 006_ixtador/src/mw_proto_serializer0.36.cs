@@ -912,4 +912,7 @@ public sealed partial class mw_proto_serializer0 : global::ProtoBuf.Meta.TypeMod
         // written above, with no sorting and no removal of duplicates.
         this.knownTypes = types;
     }
+    protected override int GetKeyImpl(global::System.Type type) {
+        return global::System.Array.IndexOf(knownTypes, type);
+    }
 }

@@ -12,48 +12,48 @@ private static void Write(jinjie obj, ProtoWriter writer)
     // Every int field is written even when it is zero, with no default-value skipping. Zero costs
     // one byte after the header.
     int tmp0 = obj.ID;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     // WriteInt32 with the Varint wire type encodes a negative number as ten bytes. For example, -1
     // takes ten bytes, while 300 takes two.
     ProtoWriter.WriteInt32(tmp0, writer);
     int tmp1 = obj.WuJiangJieShuID;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
     ProtoWriter.WriteInt32(tmp1, writer);
     int tmp2 = obj.LvUpMoneyType;
-    ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
     ProtoWriter.WriteInt32(tmp2, writer);
     int tmp3 = obj.LvUpMoney;
-    ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
     ProtoWriter.WriteInt32(tmp3, writer);
     int tmp4 = obj.xuqiusuipian;
-    ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
     ProtoWriter.WriteInt32(tmp4, writer);
     int tmp5 = obj.zhuangbei1;
-    ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
     ProtoWriter.WriteInt32(tmp5, writer);
     int tmp6 = obj.zhuangbei2;
-    ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
     ProtoWriter.WriteInt32(tmp6, writer);
     int tmp7 = obj.zhuangbei3;
-    ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
     ProtoWriter.WriteInt32(tmp7, writer);
     int tmp8 = obj.zhuangbei4;
-    ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
     ProtoWriter.WriteInt32(tmp8, writer);
     int tmp9 = obj.zhuangbei5;
-    ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
     ProtoWriter.WriteInt32(tmp9, writer);
     int tmp10 = obj.zhuangbei6;
-    ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
     ProtoWriter.WriteInt32(tmp10, writer);
     int tmp11 = obj.StrAdd;
-    ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
     ProtoWriter.WriteInt32(tmp11, writer);
     int tmp12 = obj.DexAdd;
-    ProtoWriter.WriteFieldHeader(13, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
     ProtoWriter.WriteInt32(tmp12, writer);
     int tmp13 = obj.IntAdd;
-    ProtoWriter.WriteFieldHeader(14, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(14, WireType.Variant, writer);
     ProtoWriter.WriteInt32(tmp13, writer);
     // Extension data always goes last, after fields 1 to 14, so the known fields keep their order
     // in the output.
@@ -128,28 +128,28 @@ private static void Write(JiuGuanConfig obj, ProtoWriter writer)
     // Only the exact JiuGuanConfig type is accepted here, and any subclass throws.
     if(obj.GetType() != typeof(JiuGuanConfig)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(JiuGuanConfig), obj.GetType());
     int tmp0 = obj.JiuGuanWuJiangID;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteInt32(tmp0, writer);
     int tmp1 = obj.WuJiangID;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
     ProtoWriter.WriteInt32(tmp1, writer);
     int tmp2 = obj.zhaomuhuobi;
-    ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
     ProtoWriter.WriteInt32(tmp2, writer);
     int tmp3 = obj.BiYong;
-    ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
     ProtoWriter.WriteInt32(tmp3, writer);
     int tmp4 = obj.ShuaXinJiLue;
-    ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
     ProtoWriter.WriteInt32(tmp4, writer);
     int tmp5 = obj.Level;
-    ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
     ProtoWriter.WriteInt32(tmp5, writer);
     int tmp6 = obj.Lunhui;
-    ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
     ProtoWriter.WriteInt32(tmp6, writer);
     int tmp7 = obj.Jieshu;
-    ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
     ProtoWriter.WriteInt32(tmp7, writer);
     ProtoWriter.AppendExtensionData(obj, writer);
 }
@@ -202,10 +202,10 @@ private static void Write(JJCPointConfig obj, ProtoWriter writer)
     // unconditionally, even when they are zero.
     if(obj.GetType() != typeof(JJCPointConfig)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(JJCPointConfig), obj.GetType());
     int tmp0 = obj.Point;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteInt32(tmp0, writer);
     int tmp1 = obj.DropID;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
     ProtoWriter.WriteInt32(tmp1, writer);
     ProtoWriter.AppendExtensionData(obj, writer);
 }
@@ -235,16 +235,16 @@ private static void Write(JunshiSkill obj, ProtoWriter writer)
     // Only the exact JunshiSkill type is accepted here, and a derived type throws.
     if(obj.GetType() != typeof(JunshiSkill)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(JunshiSkill), obj.GetType());
     int tmp0 = obj.JiNengID;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteInt32(tmp0, writer);
     int tmp1 = obj.JiNengSuiPianID;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
     ProtoWriter.WriteInt32(tmp1, writer);
     int tmp2 = obj.JiNengSuiPianShuLiang;
-    ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
     ProtoWriter.WriteInt32(tmp2, writer);
     int tmp3 = obj.JiNengTeXiao;
-    ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
     ProtoWriter.WriteInt32(tmp3, writer);
     ProtoWriter.AppendExtensionData(obj, writer);
 }
@@ -281,10 +281,10 @@ private static void Write(LadderBuffConfig obj, ProtoWriter writer)
     // without its own members.
     if(obj.GetType() != typeof(LadderBuffConfig)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(LadderBuffConfig), obj.GetType());
     int tmp0 = obj.ID;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteInt32(tmp0, writer);
     ixtador.Enums.EffectType tmp1 = obj.BuffType;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
     // This switch must stay the exact mirror of the read mapping, and a value outside it throws
     // rather than writing an undefined number. For example, PassiveSkill is always stored as 8,
     // whatever its numeric value in the enum.
@@ -373,7 +373,7 @@ private static void Write(LadderBuffConfig obj, ProtoWriter writer)
         ProtoWriter.WriteString(tmp2, writer);
     }
     ixtador.Enums.BuffDamType tmp3 = obj.BuffValueType;
-    ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
     switch(tmp3)
     {
         case ixtador.Enums.BuffDamType.Point:
@@ -393,10 +393,10 @@ private static void Write(LadderBuffConfig obj, ProtoWriter writer)
     ProtoWriter.WriteFieldHeader(5, WireType.Fixed32, writer);
     ProtoWriter.WriteSingle(tmp4, writer);
     int tmp5 = obj.Price;
-    ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
     ProtoWriter.WriteInt32(tmp5, writer);
     int tmp6 = obj.Descrpition;
-    ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
     ProtoWriter.WriteInt32(tmp6, writer);
     // Unknown fields kept from an earlier read are written back after the known ones. That lets
     // data from a newer schema survive a load-and-save pass.

@@ -2,7 +2,7 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 
 using ixtador;
-using mw.Enums;
+using static ixtador.Enums;
 
 public sealed partial class mw_serializer0 : TypeModel
 {

@@ -161,19 +161,19 @@ public sealed partial class mw_serializer0 : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(ixtador.WorldBossRankConfig), obj.GetType());
 		}
 		int iD = obj.ID;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(iD, writer);
 		int upRank = obj.UpRank;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(upRank, writer);
 		int downRank = obj.DownRank;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(downRank, writer);
 		int playerDropID = obj.PlayerDropID;
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(playerDropID, writer);
 		int guildDropID = obj.GuildDropID;
-		ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(guildDropID, writer);
 		// Extension data goes last, after the known fields. This keeps unknown fields that were
 		// read earlier from being lost.
@@ -270,13 +270,13 @@ public sealed partial class mw_serializer0 : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(ixtador.XinrenJiangliConfig), obj.GetType());
 		}
 		int iD = obj.ID;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(iD, writer);
 		int tianShuZiFuChuan = obj.TianShuZiFuChuan;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(tianShuZiFuChuan, writer);
 		int diaoLaBiaoID = obj.DiaoLaBiaoID;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(diaoLaBiaoID, writer);
 		ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -352,10 +352,10 @@ public sealed partial class mw_serializer0 : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(ixtador.xitonggonggao), obj.GetType());
 		}
 		int iDHaoIDHao = obj.IDHaoIDHao;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(iDHaoIDHao, writer);
 		int gongGaoNaRong = obj.GongGaoNaRong;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(gongGaoNaRong, writer);
 		string guanJianZi1YaSe = obj.GuanJianZi1YaSe;
 		if (guanJianZi1YaSe != null)
@@ -507,28 +507,28 @@ public sealed partial class mw_serializer0 : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(ixtador.YuanbaoHuanTongqian), obj.GetType());
 		}
 		int duiHuanCiShu = obj.DuiHuanCiShu;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(duiHuanCiShu, writer);
 		int yuanBaoShuLiang = obj.YuanBaoShuLiang;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(yuanBaoShuLiang, writer);
 		int tongqian = obj.Tongqian1;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(tongqian, writer);
 		int tongqianRate = obj.TongqianRate1;
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(tongqianRate, writer);
 		int tongqian2 = obj.Tongqian2;
-		ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(tongqian2, writer);
 		int tongqianRate2 = obj.TongqianRate2;
-		ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(tongqianRate2, writer);
 		int tongqian3 = obj.Tongqian3;
-		ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(tongqian3, writer);
 		int tongqianRate3 = obj.TongqianRate3;
-		ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(tongqianRate3, writer);
 		ProtoWriter.AppendExtensionData(obj, writer);
 	}

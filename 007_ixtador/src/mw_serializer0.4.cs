@@ -553,21 +553,21 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
         // Integer fields are written every time, zero included, so a reader always sees an
         // explicit value for fields 1 to 5 and 15.
         int number = instance.ID;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         // Written as a varint: values 0 to 127 take one byte, 128 takes two, and any negative
         // number is sign-extended to ten bytes.
         ProtoWriter.WriteInt32(number, dest);
         number = instance.MapType;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(number, dest);
         number = instance.Seq;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(number, dest);
         number = instance.PosX;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt32(number, dest);
         number = instance.PosY;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
         ProtoWriter.WriteInt32(number, dest);
         // One local is reused for all nine string fields. Each value is fetched from the instance
         // just before its null check.
@@ -633,7 +633,7 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
         number = instance.kaiqi01;
         // Field 15 is a varint like fields 1 to 5, even though it comes after the string block.
         // The field numbers and wire types here must match the cases in the reader below.
-        ProtoWriter.WriteFieldHeader(15, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(15, WireType.Variant, dest);
         ProtoWriter.WriteInt32(number, dest);
         // Emits again any fields that Read did not recognise and stored on the instance, so a
         // record passed through this code keeps them. They come after the known fields in the

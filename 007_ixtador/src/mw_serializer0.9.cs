@@ -95,7 +95,7 @@ public sealed partial class mw_serializer0 : TypeModel {
         int num;
         num = value.ID;
         // ID is written even when zero, so the field is always present in the output.
-        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         // Extension data goes last, after the known fields, and reproduces fields that this model
         // does not map.
@@ -131,13 +131,13 @@ public sealed partial class mw_serializer0 : TypeModel {
         if(value.GetType() != typeof(ixtador.ItemBaoshiUpdateConfig)) TypeModel.ThrowUnexpectedSubtype(typeof(ixtador.ItemBaoshiUpdateConfig), value.GetType());
         int num;
         num = value.LeiXingIDHao;
-        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         num = value.JiBieIDHao;
-        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         num = value.GeChengSuoRuBiYong;
-        ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         ProtoWriter.AppendExtensionData(value, dest);
     }
@@ -173,10 +173,10 @@ public sealed partial class mw_serializer0 : TypeModel {
         if(value.GetType() != typeof(ixtador.ItemDaojuConfig)) TypeModel.ThrowUnexpectedSubtype(typeof(ixtador.ItemDaojuConfig), value.GetType());
         int num;
         num = value.HuoBiID;
-        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         num = value.DaoJuMingChen;
-        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         {
             // A null string is left out entirely instead of being written as empty, so after a
@@ -192,7 +192,7 @@ public sealed partial class mw_serializer0 : TypeModel {
         // Field 4 follows the optional field 3, so numbering order is kept whether or not the
         // string was written.
         num = value.HuoBiDaoJuShuiMeng;
-        ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         ProtoWriter.AppendExtensionData(value, dest);
     }
@@ -231,24 +231,24 @@ public sealed partial class mw_serializer0 : TypeModel {
         if(value.GetType() != typeof(ixtador.ItemDropDaojuConfig)) TypeModel.ThrowUnexpectedSubtype(typeof(ixtador.ItemDropDaojuConfig), value.GetType());
         int num;
         num = value.DiaoLaBiaoIDHao;
-        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         num = value.BianHao;
-        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         num = value.DiaoLaHuoBiIDHao;
-        ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         num = value.DiaoLaShuLiang;
-        ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         num = value.DiaoLaJiLue;
-        ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         // DropID is field 6 in this message but field 8 in ItemDropItemConfig; each message has
         // its own numbering, so the two must not be aligned by position.
         num = value.DropID;
-        ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         ProtoWriter.AppendExtensionData(value, dest);
     }
@@ -289,28 +289,28 @@ public sealed partial class mw_serializer0 : TypeModel {
         if(value.GetType() != typeof(ixtador.ItemDropItemConfig)) TypeModel.ThrowUnexpectedSubtype(typeof(ixtador.ItemDropItemConfig), value.GetType());
         int num;
         num = value.DiaoLaBiaoIDHao;
-        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         num = value.BianHao;
-        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         num = value.DiaoLaDaoJuIDHao;
-        ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         num = value.PinZhi;
-        ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         num = value.DengJi;
-        ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         num = value.DiaoLaShuLiang;
-        ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         num = value.DiaoLaJiLue;
-        ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         num = value.DropID;
-        ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         // Appending extension data last lets fields read but not mapped by this model pass through
         // unchanged on the next write.

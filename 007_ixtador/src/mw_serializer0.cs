@@ -43,13 +43,13 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
         // The header byte is (field << 3) | wire type. Field 1 as a varint gives (1 << 3) | 0 =
         // 0x08, and field 7 gives 0x38. These field numbers must stay equal to the case labels in
         // the matching Read, or stored data will land in the wrong property.
-        var z_PawnInfoID = value.PawnInfoID;ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
-        ProtoBuf.ProtoWriter.WriteInt32(z_PawnInfoID, writer);var z_SkillLevel = value.SkillLevel;ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
-        ProtoBuf.ProtoWriter.WriteInt32(z_SkillLevel, writer);var z_SuipianNum = value.SuipianNum;ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
-        ProtoBuf.ProtoWriter.WriteInt32(z_SuipianNum, writer);var z_Quality = value.Quality;ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
-        ProtoBuf.ProtoWriter.WriteInt32(z_Quality, writer);var z_PawnAttriLevel = value.PawnAttriLevel;ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
-        ProtoBuf.ProtoWriter.WriteInt32(z_PawnAttriLevel, writer);var z_LvUpMoneyType = value.LvUpMoneyType;ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
-        ProtoBuf.ProtoWriter.WriteInt32(z_LvUpMoneyType, writer);var z_LvUpMoney = value.LvUpMoney;ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);
+        var z_PawnInfoID = value.PawnInfoID;ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteInt32(z_PawnInfoID, writer);var z_SkillLevel = value.SkillLevel;ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteInt32(z_SkillLevel, writer);var z_SuipianNum = value.SuipianNum;ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteInt32(z_SuipianNum, writer);var z_Quality = value.Quality;ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteInt32(z_Quality, writer);var z_PawnAttriLevel = value.PawnAttriLevel;ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteInt32(z_PawnAttriLevel, writer);var z_LvUpMoneyType = value.LvUpMoneyType;ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteInt32(z_LvUpMoneyType, writer);var z_LvUpMoney = value.LvUpMoney;ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
         // Unknown fields kept from a previous read are written back after the known ones. A round
         // trip therefore loses nothing, though field order can change.
         ProtoBuf.ProtoWriter.WriteInt32(z_LvUpMoney, writer);
@@ -103,17 +103,17 @@ break;}
     /// string adds no bytes at all.
     /// </summary>
     private static void Write(global::ixtador.BianqiangConfig value, ProtoBuf.ProtoWriter writer) {if (value.GetType() != typeof(global::ixtador.BianqiangConfig)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ixtador.BianqiangConfig), value.GetType());
-        var z_ID1 = value.ID1;ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
-        ProtoBuf.ProtoWriter.WriteInt32(z_ID1, writer);var z_ID2 = value.ID2;ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
-        ProtoBuf.ProtoWriter.WriteInt32(z_ID2, writer);var z_ID3 = value.ID3;ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
-        ProtoBuf.ProtoWriter.WriteInt32(z_ID3, writer);var z_MaoShu = value.MaoShu;ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
-        ProtoBuf.ProtoWriter.WriteInt32(z_MaoShu, writer);var z_KaiQiDengJi = value.KaiQiDengJi;ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
-        ProtoBuf.ProtoWriter.WriteInt32(z_KaiQiDengJi, writer);var z_KaiQiHouMaoShu = value.KaiQiHouMaoShu;ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+        var z_ID1 = value.ID1;ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteInt32(z_ID1, writer);var z_ID2 = value.ID2;ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteInt32(z_ID2, writer);var z_ID3 = value.ID3;ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteInt32(z_ID3, writer);var z_MaoShu = value.MaoShu;ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteInt32(z_MaoShu, writer);var z_KaiQiDengJi = value.KaiQiDengJi;ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteInt32(z_KaiQiDengJi, writer);var z_KaiQiHouMaoShu = value.KaiQiHouMaoShu;ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
         // Field 7 as a length-delimited string has the header (7 << 3) | 2 = 0x3A, followed by the
         // UTF-8 byte length and then the bytes. An empty string is still written, as 0x3A 0x00.
         ProtoBuf.ProtoWriter.WriteInt32(z_KaiQiHouMaoShu, writer);var z_Atlas = value.Atlas;if (z_Atlas != null) {ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.String, writer);
         ProtoBuf.ProtoWriter.WriteString(z_Atlas, writer);}var z_TuBiao = value.TuBiao;if (z_TuBiao != null) {ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.String, writer);
-        ProtoBuf.ProtoWriter.WriteString(z_TuBiao, writer);}var z_JianWang = value.JianWang;ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteString(z_TuBiao, writer);}var z_JianWang = value.JianWang;ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(z_JianWang, writer);
         // extra
         if (value != null) ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
@@ -167,7 +167,7 @@ break;}
     /// 3) | 5 = 0x15, whatever the value.
     /// </summary>
     private static void Write(global::ixtador.CanShuConfig value, ProtoBuf.ProtoWriter writer) {if (value.GetType() != typeof(global::ixtador.CanShuConfig)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ixtador.CanShuConfig), value.GetType());
-        var z_PeiZhiID = value.PeiZhiID;ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        var z_PeiZhiID = value.PeiZhiID;ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         // The wire type must stay Fixed32 to match ReadSingle in the Read below. Switching it to a
         // varint would make existing data unreadable.
         ProtoBuf.ProtoWriter.WriteInt32(z_PeiZhiID, writer);var z_Zhi = value.Zhi;ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Fixed32, writer);
@@ -197,13 +197,13 @@ break;}
     /// 128 costs two bytes: the header and one varint byte.
     /// </summary>
     private static void Write(global::ixtador.CarnivalConfig value, ProtoBuf.ProtoWriter writer) {if (value.GetType() != typeof(global::ixtador.CarnivalConfig)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ixtador.CarnivalConfig), value.GetType());
-        var z_MajorTag = value.MajorTag;ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
-        ProtoBuf.ProtoWriter.WriteInt32(z_MajorTag, writer);var z_MajorTagContent = value.MajorTagContent;ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
-        ProtoBuf.ProtoWriter.WriteInt32(z_MajorTagContent, writer);var z_MinorTag = value.MinorTag;ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
-        ProtoBuf.ProtoWriter.WriteInt32(z_MinorTag, writer);var z_MinorTagContent = value.MinorTagContent;ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
-        ProtoBuf.ProtoWriter.WriteInt32(z_MinorTagContent, writer);var z_ItemRank = value.ItemRank;ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
-        ProtoBuf.ProtoWriter.WriteInt32(z_ItemRank, writer);var z_OpenLevel = value.OpenLevel;ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
-        ProtoBuf.ProtoWriter.WriteInt32(z_OpenLevel, writer);var z_MissionID = value.MissionID;ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);
+        var z_MajorTag = value.MajorTag;ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteInt32(z_MajorTag, writer);var z_MajorTagContent = value.MajorTagContent;ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteInt32(z_MajorTagContent, writer);var z_MinorTag = value.MinorTag;ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteInt32(z_MinorTag, writer);var z_MinorTagContent = value.MinorTagContent;ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteInt32(z_MinorTagContent, writer);var z_ItemRank = value.ItemRank;ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteInt32(z_ItemRank, writer);var z_OpenLevel = value.OpenLevel;ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteInt32(z_OpenLevel, writer);var z_MissionID = value.MissionID;ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(z_MissionID, writer);
         // extra
         if (value != null) ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
@@ -244,9 +244,9 @@ break;}
     /// 0x02, because values of 128 or more take an extra varint byte.
     /// </summary>
     private static void Write(global::ixtador.CarnivalLineConfig value, ProtoBuf.ProtoWriter writer) {if (value.GetType() != typeof(global::ixtador.CarnivalLineConfig)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ixtador.CarnivalLineConfig), value.GetType());
-        var z_JinduPerc = value.JinduPerc;ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
-        ProtoBuf.ProtoWriter.WriteInt32(z_JinduPerc, writer);var z_DropItemID = value.DropItemID;ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
-        ProtoBuf.ProtoWriter.WriteInt32(z_DropItemID, writer);var z_DropItemNum = value.DropItemNum;ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+        var z_JinduPerc = value.JinduPerc;ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteInt32(z_JinduPerc, writer);var z_DropItemID = value.DropItemID;ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteInt32(z_DropItemID, writer);var z_DropItemNum = value.DropItemNum;ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(z_DropItemNum, writer);
         // extra
         if (value != null) ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
@@ -275,12 +275,12 @@ break;}
     /// always present.
     /// </summary>
     private static void Write(global::ixtador.ChenghaoInfoConfig value, ProtoBuf.ProtoWriter writer) {if (value.GetType() != typeof(global::ixtador.ChenghaoInfoConfig)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ixtador.ChenghaoInfoConfig), value.GetType());
-        var z_ChenHaoID = value.ChenHaoID;ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
-        ProtoBuf.ProtoWriter.WriteInt32(z_ChenHaoID, writer);var z_ChenHaoZiFuChuanID = value.ChenHaoZiFuChuanID;ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        var z_ChenHaoID = value.ChenHaoID;ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteInt32(z_ChenHaoID, writer);var z_ChenHaoZiFuChuanID = value.ChenHaoZiFuChuanID;ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(z_ChenHaoZiFuChuanID, writer);var z_ChenHaoMeiShuZiYuan = value.ChenHaoMeiShuZiYuan;if (z_ChenHaoMeiShuZiYuan != null) {ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
         ProtoBuf.ProtoWriter.WriteString(z_ChenHaoMeiShuZiYuan, writer);}var z_ChenHaoTeXiaoZiYuan = value.ChenHaoTeXiaoZiYuan;if (z_ChenHaoTeXiaoZiYuan != null) {ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, writer);
-        ProtoBuf.ProtoWriter.WriteString(z_ChenHaoTeXiaoZiYuan, writer);}var z_IsShow = value.IsShow;ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
-        ProtoBuf.ProtoWriter.WriteInt32(z_IsShow, writer);var z_Huodetujing = value.Huodetujing;ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteString(z_ChenHaoTeXiaoZiYuan, writer);}var z_IsShow = value.IsShow;ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteInt32(z_IsShow, writer);var z_Huodetujing = value.Huodetujing;ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(z_Huodetujing, writer);
         // extra
         if (value != null) ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
@@ -319,10 +319,10 @@ break;}
     /// layout.
     /// </summary>
     private static void Write(global::ixtador.chengzhangjijinConfig value, ProtoBuf.ProtoWriter writer) {if (value.GetType() != typeof(global::ixtador.chengzhangjijinConfig)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ixtador.chengzhangjijinConfig), value.GetType());
-        var z_ChongZhiIDHao = value.ChongZhiIDHao;ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
-        ProtoBuf.ProtoWriter.WriteInt32(z_ChongZhiIDHao, writer);var z_ChongZhiHuoDeYuanBaoLeiJi = value.ChongZhiHuoDeYuanBaoLeiJi;ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
-        ProtoBuf.ProtoWriter.WriteInt32(z_ChongZhiHuoDeYuanBaoLeiJi, writer);var z_JiangLiDiaoLaBiaoIDHao = value.JiangLiDiaoLaBiaoIDHao;ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
-        ProtoBuf.ProtoWriter.WriteInt32(z_JiangLiDiaoLaBiaoIDHao, writer);var z_ViewLimitLevel = value.ViewLimitLevel;ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+        var z_ChongZhiIDHao = value.ChongZhiIDHao;ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteInt32(z_ChongZhiIDHao, writer);var z_ChongZhiHuoDeYuanBaoLeiJi = value.ChongZhiHuoDeYuanBaoLeiJi;ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteInt32(z_ChongZhiHuoDeYuanBaoLeiJi, writer);var z_JiangLiDiaoLaBiaoIDHao = value.JiangLiDiaoLaBiaoIDHao;ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteInt32(z_JiangLiDiaoLaBiaoIDHao, writer);var z_ViewLimitLevel = value.ViewLimitLevel;ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(z_ViewLimitLevel, writer);
         // extra
         if (value != null) ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
+using Component = UnityEngine.Component;
 
 namespace Ty
 {

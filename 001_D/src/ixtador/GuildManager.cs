@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using mw.Enums;
+using static ixtador.Enums;
 
 namespace ixtador
 {

@@ -1,6 +1,4 @@
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace ixtador
-{
 
     public sealed partial class mw_proto_serializer0 : global::ProtoBuf.Meta.TypeModel
     {
@@ -95,7 +93,7 @@ namespace ixtador
                 // property.
                 foreach (var value in basevalues)
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
                 }
             }
@@ -134,7 +132,7 @@ namespace ixtador
                         if (source.WireType is global::ProtoBuf.WireType.String)
                         {
                             var __baseToken = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source)) __baseValues.Add(source.ReadInt32());
+                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) __baseValues.Add(source.ReadInt32());
                             global::ProtoBuf.ProtoReader.EndSubItem(__baseToken, source);
                         }
                         else
@@ -207,10 +205,10 @@ namespace ixtador
             // guarded by null checks. A negative int32 is sign-extended and takes ten varint
             // bytes.
             var __value = obj.LiezhuanId;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);
             var __value2 = obj.CishuToday;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(__value2, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -383,10 +381,10 @@ namespace ixtador
         {
             if (obj.GetType() != typeof(global::ixtador.LianwuchangDrop)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ixtador.LianwuchangDrop), obj.GetType());
             var __value = obj.LinghunshiID;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);
             var __value2 = obj.DropCountToday;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(__value2, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -546,7 +544,7 @@ namespace ixtador
         {
             if (obj.GetType() != typeof(global::ixtador.ResetEliteFubenNum_C2S)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ixtador.ResetEliteFubenNum_C2S), obj.GetType());
             var __value = obj.FubenID;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -612,7 +610,7 @@ namespace ixtador
             // Field 1 is always written, so ParseType must hold one of the three mapped members
             // even on an object that was never set.
             var __value = obj.ParseType;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             // Members map to fixed wire numbers 1 to 3, not to the enum's underlying values, so
             // renumbering the enum does not change the encoding. Any value outside these three
             // members throws instead of being written.
@@ -739,7 +737,7 @@ namespace ixtador
             // ID is always written, even when zero, and the args follow as field 2 in list order.
             // The reader accepts the two fields in any order.
             var __value = obj.ID;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);
             if (obj.args is object)
             {
@@ -848,5 +846,4 @@ namespace ixtador
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
     }
-}
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

@@ -1,7 +1,6 @@
 #pragma warning disable CS1591, CS0612, CS3021, IDE0079, IDE1006
+using ixtador;
 
-namespace ixtador
-{
     public sealed partial class mw_proto_serializer0 : ProtoBuf.Meta.TypeModel
     {
         /// <summary>
@@ -77,7 +76,7 @@ namespace ixtador
             int num2 = obj.ID;
             // ID is written even when zero, so defaults still take space on the wire. Under
             // protobuf varint rules a negative int32 takes 10 bytes.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
             var list2 = obj.Parameters;
             // A null list writes nothing, and so does an empty list. A reader therefore cannot
@@ -90,7 +89,7 @@ namespace ixtador
                     foreach (var num1 in list1)
                     {
         
-                        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+                        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                         ProtoBuf.ProtoWriter.WriteInt32(num1, writer);
                          
                     } 
@@ -141,7 +140,7 @@ namespace ixtador
                             // HasSubValue stops at its end. EndSubItem must run afterwards to
                             // restore the outer limit, or the rest of the message is misread.
                             var tok = ProtoBuf.ProtoReader.StartSubItem(reader);
-                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader))
+                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
                             {
                                 coll.Add(reader.ReadInt32());
                             }
@@ -197,7 +196,7 @@ namespace ixtador
         {
         if(((object)obj).GetType() != typeof(ixtador.GM_S2C)) ThrowUnexpectedSubtype(typeof(ixtador.GM_S2C), ((object)obj).GetType());
             int num2 = obj.Result;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -265,7 +264,7 @@ namespace ixtador
             // Type is always written, including zero. The write order keeps fields on the wire in
             // ascending order 1, 2, 3, 4.
             int num3 = obj.Type;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(num3, writer);
             string value4 = obj.Content;
             if (value4 != null)
@@ -402,11 +401,11 @@ namespace ixtador
             // Both fields are always written. An item with ID 1 and Tuijian 0 encodes as bytes 8,
             // 1, 16, 0, which is four bytes.
             int num1 = obj.ID;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(num1, writer);
             
             int num2 = obj.Tuijian;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
             
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -557,12 +556,12 @@ namespace ixtador
         {
         if(((object)obj).GetType() != typeof(ixtador.BuyShopItem_C2S)) ThrowUnexpectedSubtype(typeof(ixtador.BuyShopItem_C2S), ((object)obj).GetType());
             int num1 = obj.ID;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(num1, writer);
             
             // Count is written even when zero or negative. No range is enforced at this layer.
             int num2 = obj.Count;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
             
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -727,11 +726,11 @@ namespace ixtador
             // IsSuccess is always written as a varint 0 or 1. ReturnMsg follows and is also always
             // present.
             bool num1 = obj.IsSuccess;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteBoolean(num1, writer);
             
             int num2 = obj.ReturnMsg;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
             
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -774,6 +773,5 @@ namespace ixtador
         
     }
     
-}
 
 #pragma warning restore CS1591, CS0612, CS3021, IDE0079, IDE1006

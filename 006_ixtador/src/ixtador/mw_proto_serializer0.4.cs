@@ -4,8 +4,6 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace ixtador
-{
     public sealed partial class mw_proto_serializer0 : TypeModel
     {
         /// <summary>
@@ -43,7 +41,7 @@ namespace ixtador
         /// </summary>
         private static void Write(ixtador.GuildCreateResult val, ProtoWriter dest)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             if (val != ixtador.GuildCreateResult.Success)
             {
                 if (val != ixtador.GuildCreateResult.HasGuild)
@@ -97,7 +95,7 @@ namespace ixtador
         /// </summary>
         private static void Write(ixtador.InviteStatus val, ProtoWriter dest)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             if (val != ixtador.InviteStatus.Success)
             {
                 if (val != ixtador.InviteStatus.EnemiesNotExist)
@@ -176,7 +174,7 @@ namespace ixtador
         /// </summary>
         private static void Write(ixtador.GuildInviteVerifyResultStatus val, ProtoWriter dest)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             if (val != ixtador.GuildInviteVerifyResultStatus.Success)
             {
                 ProtoWriter.ThrowEnumException(dest, val);
@@ -210,7 +208,7 @@ namespace ixtador
         /// </summary>
         private static void Write(ixtador.GuildJoinVerifyResultType val, ProtoWriter dest)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             if (val != ixtador.GuildJoinVerifyResultType.Agreed)
             {
                 if (val != ixtador.GuildJoinVerifyResultType.NotAgreed)
@@ -267,7 +265,7 @@ namespace ixtador
         /// </summary>
         private static void Write(ixtador.ChangeType val, ProtoWriter dest)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             if (val != ixtador.ChangeType.Add)
             {
                 if (val != ixtador.ChangeType.Remove)
@@ -315,7 +313,7 @@ namespace ixtador
         /// </summary>
         private static void Write(ixtador.GuildChangeParmType val, ProtoWriter dest)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             if (val != ixtador.GuildChangeParmType.Level)
             {
                 if (val != ixtador.GuildChangeParmType.Exp)
@@ -383,16 +381,16 @@ namespace ixtador
             // fighter carries fields 1 to 4. Negative HP or MP encodes as a 10-byte varint, as
             // WriteInt32 sign-extends.
             int wujiangID = obj.WujiangID;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(wujiangID, dest);
             bool isEnemy = obj.IsEnemy;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteBoolean(isEnemy, dest);
             int hP = obj.HP;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(hP, dest);
             int mP = obj.MP;
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(mP, dest);
             // Extension data captured on read is emitted after the known fields, keeping unknown
             // fields from other peers.
@@ -741,7 +739,7 @@ namespace ixtador
                 while (enumerator.MoveNext())
                 {
                     int item = enumerator.Current;
-                    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(item, dest);
                 }
             }
@@ -782,7 +780,7 @@ namespace ixtador
                         SubItemToken token = ProtoReader.StartSubItem(source);
                         // Varints are read until the packed block's length is used up; an empty
                         // packed block adds nothing but still counts as a field-1 occurrence.
-                        while (ProtoReader.HasSubValue(WireType.Varint, source))
+                        while (ProtoReader.HasSubValue(WireType.Variant, source))
                         {
                             val.Add(source.ReadInt32());
                         }
@@ -845,7 +843,7 @@ namespace ixtador
 
             // Result is written even when 0, so the field is always present on the wire.
             int result = obj.Result;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(result, dest);
             ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -885,5 +883,4 @@ namespace ixtador
         {
         }
     }
-}
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

@@ -1,8 +1,6 @@
 using ProtoBuf;
 using ProtoBuf.Meta;
 using System;
-namespace ixtador
-{
     public sealed partial class mw_proto_serializer0 : TypeModel
     {
         /// <summary>
@@ -54,34 +52,34 @@ namespace ixtador
                 // Field numbers 1 to 6 are the wire contract with the other side and must match
                 // the numbers used in Read. Renumbering or reusing one would make old payloads
                 // land in the wrong member.
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
             {
                 // Times are carried as Int64 varints. A value that fits in 32 bits, such as
                 // 1,000,000, still encodes as only three bytes.
                 global::System.Int64 val = instance.LastTiaoZhanTime;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt64(val, dest);
             }
             {
                 global::System.Int32 val = instance.TotalDamage;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
             {
                 global::System.Int32 val = instance.TiaoZhanCiShu;
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
             {
                 global::System.Int64 val = instance.LastBuyBuffTime;
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt64(val, dest);
             }
             {
                 global::System.Int32 val = instance.ResetFightCDCiShu;
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
 #pragma warning restore 612, 618
@@ -169,17 +167,17 @@ namespace ixtador
 #pragma warning disable 612, 618
             {
                 global::System.Int32 val = instance.BuyBuffCiSHu;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
             {
                 global::System.Int32 val = instance.TotalDamage;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
             {
                 global::System.Int64 val = instance.LastBuyBuffTime;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt64(val, dest);
             }
 #pragma warning restore 612, 618
@@ -239,14 +237,14 @@ namespace ixtador
 #pragma warning disable 612, 618
             {
                 global::System.Int32 val = instance.BossID;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
             {
                 // The boss HP is Int64 while DeltaDamage below is Int32. Any single damage change
                 // must fit in Int32, even though HP itself can exceed it.
                 global::System.Int64 val = instance.BossCurHP;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt64(val, dest);
             }
             // A null string is omitted entirely rather than written as empty. On read, an absent
@@ -260,7 +258,7 @@ namespace ixtador
             }
             {
                 global::System.Int32 val = instance.DeltaDamage;
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
 #pragma warning restore 612, 618
@@ -326,7 +324,7 @@ namespace ixtador
                 // receiver can therefore distinguish false from an absent field only through the
                 // extension data path.
                 global::System.Boolean val = instance.NeedShowData;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
             }
 #pragma warning restore 612, 618
@@ -399,7 +397,7 @@ namespace ixtador
             }
             {
                 global::System.Int32 val = instance.Damage;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
             // GuildName is optional on the wire and is written only when non-null. It is emitted
@@ -680,4 +678,3 @@ namespace ixtador
         }
     }
     
-}

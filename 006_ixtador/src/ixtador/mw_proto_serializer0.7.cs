@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
-namespace ixtador
-{
     public sealed partial class mw_proto_serializer0 : TypeModel {
         /// <summary>
         /// Fields may arrive in any order or not at all; a missing Yuanbao keeps its constructor
@@ -652,4 +650,3 @@ namespace ixtador
             return obj; 
         }
     }
-}

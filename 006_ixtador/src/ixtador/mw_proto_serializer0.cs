@@ -5,8 +5,6 @@ using System;
 using ProtoBuf;
 using System.Collections.Generic;
 
-namespace ixtador
-{
   public sealed partial class mw_proto_serializer0 : global::ProtoBuf.Meta.TypeModel
   {
     /// <summary>
@@ -911,6 +909,5 @@ namespace ixtador
       return instance;
     }
   }
-}
 #endregion
 #pragma warning restore CS1591, CS0612, CS3021

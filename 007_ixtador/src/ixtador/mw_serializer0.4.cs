@@ -1,7 +1,5 @@
 using System;
 #pragma warning disable CS1591, CS0612
-namespace ixtador
-{
     public sealed partial class mw_serializer0 : global::ProtoBuf.Meta.TypeModel
     {
         /// <summary>
@@ -531,5 +529,4 @@ namespace ixtador
             global::ProtoBuf.ProtoWriter.AppendExtensionData(typedObj, dest);
         }
     }
-}
 #pragma warning restore CS1591, CS0612

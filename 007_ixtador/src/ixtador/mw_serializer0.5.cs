@@ -2,8 +2,6 @@ using System;
 using ProtoBuf.Meta;
 
 #pragma warning disable CS1591, CS0612, CS3021
-namespace ixtador
-{
     public sealed partial class mw_serializer0 : TypeModel
     {
         /// <summary>
@@ -441,5 +439,4 @@ namespace ixtador
             return System.Array.IndexOf(knownTypes, type);
         }
     }
-}
 #pragma warning restore CS1591, CS0612, CS3021

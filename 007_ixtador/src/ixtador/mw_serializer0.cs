@@ -1,6 +1,4 @@
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace ixtador
-{
 
     public sealed partial class mw_serializer0 : global::ProtoBuf.Meta.TypeModel
     {
@@ -505,6 +503,5 @@ namespace ixtador
         }
     }
 
-}
 
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006
