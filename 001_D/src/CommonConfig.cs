@@ -795,4 +795,8 @@ GuoguanZhanjiangResetTime = 3002,
 /// The first-recharge drop id is the highest key in this table.
 /// </summary>
 ShouchongDropId = 3999,
+AddFightPawnsLevel = 3901,
+CreateGuildSpaceTime = 3902,
+InviteGuildMemberSpaceTime = 3903,
+pawn_levelup_item = 3904,
 	}

@@ -22,4 +22,7 @@ public enum EFightType
     Qiecuo,
     Biandui, //战斗阵型。配置阵法
     WorldBoss,//世界BOSS
+    AutoFight = 18,
+    GuildWar = 19,
+    ZhengWeiTuJiYuanZhen = 20,
 }

@@ -118,43 +118,43 @@ public class GameFormula
     /// <param name="buffEffectType"></param>
     public static void RefreshAddPawnAttribPassiveSkill(PawnAttribConfig RealPawnAttrib, Skill Skill, EffectType buffEffectType)
     {
-        // A null skill or EffectType.none leaves the attributes unchanged. Effect types not listed
+        // A null skill or EffectType.ET_None leaves the attributes unchanged. Effect types not listed
         // below are ignored.
-        if (Skill != null && buffEffectType != EffectType.none)
+        if (Skill != null && buffEffectType != EffectType.ET_None)
         {
             switch (buffEffectType)
             {
-                case EffectType.CritNum:  //暴击伤害
+                case EffectType.ET_CritNum:  //暴击伤害
                     // This assigns rather than adds, so crit damage from this skill replaces any
                     // earlier value.
                     RealPawnAttrib.CritNum = AttrAddPassiveSkill(Skill);                        // 暴击伤害
                     break;
-                case EffectType.CritProp: //暴击率
+                case EffectType.ET_CritProp: //暴击率
                     RealPawnAttrib.CritProp += AttrAddPassiveSkill(Skill);                      // 暴击率
                     break;
-                case EffectType.HP: //生命
+                case EffectType.ET_HP: //生命
                     RealPawnAttrib.MaxHP += AttrAddPassiveSkill(Skill);                         // 最大生命
                     break;
-                case EffectType.HPReSpeed: //生命恢复
+                case EffectType.ET_HPResume: //生命恢复
                     RealPawnAttrib.HPReSpeed += AttrAddPassiveSkill(Skill);      // 生命恢复速度
                     break;
-                case EffectType.MDef://魔法防御
+                case EffectType.ET_MDef://魔法防御
                     RealPawnAttrib.MDef += AttrAddPassiveSkill(Skill);                          // 魔法防御
                     break;
-                case EffectType.MFactor://魔法强度
+                case EffectType.ET_MFact://魔法强度
                     RealPawnAttrib.MFactor += AttrAddPassiveSkill(Skill);           // 魔法攻击系数
                     break;
-                case EffectType.MPReSpeed://内力恢复
+                case EffectType.ET_MPResume://内力恢复
                     RealPawnAttrib.MPReSpeed += AttrAddPassiveSkill(Skill);    // 能量恢复速度
                     break;
-                case EffectType.MoveSpeed:
+                case EffectType.ET_SkillNum:
                     // This also assigns, so move speed is overwritten instead of stacked.
                     RealPawnAttrib.MoveSpeed = AttrAddPassiveSkill(Skill);      // 移动速度
                     break;
-                case EffectType.PAtt://物理攻击
+                case EffectType.ET_PAtt://物理攻击
                     RealPawnAttrib.PAtt += AttrAddPassiveSkill(Skill);                          // 物理攻击
                     break;
-                case EffectType.PDef:// 物理防御
+                case EffectType.ET_PDef:// 物理防御
                     RealPawnAttrib.PDef += AttrAddPassiveSkill(Skill);                         // 物理防御
                     break;
             }

@@ -92,4 +92,6 @@ public enum NoobGuideGroup:long
     /// Bit 61. Only bits 62 and 63 remain, and bit 63 is the sign bit of long.
     /// </summary>
     Fumo = 2305843009213693952,
+    NoobGuide0709 = long.MinValue,
+    NoobGuide0902 = 4611686018427387904,
 }

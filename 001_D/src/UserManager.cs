@@ -424,17 +424,17 @@ public class UserManager
     /// <param name="buffEffectType">类型</param>
     private static void AddAttrPercent(PawnAttribConfig attr, Skill pawnSkill, Enums.EffectType buffEffectType)
     {
-        if (pawnSkill == null || buffEffectType == Enums.EffectType.None) return;
+        if (pawnSkill == null || buffEffectType == Enums.EffectType.ET_None) return;
 
         switch (buffEffectType)
         {
-            case Enums.EffectType.Dex:
+            case Enums.EffectType.ET_Dex:
                 attr.Dex = AttrAdd(attr.Dex, pawnSkill, true);
                 break;
-            case Enums.EffectType.Int:
+            case Enums.EffectType.ET_Int:
                 attr.Int = AttrAdd(attr.Int, pawnSkill, true);
                 break;
-            case Enums.EffectType.Str:
+            case Enums.EffectType.ET_Str:
                 attr.Str = AttrAdd(attr.Str, pawnSkill, true);
                 break;
         }
@@ -448,63 +448,63 @@ public class UserManager
     /// <param name="buffEffectType">类型</param>
     private static void AddAttrNum(PawnAttribConfig attr, Skill pawnSkill, Enums.EffectType buffEffectType)
     {
-        if (pawnSkill == null || buffEffectType == Enums.EffectType.None) return;
+        if (pawnSkill == null || buffEffectType == Enums.EffectType.ET_None) return;
 
         switch (buffEffectType)
         {
-            case Enums.EffectType.Dex:
+            case Enums.EffectType.ET_Dex:
                 attr.Dex = AttrAdd(attr.Dex, pawnSkill, false);
                 break;
-            case Enums.EffectType.Int:
+            case Enums.EffectType.ET_Int:
                 attr.Int = AttrAdd(attr.Int, pawnSkill, false);
                 break;
-            case Enums.EffectType.Str:
+            case Enums.EffectType.ET_Str:
                 attr.Str = AttrAdd(attr.Str, pawnSkill, false);
                 break;
 
-            case Enums.EffectType.BaojiBeishu:
+            case Enums.EffectType.ET_CritNum:
                 attr.CritNum = AttrAdd(attr.CritNum, pawnSkill, false);
                 break;
-            case Enums.EffectType.BaojiLv:
+            case Enums.EffectType.ET_CritProp:
                 attr.CritProp = AttrAdd(attr.CritProp, pawnSkill, false);
                 break;
-            case Enums.EffectType.Hp:
+            case Enums.EffectType.ET_HP:
                 attr.MaxHP = AttrAdd(attr.MaxHP, pawnSkill, false);
                 break;
-            case Enums.EffectType.HpRecover:
+            case Enums.EffectType.ET_HPResume:
                 attr.HPReSpeed = AttrAdd(attr.HPReSpeed, pawnSkill, false);
                 break;
-            case Enums.EffectType.Magic:
+            case Enums.EffectType.ET_MDef:
                 attr.MDef = AttrAdd(attr.MDef, pawnSkill, false);
                 break;
-            case Enums.EffectType.MagicHurt:
+            case Enums.EffectType.ET_MFact:
                 attr.MFactor = AttrAdd(attr.MFactor, pawnSkill, false);
                 break;
-            case Enums.EffectType.MoveSpeed:
+            case Enums.EffectType.ET_SkillNum:
                 break;
-            case Enums.EffectType.MPRecover:
+            case Enums.EffectType.ET_MPResume:
                 attr.MPReSpeed = AttrAdd(attr.MPReSpeed, pawnSkill, false);
                 break;
-            case Enums.EffectType.Speed:
+            case Enums.EffectType.ET_MoveSpeed:
                 attr.MoveSpeed = AttrAdd(attr.MoveSpeed, pawnSkill, false);
                 break;
-            case Enums.EffectType.None:
+            case Enums.EffectType.ET_None:
                 break;
-            case Enums.EffectType.Physic:
+            case Enums.EffectType.ET_PAtt:
                 attr.PAtt = AttrAdd(attr.PAtt, pawnSkill, false);
                 break;
-            case Enums.EffectType.Defence:
+            case Enums.EffectType.ET_PDef:
                 attr.PDef = AttrAdd(attr.PDef, pawnSkill, false);
                 break;
-            case Enums.EffectType.Rage:
+            case Enums.EffectType.ET_PreMP:
                 break;
-            case Enums.EffectType.HitNum:
+            case Enums.EffectType.ET_HitNum:
                 attr.HitNum = AttrAdd(attr.HitNum, pawnSkill, false);
                 break;
-            case Enums.EffectType.MissNum:
+            case Enums.EffectType.ET_MissNum:
                 attr.MissNum = AttrAdd(attr.MissNum, pawnSkill, false);
                 break;
-            case Enums.EffectType.HPStolen:
+            case Enums.EffectType.ET_HPStolen:
                 attr.HPStolen = AttrAdd(attr.HPStolen, pawnSkill, false);
                 break;
         }
@@ -547,54 +547,54 @@ public class UserManager
 
     public static void AddAttrNum(PawnAttribConfig attr, Enums.EffectType buffEffectType, float Num, bool Perc = false)
     {
-        if (buffEffectType == Enums.EffectType.None)
+        if (buffEffectType == Enums.EffectType.ET_None)
         { return; }
         switch (buffEffectType)
         {
-            case Enums.EffectType.Dex:
+            case Enums.EffectType.ET_Dex:
                 attr.Dex = (int)AttrAdd(attr.Dex, Num, Perc);
                 break;
-            case Enums.EffectType.Int:
+            case Enums.EffectType.ET_Int:
                 attr.Int = (int)AttrAdd(attr.Int, Num, Perc);
                 break;
-            case Enums.EffectType.Str:
+            case Enums.EffectType.ET_Str:
                 attr.Str = (int)AttrAdd(attr.Str, Num, Perc);
                 break;
-            case Enums.EffectType.BaojiBeishu:
+            case Enums.EffectType.ET_CritNum:
                 attr.CritNum = AttrAdd(attr.CritNum, Num, Perc);
                 break;
-            case Enums.EffectType.BaojiLv:
+            case Enums.EffectType.ET_CritProp:
                 attr.CritProp = AttrAdd(attr.CritProp, Num, Perc);
                 break;
-            case Enums.EffectType.Hp:
+            case Enums.EffectType.ET_HP:
                 attr.MaxHP = (int)AttrAdd(attr.MaxHP, Num, Perc);
                 break;
-            case Enums.EffectType.HpRecover:
+            case Enums.EffectType.ET_HPResume:
                 attr.HPReSpeed = (int)AttrAdd((float)attr.HPReSpeed, Num, Perc);
                 break;
-            case Enums.EffectType.Magic:
+            case Enums.EffectType.ET_MDef:
                 attr.MDef = (int)AttrAdd(attr.MDef, Num, Perc);
                 break;
-            case Enums.EffectType.MagicHurt:
+            case Enums.EffectType.ET_MFact:
                 attr.MFactor = (int)AttrAdd(attr.MFactor, Num, Perc);
                 break;
-            case Enums.EffectType.MoveSpeed:
+            case Enums.EffectType.ET_SkillNum:
                 break;
-            case Enums.EffectType.MPRecover:
+            case Enums.EffectType.ET_MPResume:
                 attr.MPReSpeed = (int)AttrAdd(attr.MPReSpeed, Num, Perc);
                 break;
-            case Enums.EffectType.Speed:
+            case Enums.EffectType.ET_MoveSpeed:
                 attr.MoveSpeed = AttrAdd(attr.MoveSpeed, Num, Perc);
                 break;
-            case Enums.EffectType.None:
+            case Enums.EffectType.ET_None:
                 break;
-            case Enums.EffectType.Physic:
+            case Enums.EffectType.ET_PAtt:
                 attr.PAtt = (int)AttrAdd(attr.PAtt, Num, Perc);
                 break;
-            case Enums.EffectType.Defence:
+            case Enums.EffectType.ET_PDef:
                 attr.PDef = (int)AttrAdd(attr.PDef, Num, Perc);
                 break;
-            case Enums.EffectType.Rage:
+            case Enums.EffectType.ET_PreMP:
                 break;
         }
     }

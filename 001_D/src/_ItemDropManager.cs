@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using ProtoBuf;
+using ixtador;
 
 /// <summary>
 /// One weighted entry of a drop table; exactly one of the three config references is set, and

@@ -1,7 +1,7 @@
+using TyGame;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using MWNetwork;
 
 /// <summary>
 /// Base for scene characters. Movement goes through the CharacterController, and the class also

@@ -46,23 +46,23 @@ class BattleDrop
     public static void InitBattleDrop()
     {
         // Arena leaves both totals as they are; its coin total is written by UpdatePlayerHuoBis.
-        if (PawnManager.MainPlayer.m_FightType == EFightType.EFT_arena)
+        if (PawnManager.MainPlayer.m_FightType == EFightType.JingJiChang)
         {
             return;
         }
         //如果是切磋或弑神之门 战斗掉落为空
-        if (PawnManager.MainPlayer.m_FightType == EFightType.EFT_cuoshang ||
-            PawnManager.MainPlayer.m_FightType == EFightType.EFT_DuDiTiaoZhan ||
-            PawnManager.MainPlayer.m_FightType == EFightType.EFT_ChallengeBOSS ||
-            PawnManager.MainPlayer.m_FightType == EFightType.EFT_GuoGuan ||
-            PawnManager.MainPlayer.m_FightType == EFightType.EFT_Ladder)
+        if (PawnManager.MainPlayer.m_FightType == EFightType.Qiecuo ||
+            PawnManager.MainPlayer.m_FightType == EFightType.JJCFangShou ||
+            PawnManager.MainPlayer.m_FightType == EFightType.WorldBoss ||
+            PawnManager.MainPlayer.m_FightType == EFightType.GuoguanZhanjiang ||
+            PawnManager.MainPlayer.m_FightType == EFightType.ShiLian)
         {
             m_DicDropItems.Clear();
             m_DicDropDaojus.Clear();
             return;
         }
         // ClearBattleDrop removes this handler.
-        EventManager.Subscribe(SCEvent.OnPlayerDead, CheckPlayerDead);
+        EventManager.Subscribe(SCEvent.Pawn_Dead, CheckPlayerDead);
         m_DicDropItems.Clear();
         m_DicDropDaojus.Clear();
         FubenConfig fubenConfig = PawnManager.MainPlayer.FubenManager.SelectFuben;
@@ -94,7 +94,7 @@ class BattleDrop
 
     public static void ClearBattleDrop()
     {
-        EventManager.UnSubscribe(SCEvent.OnPlayerDead, CheckPlayerDead);
+        EventManager.UnSubscribe(SCEvent.Pawn_Dead, CheckPlayerDead);
     }
 
     public static Dictionary<Tuple<int, int, int>, int> GetDropItems()
@@ -155,7 +155,7 @@ class BattleDrop
                         int type = 0;
                         // The cap applies only to currencies that some pawn lists as its HunBoDan.
                         PawnInfoConfig pawnConfig = DataTemplate<PawnInfoConfig>.GetAllData().FirstOrDefault(c => c.HunBoDan == itemDropConfig.DaojuConfig.DiaoLaHuoBiIDHao);
-                        if (pawnConfig != null && PawnManager.MainPlayer.m_FightType == EFightType.EFT_Warband)
+                        if (pawnConfig != null && PawnManager.MainPlayer.m_FightType == EFightType.LianWuChang)
                         {
                             type = pawnConfig.HunBoDan;
                             // Room left under the VIP cap, e.g. cap 50 with 45 already dropped
@@ -244,7 +244,7 @@ class BattleDrop
     #region 战斗结果
     public static void InitArenaFightResult_C2S()
     {
-        EventManager.Subscribe(SCEvent.OnUIBattleHUDDead, UpdatePlayerHuoBis);
+        EventManager.Subscribe(SCEvent.Pawn_Dead, UpdatePlayerHuoBis);
         ArenaFightResult_S2C.Received += ArenaFightResult_S2C_Received;
     }
 
@@ -279,7 +279,7 @@ class BattleDrop
     public static void ArenaFightResult_S2C_Received(ArenaFightResult_S2C obj, object data)
     {
         // Both handlers remove themselves so one result opens the screen only once.
-        EventManager.UnSubscribe(SCEvent.OnUIBattleHUDDead, UpdatePlayerHuoBis);
+        EventManager.UnSubscribe(SCEvent.Pawn_Dead, UpdatePlayerHuoBis);
         ArenaFightResult_S2C.Received -= ArenaFightResult_S2C_Received;
         SUIProcessing.Disable();
         SUIBattleResultPanel.EndShow = true;

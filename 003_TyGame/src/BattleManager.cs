@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ixtador;
-using mw.Enums;
+using static ixtador.Enums;
 using UnityEngine;
 
 /*!
@@ -141,7 +141,7 @@ internal class BattleManager
 
         // This is sent only after every player pawn exists and is in WAITING, so listeners see the
         // full roster.
-        EventManager.Notify(SCEvent.ON_FIGHT_ALLPAWNDATA_CREATED);
+        EventManager.Notify(SCEvent.Battle_CreatePlayers);
     }
 
     public static void RefreshLadderPawnAttribute()
@@ -288,7 +288,7 @@ internal class BattleManager
     {
         // This is paired with UnSubscribe in EndBattlePawnManager. Calling Init twice without End
         // would register OnPawnDeadCheck twice.
-        EventManager.Subscribe(SCEvent.PAWN_DEAD, OnPawnDeadCheck);
+        EventManager.Subscribe(SCEvent.Pawn_Dead, OnPawnDeadCheck);
 
         m_ListPawnData.Clear();
         m_listMonster.Clear();
@@ -337,7 +337,7 @@ internal class BattleManager
 
     public static void EndBattlePawnManager()
     {
-        EventManager.UnSubscribe(SCEvent.PAWN_DEAD, OnPawnDeadCheck);
+        EventManager.UnSubscribe(SCEvent.Pawn_Dead, OnPawnDeadCheck);
     }
 
     /// <summary>
@@ -357,7 +357,7 @@ internal class BattleManager
             Wujiang wujiang = new Wujiang();
             wujiang.ID = MonsterIDs[i];
             wujiang.Level = fubenLev;
-            pc = UserManager.GetArenaRealAttribConfig(wujiang, null, null);
+            pc = UserManager.GetArenaRealAttribConfig(wujiang, (List<Item>)null, (Skill)null);
             pd = CreatePawnData();
             if (pd != null)
             {
@@ -404,7 +404,7 @@ internal class BattleManager
             // selected stage.
             wujiang.Level = getPlayer.Level + LianwuchangLev;
             wujiang.Lunhui = -2 * PawnManager.MainPlayer.FubenManager.SelectFuben.Cishu-3;
-            pc = UserManager.GetArenaRealAttribConfig(wujiang, null, null);
+            pc = UserManager.GetArenaRealAttribConfig(wujiang, (List<Item>)null, (Skill)null);
             pd = CreatePawnData();
             if (pd != null)
             {
@@ -447,7 +447,7 @@ internal class BattleManager
             wujiang.Lunhui = 5;
             wujiang.Jinjie = 6;
             wujiang.Level = 50;
-            PawnAttribConfig pc = UserManager.GetArenaRealAttribConfig(wujiang, null, null);
+            PawnAttribConfig pc = UserManager.GetArenaRealAttribConfig(wujiang, (List<Item>)null, (Skill)null);
             PawnData pd = CreatePawnData();
             if (pd != null)
             {
@@ -484,7 +484,7 @@ internal class BattleManager
             Wujiang wujiang = new Wujiang();
             wujiang.ID = MonsterIDs[i];
             wujiang.Level = fubenLev;
-            pc = UserManager.GetArenaRealAttribConfig(wujiang, null, null);
+            pc = UserManager.GetArenaRealAttribConfig(wujiang, (List<Item>)null, (Skill)null);
             monsterData = CreatePawnData();
             if (monsterData != null)
             {
@@ -544,7 +544,7 @@ internal class BattleManager
             Wujiang wujiang = new Wujiang();
             wujiang.ID = MonsterIDs[i];
             wujiang.Level = fubenLev;
-            pc = UserManager.GetArenaRealAttribConfig(wujiang, null, null);
+            pc = UserManager.GetArenaRealAttribConfig(wujiang, (List<Item>)null, (Skill)null);
             pd = CreatePawnData();
             if (pd != null)
             {
@@ -579,7 +579,7 @@ internal class BattleManager
         Wujiang wujiang = ShiJie.Wujiang;
         PawnData pd = null;
         PawnAttribConfig pc = null;
-        pc = UserManager.GetArenaRealAttribConfig(wujiang, null, null);
+        pc = UserManager.GetArenaRealAttribConfig(wujiang, (List<Item>)null, (Skill)null);
         pd = CreatePawnData();
         int i = 0;
         if (pd != null)
@@ -1082,8 +1082,8 @@ internal class BattleManager
 
         if (PawnManager.MainPlayer.IsFightTypeCanUseAssist())
         {
-            AutoBattleSelectAssistPlayer(AssistPawnType.Support);
-            AutoBattleSelectAssistPlayer(AssistPawnType.Attack);
+            AutoBattleSelectAssistPlayer(AssistPawnType.ZhanQi);
+            AutoBattleSelectAssistPlayer(AssistPawnType.ZhanGu);
         }
     }
 
@@ -1136,16 +1136,16 @@ internal class BattleManager
             }
             ++i;
         }
-        if (PawnManager.MainPlayer.m_FightType != EFightType.EFT_YUANZHENG
-            && PawnManager.MainPlayer.m_FightType != EFightType.EFT_DALUANDOU
-            && PawnManager.MainPlayer.m_FightType != EFightType.EFT_JJC
-            && PawnManager.MainPlayer.m_FightType != EFightType.EFT_GUILD_WAR
-            && PawnManager.MainPlayer.m_FightType != EFightType.EFT_LADDER
-            && PawnManager.MainPlayer.m_FightType != EFightType.EFT_GUILD_PVP
-            && PawnManager.MainPlayer.m_FightType != EFightType.EFT_QUNXIONGZHULU)
+        if (PawnManager.MainPlayer.m_FightType != EFightType.GuoguanZhanjiang
+            && PawnManager.MainPlayer.m_FightType != EFightType.TianXiaDiYi
+            && PawnManager.MainPlayer.m_FightType != EFightType.JingJiChang
+            && PawnManager.MainPlayer.m_FightType != EFightType.GuildWar
+            && PawnManager.MainPlayer.m_FightType != EFightType.ShiLian
+            && PawnManager.MainPlayer.m_FightType != EFightType.GuildWar
+            && PawnManager.MainPlayer.m_FightType != EFightType.TianXiaDiYi)
         {
-            AutoBattleSelectAssistPlayer(AssistPawnType.Support);
-            AutoBattleSelectAssistPlayer(AssistPawnType.Attack);
+            AutoBattleSelectAssistPlayer(AssistPawnType.ZhanQi);
+            AutoBattleSelectAssistPlayer(AssistPawnType.ZhanGu);
         }
 
         return true;
@@ -1251,7 +1251,7 @@ internal class BattleManager
             int localdataPawnId = WujiangManager.GetLocaldataAssistPawnId(assistPawnType);
             // If the saved assist ID is not recognised as an assist type, the first Wujiang listed
             // for this role is used. If the list is empty, nothing is placed.
-            if (AssistManager.CheckAssistPawnType(localdataPawnId) == AssistPawnType.Default)
+            if (AssistManager.CheckAssistPawnType(localdataPawnId) == AssistPawnType.None)
             {
                 Wujiang defaultWujiang = listAssistWujiang.FirstOrDefault();
                 if (defaultWujiang == null) return;
@@ -1441,7 +1441,7 @@ internal class BattleManager
 
         switch (PawnManager.MainPlayer.m_FightType)
         {
-            case EFightType.EFT_GUILD_FUBEN:
+            case EFightType.GongHuiFuben:
                 {
                     CurList = m_listMonster;
                     // 刷新血量
@@ -1461,7 +1461,7 @@ internal class BattleManager
                     }
                     break;
                 }
-            case EFightType.EFT_YUANZHENG:
+            case EFightType.GuoguanZhanjiang:
                 {
                     List<GuoguanZhanjiangWujiang> hpmpConfig = SUIYuanZhenPanel.CurGGZJObject.ListEnemyWujiang;
                     // 刷新血量
@@ -1472,7 +1472,7 @@ internal class BattleManager
                     }
                     break;
                 }
-            case EFightType.EFT_WORLDBOSS:
+            case EFightType.WorldBoss:
                 {
                     if (FubenManager.SelectWorldBoss != null)
                     {
@@ -1542,14 +1542,14 @@ internal class BattleManager
     #region 扫荡判断
     internal static void CheckJJCFightHPIncrease()
     {
-        if (PawnManager.MainPlayer.m_FightType == EFightType.EFT_JJC
-            || PawnManager.MainPlayer.m_FightType == EFightType.EFT_LADDER
-            || PawnManager.MainPlayer.m_FightType == EFightType.EFT_QUNXIONGZHULU
-            || PawnManager.MainPlayer.m_FightType == EFightType.EFT_GUILD_PVP
-            || PawnManager.MainPlayer.m_FightType == EFightType.EFT_DALUANDOU)
+        if (PawnManager.MainPlayer.m_FightType == EFightType.JingJiChang
+            || PawnManager.MainPlayer.m_FightType == EFightType.ShiLian
+            || PawnManager.MainPlayer.m_FightType == EFightType.TianXiaDiYi
+            || PawnManager.MainPlayer.m_FightType == EFightType.GuildWar
+            || PawnManager.MainPlayer.m_FightType == EFightType.TianXiaDiYi)
         {
-            float configValue = ConfigHelper.GetCommonConfigValue(CommonConfig.ARENA_FIGHT_FORCE_FACTOR) ;
-		    float configValue2 = ConfigHelper.GetCommonConfigValue(CommonConfig.MP_FACTOR);
+            float configValue = ConfigHelper.GetCommonConfigValue(CommonConfig.JinJiChangMaxHPFactor) ;
+		    float configValue2 = ConfigHelper.GetCommonConfigValue(CommonConfig.JJCMPGetFactor);
 		    // A non-positive MP factor in the config falls back to 1.
 		    configValue2= (configValue2>0)? configValue2:1;
             foreach (PawnData player in m_listPlayer)
@@ -1585,7 +1585,7 @@ internal class BattleManager
     {
         ListAssistPlayer.Clear();
         List<Wujiang> listWujiang = null;
-        AssistManager.DicAssistWujiang.TryGetValue(AssistPawnType.Support, out listWujiang);
+        AssistManager.DicAssistWujiang.TryGetValue(AssistPawnType.ZhanQi, out listWujiang);
         if (listWujiang != null)
         {
             foreach (Wujiang wujiang in listWujiang)
@@ -1594,7 +1594,7 @@ internal class BattleManager
             }
         }
 
-        AssistManager.DicAssistWujiang.TryGetValue(AssistPawnType.Attack, out listWujiang);
+        AssistManager.DicAssistWujiang.TryGetValue(AssistPawnType.ZhanGu, out listWujiang);
         if (listWujiang != null)
         {
             foreach (Wujiang wujiang in listWujiang)
@@ -1753,7 +1753,7 @@ internal class BattleManager
 
     public static bool GetCurFubenStarThroughHP()
     {
-        float oriHp = ConfigHelper.GetCommonConfigValue(CommonConfig.FUBEN_XINGJI_TONGGUAN_XUEWU);
+        float oriHp = ConfigHelper.GetCommonConfigValue(CommonConfig.FubenStarGetThroughHpPercent);
         float totalHp = 0;
         float maxHp = 0;
         for (int i = 0; i < ListPlayer.Count; ++i)
@@ -1768,7 +1768,7 @@ internal class BattleManager
 
     public static bool GetCurFubenStarThroughDeath()
     {
-        float oriNum = ConfigHelper.GetCommonConfigValue(CommonConfig.FUBEN_XINGJI_TONGGUAN_ZHANSHA);
+        float oriNum = ConfigHelper.GetCommonConfigValue(CommonConfig.FubenStarGetThroughWujiangDeathCount);
         // The star is kept while the number of dead players is at or below the configured count.
         return DeathPlayers.Count <= oriNum;
     }

@@ -1,4 +1,3 @@
-using Com.Proto;
 using ixtador;
 using System.Collections.Generic;
 using UnityEngine;

@@ -135,7 +135,7 @@ public class BattleStage
         RefrashMonster();
 
         // Guild fuben and world boss battles get no BattleDrop setup.
-        if (PawnManager.MainPlayer.m_FightType != EFightType.GuildFuben &&
+        if (PawnManager.MainPlayer.m_FightType != EFightType.GongHuiFuben &&
             PawnManager.MainPlayer.m_FightType != EFightType.WorldBoss)
         {
             BattleDrop.InitBattleDrop();
@@ -154,8 +154,8 @@ public class BattleStage
         // Starts the combo-skill tutorial only after the first-win guide is done and while the
         // combo guide is still open.
         if (YuanFenManager.CurSelectZuHeJi != null &&
-            !GameLogic.IsNoobGuideUndone(NoobGuideGroup.FirstWin) &&
-            GameLogic.IsNoobGuideUndone(NoobGuideGroup.DoneZuHeJi))
+            !GameLogic.IsNoobGuideUndone(NoobGuideGroup.Fuben0101Group) &&
+            GameLogic.IsNoobGuideUndone(NoobGuideGroup.ZhandouZuheji))
         {
             GameLogic.GameLogicReleaseZuHeJiNeng();
         }
@@ -166,27 +166,27 @@ public class BattleStage
         switch (PawnManager.MainPlayer.m_FightType)
         {
             case EFightType.LianWuChang:
-            case EFightType.ShouGeXinShou:
-            case EFightType.TianJiDao:
+            case EFightType.XinShou:
+            case EFightType.FuBen:
             case EFightType.JingJiChang:
-            case EFightType.YueYang:
+            case EFightType.Lueduo:
             case EFightType.ZhengWeiTuJiYuanZhen:
-            case EFightType.YouLu:
-            case EFightType.ZhuXianFuBen:
-            case EFightType.GuildFuben:
-            case EFightType.BeiJiLu:
+            case EFightType.Qiecuo:
+            case EFightType.SanzuDingli:
+            case EFightType.GongHuiFuben:
+            case EFightType.Liezhuan:
             case EFightType.WorldBoss:
                 BattleManager.CreateBattlePlayer(true);
                 break;
-            case EFightType.ZhengWeiTuJiGuoGuan:
+            case EFightType.GuoguanZhanjiang:
                 BattleManager.CreateBattlePlayer(true);
                 BattleManager.RefreshBattlePlayerHPMP();
                 break;
-            case EFightType.YingXiongSaiChang:
-            case EFightType.BattlePixiu:
+            case EFightType.Record:
+            case EFightType.JJCFangShou:
                 BattleManager.CreateBattlePlayer(false);
                 break;
-            case EFightType.Ladder:
+            case EFightType.ShiLian:
                 BattleManager.CreateBattlePlayer(false);
                 BattleManager.RefreshLadderPawnAttribute();
                 break;
@@ -202,12 +202,12 @@ public class BattleStage
         switch (PawnManager.MainPlayer.m_FightType)
         {
             case EFightType.LianWuChang:
-            case EFightType.TianJiDao:
-            case EFightType.ZhuXianFuBen:
-            case EFightType.BeiJiLu:
+            case EFightType.FuBen:
+            case EFightType.SanzuDingli:
+            case EFightType.Liezhuan:
                 BattleRequestResult_S2C.Received += Instance.HandleReceivedBattleRequestResult;
                 break;
-            case EFightType.ZhengWeiTuJiGuoGuan:
+            case EFightType.GuoguanZhanjiang:
                 GuoguanZhanjiangResult_S2C.Received += Instance.GuoguanZhanjiangResult_S2C_Received;
                 break;
         }
@@ -217,12 +217,12 @@ public class BattleStage
         switch (PawnManager.MainPlayer.m_FightType)
         {
             case EFightType.LianWuChang:
-            case EFightType.TianJiDao:
-            case EFightType.ZhuXianFuBen:
-            case EFightType.BeiJiLu:
+            case EFightType.FuBen:
+            case EFightType.SanzuDingli:
+            case EFightType.Liezhuan:
                 BattleRequestResult_S2C.Received -= Instance.HandleReceivedBattleRequestResult;
                 break;
-            case EFightType.ZhengWeiTuJiGuoGuan:
+            case EFightType.GuoguanZhanjiang:
                 GuoguanZhanjiangResult_S2C.Received -= Instance.GuoguanZhanjiangResult_S2C_Received;
                 break;
         }
@@ -293,24 +293,24 @@ public class BattleStage
     {
         switch (PawnManager.MainPlayer.m_FightType)
         {
-            case EFightType.ShouGeXinShou:
+            case EFightType.XinShou:
                 MaxFightCount = 1;
                 FightSeed = new SRandom(0);
                 m_fTotalTime = 300f;
                 break;
             case EFightType.JingJiChang:
-            case EFightType.YouLu:
-            case EFightType.ZhengWeiTuJiGuoGuan:
-            case EFightType.YueYang:
+            case EFightType.Qiecuo:
+            case EFightType.GuoguanZhanjiang:
+            case EFightType.Lueduo:
                 MaxFightCount = 1;
                 FightSeed = new SRandom(9999);
                 m_fTotalTime = 90f;
                 BattleActionTimeFactor = BattleActionTimeFactorJingJiChang;
                 break;
             case EFightType.LianWuChang:
-            case EFightType.TianJiDao:
-            case EFightType.ZhuXianFuBen:
-            case EFightType.BeiJiLu:
+            case EFightType.FuBen:
+            case EFightType.SanzuDingli:
+            case EFightType.Liezhuan:
                 BattleActionTimeFactor = BattleActionTimeFactorFuBen;
                 MaxFightCount = PawnManager.MainPlayer.FubenManager.SelectFuben.FightCount;
                 m_fTotalTime = PawnManager.MainPlayer.FubenManager.SelectFuben.Shixian;
@@ -320,7 +320,7 @@ public class BattleStage
                 break;
             case EFightType.ZhengWeiTuJiYuanZhen:
                 break;
-            case EFightType.GuildFuben:
+            case EFightType.GongHuiFuben:
                 FightSeed = new SRandom(0);
                 BattleActionTimeFactor = BattleActionTimeFactorFuBen;
                 MaxFightCount = FubenManager.SelectGuildFuben.FightCount;
@@ -332,7 +332,7 @@ public class BattleStage
                 MaxFightCount = 1;
                 m_fTotalTime = FubenManager.SelectWorldBoss.BattleTime;
                 break;
-            case EFightType.Ladder:
+            case EFightType.ShiLian:
                 BattleActionTimeFactor = BattleActionTimeFactorFuBen;
                 MaxFightCount = 1;
                 FightSeed = new SRandom(0);
@@ -389,7 +389,7 @@ public class BattleStage
                 else
                 {
                     RealBattleStart = true;
-                    EventManager.Notify(SCEvent.ON_BATTLE_START);
+                    EventManager.Notify(SCEvent.Battle_Start);
                     foreach (PawnData Player in BattleManager.ListFightPlayer)
                     {
                         Player.CheckPawnStartSkill();
@@ -475,7 +475,7 @@ public class BattleStage
         {
             if (m_nFightCount == 0)
             {
-                if (GameLogic.IsNoobGuideUndone(NoobGuideGroup.UseFirstSkill))
+                if (GameLogic.IsNoobGuideUndone(NoobGuideGroup.ZhandouXiaozhao))
                 {
                     GameLogic.DoNoobGuideReleaseSmallSkill();
                 }
@@ -483,7 +483,7 @@ public class BattleStage
             else if (m_nFightCount == 1)
             {
                 AutoFight = false;
-                GameLogic.DoNoobGuideCommonStart(NoobGuideGroup.ResetOnlyFear);
+                GameLogic.DoNoobGuideCommonStart(NoobGuideGroup.Luanru10001KaishiDialog);
             }
         }
         else if (PawnManager.MainPlayer.SelectFubenID == (int)NoobSelectFuben.UNIT)
@@ -491,7 +491,7 @@ public class BattleStage
             if (m_nFightCount == 0)
             {
                 EventManager.Notify(SCEvent.ON_NEED_DIS_BATTLE_SKILL);
-                if (!GameLogic.IsNoobGuideUndone(NoobGuideGroup.EndUnitOne) && GameLogic.IsNoobGuideUndone(NoobGuideGroup.EndUnitTwoTurn))
+                if (!GameLogic.IsNoobGuideUndone(NoobGuideGroup.Luanru10001JieshuDialog) && GameLogic.IsNoobGuideUndone(NoobGuideGroup.ZhandouDianxuan))
                 {
                     GameLogic.DoZhanDouDianXuan();
                 }
@@ -499,23 +499,23 @@ public class BattleStage
             else if (m_nFightCount == 1)
             {
                 AutoFight = false;
-                GameLogic.DoNoobGuideCommonStart(NoobGuideGroup.PleaseChangePos);
+                GameLogic.DoNoobGuideCommonStart(NoobGuideGroup.Luanru10002KaishiDialog);
             }
         }
         else if (PawnManager.MainPlayer.SelectFubenID == (int)NoobSelectFuben.TWOTURN)
         {
             if (m_nFightCount == 0)
             {
-                GameLogic.DoNoobGuideCommonStart(NoobGuideGroup.TwoTurnFirstLog);
+                GameLogic.DoNoobGuideCommonStart(NoobGuideGroup.Luanru10003KaishiDialog);
             }
             else if (m_nFightCount == 1)
             {
-                GameLogic.DoNoobGuideCommonStart(NoobGuideGroup.TwoTurnSecondLog);
+                GameLogic.DoNoobGuideCommonStart(NoobGuideGroup.Luanru10003Shifangdazhao);
             }
             else if (m_nFightCount == 2)
             {
                 AutoFight = false;
-                GameLogic.DoNoobGuideCommonStart(NoobGuideGroup.TwoTurnThirdLog);
+                GameLogic.DoNoobGuideCommonStart(NoobGuideGroup.Diaoluo);
             }
         }
         else if (PawnManager.MainPlayer.SelectFubenID == (int)NoobSelectFuben.WUJIANGGONGZIJUEWEI)
@@ -525,18 +525,18 @@ public class BattleStage
                 GameLogic.NoXuhuangXiaozhaoStart();
             }
         }
-        else if (GameLogic.IsNoobGuideUndone(NoobGuideGroup.DoneZuHeJi))
+        else if (GameLogic.IsNoobGuideUndone(NoobGuideGroup.ZhandouZuheji))
         {
             if (m_nFightCount > 0 && YuanFenManager.CurSelectZuHeJi != null)
             {
                 GameLogic.Instance.DoNoobGuideZhandouZuheji();
             }
         }
-        else if (GameLogic.IsNoobGuideUndone(NoobGuideGroup.YingxiongFubenTip))       
+        else if (GameLogic.IsNoobGuideUndone(NoobGuideGroup.Jingyingfuben))       
         {
             if (VipManager.GetCurrentVip(PawnManager.MainPlayer.GetUserInfo().VIP).Level > 0)
             {
-                GameLogic.DoNoobGuideCommonStart(NoobGuideGroup.YingxiongFubenTip); 
+                GameLogic.DoNoobGuideCommonStart(NoobGuideGroup.Jingyingfuben); 
             }
         }
     }
@@ -548,17 +548,17 @@ public class BattleStage
     {
         if (PawnManager.MainPlayer.SelectFubenID == (int)NoobSelectFuben.ATTACK)
         {
-            GameLogic.DoNoobGuideCommonStart(NoobGuideGroup.SecondMissionEnd);
+            GameLogic.DoNoobGuideCommonStart(NoobGuideGroup.Luanru10001JieshuDialog);
             return true;
         }
         else if (PawnManager.MainPlayer.SelectFubenID == (int)NoobSelectFuben.UNIT)
         {
-            GameLogic.DoNoobGuideCommonStart(NoobGuideGroup.EndUnitLog);
+            GameLogic.DoNoobGuideCommonStart(NoobGuideGroup.Luanru10002JieshuDialog);
             return true;
         }
-        else if (PawnManager.MainPlayer.SelectFubenID == (int)NoobSelectFuben.TWOTURN && GameLogic.IsNoobGuideUndone(NoobGuideGroup.TwoTurnMoney))
+        else if (PawnManager.MainPlayer.SelectFubenID == (int)NoobSelectFuben.TWOTURN && GameLogic.IsNoobGuideUndone(NoobGuideGroup.Luanru10003JieshuDialog))
         {
-            GameLogic.DoNoobGuideCommonStart(NoobGuideGroup.TwoTurnMoney);
+            GameLogic.DoNoobGuideCommonStart(NoobGuideGroup.Luanru10003JieshuDialog);
             return true;
         }
         return false;
@@ -570,7 +570,7 @@ public class BattleStage
     private bool CheckBossFightTalkEnd()
     {
         int curBossTeacherId = 0;
-        if (PawnManager.MainPlayer.m_FightType == EFightType.GuildFuben)
+        if (PawnManager.MainPlayer.m_FightType == EFightType.GongHuiFuben)
         {
             if (FubenManager.SelectGuildFuben != null)
             {
@@ -579,7 +579,7 @@ public class BattleStage
         }
         else
         {
-            if (PawnManager.MainPlayer.m_FightType == EFightType.TianJiDao && PawnManager.MainPlayer.FubenManager.SelectFuben.ID <= PawnManager.MainPlayer.FubenManager.MaxFuben.ID)
+            if (PawnManager.MainPlayer.m_FightType == EFightType.FuBen && PawnManager.MainPlayer.FubenManager.SelectFuben.ID <= PawnManager.MainPlayer.FubenManager.MaxFuben.ID)
             {
                 return false;
             }
@@ -650,15 +650,15 @@ public class BattleStage
         EFightType fightType = PawnManager.MainPlayer.m_FightType;
         switch (fightType)
         {
-            case EFightType.TianJiDao:
-            case EFightType.ZhuXianFuBen:
-            case EFightType.BeiJiLu:
+            case EFightType.FuBen:
+            case EFightType.SanzuDingli:
+            case EFightType.Liezhuan:
                 BattleManager.CreateFubenMonsterData();
                 break;
             case EFightType.LianWuChang:
                 BattleManager.CreateLianwuchangMonsterData();
                 break;
-            case EFightType.ShouGeXinShou:
+            case EFightType.XinShou:
                 BattleManager.CreateXinShouMonsterData();
                 break;
             case EFightType.JingJiChang:
@@ -667,7 +667,7 @@ public class BattleStage
                 MingPanManager.EnemyMinPanCiShu = arenaUser.MingPanCiShu;
                 BattleManager.CreateJJCMonsterData(arenaUser.WujiangList, false);
                 break;
-            case EFightType.YouLu:
+            case EFightType.Qiecuo:
                 arenaUser = new ArenaUser
                 {
                     UserID = SUIFightTarget.CurHaoYouTarget.FriendID,
@@ -681,28 +681,28 @@ public class BattleStage
                 MingPanManager.EnemyMinPanCiShu = arenaUser.MingPanCiShu;
                 BattleManager.CreateJJCMonsterData(arenaUser.WujiangList, false);
                 break;
-            case EFightType.BattlePixiu:
+            case EFightType.JJCFangShou:
                 arenaUser = SUIJJCPanel.CurArenaUser == null ? SUIFightTarget.CurJJCTarget : SUIJJCPanel.CurArenaUser;
                 MingPanManager.EnemyMinPanCiShu = arenaUser.MingPanCiShu;
                 BattleManager.CreateJJCMonsterData(arenaUser.WujiangList, true);
                 break;
-            case EFightType.YueYang:
+            case EFightType.Lueduo:
                 Monster = SUILueduo.CurLueduoTarget == null ? SUIFightTarget.CurLueDuoTarget : SUILueduo.CurLueduoTarget;
                 BattleManager.CreateJJCMonsterData(Monster.WujiangList, false);
                 break;
             // 假战，不生成敌方。
-            case EFightType.YingXiongSaiChang: //假战
+            case EFightType.Record: //假战
                 break;
-            case EFightType.ZhengWeiTuJiGuoGuan:
+            case EFightType.GuoguanZhanjiang:
                 MingPanManager.EnemyMinPanCiShu = SUIYuanZhenPanel.CurGGZJObject.EnemyUser.MingPanCiShu;
                 BattleManager.CreateJJCMonsterData(SUIYuanZhenPanel.CurGGZJObject.EnemyUser.WujiangList, false);
                 BattleManager.RefreshBattleMonsterHPMP();
                 break;
-            case EFightType.GuildFuben:
+            case EFightType.GongHuiFuben:
                 BattleManager.CreateGuildFubenMonsterData();
                 BattleManager.RefreshBattleMonsterHPMP();
                 break;
-            case EFightType.Ladder:
+            case EFightType.ShiLian:
                 BattleManager.CreateLadderFubenMonsterData();
                 BattleManager.RefreshLadderMonsterAttribute();
                 break;
@@ -722,7 +722,7 @@ public class BattleStage
     public void BattleStart()
     {
         m_Battle = true;
-        EventManager.Notify(SCEvent.ON_BATTLE_WIN_NOT_FINISHED);
+        EventManager.Notify(SCEvent.Battle_SecondBo);
         RealBattleStart = false;
 
         m_stage = EStage.STAGE_BATTLE_MOVE;
@@ -748,7 +748,7 @@ public class BattleStage
         BattleManager.ClearPlayerBuff();
         BattleManager.ClearPlayerBigSkill();
 
-        EventManager.Notify(SCEvent.ON_BATTLE_END);
+        EventManager.Notify(SCEvent.Battle_End);
 
         if (SUIBattleHUDPanel.Instance != null)
         {
@@ -780,24 +780,24 @@ public class BattleStage
         switch (PawnManager.MainPlayer.m_FightType)
         {
             case EFightType.LianWuChang:
-            case EFightType.TianJiDao:
-            case EFightType.ZhuXianFuBen:
-            case EFightType.BeiJiLu:
-            case EFightType.GuildFuben:
+            case EFightType.FuBen:
+            case EFightType.SanzuDingli:
+            case EFightType.Liezhuan:
+            case EFightType.GongHuiFuben:
                 m_Battle = false;
                 if (!CheckGameLogicEnd())
                 {
                     CheckBossSiwangDuihua();
                 }
                 break;
-            case EFightType.ShouGeXinShou:
+            case EFightType.XinShou:
                 PlayBattleOver();
                 break;
             case EFightType.JingJiChang:
-            case EFightType.YueYang:
-            case EFightType.Ladder:
-            case EFightType.YouLu:
-            case EFightType.ZhengWeiTuJiGuoGuan:
+            case EFightType.Lueduo:
+            case EFightType.ShiLian:
+            case EFightType.Qiecuo:
+            case EFightType.GuoguanZhanjiang:
             case EFightType.WorldBoss:
                 PlayBattleOver();
                 break;
@@ -820,7 +820,7 @@ public class BattleStage
     /// </summary>
     private void PlayBattleOver()
     {
-        if (PawnManager.MainPlayer.m_FightType != EFightType.ShouGeXinShou)
+        if (PawnManager.MainPlayer.m_FightType != EFightType.XinShou)
         {
             CameraModeEffect.Param = "leave";
             PlayerCamera.Instance.SetMainModeByClass<CameraModeEffect>();
@@ -835,17 +835,17 @@ public class BattleStage
             ShowBigSkillLogic.Showing = false;
         }
         m_nFightCount = 0;
-        if (!GameLogic.IsNoobGuideUndone(NoobGuideGroup.FirstWin) &&
-            GameLogic.IsNoobGuideUndone(NoobGuideGroup.DoneZuHeJi) &&
+        if (!GameLogic.IsNoobGuideUndone(NoobGuideGroup.Fuben0101Group) &&
+            GameLogic.IsNoobGuideUndone(NoobGuideGroup.ZhandouZuheji) &&
             YuanFenManager.CurSelectZuHeJi != null)
         {
-            GameLogic.UserSelfDoneNoobGuide(NoobGuideGroup.DoneZuHeJi);
+            GameLogic.UserSelfDoneNoobGuide(NoobGuideGroup.ZhandouZuheji);
             GameLogic.IsDoingXinshouZhiyin = false;
         }
 
-        if (!GameLogic.IsNoobGuideUndone(NoobGuideGroup.FirstWin) && GameLogic.IsNoobGuideUndone(NoobGuideGroup.YingxiongFubenTip) && VipManager.GetCurrentVip(PawnManager.MainPlayer.GetUserInfo().VIP).Level > 0)
+        if (!GameLogic.IsNoobGuideUndone(NoobGuideGroup.Fuben0101Group) && GameLogic.IsNoobGuideUndone(NoobGuideGroup.Jingyingfuben) && VipManager.GetCurrentVip(PawnManager.MainPlayer.GetUserInfo().VIP).Level > 0)
         {
-            GameLogic.UserSelfDoneNoobGuide(NoobGuideGroup.YingxiongFubenTip);
+            GameLogic.UserSelfDoneNoobGuide(NoobGuideGroup.Jingyingfuben);
             GameLogic.IsDoingXinshouZhiyin = false;
         }
     }
@@ -906,15 +906,15 @@ public class BattleStage
     {
         switch (PawnManager.MainPlayer.m_FightType)
         {
-            case EFightType.TianJiDao:
+            case EFightType.FuBen:
             case EFightType.LianWuChang:
-            case EFightType.ZhuXianFuBen:
-            case EFightType.BeiJiLu:
+            case EFightType.SanzuDingli:
+            case EFightType.Liezhuan:
                 string missionId = ((int)PawnManager.MainPlayer.SelectFubenID).ToString();
                 TDGAMission.OnBegin(missionId);
                 TalkingDataHelper.CurrentLevelName = missionId;
                 break;
-            case EFightType.ShouGeXinShou:
+            case EFightType.XinShou:
                 TDGAMission.OnBegin("000000");
                 TalkingDataHelper.CurrentLevelName = "000000";
                 break;
@@ -922,7 +922,7 @@ public class BattleStage
                 TDGAMission.OnBegin("000001");
                 TalkingDataHelper.CurrentLevelName = "000001";
                 break;
-            case EFightType.GuildFuben:
+            case EFightType.GongHuiFuben:
                 string missionIdGuild = ((int)FubenManager.SelectGuildFuben.ID).ToString();
                 TDGAMission.OnBegin(missionIdGuild);
                 TalkingDataHelper.CurrentLevelName = FubenManager.SelectGuildFuben.ID.ToString();

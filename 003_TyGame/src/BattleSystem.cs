@@ -4,8 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using ixtador;
-using mw.Enums;
-using TyDataConfig;
+using static ixtador.Enums;
 
 public class BattleSystem : MonoBehaviour {
 
@@ -103,9 +102,9 @@ public class BattleSystem : MonoBehaviour {
 
         DontDestroyOnLoad(this.gameObject);
 
-        EventManager.Subscribe(SCEvent.BATTLE_START, OnStartBattle);
-        EventManager.Subscribe(SCEvent.BATTLE_END, OnEndBattle);
-        EventManager.Subscribe(SCEvent.BATTLE_DRAG, OnStartBattlePlayerClick);
+        EventManager.Subscribe(SCEvent.Battle_Start, OnStartBattle);
+        EventManager.Subscribe(SCEvent.Battle_End, OnEndBattle);
+        EventManager.Subscribe(SCEvent.Battle_PlayerDragStart, OnStartBattlePlayerClick);
 
         BattleResult_S2C.Received += new ixtador.BattleResult_S2C.ReceiveHandler(HandleReceivedBattleResult);
         InitChoujiangItem_S2C.Received += InitChoujiangItem_S2C_Received;
@@ -164,9 +163,9 @@ public class BattleSystem : MonoBehaviour {
         ixtador.GuildBattleResult_S2C.Received -= HandleGuildBattleResult_S2C_Received;
         ixtador.InitChoujiangItem_S2C.Received -= InitChoujiangItem_S2C_Received;
 
-        EventManager.UnSubscribe(SCEvent.BATTLE_START, OnStartBattle);
-        EventManager.UnSubscribe(SCEvent.BATTLE_END, OnEndBattle);
-        EventManager.UnSubscribe(SCEvent.BATTLE_DRAG, OnStartBattlePlayerClick);
+        EventManager.UnSubscribe(SCEvent.Battle_Start, OnStartBattle);
+        EventManager.UnSubscribe(SCEvent.Battle_End, OnEndBattle);
+        EventManager.UnSubscribe(SCEvent.Battle_PlayerDragStart, OnStartBattlePlayerClick);
     }
 
     /// <summary>
@@ -255,7 +254,7 @@ public class BattleSystem : MonoBehaviour {
                 else
                 {
                     AssistPawnType type = AssistManager.CheckAssistPawnType(m_CurSelect.PawnInfo.ID);
-                    if (type == AssistPawnType.kNoAssist)
+                    if (type == AssistPawnType.None)
                     {
                         SUIFightSelectPanel.Instance.SetSelectFightPawn(m_CurSelect, true);
                         m_CurSelect.m_PawnData.BTSlot = slotCur;
@@ -525,7 +524,7 @@ public class BattleSystem : MonoBehaviour {
             CurSelect = player;
 
             if (bSendEvent)
-                EventManager.Notify(SCEvent.BATTLE_NEWSELECT, new object[] { player.ActID, true });
+                EventManager.Notify(SCEvent.Battle_SelectPlayer, new object[] { player.ActID, true });
         }
     }
 
@@ -544,7 +543,7 @@ public class BattleSystem : MonoBehaviour {
             // The event is sent before CurSelect is cleared so it can carry the ActID. Deselecting
             // also drops the attackable-monster marks.
             if (bSendEvent)
-                EventManager.Notify(SCEvent.BATTLE_NEWSELECT, new object[] { CurSelect.ActID, false });
+                EventManager.Notify(SCEvent.Battle_SelectPlayer, new object[] { CurSelect.ActID, false });
 
             CurSelect.UnChoose();
             ClearCanAttackMonster();
@@ -779,30 +778,30 @@ public class BattleSystem : MonoBehaviour {
 
         switch (PawnManager.MainPlayer.m_FightType)
         {
-            case EFightType.FT_None:
-            case EFightType.FT_Fuben:
-            case EFightType.FT_Arena:
-            case EFightType.FT_Activity:
-            case EFightType.FT_EliteFuben:
-            case EFightType.FT_BossFuben:
-            case EFightType.FT_Guide:
-            case EFightType.FT_Friend:
-            case EFightType.FT_Lueduo:
-            case EFightType.FT_Challenge:
-            case EFightType.FT_DailyFuben:
-            case EFightType.FT_YuanZheng:
-            case EFightType.FT_PaTa:
+            case EFightType.None:
+            case EFightType.FuBen:
+            case EFightType.JingJiChang:
+            case EFightType.TianXiaDiYi:
+            case EFightType.Liezhuan:
+            case EFightType.SanzuDingli:
+            case EFightType.XinShou:
+            case EFightType.Qiecuo:
+            case EFightType.Lueduo:
+            case EFightType.JJCFangShou:
+            case EFightType.LianWuChang:
+            case EFightType.GuoguanZhanjiang:
+            case EFightType.ShiLian:
                 if (PawnManager.MainPlayer.FubenManager.SelectFuben.BOSSChuChangDuiHuaKuang == 0)
                     return false;
                 if (DataTemplate<PawnInfoConfig>.GetData(PawnManager.MainPlayer.FubenManager.GetFubenBossID()) == null)
                     return false;
                 // A story stage already at or below the highest cleared stage skips the boss talk,
                 // so it only plays on a first clear.
-                if (PawnManager.MainPlayer.m_FightType == EFightType.FT_Fuben
+                if (PawnManager.MainPlayer.m_FightType == EFightType.FuBen
                     && PawnManager.MainPlayer.FubenManager.SelectFuben.ID <= PawnManager.MainPlayer.FubenManager.MaxFuben.ID)
                     return false;
                 break;
-            case EFightType.FT_GuildFuben:
+            case EFightType.GongHuiFuben:
                 if (FubenManager.SelectGuildFuben.BOSSChuChangDuiHuaKuang == 0)
                     return false;
                 if (DataTemplate<PawnInfoConfig>.GetData(PawnManager.MainPlayer.FubenManager.GetGuildFubenBossID()) == null)
@@ -827,26 +826,26 @@ public class BattleSystem : MonoBehaviour {
         int talkID = 0;
         switch (PawnManager.MainPlayer.m_FightType)
         {
-            case EFightType.FT_None:
-            case EFightType.FT_Fuben:
-            case EFightType.FT_Arena:
-            case EFightType.FT_Activity:
-            case EFightType.FT_EliteFuben:
-            case EFightType.FT_BossFuben:
-            case EFightType.FT_Guide:
-            case EFightType.FT_Friend:
-            case EFightType.FT_Lueduo:
-            case EFightType.FT_Challenge:
-            case EFightType.FT_DailyFuben:
-            case EFightType.FT_YuanZheng:
-            case EFightType.FT_PaTa:
+            case EFightType.None:
+            case EFightType.FuBen:
+            case EFightType.JingJiChang:
+            case EFightType.TianXiaDiYi:
+            case EFightType.Liezhuan:
+            case EFightType.SanzuDingli:
+            case EFightType.XinShou:
+            case EFightType.Qiecuo:
+            case EFightType.Lueduo:
+            case EFightType.JJCFangShou:
+            case EFightType.LianWuChang:
+            case EFightType.GuoguanZhanjiang:
+            case EFightType.ShiLian:
                 if (PawnManager.MainPlayer.FubenManager.SelectFuben.BOSSChuChangDuiHuaKuang == 0)
                     return;
                 if (DataTemplate<PawnInfoConfig>.GetData(PawnManager.MainPlayer.FubenManager.GetFubenBossID()) == null)
                     return;
                 talkID = PawnManager.MainPlayer.FubenManager.SelectFuben.BOSSChuChangDuiHuaKuang;
                 break;
-            case EFightType.FT_GuildFuben:
+            case EFightType.GongHuiFuben:
                 if (FubenManager.SelectGuildFuben.BOSSChuChangDuiHuaKuang == 0)
                     return;
                 if (DataTemplate<PawnInfoConfig>.GetData(PawnManager.MainPlayer.FubenManager.GetGuildFubenBossID()) == null)
@@ -905,7 +904,7 @@ public class BattleSystem : MonoBehaviour {
             yield return 0;
         }
 
-        EventManager.Notify(SCEvent.BATTLE_OVER, new object[0]);
+        EventManager.Notify(SCEvent.Battle_Over, new object[0]);
         PawnManager.MainPlayer.StopMove();
 
         // When bit 2 of Xinshouzhiyin is clear, the result is sent at once without the warehouse
@@ -941,7 +940,7 @@ public class BattleSystem : MonoBehaviour {
     /// </summary>
     void BattleOverAfter()
     {
-        if (PawnManager.MainPlayer.m_FightType == EFightType.FT_PaTa && PaTaManager.CurLadderFuben != null)
+        if (PawnManager.MainPlayer.m_FightType == EFightType.ShiLian && PaTaManager.CurLadderFuben != null)
         {
             // A ladder win also needs the stage win condition. With &=, a loss can never turn into
             // a win.
@@ -968,7 +967,7 @@ public class BattleSystem : MonoBehaviour {
         // locally.
         if (LocalLogic.LocalGame)
         {
-            if (fightType == EFightType.FT_Fuben || fightType == EFightType.FT_EliteFuben)
+            if (fightType == EFightType.FuBen || fightType == EFightType.Liezhuan)
             {
                 SUIManager.Instance.ShowUIPanel(typeof(SUIBattleResultPanel));
                 if (isWin)
@@ -976,14 +975,14 @@ public class BattleSystem : MonoBehaviour {
                     PawnManager.MainPlayer.FubenManager.SetMaxFuben(PawnManager.MainPlayer.FubenManager.SelectFuben);
                 }
             }
-            else if (fightType == EFightType.FT_Arena || fightType == EFightType.FT_Challenge || fightType == EFightType.FT_Activity
-                || fightType == EFightType.FT_YuanZheng || fightType == EFightType.FT_Lueduo)
+            else if (fightType == EFightType.JingJiChang || fightType == EFightType.JJCFangShou || fightType == EFightType.TianXiaDiYi
+                || fightType == EFightType.GuoguanZhanjiang || fightType == EFightType.Lueduo)
             {
                 SUIManager.Instance.ShowUIPanel(typeof(SUIBattleResultPanel));
             }
         }
-        else if (fightType == EFightType.FT_Fuben || fightType == EFightType.FT_EliteFuben
-            || fightType == EFightType.FT_BossFuben || fightType == EFightType.FT_DailyFuben)
+        else if (fightType == EFightType.FuBen || fightType == EFightType.Liezhuan
+            || fightType == EFightType.SanzuDingli || fightType == EFightType.LianWuChang)
         {
             // The expected reply type is registered before sending so the reply is awaited.
             NetManager.SetNeedMsgType(typeof(BattleResult_S2C));
@@ -1002,17 +1001,17 @@ public class BattleSystem : MonoBehaviour {
                 PawnManager.MainPlayer.FubenManager.SetBossFubenStar(PawnManager.MainPlayer.SelectFubenID, starNum);
             }
         }
-        else if (fightType == EFightType.FT_Arena || fightType == EFightType.FT_GuildBattle || fightType == EFightType.FT_WorldBoss)
+        else if (fightType == EFightType.JingJiChang || fightType == EFightType.GuildWar || fightType == EFightType.WorldBoss)
         {
             SUIManager.Instance.ShowUIPanel<SUIBattleResultPanel>();
         }
-        else if (fightType == EFightType.FT_Lueduo)
+        else if (fightType == EFightType.Lueduo)
         {
             NetManager.SetNeedMsgType(typeof(LueduoResult_S2C));
             LueduoResult_C2S.Send(isWin, PawnManager.MainPlayer.GetCurFightPawnIDs());
             BattleDrop.InitLueduoResult_C2S();
         }
-        else if (fightType == EFightType.FT_YuanZheng)
+        else if (fightType == EFightType.GuoguanZhanjiang)
         {
             NetManager.SetNeedMsgType(typeof(GuoguanZhanjiangResult_S2C));
 
@@ -1065,14 +1064,14 @@ public class BattleSystem : MonoBehaviour {
             GuoguanZhanjiangResult_C2S.Send(isWin, selfList, enemyList);
             BattleDrop.InitYuanZhengResult_C2S();
         }
-        else if (fightType == EFightType.FT_PaTa)
+        else if (fightType == EFightType.ShiLian)
         {
             NetManager.SetNeedMsgType(typeof(LadderFubenBattleResult_S2C));
             // Sends the selected star on a win and -1 on a loss.
             LadderFubenBattleResult_C2S.Send(isWin ? SUIPaTaPanel.SelectStar : -1);
             BattleDrop.InitLadderFubenBattleResult_C2S();
         }
-        else if (fightType == EFightType.FT_GuildFuben)
+        else if (fightType == EFightType.GongHuiFuben)
         {
             // The indexer needs an entry for the selected guild stage and throws
             // KeyNotFoundException without one. A monster never hit reports a lost HP of 0.
@@ -1241,7 +1240,7 @@ public class BattleSystem : MonoBehaviour {
             {
                 foreach(var modelEffectData in effectData.m_modelEffectData)
                 {
-                    ListJihuoEffectID.Add(EffectManager.Instance.PlayModel(modelEffectData, monster));
+                    ListJihuoEffectID.Add(EffectManager.Instance.PlayModel(modelEffectData, monster, Vector3.zero, Quaternion.identity));
                 }
             }
         }

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using Com.Proto;
 using ixtador;
+using static ixtador.Enums;
 
 public class BattleTest
 {
@@ -225,7 +225,7 @@ public class BattleTest
             else
             {
                 // 获取虚拟玩家武将的实际属性 （计算装备宝石等效果）
-                CurPawnAttrib = UserManager.GetArenaRealAttribConfig(tempData, null, Monsters[i].Skills);
+                CurPawnAttrib = UserManager.GetArenaRealAttribConfig(tempData, (List<ArenaItem>)null, Monsters[i].Skills);
             }
 
             PawnData data = CreatePawnData();

@@ -65,7 +65,7 @@ public class BianduiManager
                 _dicBianduiWujiang[str] = obj.ListBianduiWujiang.Where(item => item.BianduiName == str).ToList();
             }
         }
-        EventManager.Notify(SCEvent.OnBianduiInfoChanged);
+        EventManager.Notify(SCEvent.Biandui_Refresh);
     }
     /// <summary>
     /// 取得武将包括将领的id

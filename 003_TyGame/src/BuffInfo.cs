@@ -83,30 +83,30 @@ public class BuffInfo
     {
         switch( Type )
         {
-            case ixtador.Enums.EffectType.EffectTypeStr:     return NameManager.FindNameById(10000024);
-            case ixtador.Enums.EffectType.EffectTypeDex:     return NameManager.FindNameById(10000025);
-            case ixtador.Enums.EffectType.EffectTypeInt:     return NameManager.FindNameById(10000026);
+            case ixtador.Enums.EffectType.ET_Str:     return NameManager.FindNameById(10000024);
+            case ixtador.Enums.EffectType.ET_Dex:     return NameManager.FindNameById(10000025);
+            case ixtador.Enums.EffectType.ET_Int:     return NameManager.FindNameById(10000026);
 
-            case ixtador.Enums.EffectType.EffectTypeHP:      return NameManager.FindNameById(10000027);
-            case ixtador.Enums.EffectType.EffectTypePAtt:    return NameManager.FindNameById(10000028);
-            case ixtador.Enums.EffectType.EffectTypePDef:    return NameManager.FindNameById(10000029);
-            case ixtador.Enums.EffectType.EffectTypeHPReSpeed: return NameManager.FindNameById(10000031);
-            case ixtador.Enums.EffectType.EffectTypeMDef:    return NameManager.FindNameById(10000247);
-            case ixtador.Enums.EffectType.EffectTypeMFactor: return NameManager.FindNameById(10000030);
-            case ixtador.Enums.EffectType.EffectTypeMPReSpeed: return NameManager.FindNameById(10000032);
+            case ixtador.Enums.EffectType.ET_HP:      return NameManager.FindNameById(10000027);
+            case ixtador.Enums.EffectType.ET_PAtt:    return NameManager.FindNameById(10000028);
+            case ixtador.Enums.EffectType.ET_PDef:    return NameManager.FindNameById(10000029);
+            case ixtador.Enums.EffectType.ET_HPResume: return NameManager.FindNameById(10000031);
+            case ixtador.Enums.EffectType.ET_MDef:    return NameManager.FindNameById(10000247);
+            case ixtador.Enums.EffectType.ET_MFact: return NameManager.FindNameById(10000030);
+            case ixtador.Enums.EffectType.ET_MPResume: return NameManager.FindNameById(10000032);
 
-            case ixtador.Enums.EffectType.EffectTypeCririt1: return NameManager.FindNameById(10000033);
-            case ixtador.Enums.EffectType.EffectTypeMoveSpeed: return NameManager.FindNameById(10000034);//移速
-            case ixtador.Enums.EffectType.EffectTypeSunder:  return NameManager.FindNameById(10000035);
+            case ixtador.Enums.EffectType.ET_CritNum: return NameManager.FindNameById(10000033);
+            case ixtador.Enums.EffectType.ET_MoveSpeed: return NameManager.FindNameById(10000034);//移速
+            case ixtador.Enums.EffectType.ET_SkillNum:  return NameManager.FindNameById(10000035);
             case ixtador.Enums.EffectType.EffectTypeMealH: return NameManager.FindNameById(100000480);//治疗降低
             case ixtador.Enums.EffectType.EffectTypeMealA: return NameManager.FindNameById(100000479);//治疗加成
             case ixtador.Enums.EffectType.EffectTypePStole: return NameManager.FindNameById(100000482);//物吸
-            case ixtador.Enums.EffectType.EffectTypeHPStole: return NameManager.FindNameById(10000363);
+            case ixtador.Enums.EffectType.ET_HPStolen: return NameManager.FindNameById(10000363);
             case ixtador.Enums.EffectType.EffectTypeMPStole: return NameManager.FindNameById(100000478);//术吸
-            case ixtador.Enums.EffectType.EffectTypeDEF: return NameManager.FindNameById(100000483);//防御
-            case ixtador.Enums.EffectType.EffectTypeMP: return NameManager.FindNameById(10000036);//法力
-            case ixtador.Enums.EffectType.EffectTypeHitNum: return NameManager.FindNameById(10000361);//命中
-            case ixtador.Enums.EffectType.EffectTypeMissNum: return NameManager.FindNameById(10000362);//闪避
+            case ixtador.Enums.EffectType.ET_PDamReduce: return NameManager.FindNameById(100000483);//防御
+            case ixtador.Enums.EffectType.ET_MP: return NameManager.FindNameById(10000036);//法力
+            case ixtador.Enums.EffectType.ET_HitNum: return NameManager.FindNameById(10000361);//命中
+            case ixtador.Enums.EffectType.ET_MissNum: return NameManager.FindNameById(10000362);//闪避
         }
 
         return string.Empty;
@@ -154,7 +154,7 @@ public class BuffInfo
         m_Owner = Owner;
         m_Attacker = attacker;
        // Listeners hear of the activation before any stat or HP change is applied.
-       EventManager.Notify(SCEvent.BUFF_ACTIVED, this, Skill.DamType);
+       EventManager.Notify(SCEvent.Buff_Active, this, Skill.DamType);
         CheckBufEffect();
         CheckBuffBeAttack();
         CheckOffsetDamageBuff();
@@ -218,54 +218,54 @@ public class BuffInfo
 
         switch( EffectType )
         {
-            case ixtador.Enums.EffectType.EffectTypeStr:
+            case ixtador.Enums.EffectType.ET_Str:
                 {
                     m_Owner.RealPawnAttrib.Str -= (int)ChangeValue;
                     // Strength, dexterity and intelligence also feed derived stats, so the refresh
                     // is given the negated delta.
                     GameFormula.RefreshPawnAttrib( m_Owner.RealPawnAttrib, m_Owner.WuJiang.InfoConfig.MainType, -(int)ChangeValue, 0, 0, true );
                 }break;
-            case ixtador.Enums.EffectType.EffectTypeDex:
+            case ixtador.Enums.EffectType.ET_Dex:
                 {
                     m_Owner.RealPawnAttrib.Dex -= (int)ChangeValue;
                     GameFormula.RefreshPawnAttrib( m_Owner.RealPawnAttrib, m_Owner.WuJiang.InfoConfig.MainType, 0, -(int)ChangeValue, 0, true );
                 }break;
-            case ixtador.Enums.EffectType.EffectTypeInt:
+            case ixtador.Enums.EffectType.ET_Int:
                 {
                     m_Owner.RealPawnAttrib.Int -= (int)ChangeValue;
                     GameFormula.RefreshPawnAttrib( m_Owner.RealPawnAttrib, m_Owner.WuJiang.InfoConfig.MainType, 0, 0, -(int)ChangeValue, true );
                 }break;
-            case ixtador.Enums.EffectType.EffectTypeHP:
+            case ixtador.Enums.EffectType.ET_HP:
                 break; // HP不支持减少
-            case ixtador.Enums.EffectType.EffectTypePAtt:
+            case ixtador.Enums.EffectType.ET_PAtt:
                 m_Owner.RealPawnAttrib.PAtt -= (int)ChangeValue; break;
-            case ixtador.Enums.EffectType.EffectTypePDef:
+            case ixtador.Enums.EffectType.ET_PDef:
                 m_Owner.RealPawnAttrib.PDef -= (int)ChangeValue; break;
-            case ixtador.Enums.EffectType.EffectTypeMDef:
+            case ixtador.Enums.EffectType.ET_MDef:
                 m_Owner.RealPawnAttrib.MDef -= (int)ChangeValue; break;
-            case ixtador.Enums.EffectType.EffectTypeMFactor:
+            case ixtador.Enums.EffectType.ET_MFact:
                 m_Owner.RealPawnAttrib.MFactor -= (int)ChangeValue; break;
-            case ixtador.Enums.EffectType.EffectTypeHPReSpeed:
+            case ixtador.Enums.EffectType.ET_HPResume:
                 m_Owner.RealPawnAttrib.HPReSpeed -= (int)ChangeValue; break;
-            case ixtador.Enums.EffectType.EffectTypeMPReSpeed:
+            case ixtador.Enums.EffectType.ET_MPResume:
                 m_Owner.RealPawnAttrib.MPReSpeed -= (int)ChangeValue; break;
 
-            case ixtador.Enums.EffectType.EffectTypeCririt:
+            case ixtador.Enums.EffectType.ET_CritProp:
                 m_Owner.RealPawnAttrib.CritProp  -= ChangeValue; break;
-            case ixtador.Enums.EffectType.EffectTypeCririt1:
+            case ixtador.Enums.EffectType.ET_CritNum:
                 m_Owner.RealPawnAttrib.CritNum  -= ChangeValue; break;
-            case ixtador.Enums.EffectType.EffectTypeMoveSpeed:
+            case ixtador.Enums.EffectType.ET_MoveSpeed:
                 m_Owner.RealPawnAttrib.MoveSpeed -= ChangeValue; break;
             // Sunder and MP deltas are not reverted; like HP, a mana change stays after the buff
             // ends.
-            case ixtador.Enums.EffectType.EffectTypeSunder:
-            case ixtador.Enums.EffectType.EffectTypeMP:
+            case ixtador.Enums.EffectType.ET_SkillNum:
+            case ixtador.Enums.EffectType.ET_MP:
                 break;
-            case ixtador.Enums.EffectType.EffectTypeHitNum:
+            case ixtador.Enums.EffectType.ET_HitNum:
                 m_Owner.RealPawnAttrib.HitNum -= (int)ChangeValue; break;
-            case ixtador.Enums.EffectType.EffectTypeMissNum:
+            case ixtador.Enums.EffectType.ET_MissNum:
                 m_Owner.RealPawnAttrib.MissNum -= (int)ChangeValue; break;
-            case ixtador.Enums.EffectType.EffectTypeHPStole:
+            case ixtador.Enums.EffectType.ET_HPStolen:
                 m_Owner.RealPawnAttrib.HPStolen -= (int)ChangeValue; break;
         }
     }
@@ -300,7 +300,7 @@ public class BuffInfo
 
         switch( Type )
         {
-            case ixtador.Enums.EffectType.EffectTypeStr:
+            case ixtador.Enums.EffectType.ET_Str:
             {
                 TempValue = m_Owner.BaseAttrib.Str;
                 // Percent mode takes the amount as a percent of the base stat: 20 on a base Str of
@@ -312,7 +312,7 @@ public class BuffInfo
                 m_Owner.RealPawnAttrib.Str = (int)TempValue;
                 GameFormula.RefreshPawnAttrib( m_Owner.RealPawnAttrib, m_Owner.WuJiang.InfoConfig.MainType, (int)Value, 0, 0, true );
             } break;
-            case ixtador.Enums.EffectType.EffectTypeDex:
+            case ixtador.Enums.EffectType.ET_Dex:
             {
                 TempValue = m_Owner.BaseAttrib.Dex;
                 Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BuffDamTypePer ? TempValue * Value / 100.0f : Value;
@@ -321,7 +321,7 @@ public class BuffInfo
                 m_Owner.RealPawnAttrib.Dex = (int)TempValue;
                 GameFormula.RefreshPawnAttrib( m_Owner.RealPawnAttrib, m_Owner.WuJiang.InfoConfig.MainType, 0, (int)Value, 0, true );
             } break;
-            case ixtador.Enums.EffectType.EffectTypeInt:
+            case ixtador.Enums.EffectType.ET_Int:
             {
                 TempValue = m_Owner.BaseAttrib.Int;
                 Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BuffDamTypePer ? TempValue * Value / 100.0f : Value;
@@ -330,7 +330,7 @@ public class BuffInfo
                 m_Owner.RealPawnAttrib.Int = (int)TempValue;
                 GameFormula.RefreshPawnAttrib( m_Owner.RealPawnAttrib, m_Owner.WuJiang.InfoConfig.MainType, 0, 0, (int)Value, true );
             } break;
-            case ixtador.Enums.EffectType.EffectTypeHP:
+            case ixtador.Enums.EffectType.ET_HP:
             {
                 // Percent HP damage is measured against the combined attacker's base HP when it
                 // came from that source, otherwise against the owner's max HP.
@@ -356,7 +356,7 @@ public class BuffInfo
                 // Records the HP change actually measured, not the requested amount.
                 return m_Owner.CurHP - TempValue1;
             }
-            case ixtador.Enums.EffectType.EffectTypePAtt:
+            case ixtador.Enums.EffectType.ET_PAtt:
             {
                 TempValue = m_Owner.BaseAttrib.PAtt;
                 Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BuffDamTypePer ? TempValue * Value / 100.0f : Value;
@@ -364,7 +364,7 @@ public class BuffInfo
                 TempValue += Value;
                 m_Owner.RealPawnAttrib.PAtt = (int)TempValue;
             } break;
-            case ixtador.Enums.EffectType.EffectTypePDef:
+            case ixtador.Enums.EffectType.ET_PDef:
             {
                 TempValue = m_Owner.BaseAttrib.PDef;
                 Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BuffDamTypePer ? TempValue * Value / 100.0f : Value;
@@ -372,7 +372,7 @@ public class BuffInfo
                 TempValue += Value;
                 m_Owner.RealPawnAttrib.PDef = (int)TempValue;
             } break;
-            case ixtador.Enums.EffectType.EffectTypeMDef:
+            case ixtador.Enums.EffectType.ET_MDef:
             {
                 TempValue = m_Owner.BaseAttrib.MDef;
                 Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BuffDamTypePer ? TempValue * Value / 100.0f : Value;
@@ -380,7 +380,7 @@ public class BuffInfo
                 TempValue += Value;
                 m_Owner.RealPawnAttrib.MDef = (int)TempValue;
             } break;
-            case ixtador.Enums.EffectType.EffectTypeMFactor:
+            case ixtador.Enums.EffectType.ET_MFact:
             {
                 TempValue = m_Owner.BaseAttrib.MFactor;
                 Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BuffDamTypePer ? TempValue * Value / 100.0f : Value;
@@ -388,7 +388,7 @@ public class BuffInfo
                 TempValue += Value;
                 m_Owner.RealPawnAttrib.MFactor = (int)TempValue;
             } break;
-            case ixtador.Enums.EffectType.EffectTypeHPReSpeed:
+            case ixtador.Enums.EffectType.ET_HPResume:
             {
                 TempValue = m_Owner.BaseAttrib.HPReSpeed;
                 Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BuffDamTypePer ? TempValue * Value / 100.0f : Value;
@@ -396,7 +396,7 @@ public class BuffInfo
                 TempValue += Value;
                 m_Owner.RealPawnAttrib.HPReSpeed = (int)TempValue;
             } break;
-            case ixtador.Enums.EffectType.EffectTypeMPReSpeed:
+            case ixtador.Enums.EffectType.ET_MPResume:
             {
                 TempValue = m_Owner.BaseAttrib.MPReSpeed;
                 Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BuffDamTypePer ? TempValue * Value / 100.0f : Value;
@@ -404,7 +404,7 @@ public class BuffInfo
                 TempValue += Value;
                 m_Owner.RealPawnAttrib.MPReSpeed = (int)TempValue;
             } break;
-            case ixtador.Enums.EffectType.EffectTypeCririt:
+            case ixtador.Enums.EffectType.ET_CritProp:
             {
                 TempValue = m_Owner.BaseAttrib.CritProp;
                 Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BuffDamTypePer ? TempValue * Value / 100.0f : Value;
@@ -412,7 +412,7 @@ public class BuffInfo
                 TempValue += Value;
                 m_Owner.RealPawnAttrib.CritProp = TempValue;
             } break;
-            case ixtador.Enums.EffectType.EffectTypeCririt1:
+            case ixtador.Enums.EffectType.ET_CritNum:
             {
                 TempValue = m_Owner.BaseAttrib.CritNum;
                 Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BuffDamTypePer ? TempValue * Value / 100.0f : Value;
@@ -420,7 +420,7 @@ public class BuffInfo
                 TempValue += Value;
                 m_Owner.RealPawnAttrib.CritNum = TempValue;
             } break;
-            case ixtador.Enums.EffectType.EffectTypeMoveSpeed:
+            case ixtador.Enums.EffectType.ET_MoveSpeed:
             {
                 TempValue = m_Owner.BaseAttrib.MoveSpeed;
                 Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BuffDamTypePer ? TempValue * Value / 100.0f : Value;
@@ -428,13 +428,13 @@ public class BuffInfo
                 TempValue += Value;
                 m_Owner.RealPawnAttrib.MoveSpeed = TempValue;
             } break;
-            case ixtador.Enums.EffectType.EffectTypeSunder:  // 忽视物防 
+            case ixtador.Enums.EffectType.ET_SkillNum:  // 忽视物防 
             {
                 // Nothing is changed, but Value is still returned and added to the delta, which
                 // DeActive ignores for this type.
                 TempValue = 0;
             } break;
-            case ixtador.Enums.EffectType.EffectTypeMP:  // 法力
+            case ixtador.Enums.EffectType.ET_MP:  // 法力
                 {
                     TempValue = m_Owner.GetMp();
                     TempValue1 = TempValue;
@@ -447,7 +447,7 @@ public class BuffInfo
                     m_Owner.SetMP(TempValue >= 0 ? TempValue - TempValue1 : TempValue + TempValue1);
                     return m_Owner.GetMp() - TempValue1;
                 }
-            case ixtador.Enums.EffectType.EffectTypeHitNum:  // 命中 
+            case ixtador.Enums.EffectType.ET_HitNum:  // 命中 
                 {
                     TempValue = m_Owner.BaseAttrib.HitNum;
                     Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BuffDamTypePer ? TempValue * Value / 100.0f : Value;
@@ -455,7 +455,7 @@ public class BuffInfo
                     TempValue += Value;
                     m_Owner.RealPawnAttrib.HitNum = (int)TempValue;
                 } break;
-            case ixtador.Enums.EffectType.EffectTypeMissNum:  // 闪避 
+            case ixtador.Enums.EffectType.ET_MissNum:  // 闪避 
                 {
                     TempValue = m_Owner.BaseAttrib.MissNum;
                     Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BuffDamTypePer ? TempValue * Value / 100.0f : Value;
@@ -463,7 +463,7 @@ public class BuffInfo
                     TempValue += Value;
                     m_Owner.RealPawnAttrib.MissNum = (int)TempValue;
                 } break;
-            case ixtador.Enums.EffectType.EffectTypeHPStole:  // 吸血 
+            case ixtador.Enums.EffectType.ET_HPStolen:  // 吸血 
                 {
                     TempValue = m_Owner.BaseAttrib.HPStolen;
                     Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BuffDamTypePer ? TempValue * Value / 100.0f : Value;
@@ -563,7 +563,7 @@ public class BuffInfo
         bByZuHeJi = true;
         m_Owner = Owner;
         m_AttackerZuHeJi = attacker;
-       EventManager.Notify(SCEvent.BUFF_ACTIVED, this, Skill.DamType);
+       EventManager.Notify(SCEvent.Buff_Active, this, Skill.DamType);
         CheckBufEffect();
         CheckBuffBeAttack();
         CheckOffsetDamageBuff();
@@ -587,7 +587,7 @@ public class BuffInfo
             else
             {
                 m_fOffDamNum = DodgeDam;
-                EventManager.Notify(SCEvent.DODGE_BE_DAMAGE, DodgeDam);
+                EventManager.Notify(SCEvent.UI_OffsetDam, DodgeDam);
                 return 0;
             }
         }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using GameDefine;
 
 /// <summary>
 /// 角色朝向在（-120~-60）度

@@ -1,3 +1,4 @@
+using TyGame;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -60,7 +61,7 @@ public class ChatManager
             {
                 switch (obj.args[jj].ParseType)
                 {
-                    case GonggaoArgParseType.B:
+                    case GonggaoArgParseType.NameID:
                         {
                             // Placeholder {jj} is replaced by the argument wrapped in its colour
                             // tag, and [FFFFFF] then resets the colour to white. B content is a
@@ -69,13 +70,13 @@ public class ChatManager
                             statment = statment.Replace("{" + jj + "}", GetGonggaoGuanjianziColor(gonggaoConfig, jj) + NameManager.FindNameById(int.Parse(obj.args[jj].Content)) + "[FFFFFF]");
                         }
                         break;
-                    case GonggaoArgParseType.A:
+                    case GonggaoArgParseType.None:
                         {
                             statment = statment.Replace("{" + jj + "}", GetGonggaoGuanjianziColor(gonggaoConfig, jj) + obj.args[jj].Content + "[FFFFFF]");
                         }
                         break;
                     //英雄名字
-                    case GonggaoArgParseType.C:
+                    case GonggaoArgParseType.WujiangID:
                         {
                             PawnInfoConfig heroInfo = DataTemplate<PawnInfoConfig>.GetData(int.Parse(obj.args[jj].Content));
                             statment = statment.Replace("{" + jj + "}", GetGonggaoGuanjianziColor(gonggaoConfig, jj) + NameManager.FindNameById(heroInfo.Name) + "[FFFFFF]");
@@ -86,7 +87,7 @@ public class ChatManager
         }
 
         var chatMsg = new Chat_S2C();
-        chatMsg.ChatType = ChatType.WorldAnnouncement;
+        chatMsg.ChatType = ChatType.Anouncement;
         chatMsg.SourceUserName = NameManager.FindNameById(10000165);
         chatMsg.ChatContent = statment;
 
@@ -100,16 +101,16 @@ public class ChatManager
         // ChatType is set to WorldAnnouncement above, so only AnouncementNewMsg can be set here.
         switch (chatMsg.ChatType)
         {
-            case ChatType.Private: PrivateChatNewMsg = true;
+            case ChatType.PrivateChat: PrivateChatNewMsg = true;
                 break;
             case ChatType.City: CityChatNewMsg = true; 
                 break;
             case ChatType.World: WorldChatNewMsg = true;
                 break;
-            case ChatType.WorldAnnouncement: AnouncementNewMsg = true;
+            case ChatType.Anouncement: AnouncementNewMsg = true;
                 break;
         }
-        EventManager.Notify(SCEvent.CHAT_MSG_UDPATE);
+        EventManager.Notify(SCEvent.Chat_Received);
     }
 
     /// <summary>
@@ -147,7 +148,7 @@ public class ChatManager
     private void GonggaoString_S2C_Received(GonggaoString_S2C obj, object data)
     {
         var chatMsg = new Chat_S2C();
-        chatMsg.ChatType = ChatType.WorldAnnouncement;
+        chatMsg.ChatType = ChatType.Anouncement;
         chatMsg.ChatContent = obj.Content;
         chatMsg.SourceUserName = NameManager.FindNameById(10000165); 
 
@@ -157,20 +158,20 @@ public class ChatManager
         _hasNewMsg = true;
         switch (chatMsg.ChatType)
         {
-            case ChatType.Private: PrivateChatNewMsg = true;
+            case ChatType.PrivateChat: PrivateChatNewMsg = true;
                 break;
             case ChatType.City: CityChatNewMsg = true;
                 break;
             case ChatType.World: WorldChatNewMsg = true;
                 break;
-            case ChatType.WorldAnnouncement: 
+            case ChatType.Anouncement: 
                 AnouncementNewMsg = true;
                 LocalLogic.QueueGundongGonggaoFromServer.Enqueue(obj.Content);
                 break;
-            case ChatType.League: GuildChatNewMsg = true;
+            case ChatType.Guild: GuildChatNewMsg = true;
                 break;
         }
-        EventManager.Notify(SCEvent.CHAT_MSG_UDPATE);
+        EventManager.Notify(SCEvent.Chat_Received);
     }
 
     private void Chat_S2C_Received(Chat_S2C obj, object data)
@@ -187,17 +188,17 @@ public class ChatManager
 
         switch (obj.ChatType)
         {
-            case ChatType.Private: PrivateChatNewMsg = true;
+            case ChatType.PrivateChat: PrivateChatNewMsg = true;
                 break;
             case ChatType.City: CityChatNewMsg = true;
                 break;
             case ChatType.World: WorldChatNewMsg = true;
                 break;
-            case ChatType.WorldAnnouncement: AnouncementNewMsg = true;
+            case ChatType.Anouncement: AnouncementNewMsg = true;
                 anouncement = obj.SourceUserName + ":" + obj.ChatContent;
                 NewchatMsg_Zhaoshu.Add(new ChatMsgData(obj));
                 break;
-            case ChatType.League: GuildChatNewMsg = true;
+            case ChatType.Guild: GuildChatNewMsg = true;
                 break;
         }
 
@@ -206,19 +207,19 @@ public class ChatManager
 
         // Announcements went to NewchatMsg_Zhaoshu above, so each received message lands in
         // exactly one of the two lists.
-        if (obj.ChatType != ChatType.WorldAnnouncement)
+        if (obj.ChatType != ChatType.Anouncement)
         {
             NewchatMsg.Add(new ChatMsgData(obj));
         }
 
-        EventManager.Notify(SCEvent.CHAT_MSG_UDPATE);
+        EventManager.Notify(SCEvent.Chat_Received);
     }
 
     private void ChatResult_S2C_Received(ChatResult_S2C obj, object data)
     {
         if (obj != null)
         {
-            if (obj.ChatType == ChatType.Private)
+            if (obj.ChatType == ChatType.PrivateChat)
             {
                 if (obj.Result)
                 {
@@ -234,7 +235,7 @@ public class ChatManager
             }
         }
         // This is notified even when obj is null or the result belongs to another chat type.
-        EventManager.Notify(SCEvent.PRIVATE_CHAT_SEND_SUCCESS);
+        EventManager.Notify(SCEvent.ChatSiliao_Received);
     }
 
 
@@ -270,7 +271,7 @@ public class ChatManager
         {
             chat.ChatContent = chatContent;
         }
-        else if (chatType == ChatType.League)
+        else if (chatType == ChatType.Guild)
         {
             // League and announcement messages go into the history at once. World messages do not,
             // and private ones wait for ChatResult_S2C.
@@ -279,7 +280,7 @@ public class ChatManager
             _chatMsgDatas.Add(chatData);
             NewchatMsg.Add(chatData);
         }
-        else if (chatType == ChatType.Private)
+        else if (chatType == ChatType.PrivateChat)
         {
             chat.ChatContent = chatContent;
             chat.TartgetUserStrId = targetUserId;
@@ -287,7 +288,7 @@ public class ChatManager
             //添加记录发送支队
             this.ChatInfo = chat;
         }
-        else if (chatType == ChatType.WorldAnnouncement)
+        else if (chatType == ChatType.Anouncement)
         {
             chat.ChatContent = chatContent;
             var chatData = new ChatMsgData(chat, PawnManager.MainPlayer.GetUserInfo().Name);
@@ -355,7 +356,7 @@ public class ChatMsgData
         {
             // For the player's own messages this is the player's id, except for private ones,
             // which return the recipient's id.
-            return ChatTargetType == ChatTargetType.Other ? _chatS2C.SourceUserStrId : ChatType != ixtador.ChatType.Private ? Globals.UserStrID : _chatC2S.TartgetUserStrId;
+            return ChatTargetType == ChatTargetType.Other ? _chatS2C.SourceUserStrId : ChatType != ixtador.ChatType.PrivateChat ? Globals.UserStrID : _chatC2S.TartgetUserStrId;
         }
     }
 

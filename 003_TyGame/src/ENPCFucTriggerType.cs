@@ -11,4 +11,5 @@ public enum ENPCFucTriggerType
     /// 靠近功能
     /// </summary>
     ENPCFTT_Trigger,
+    ENPCFTT_Level = 2,
 }

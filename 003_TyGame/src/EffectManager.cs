@@ -97,7 +97,7 @@ public class EffectManager
     static string strDaDuanEffectName = "pre_buff_daduan";
     public void InitEffectManager()
     {
-        EventManager.Subscribe(SCEvent.LoadSceneBegin, OnSceneLoadStart);
+        EventManager.Subscribe(SCEvent.Scene_LoadStart, OnSceneLoadStart);
     }
 
     void OnSceneLoadStart(object[] args)

@@ -105,7 +105,7 @@ public class FightSceneManager
                 }
                 // The config key is offset by i*3+j from PlayerSolt11, giving nine consecutive
                 // keys in row-major order.
-                m_playerSlots[i, j].InitBattleSlot(zddata, i, j, ConfigHelper.GetCommonConfigValue((CommonConfig)((int)CommonConfig.PlayerSolt11 + (i * 3 + j))));
+                m_playerSlots[i, j].InitBattleSlot(zddata, i, j, ConfigHelper.GetCommonConfigValue((CommonConfig)((int)CommonConfig.PlayerSlot1AttackTimeDelay + (i * 3 + j))));
                 tempList.Add(m_playerSlots[i, j]);
             }
         }
@@ -125,7 +125,7 @@ public class FightSceneManager
                 {
                     m_enemyFrom[i, j] = new BattleSlot();
                 }
-                m_enemyFrom[i, j].InitBattleSlot(zddata, i, j, ConfigHelper.GetCommonConfigValue((CommonConfig)((int)CommonConfig.PlayerSolt11 + (i * 3 + j))));
+                m_enemyFrom[i, j].InitBattleSlot(zddata, i, j, ConfigHelper.GetCommonConfigValue((CommonConfig)((int)CommonConfig.PlayerSlot1AttackTimeDelay + (i * 3 + j))));
                 tempList.Add(m_enemyFrom[i, j]);
             }
         }

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Linq;
 using System.Collections.Generic;
 using ixtador;
-using mw.Log;
 using UnityEngine;
 
 public partial class GameLogic : MonoBehaviour
@@ -60,7 +59,7 @@ public partial class GameLogic : MonoBehaviour
     private static bool IsCurNoobOver = false;
     private static bool IsCurNoobGoPre = false;
     private static bool IsCurNoobStepNeedHide = false;
-    private static NoobGuideGroup NoobGroup1 = NoobGuideGroup.TriggerZhanDouDianJiang;
+    private static NoobGuideGroup NoobGroup1 = NoobGuideGroup.ZhandouDianxuan;
     private static int NoobStep1 = 0;
     private static bool IsNoobOver1 = false;
     private static bool IsNoobPause = false;
@@ -146,7 +145,7 @@ public partial class GameLogic : MonoBehaviour
         PlayerCamera.Instance.CanDrag = false;
         PlayerCamera.Instance.CanZoom = false;
 
-        EventManager.Subscribe(SCEvent.TriggerD_BATTLEREADY, OnStartBattle);
+        EventManager.Subscribe(SCEvent.BattleHUD_Start, OnStartBattle);
 
     }
     #endregion
@@ -179,7 +178,7 @@ public partial class GameLogic : MonoBehaviour
         }
 
         ixtador.PayInfo_S2C.Received += this.PayInfo_S2C_Received;
-        EventManager.Subscribe(SCEvent.E_SHOW_MAIN_HUD_NEW,HandleShowMainHUDNew);
+        EventManager.Subscribe(SCEvent.UIShow_MainHUD,HandleShowMainHUDNew);
     }
 
     private void PayInfo_S2C_Received(ixtador.PayInfo_S2C obj, object data)
@@ -301,7 +300,7 @@ public partial class GameLogic : MonoBehaviour
                 }
                 else if (noobGuideConfig.Type == 8)
                 {
-                    if (CurNoobGroup == NoobGuideGroup.TiaozhuanLianwuchang && CurNoobStep == 3)
+                    if (CurNoobGroup == NoobGuideGroup.Lianwuchang && CurNoobStep == 3)
                     {
                         // TiaozhuanLianwuchang step 3 is the only pointer that also shows a
                         // background.
@@ -341,7 +340,7 @@ public partial class GameLogic : MonoBehaviour
                 if (IsCurNoobOver && noobGuideConfig.Type == 8)
                 {
                     IsCurNoobStepNeedHide = true;
-                    if (CurNoobGroup != NoobGuideGroup.ZhandouZuheji && CurNoobGroup != NoobGuideGroup.ZhandouXiaozhao && CurNoobGroup != NoobGuideGroup.NoobGuide0611)
+                    if (CurNoobGroup != NoobGuideGroup.ZhandouZuheji && CurNoobGroup != NoobGuideGroup.ZhandouXiaozhao && CurNoobGroup != NoobGuideGroup.Shangchang6Group)
                     {
                         DoNoobGuideCommonEnd();
                     }
@@ -485,7 +484,7 @@ public partial class GameLogic : MonoBehaviour
                 break;
             case NoobGuideGroup.Duihua:
                 break;
-            case NoobGuideGroup.DoNoobGuide001Xiaojiao:
+            case NoobGuideGroup.Fight:
             {
                 var pawnList = PawnManager.MainPlayer.WujiangManager.GetPlayers();
                 if (pawnList != null && pawnList.Count != 0)
@@ -506,9 +505,9 @@ public partial class GameLogic : MonoBehaviour
                     isDone = true;
                 }
                 break;
-            case NoobGuideGroup.FuBenFail:
+            case NoobGuideGroup.Woyaobianqiang:
                 break;
-            case NoobGuideGroup.PawnPeiyang:
+            case NoobGuideGroup.QianghuaZhangfei:
                 break;
             case NoobGuideGroup.HechengWuqi:
             {
@@ -532,7 +531,7 @@ public partial class GameLogic : MonoBehaviour
                 }
                 break;
             }
-            case NoobGuideGroup.NoobGuide0410:
+            case NoobGuideGroup.HechengZhangfei:
                 break;
             case NoobGuideGroup.Hunposhi:
                 break;
@@ -546,9 +545,9 @@ public partial class GameLogic : MonoBehaviour
                 }
                 break;
             }
-            case NoobGuideGroup.NoobGuide0416:
+            case NoobGuideGroup.Jinengshengji:
                 break;
-            case NoobGuideGroup.NoobGuide0418:
+            case NoobGuideGroup.Jingjichang:
                 break;
             case NoobGuideGroup.Jingjichangzhandou:
                 break;
@@ -556,35 +555,35 @@ public partial class GameLogic : MonoBehaviour
                 break;
             case NoobGuideGroup.JinjieZhangfei:
                 break;
-            case NoobGuideGroup.NoobGuide0503:
+            case NoobGuideGroup.Junshijinengjiesuo:
                 break;
-            case NoobGuideGroup.NoobGuide0501:
+            case NoobGuideGroup.JunshijinengShengji:
                 break;
-            case NoobGuideGroup.NoobGuide0504:
+            case NoobGuideGroup.Liezhuan:
                 break;
-            case NoobGuideGroup.NoobGuide0505:
+            case NoobGuideGroup.Sanzudingli:
                 break;
-            case NoobGuideGroup.TriggerZhanDouDianJiang:
+            case NoobGuideGroup.ZhandouDianxuan:
                 break;
-            case NoobGuideGroup.NoobGuide0604:
+            case NoobGuideGroup.Zhuangbeijinjie:
                 break;
-            case NoobGuideGroup.TiaozhuanLianwuchang:
+            case NoobGuideGroup.Lianwuchang:
                 break;
-            case NoobGuideGroup.NoobGuide0607:
+            case NoobGuideGroup.Guoguanzhanjiang:
                 break;
-            case NoobGuideGroup.NoobGuide0608:
+            case NoobGuideGroup.Zhanqi:
                 break;
-            case NoobGuideGroup.NoobGuide0609:
+            case NoobGuideGroup.Zhangu:
                 break;
-            case NoobGuideGroup.NoobGuide0611:
+            case NoobGuideGroup.Shangchang6Group:
                 if (PawnManager.MainPlayer.FubenManager.IsFubenStarAwardsYilingqu(1))
                 {
                     isDone = true;
                 }
                 break;
-            case NoobGuideGroup.NoobGuide0612:
+            case NoobGuideGroup.Gonghui:
                 break;
-            case NoobGuideGroup.NoobGuide0507SecondHalf:
+            case NoobGuideGroup.Yuanfen:
             {
                 var list = PawnManager.MainPlayer.WujiangManager.GetPlayers();
                 var result = list.Where(item => (item.PawnID == NoobGuideFourthPawnID)).FirstOrDefault();
@@ -594,25 +593,25 @@ public partial class GameLogic : MonoBehaviour
                 }
                 break;
             }
-            case NoobGuideGroup.NoobGuide0403:
+            case NoobGuideGroup.Zuhejineng:
                 break;
             case NoobGuideGroup.ZhandouXiaozhao:
                 break;
             case NoobGuideGroup.ZhandouZuheji:
                 break;
-            case NoobGuideGroup.FubenHelper:
+            case NoobGuideGroup.Zidongbushu:
                 break;
             case NoobGuideGroup.NoobGuide0709:
                 break;
-            case NoobGuideGroup.NoobGuide0713:
+            case NoobGuideGroup.Luanru10001Shifangdazhao:
                 break;
-            case NoobGuideGroup.NoobGuide0712youhunbodan101001:
+            case NoobGuideGroup.XuhuangDazhao:
                 break;
-            case NoobGuideGroup.NoobGuide0711youhunbodan101006:
+            case NoobGuideGroup.Shilianzhita:
                 break;
-            case NoobGuideGroup.NoobGuide0801:
+            case NoobGuideGroup.Luanru10002Shifangdazhao:
                 break;
-            case NoobGuideGroup.NoobGuide0802:
+            case NoobGuideGroup.ScreenHuadong:
                 break;
             case NoobGuideGroup.NoobGuide0902:
                 break;
@@ -647,37 +646,37 @@ public partial class GameLogic : MonoBehaviour
     {
         // Each wait handler removes itself before clearing the wait, so one server event clears
         // exactly one wait.
-        EventManager.UnSubscribe(SCEvent.ITEM_ADD, HandleWaitServerItemAdd);
+        EventManager.UnSubscribe(SCEvent.Item_Add, HandleWaitServerItemAdd);
         IsNeedWaitServer = false;
     }
 
     private void HandleWaitServerItemUpdate(object[] args)
     {
-        EventManager.UnSubscribe(SCEvent.ITEM_UPDATE, HandleWaitServerItemUpdate);
+        EventManager.UnSubscribe(SCEvent.Item_UpdateLevel, HandleWaitServerItemUpdate);
         IsNeedWaitServer = false;
     }
 
     private void HandleWaitServerItemDelete(object[] args)
     {
-        EventManager.UnSubscribe(SCEvent.ITEM_DELETE, HandleWaitServerItemDelete);
+        EventManager.UnSubscribe(SCEvent.Item_Delete, HandleWaitServerItemDelete);
         IsNeedWaitServer = false;
     }
 
     private void HandleWaitServerSkillUpdate(object[] args)
     {
-        EventManager.UnSubscribe(SCEvent.E_SKILL_UP, HandleWaitServerSkillUpdate);
+        EventManager.UnSubscribe(SCEvent.Skill_Upgrade, HandleWaitServerSkillUpdate);
         IsNeedWaitServer = false;
     }
 
     private void HandleWaitServerQiyongJunshiji(object[] args)
     {
-        EventManager.UnSubscribe(SCEvent.NoobGuideJunshijisuo, HandleWaitServerQiyongJunshiji);
+        EventManager.UnSubscribe(SCEvent.User_JunshiJinengChange, HandleWaitServerQiyongJunshiji);
         IsNeedWaitServer = false;
     }
 
     private void HandleWaitServerWujiangJinjie(object[] args)
     {
-        EventManager.UnSubscribe(SCEvent.D_PAWN_JINJIE, HandleWaitServerWujiangJinjie);
+        EventManager.UnSubscribe(SCEvent.Wujiang_JinJie, HandleWaitServerWujiangJinjie);
         IsNeedWaitServer = false;
     }
 
@@ -737,7 +736,7 @@ public partial class GameLogic : MonoBehaviour
 
     private void Choujiang5Before()
     {
-        SUIChouJiangPanel.GameLogicHelpOpenDanlu(ChoujiangType.NoobChou11);
+        SUIChouJiangPanel.GameLogicHelpOpenDanlu(ChoujiangType.Money);
     }
     private void ChoujiangOver()
     {
@@ -745,8 +744,8 @@ public partial class GameLogic : MonoBehaviour
         // setter when GetSecondWujiang clears it after the animation.
         IsNeedWaitServer = true;
         EventManager.Subscribe(SCEvent.ANIME_JIAOXUN_OVER, GetSecondWujiang);
-        EventManager.Subscribe(SCEvent.ANIME_ITEMGETCHOUJIANG_CLOSE, GetSecondWujiangClose);
-        SUIChouJiangPanel.GameLogicHelpKaiqi(ChoujiangType.NoobChou1);
+        EventManager.Subscribe(SCEvent.UI_CloseHuodeWuJiang, GetSecondWujiangClose);
+        SUIChouJiangPanel.GameLogicHelpKaiqi(ChoujiangType.Money);
     }
 
     private void GetSecondWujiang(object[] args)
@@ -757,7 +756,7 @@ public partial class GameLogic : MonoBehaviour
 
     private void GetSecondWujiangClose(object[] args)
     {
-        EventManager.UnSubscribe(SCEvent.ANIME_ITEMGETCHOUJIANG_CLOSE, GetSecondWujiangClose);
+        EventManager.UnSubscribe(SCEvent.UI_CloseHuodeWuJiang, GetSecondWujiangClose);
         SUIChouJiangPanel.GameLogicHelpCloseChoujiangReturn();
         SUIChouJiangPanel.GameLogicHelpClose();
     }
@@ -788,7 +787,7 @@ public partial class GameLogic : MonoBehaviour
         // ShowNoobGuide, so CurNoobStep is untouched. FubenHelper steps 1 and 2 must exist in the
         // config, or these lookups throw.
         var list = DataTemplate<NoobGuideConfig>.GetAllData();
-        var itemInfo = list.Where(item => (item.Group == (long)NoobGuideGroup.FubenHelper&&item.Step==1)).FirstOrDefault();
+        var itemInfo = list.Where(item => (item.Group == (long)NoobGuideGroup.Zidongbushu&&item.Step==1)).FirstOrDefault();
         SUIToolTipManager.ShowNoobGuideBtn2(
             NameManager.FindNameById(itemInfo.Description),
             new Vector2(itemInfo.BtnPosX, itemInfo.BtnPosY),
@@ -798,7 +797,7 @@ public partial class GameLogic : MonoBehaviour
     private void Zidongbushu2()
     {
         var list = DataTemplate<NoobGuideConfig>.GetAllData();
-        var itemInfo = list.Where(item => (item.Group == (long)NoobGuideGroup.FubenHelper&&item.Step==2)).First();
+        var itemInfo = list.Where(item => (item.Group == (long)NoobGuideGroup.Zidongbushu&&item.Step==2)).First();
         SUIToolTipManager.ShowNoobGuideBtn2(
              NameManager.FindNameById(itemInfo.Description),
              new Vector2(itemInfo.BtnPosX, itemInfo.BtnPosY),
@@ -817,7 +816,7 @@ public partial class GameLogic : MonoBehaviour
 
     private void GameLogicHelpFubenStart(object[] args)
     {
-        EventManager.UnSubscribe(SCEvent.TriggerD_BATTLESTART, GameLogicHelpFubenStart);
+        EventManager.UnSubscribe(SCEvent.Battle_Start, GameLogicHelpFubenStart);
         SUIBattleHUDPanel.GameLogicHelpHideButtons();
         // The Fuben0103 check runs second, so when both conditions apply the fight-select buttons
         // end up enabled.
@@ -833,7 +832,7 @@ public partial class GameLogic : MonoBehaviour
 
     private void GameLogicHelpFubenAutoBushu(object[] args)
     {
-        EventManager.UnSubscribe(SCEvent.E_AUTOFIGHT, GameLogicHelpFubenAutoBushu);
+        EventManager.UnSubscribe(SCEvent.Battle_AutoFight, GameLogicHelpFubenAutoBushu);
         Zidongbushu1();
     }
 
@@ -852,7 +851,7 @@ public partial class GameLogic : MonoBehaviour
 
     private void GameLogicHelpFubenAutoZhandou(object[] args)
     {
-        EventManager.UnSubscribe(SCEvent.ENTER_STAGE, GameLogicHelpFubenAutoZhandou);
+        EventManager.UnSubscribe(SCEvent.Battle_Begin, GameLogicHelpFubenAutoZhandou);
         Zidongbushu3();
     }
 
@@ -862,12 +861,12 @@ public partial class GameLogic : MonoBehaviour
     void GameLogicHelpFubenGroupOver()
     {
         SUIFightSelectPanel.GameLogicHelpStartFight();
-        EventManager.Subscribe(SCEvent.TriggerD_BATTLESTART, GameLogicHelpFubenStart);
-        EventManager.Subscribe(SCEvent.TriggerD_BATTLERESULT, GameLogicHelpFubenBattleOver);
+        EventManager.Subscribe(SCEvent.Battle_Start, GameLogicHelpFubenStart);
+        EventManager.Subscribe(SCEvent.Battle_End, GameLogicHelpFubenBattleOver);
         // Auto-deploy help is hooked only while the first-stage guide or HechengYifu is undone.
         if (IsNoobGuideUndone(NoobGuideGroup.Fuben0101Group) || IsNoobGuideUndone(NoobGuideGroup.HechengYifu))
         {
-            EventManager.Subscribe(SCEvent.E_AUTOFIGHT, GameLogicHelpFubenAutoBushu);
+            EventManager.Subscribe(SCEvent.Battle_AutoFight, GameLogicHelpFubenAutoBushu);
         }
     }
 
@@ -876,7 +875,7 @@ public partial class GameLogic : MonoBehaviour
     /// </summary>
     private void GameLogicHelpFubenBattleOver(object[] args)
     {
-        EventManager.UnSubscribe(SCEvent.TriggerD_BATTLERESULT, GameLogicHelpFubenBattleOver);
+        EventManager.UnSubscribe(SCEvent.Battle_End, GameLogicHelpFubenBattleOver);
         // The stage id decides which extra group is marked. Stage 10001 marks Fuben0101Group,
         // 10002 marks Diaoluo, 10003 marks both Fuben0103Group and FubenHelper, and 10005 marks
         // NoobGuide0709. UserSelfDoneNoobGuide skips groups already done. The current group is
@@ -892,7 +891,7 @@ public partial class GameLogic : MonoBehaviour
         else if (PawnManager.MainPlayer.SelectFubenID == 10003)
         {
             UserSelfDoneNoobGuide(NoobGuideGroup.Fuben0103Group);
-            UserSelfDoneNoobGuide(NoobGuideGroup.FubenHelper);
+            UserSelfDoneNoobGuide(NoobGuideGroup.Zidongbushu);
         }
         else if (PawnManager.MainPlayer.SelectFubenID == 10005)
         {
@@ -962,7 +961,7 @@ public partial class GameLogic : MonoBehaviour
         // Step 7 stays hidden until ITEM_ADD arrives. ShowNoobGuide returns early while waiting,
         // and the setter shows the step once HandleWaitServerItemAdd clears the wait.
         IsNeedWaitServer = true;
-        EventManager.Subscribe(SCEvent.ITEM_ADD, HandleWaitServerItemAdd);
+        EventManager.Subscribe(SCEvent.Item_Add, HandleWaitServerItemAdd);
         SUIWuJiangPanel.GameLogicHelpZhuangbeiHecheng();
     }
 
@@ -1041,14 +1040,14 @@ public partial class GameLogic : MonoBehaviour
     void HechengYifu6Before()
     {
         IsNeedWaitServer = true;
-        EventManager.Subscribe(SCEvent.ITEM_ADD, HandleWaitServerItemAdd);
+        EventManager.Subscribe(SCEvent.Item_Add, HandleWaitServerItemAdd);
         SUIWuJiangPanel.GameLogicHelpZhuangbeiHecheng();
     }
 
     void HechengYifu8Before()
     {
         IsNeedWaitServer = true;
-        EventManager.Subscribe(SCEvent.ITEM_UPDATE, HandleWaitServerItemUpdate);
+        EventManager.Subscribe(SCEvent.Item_UpdateLevel, HandleWaitServerItemUpdate);
         SUIWuJiangPanel.GameLogicHelpZhuangbeiShengji();
     }
 
@@ -1140,14 +1139,14 @@ public partial class GameLogic : MonoBehaviour
 
     void Junshijineng4Before()
     {
-        SUIChouJiangPanel.GameLogicHelpOpenDanlu(ChoujiangType.JunshiJi);
+        SUIChouJiangPanel.GameLogicHelpOpenDanlu(ChoujiangType.Yuanbao);
     }
 
     void Junshijineng6Before()
     {
         IsNeedWaitServer = true;
-        EventManager.Subscribe(SCEvent.ITEM_ADD, HandleWaitServerItemAdd);
-        SUIChouJiangPanel.GameLogicHelpKaiqi(ChoujiangType.JunshiJi);
+        EventManager.Subscribe(SCEvent.Item_Add, HandleWaitServerItemAdd);
+        SUIChouJiangPanel.GameLogicHelpKaiqi(ChoujiangType.Yuanbao);
     }
 
     void Junshijineng7Before()
@@ -1186,7 +1185,7 @@ public partial class GameLogic : MonoBehaviour
     void JunshijinengjiesuoOver()
     {
         IsNeedWaitServer = true;
-        EventManager.Subscribe(SCEvent.NoobGuideJunshijisuo, HandleWaitServerQiyongJunshiji);
+        EventManager.Subscribe(SCEvent.User_JunshiJinengChange, HandleWaitServerQiyongJunshiji);
         SUIJunshiJinengPanel.GameLogicHelpQiyong();
         SUIMainHUDPanel.GameLogicHelpCloseYangcheng();
     }
@@ -1283,7 +1282,7 @@ public partial class GameLogic : MonoBehaviour
     void JinjieZhangfeiOver()
     {
         IsNeedWaitServer = true;
-        EventManager.Subscribe(SCEvent.D_PAWN_JINJIE, HandleWaitServerWujiangJinjie);
+        EventManager.Subscribe(SCEvent.Wujiang_JinJie, HandleWaitServerWujiangJinjie);
         // Polling is stopped before the advance request, and the advance completes through the
         // wait setter when D_PAWN_JINJIE arrives.
         CancelInvoke("JinjieHelpRefreshUI");
@@ -1537,7 +1536,7 @@ public partial class GameLogic : MonoBehaviour
 
     void HeishiShangrenOver()
     {
-        SUIShangrenPanel.ShowShangrenType = ixtador.ShopType.TanJiBu;
+        SUIShangrenPanel.ShowShangrenType = ixtador.ShopType.Heishi;
 
         SUIManager.Instance.ShowUIPanel(typeof(SUIShangrenPanel));
         DoNoobGuideCommonEnd();
@@ -1563,7 +1562,7 @@ public partial class GameLogic : MonoBehaviour
 
     void ScreenHuadong1Before()
     {
-        EventManager.Subscribe(SCEvent.E_UIDRAG, ScreenHuadongOnDrag);
+        EventManager.Subscribe(SCEvent.Input_Drag, ScreenHuadongOnDrag);
     }
 
     void ScreenHuadongOnDrag(object[] args)
@@ -1576,7 +1575,7 @@ public partial class GameLogic : MonoBehaviour
             // does not.
             if (Math.Abs(temp.x)>15 || Math.Abs( temp.y)>15 )
             {
-                EventManager.UnSubscribe(SCEvent.E_UIDRAG, ScreenHuadongOnDrag);
+                EventManager.UnSubscribe(SCEvent.Input_Drag, ScreenHuadongOnDrag);
                 SUIToolTipManager.ShowNoobGuideScreenAllDirection(false, false);
                 DoNoobGuideCommonEnd();
             }
@@ -1618,8 +1617,8 @@ public partial class GameLogic : MonoBehaviour
         {
             // The handler is removed before it is added, so repeated calls keep a single
             // subscription. It is added only once the third stage of the first list is cleared.
-            EventManager.UnSubscribe(SCEvent.CheckActiveSkill, DoZhandouZuheji);
-            EventManager.Subscribe(SCEvent.CheckActiveSkill, DoZhandouZuheji);
+            EventManager.UnSubscribe(SCEvent.Battle_UseSpecialSkill, DoZhandouZuheji);
+            EventManager.Subscribe(SCEvent.Battle_UseSpecialSkill, DoZhandouZuheji);
         }
     }
 
@@ -1627,7 +1626,7 @@ public partial class GameLogic : MonoBehaviour
     {
         if (PawnDataZuHeJi.PlayerIns.CheckCanRelease())
         {
-            EventManager.UnSubscribe(SCEvent.CheckActiveSkill, DoZhandouZuheji);
+            EventManager.UnSubscribe(SCEvent.Battle_UseSpecialSkill, DoZhandouZuheji);
             DoNoobGuideCommonStart(NoobGuideGroup.ZhandouZuheji);
         }
     }
@@ -1652,8 +1651,8 @@ public partial class GameLogic : MonoBehaviour
         {
             // The handler is removed before it is added, so a repeated call does not register it
             // twice. It is added only when BattleManager reports that the pawn entered the battle.
-            EventManager.UnSubscribe(SCEvent.NoobGuidPawnMpChange, HandleLuanruWujiangMpChange);
-            EventManager.Subscribe(SCEvent.NoobGuidPawnMpChange, HandleLuanruWujiangMpChange);
+            EventManager.UnSubscribe(SCEvent.Pawn_Mp, HandleLuanruWujiangMpChange);
+            EventManager.Subscribe(SCEvent.Pawn_Mp, HandleLuanruWujiangMpChange);
         }
     }
 
@@ -1663,8 +1662,8 @@ public partial class GameLogic : MonoBehaviour
         GameLogicHelpLuanruJieshuGroup = NoobGuideGroup.Luanru10002Shifangdazhao;
         if (BattleManager.GameLogicHelpLuanruWujiang(GameLogicHelpLuanruPawnID, 10002, 1, 600))
         {
-            EventManager.UnSubscribe(SCEvent.NoobGuidPawnMpChange, HandleLuanruWujiangMpChange);
-            EventManager.Subscribe(SCEvent.NoobGuidPawnMpChange, HandleLuanruWujiangMpChange);
+            EventManager.UnSubscribe(SCEvent.Pawn_Mp, HandleLuanruWujiangMpChange);
+            EventManager.Subscribe(SCEvent.Pawn_Mp, HandleLuanruWujiangMpChange);
         }
     }
 
@@ -1674,8 +1673,8 @@ public partial class GameLogic : MonoBehaviour
         GameLogicHelpLuanruJieshuGroup = NoobGuideGroup.Luanru10003Shifangdazhao;
         if (BattleManager.GameLogicHelpLuanruWujiang(GameLogicHelpLuanruPawnID, 10003, 2, 600))
         {
-            EventManager.UnSubscribe(SCEvent.NoobGuidPawnMpChange, HandleLuanruWujiangMpChange);
-            EventManager.Subscribe(SCEvent.NoobGuidPawnMpChange, HandleLuanruWujiangMpChange);
+            EventManager.UnSubscribe(SCEvent.Pawn_Mp, HandleLuanruWujiangMpChange);
+            EventManager.Subscribe(SCEvent.Pawn_Mp, HandleLuanruWujiangMpChange);
         }
     }
 
@@ -1726,7 +1725,7 @@ public partial class GameLogic : MonoBehaviour
         {
             if (pawndata.GetMp() >= 1000 && ShowBigSkillLogic.SUICanShowBigSkill() && pawndata.CanSkill())
             {
-                EventManager.UnSubscribe(SCEvent.NoobGuidPawnMpChange, HandleLuanruWujiangMpChange);
+                EventManager.UnSubscribe(SCEvent.Pawn_Mp, HandleLuanruWujiangMpChange);
                 DoNoobGuideCommonStart(GameLogicHelpLuanruJieshuGroup);
             }
         }
@@ -1797,7 +1796,7 @@ public partial class GameLogic : MonoBehaviour
     {
         TiaoZhuan_Type = TiaozhuanBackPanel.Null;
 
-        SUIShangrenPanel.ShowShangrenType = ixtador.ShopType.ShangCheng;
+        SUIShangrenPanel.ShowShangrenType = ixtador.ShopType.Shangcheng;
         SUIManager.Instance.ShowUIPanel<SUIShangrenPanel>();
     }
 
@@ -1851,8 +1850,8 @@ public partial class GameLogic : MonoBehaviour
 
     public static void NoXuhuangXiaozhaoStart()
     {
-        EventManager.UnSubscribe(SCEvent.NoobGuidPawnMpChange, CheckXuhuangBigSkill);
-        EventManager.Subscribe(SCEvent.NoobGuidPawnMpChange, CheckXuhuangBigSkill);
+        EventManager.UnSubscribe(SCEvent.Pawn_Mp, CheckXuhuangBigSkill);
+        EventManager.Subscribe(SCEvent.Pawn_Mp, CheckXuhuangBigSkill);
         GameLogicHelpLuanruPawnID = 0;
     }
 
@@ -1872,7 +1871,7 @@ public partial class GameLogic : MonoBehaviour
             //可以释放徐晃的小招
             //施放小招
             GameLogicHelpLuanruPawnID = 118;
-            DoNoobGuideCommonStart(NoobGuideGroup.NoobGuide0409Xiaozhao);
+            DoNoobGuideCommonStart(NoobGuideGroup.ZhandouXiaozhao);
 
 
         }
@@ -1896,14 +1895,14 @@ public partial class GameLogic : MonoBehaviour
                 //怪死亡
                 GameLogicHelpLuanruPawnID = 0;
                 Instance.DoNoobGuideCommonEnd();
-                EventManager.UnSubscribe(SCEvent.NoobGuidPawnMpChange, CheckXuhuangBigSkill);
+                EventManager.UnSubscribe(SCEvent.Pawn_Mp, CheckXuhuangBigSkill);
                 return;
             }
             //释放大招
             ClientTime.Pause(PauseType.Pause_UI);
             Instance.DoNoobGuideCommonEnd();
             DoNoobGuideCommonStart(NoobGuideGroup.XuhuangDazhao);
-            EventManager.UnSubscribe(SCEvent.NoobGuidPawnMpChange, CheckXuhuangBigSkill);
+            EventManager.UnSubscribe(SCEvent.Pawn_Mp, CheckXuhuangBigSkill);
 
         }
     }
@@ -1948,7 +1947,7 @@ public partial class GameLogic : MonoBehaviour
         // Only these six groups can be reported as to-do. Every other group returns false before
         // any check runs.
         if (ngGroup != NoobGuideGroup.Duihua
-            && ngGroup != NoobGuideGroup.DoNoobGuide001Xiaojiao
+            && ngGroup != NoobGuideGroup.Fight
             && ngGroup != NoobGuideGroup.HuodeXiaoJiao
             && ngGroup != NoobGuideGroup.Choujiang
             && ngGroup != NoobGuideGroup.Chengjiu
@@ -1982,33 +1981,33 @@ public partial class GameLogic : MonoBehaviour
                 break;
             case NoobGuideGroup.Duihua:
                 break;
-            case NoobGuideGroup.DoNoobGuide001Xiaojiao:
+            case NoobGuideGroup.Fight:
                 break;
             case NoobGuideGroup.Fuben0101Group:
                 break;
             case NoobGuideGroup.Fuben0103Group:
                 isTodo = PawnManager.MainPlayer.UserInfo2.MaxFubenID >= FubenManager.DicFubenOrdinary.Values.First()[1].ID;
                 break;
-            case NoobGuideGroup.FuBenFail:
+            case NoobGuideGroup.Woyaobianqiang:
                 break;
-            case NoobGuideGroup.PawnPeiyang:
+            case NoobGuideGroup.QianghuaZhangfei:
                 break;
             case NoobGuideGroup.HechengWuqi:
                 break;
             case NoobGuideGroup.HechengYifu:
                 break;
-            case NoobGuideGroup.NoobGuide0410:
+            case NoobGuideGroup.HechengZhangfei:
                 break;
-            case NoobGuideGroup.NoobGuide0411:
+            case NoobGuideGroup.Shangchang7Group:
                 break;
             case NoobGuideGroup.Hunposhi:
                 isTodo = SUIWuJiangPanel.GameLogicHelpHunposhiPawn(null);
                 break;
             case NoobGuideGroup.HuodeXiaoJiao:
                 break;
-            case NoobGuideGroup.NoobGuide0416:
+            case NoobGuideGroup.Jinengshengji:
                 break;
-            case NoobGuideGroup.NoobGuide0418:
+            case NoobGuideGroup.Jingjichang:
                 break;
             case NoobGuideGroup.Jingjichangzhandou:
                 break;
@@ -2016,51 +2015,95 @@ public partial class GameLogic : MonoBehaviour
                 break;
             case NoobGuideGroup.JinjieZhangfei:
                 break;
-            case NoobGuideGroup.NoobGuide0501:
+            case NoobGuideGroup.JunshijinengShengji:
                 break;
-            case NoobGuideGroup.NoobGuide0503:
+            case NoobGuideGroup.Junshijinengjiesuo:
                 break;
-            case NoobGuideGroup.NoobGuide0504:
+            case NoobGuideGroup.Liezhuan:
                 break;
-            case NoobGuideGroup.NoobGuide0505:
+            case NoobGuideGroup.Sanzudingli:
                 break;
-            case NoobGuideGroup.TriggerZhanDouDianJiang:
+            case NoobGuideGroup.ZhandouDianxuan:
                 break;
-            case NoobGuideGroup.NoobGuide0604:
+            case NoobGuideGroup.Zhuangbeijinjie:
                 break;
-            case NoobGuideGroup.TiaozhuanLianwuchang:
+            case NoobGuideGroup.Lianwuchang:
                 break;
-            case NoobGuideGroup.NoobGuide0607:
+            case NoobGuideGroup.Guoguanzhanjiang:
                 break;
-            case NoobGuideGroup.NoobGuide0608:
+            case NoobGuideGroup.Zhanqi:
                 break;
-            case NoobGuideGroup.NoobGuide0609:
+            case NoobGuideGroup.Zhangu:
                 break;
-            case NoobGuideGroup.NoobGuide0611:
+            case NoobGuideGroup.Shangchang6Group:
                 break;
-            case NoobGuideGroup.NoobGuide0612:
+            case NoobGuideGroup.Gonghui:
                 break;
-            case NoobGuideGroup.NoobGuide0507SecondHalf:
+            case NoobGuideGroup.Yuanfen:
                 break;
-            case NoobGuideGroup.NoobGuide0403:
+            case NoobGuideGroup.Zuhejineng:
                 break;
             case NoobGuideGroup.ZhandouXiaozhao:
                 break;
             case NoobGuideGroup.ZhandouZuheji:
                 break;
-            case NoobGuideGroup.FubenHelper:
+            case NoobGuideGroup.Zidongbushu:
                 break;
             case NoobGuideGroup.NoobGuide0709:
                 break;
-            case NoobGuideGroup.NoobGuide0713:
+            case NoobGuideGroup.Luanru10001Shifangdazhao:
                 break;
-            case NoobGuideGroup.NoobGuide0801:
+            case NoobGuideGroup.Luanru10002Shifangdazhao:
                 break;
             default:
                 break;
         }
 
         return isTodo;
+    }
+
+    // The guide groups that start from the main screen, in the order they are played.
+    private static readonly NoobGuideGroup[] MainHUDNoobGroups =
+    {
+        NoobGuideGroup.Duihua, NoobGuideGroup.Fight, NoobGuideGroup.HuodeXiaoJiao,
+        NoobGuideGroup.Choujiang, NoobGuideGroup.Chengjiu, NoobGuideGroup.Fuben0101Group
+    };
+
+    public static bool IsNoobGuideTodoAtMainHUDPanel()
+    {
+        return MainHUDNoobGroups.Any(IsNoobGuideTodo);
+    }
+
+    // At login: marks done the groups that the player's state shows as done.
+    public void ValidateNoobGuide()
+    {
+        foreach (NoobGuideGroup g in Enum.GetValues(typeof(NoobGuideGroup)))
+        {
+            try
+            {
+                if ((long)g != 0 && IsNoobGuideUndone(g))
+                    ValidateNoobGuideCompleted(g);
+            }
+            catch (Exception e)
+            {
+                ClientLog.LogWarning("ValidateNoobGuide " + g + ": " + e.Message);
+            }
+        }
+    }
+
+    // The main screen became visible: starts the next main-screen guide, if any.
+    public static void HandleShowMainHUDNew(object[] args)
+    {
+        if (Instance == null || IsDoingXinshouZhiyin || !SUIManager.LoginDataFinished)
+            return;
+        foreach (var g in MainHUDNoobGroups)
+        {
+            if (IsNoobGuideTodo(g))
+            {
+                DoNoobGuideCommonStart(g);
+                return;
+            }
+        }
     }
 
     public static bool TriggerNoobGuide(NoobGuideGroup ngGroup)
@@ -2097,23 +2140,23 @@ public partial class GameLogic : MonoBehaviour
                 break;
             case NoobGuideGroup.Duihua:
                 break;
-            case NoobGuideGroup.DoNoobGuide001Xiaojiao:
+            case NoobGuideGroup.Fight:
                 break;
             case NoobGuideGroup.Fuben0101Group:
                 break;
             case NoobGuideGroup.Fuben0103Group:
                 isTodo = PawnManager.MainPlayer.UserInfo2.MaxFubenID >= FubenManager.DicFubenOrdinary.Values.First()[1].ID;
                 break;
-            case NoobGuideGroup.NoobGuide0213:
+            case NoobGuideGroup.YuanfenWujiang:
                 {
                     var result = PawnManager.MainPlayer.WujiangManager.GetPlayer(NoobGuideSecondPawnID);
                     isTodo = result != null && result.Jinjie > 0;
                     break;
                 }
-            case NoobGuideGroup.FuBenFail:
+            case NoobGuideGroup.Woyaobianqiang:
                 isTodo = true;
                 break;
-            case NoobGuideGroup.PawnPeiyang:
+            case NoobGuideGroup.QianghuaZhangfei:
                 isTodo = true;
                 break;
             case NoobGuideGroup.HechengWuqi:
@@ -2138,7 +2181,7 @@ public partial class GameLogic : MonoBehaviour
             case NoobGuideGroup.HechengYifu:
                 isTodo = PawnManager.MainPlayer.UserInfo2.MaxFubenID >= FubenManager.DicFubenOrdinary.Values.First()[1].ID;
                 break;
-            case NoobGuideGroup.NoobGuide0410:
+            case NoobGuideGroup.HechengZhangfei:
                 {
                     var list = PawnManager.MainPlayer.WujiangManager.GetPlayers();
                     if (list != null && list.Count > 0)
@@ -2167,7 +2210,7 @@ public partial class GameLogic : MonoBehaviour
                     }
                     break;
                 }
-            case NoobGuideGroup.NoobGuide0411:
+            case NoobGuideGroup.Shangchang7Group:
                 isTodo = true;
                 break;
             case NoobGuideGroup.Hunposhi:
@@ -2175,7 +2218,7 @@ public partial class GameLogic : MonoBehaviour
                 break;
             case NoobGuideGroup.HuodeXiaoJiao:
                 break;
-            case NoobGuideGroup.NoobGuide0416:
+            case NoobGuideGroup.Jinengshengji:
                 {
                     var list = PawnManager.MainPlayer.WujiangManager.GetPlayers();
                     var result = list.Where(item => item.Level >= 2).FirstOrDefault();
@@ -2186,7 +2229,7 @@ public partial class GameLogic : MonoBehaviour
                     }
                     break;
                 }
-            case NoobGuideGroup.NoobGuide0418:
+            case NoobGuideGroup.Jingjichang:
                 isTodo = true;
                 break;
             case NoobGuideGroup.Jingjichangzhandou:
@@ -2202,13 +2245,13 @@ public partial class GameLogic : MonoBehaviour
                     GameLogicHelpWujiangpanelPawn = result;
                     break;
                 }
-            case NoobGuideGroup.NoobGuide0501:
+            case NoobGuideGroup.JunshijinengShengji:
                 {
                     var jslist = SkillManager.GetJunshiJinengList();
                     isTodo = jslist != null && jslist.Count > 0;
                     break;
                 }
-            case NoobGuideGroup.NoobGuide0503:
+            case NoobGuideGroup.Junshijinengjiesuo:
                 if (SkillManager.DicJunshiSkillConfig != null && SkillManager.DicJunshiSkillConfig.Count > 0)
                 {
                     foreach (var config in SkillManager.DicJunshiSkillConfig.Values)
@@ -2223,36 +2266,36 @@ public partial class GameLogic : MonoBehaviour
                     }
                 }
                 break;
-            case NoobGuideGroup.NoobGuide0504:
+            case NoobGuideGroup.Liezhuan:
                 isTodo = true;
                 break;
-            case NoobGuideGroup.NoobGuide0505:
+            case NoobGuideGroup.Sanzudingli:
                 isTodo = true;
                 break;
-            case NoobGuideGroup.NoobGuide0604:
+            case NoobGuideGroup.Zhuangbeijinjie:
                 if (PawnManager.MainPlayer.GetItemOrHuobiNum(32008) > 0)
                 {
                     var isOk = PawnManager.MainPlayer.WujiangManager.GetPlayers().Where(item => (item.PawnID == NoobGuideSecondPawnID)).FirstOrDefault() != null;
                     isTodo = isOk;
                 }
                 break;
-            case NoobGuideGroup.TiaozhuanLianwuchang:
+            case NoobGuideGroup.Lianwuchang:
                 break;
-            case NoobGuideGroup.NoobGuide0607:
+            case NoobGuideGroup.Guoguanzhanjiang:
                 isTodo = true;
                 break;
-            case NoobGuideGroup.NoobGuide0608:
+            case NoobGuideGroup.Zhanqi:
                 isTodo = SUIFightSelectPanel.Instance != null;
                 break;
-            case NoobGuideGroup.NoobGuide0609:
+            case NoobGuideGroup.Zhangu:
                 isTodo = SUIFightSelectPanel.Instance != null;
                 break;
-            case NoobGuideGroup.NoobGuide0610:
+            case NoobGuideGroup.ZuihouFuben:
                 isTodo = PawnManager.MainPlayer.UserInfo2.MaxFubenID >= FubenManager.DicFubenOrdinary.First().Value[3].ID;
                 break;
-            case NoobGuideGroup.NoobGuide0611:
+            case NoobGuideGroup.Shangchang6Group:
                 break;
-            case NoobGuideGroup.NoobGuide0612:
+            case NoobGuideGroup.Gonghui:
                 {
                     if (PawnManager.MainPlayer.UserInfo2.MaxFubenID < FubenManager.DicFubenOrdinary.First().Value[5].ID)
                     {
@@ -2271,7 +2314,7 @@ public partial class GameLogic : MonoBehaviour
                     isTodo = YuanFenManager.CurZuHeJiList != null && YuanFenManager.CurZuHeJiList.Count > 0;
                     break;
                 }
-            case NoobGuideGroup.NoobGuide0507SecondHalf:
+            case NoobGuideGroup.Yuanfen:
                 {
                     var taskData = RenwuManager.GetTaskData(201001);
                     if (taskData != null && taskData.Xuhao == 1 && taskData.GetStatus() == 1)
@@ -2280,19 +2323,19 @@ public partial class GameLogic : MonoBehaviour
                     }
                     break;
                 }
-            case NoobGuideGroup.NoobGuide0403:
+            case NoobGuideGroup.Zuhejineng:
                 break;
             case NoobGuideGroup.ZhandouXiaozhao:
                 break;
-            case NoobGuideGroup.NoobGuide0703:
+            case NoobGuideGroup.Guanghuan:
                 isTodo = SUIWuJiangPanel.IsPawnHasItemKeJinjie();
                 break;
             case NoobGuideGroup.ZhandouZuheji:
                 break;
-            case NoobGuideGroup.FubenHelper:
+            case NoobGuideGroup.Zidongbushu:
                 break;
             case NoobGuideGroup.NoobGuide0709:
-                if (IsNoobGuideUndone(NoobGuideGroup.NoobGuide0507SecondHalf))
+                if (IsNoobGuideUndone(NoobGuideGroup.Yuanfen))
                 {
                     break;
                 }
@@ -2301,15 +2344,15 @@ public partial class GameLogic : MonoBehaviour
                     isTodo = true;
                 }
                 break;
-            case NoobGuideGroup.NoobGuide0710:
+            case NoobGuideGroup.Fumo:
                 break;
-            case NoobGuideGroup.DoNoobGuide0311Lingqujiangli:
+            case NoobGuideGroup.Fuben0105Group:
                 isTodo = PawnManager.MainPlayer.UserInfo2.MaxFubenID >= FubenManager.DicFubenOrdinary.First().Value[4].ID;
                 break;
-            case NoobGuideGroup.NoobGuide0713:
+            case NoobGuideGroup.Luanru10001Shifangdazhao:
                 isTodo = true;
                 break;
-            case NoobGuideGroup.NoobGuide0712youhunbodan101001:
+            case NoobGuideGroup.XuhuangDazhao:
                 {
                     var pawnIics = DataTemplate<PawnInfoConfig>.GetAllData();
                     var tianfeiIics = pawnIics.Where(item => (item.HunBoDan == 101001)).FirstOrDefault();
@@ -2325,7 +2368,7 @@ public partial class GameLogic : MonoBehaviour
                     }
                     break;
                 }
-            case NoobGuideGroup.NoobGuide0711youhunbodan101006:
+            case NoobGuideGroup.Shilianzhita:
                 {
                     var pawnIics = DataTemplate<PawnInfoConfig>.GetAllData();
                     var IdxPawnIics = pawnIics.Where(item => (item.HunBoDan == 101006)).FirstOrDefault();
@@ -2341,10 +2384,10 @@ public partial class GameLogic : MonoBehaviour
                     }
                     break;
                 }
-            case NoobGuideGroup.NoobGuide0801:
+            case NoobGuideGroup.Luanru10002Shifangdazhao:
                 isTodo = true;
                 break;
-            case NoobGuideGroup.NoobGuide0802:
+            case NoobGuideGroup.ScreenHuadong:
                 isTodo = true;
                 break;
             case NoobGuideGroup.NoobGuide0902:
@@ -2409,14 +2452,14 @@ public partial class GameLogic : MonoBehaviour
     {
 
         DoNoobGuideCommonEnd();
-        TDGAMission.OnBegin(NoobGuideGroup.DoNoobGuide001Xiaojiao.ToString());
-        TalkingDataHelper.CurrentLevelName = NoobGuideGroup.DoNoobGuide001Xiaojiao.ToString();
+        TDGAMission.OnBegin(NoobGuideGroup.Fight.ToString());
+        TalkingDataHelper.CurrentLevelName = NoobGuideGroup.Fight.ToString();
         BattleStage.IsFighting = false;
         // The scripted battle starts only when the helper reports the DoNoobGuide001Xiaojiao entry
         // as 0. After that, battle-ready no longer restarts the dialog group.
-        if (GameTool.GetIndexByte(PawnManager.MainPlayer.UserInfo2.Xinshouzhiyin, (int)NoobGuideGroup.DoNoobGuide001Xiaojiao) == 0)
+        if (GameTool.GetIndexByte(PawnManager.MainPlayer.UserInfo2.Xinshouzhiyin, (int)NoobGuideGroup.Fight) == 0)
         {
-            EventManager.UnSubscribe(SCEvent.TriggerD_BATTLEREADY, OnStartBattle);
+            EventManager.UnSubscribe(SCEvent.BattleHUD_Start, OnStartBattle);
             UpdateFightDialog();
         }
 
@@ -2435,7 +2478,7 @@ public partial class GameLogic : MonoBehaviour
     {
         BattleStage.IsFighting = true;
         BattleManager.InitMonsterAttributeByFightType();
-        EventManager.Subscribe(SCEvent.NoobGuidPawnMpChange, PawnMpChange);
+        EventManager.Subscribe(SCEvent.Pawn_Mp, PawnMpChange);
         BattleManager.SetPlayerMpFactor(true, 0.8f, 2.5f, _diaochanId);
         FightIndex = _diaochanId;
 
@@ -2459,7 +2502,7 @@ public partial class GameLogic : MonoBehaviour
             if (pawndata.GetMp() >= 500)
             {
                 StartCoroutine(CheckDiaoChanSmallSkillCondition(DiaoChanSkillClick));
-                EventManager.UnSubscribe(SCEvent.NoobGuidPawnMpChange, PawnMpChange);
+                EventManager.UnSubscribe(SCEvent.Pawn_Mp, PawnMpChange);
             }
         }
         else if (FightIndex == 101)
@@ -2470,7 +2513,7 @@ public partial class GameLogic : MonoBehaviour
             if (pawndata.GetMp() >= 1000)
             {
                 StartCoroutine("CheckLvBuBigSkillCondition");
-                EventManager.UnSubscribe(SCEvent.NoobGuidPawnMpChange, PawnMpChange);
+                EventManager.UnSubscribe(SCEvent.Pawn_Mp, PawnMpChange);
             }
             else if (pawndata.GetMp() > 500 && !bLvBuSkill1Enable)
             {
@@ -2573,7 +2616,7 @@ public partial class GameLogic : MonoBehaviour
         if (pawnData != null)
             pawnData.CanSmallKill = false;
         SUIToolTipManager.SetOverload = true;
-        EventManager.Subscribe(SCEvent.NoobGuidPawnMpChange, PawnMpChange);
+        EventManager.Subscribe(SCEvent.Pawn_Mp, PawnMpChange);
     }
 
     private void LvBuSkill1Enable()
@@ -2643,7 +2686,7 @@ public partial class GameLogic : MonoBehaviour
         CancelInvoke("AfterLvBuBigSkill");
         ShowGameLogicTalk(25002, false, "half_dongzhuo", null);
         UIMusicManager.PlaySoundForNoobGuide("09 juqing009");
-        EventManager.Subscribe(SCEvent.CheckActiveSkill, PawnZuHeJiMapChanged);
+        EventManager.Subscribe(SCEvent.Battle_UseSpecialSkill, PawnZuHeJiMapChanged);
     }
 
     private void PawnZuHeJiMapChanged(object[] args)
@@ -2660,7 +2703,7 @@ public partial class GameLogic : MonoBehaviour
                new Vector2(-450f, -90),
                new Vector2(-202f, -96),
                ReleaseZuHeJiNengClick, true, true);
-            EventManager.UnSubscribe(SCEvent.CheckActiveSkill, PawnZuHeJiMapChanged);
+            EventManager.UnSubscribe(SCEvent.Battle_UseSpecialSkill, PawnZuHeJiMapChanged);
         }
     }
 
@@ -2668,7 +2711,7 @@ public partial class GameLogic : MonoBehaviour
     {
         BattleManager.SetPlayerMpFactor(false, 1, 10, 0);
         ShowGameLogicTalk(13000022, true, "half_3man", ReleasePawnZuHeJi);
-        EventManager.Subscribe(SCEvent.TriggerD_BATTLERESULT, BattleOver);
+        EventManager.Subscribe(SCEvent.Battle_End, BattleOver);
     }
 
     private void ReleasePawnZuHeJi()
@@ -2731,13 +2774,13 @@ public partial class GameLogic : MonoBehaviour
     {
         // This marks the scripted first battle done locally and on the server, then leaves for the
         // main city scene through FightChanged.
-        TDGAMission.OnCompleted(NoobGuideGroup.DoNoobGuide001Xiaojiao.ToString());
+        TDGAMission.OnCompleted(NoobGuideGroup.Fight.ToString());
         PlayerPawnManager.ClearPlotPlayers();
         PawnDataZuHeJi.ReSetPawnDataZuHeJi();
-        ixtador.UpdateXinshouzhiyin_C2S.Send((long)NoobGuideGroup.DoNoobGuide001Xiaojiao);
-        PawnManager.MainPlayer.UserInfo2.Xinshouzhiyin = PawnManager.MainPlayer.UserInfo2.Xinshouzhiyin | (long)NoobGuideGroup.DoNoobGuide001Xiaojiao;
+        ixtador.UpdateXinshouzhiyin_C2S.Send((long)NoobGuideGroup.Fight);
+        PawnManager.MainPlayer.UserInfo2.Xinshouzhiyin = PawnManager.MainPlayer.UserInfo2.Xinshouzhiyin | (long)NoobGuideGroup.Fight;
         FightChanged(null);
-        EventManager.UnSubscribe(SCEvent.TriggerD_BATTLERESULT, BattleOver);
+        EventManager.UnSubscribe(SCEvent.Battle_End, BattleOver);
         GameLogic.IsDoingXinshouZhiyinFight = false;
     }
 
@@ -2780,13 +2823,13 @@ public partial class GameLogic : MonoBehaviour
         LocalLogic.SetGameState((LocalLogic.GameState.GAME_IN_Public));
         Globals.Instance.SceneManager.ChangeScene("ZC_001", true, typeof(SUIMainHUDPanel));
 
-        EventManager.UnSubscribe(SCEvent.ANIME_ITEMGETCHOUJIANG_CLOSE, FightChanged);
+        EventManager.UnSubscribe(SCEvent.UI_CloseHuodeWuJiang, FightChanged);
     }
 
     public static void DoNoobGuideReleaseSmallSkill()
     {
-        EventManager.UnSubscribe(SCEvent.NoobGuidPawnMpChange, DoReleaseSmallSkill);
-        EventManager.Subscribe(SCEvent.NoobGuidPawnMpChange, DoReleaseSmallSkill);
+        EventManager.UnSubscribe(SCEvent.Pawn_Mp, DoReleaseSmallSkill);
+        EventManager.Subscribe(SCEvent.Pawn_Mp, DoReleaseSmallSkill);
         foreach (var item in BattleManager.ListMonster)
         {
             // The compound assignment raises MaxHP by 400, and hp receives the new value, so the
@@ -2812,7 +2855,7 @@ public partial class GameLogic : MonoBehaviour
             NoobStep1 = 0;
             IsNoobOver1 = false;
             SetPrecondition1();
-            EventManager.UnSubscribe(SCEvent.NoobGuidPawnMpChange, DoReleaseSmallSkill);
+            EventManager.UnSubscribe(SCEvent.Pawn_Mp, DoReleaseSmallSkill);
         }
     }
 
@@ -2890,7 +2933,7 @@ public partial class GameLogic : MonoBehaviour
         BattleSystem.Instance.SelectAttackMonster(monster);
         // Selecting the target completes NoobGuide0403 and gives back the input that
         // DoZhanDouDianXuan disabled.
-        RefreshClientXinShouZhiYin(NoobGuideGroup.NoobGuide0403);
+        RefreshClientXinShouZhiYin(NoobGuideGroup.Zuhejineng);
         PlayerInput.EnablePlayerInput(true);
     }
 
@@ -2941,8 +2984,8 @@ public partial class GameLogic : MonoBehaviour
 
     public static void GameLogicReleaseZuHeJiNeng()
     {
-        EventManager.UnSubscribe(SCEvent.CheckActiveSkill, Instance.PawnZuHeJiMpChanged);
-        EventManager.Subscribe(SCEvent.CheckActiveSkill, Instance.PawnZuHeJiMpChanged);
+        EventManager.UnSubscribe(SCEvent.Battle_UseSpecialSkill, Instance.PawnZuHeJiMpChanged);
+        EventManager.Subscribe(SCEvent.Battle_UseSpecialSkill, Instance.PawnZuHeJiMpChanged);
         foreach (var item in BattleManager.ListMonster)
         {
             // This works the same way with 500, so MaxHP 1000 becomes 1500 and CurHP 1500.
@@ -2967,7 +3010,7 @@ public partial class GameLogic : MonoBehaviour
             NoobStep1 = 0;
             IsNoobOver1 = false;
             SetPrecondition1();
-            EventManager.UnSubscribe(SCEvent.CheckActiveSkill, PawnZuHeJiMpChanged);
+            EventManager.UnSubscribe(SCEvent.Battle_UseSpecialSkill, PawnZuHeJiMpChanged);
         }
     }
 
@@ -3006,12 +3049,12 @@ public partial class GameLogic : MonoBehaviour
 
     public static void DoNoobGuideJingJiChangZhanDou()
     {
-        EventManager.Subscribe(SCEvent.ENTER_STAGE_Wrold, Instance.BattleRealStart);
+        EventManager.Subscribe(SCEvent.Battle_RealStart, Instance.BattleRealStart);
     }
 
     private void BattleRealStart(object[] args)
     {
-        EventManager.UnSubscribe(SCEvent.ENTER_STAGE_Wrold, Instance.BattleRealStart);
+        EventManager.UnSubscribe(SCEvent.Battle_RealStart, Instance.BattleRealStart);
         NoobGroup1 = NoobGuideGroup.Jingjichangzhandou;
         IsNoobPause = true;
         NoobStep1 = 0;
@@ -3098,20 +3141,20 @@ public partial class GameLogic : MonoBehaviour
 
     void Zhanqi4Before()
     {
-        SUIZhanQiPanel.AssistType = AssistPawnType.FightZhanQi;
+        SUIZhanQiPanel.AssistType = AssistPawnType.ZhanQi;
         SUIManager.Instance.ShowUIPanel<SUIZhanQiPanel>();
         SUIMainHUDPanel.GameLogicHelpCloseYangcheng();
     }
 
     void Zhanqi5Before()
     {
-        SUIZhanQiPanel.AssistType = AssistPawnType.FightZhanQi;
+        SUIZhanQiPanel.AssistType = AssistPawnType.ZhanQi;
         SUIZhanQiPanel.GameLogicHelpClickZhanQi();
     }
 
     void ZhanqiOver()
     {
-        SUIZhanQiPanel.AssistType = AssistPawnType.FightZhanQi;
+        SUIZhanQiPanel.AssistType = AssistPawnType.ZhanQi;
         SUIZhanQiPanel.GameLogicHelpClickStar();
         DoNoobGuideCommonEnd();
     }
@@ -3127,20 +3170,20 @@ public partial class GameLogic : MonoBehaviour
 
     void Zhangu4Before()
     {
-        SUIZhanQiPanel.AssistType = AssistPawnType.TowerZhanGu;
+        SUIZhanQiPanel.AssistType = AssistPawnType.ZhanGu;
         SUIManager.Instance.ShowUIPanel<SUIZhanQiPanel>();
         SUIMainHUDPanel.GameLogicHelpCloseYangcheng();
     }
 
     void Zhangu5Before()
     {
-        SUIZhanQiPanel.AssistType = AssistPawnType.TowerZhanGu;
+        SUIZhanQiPanel.AssistType = AssistPawnType.ZhanGu;
         SUIZhanQiPanel.GameLogicHelpClickZhanQi();
     }
 
     void ZhanguOver()
     {
-        SUIZhanQiPanel.AssistType = AssistPawnType.TowerZhanGu;
+        SUIZhanQiPanel.AssistType = AssistPawnType.ZhanGu;
         SUIZhanQiPanel.GameLogicHelpClickStar();
         DoNoobGuideCommonEnd();
     }
@@ -3238,7 +3281,7 @@ public partial class GameLogic : MonoBehaviour
             case 8:
             {
                 var arrowRotate = new Vector3(0f, 0f, stepConfig.ArrowRotateZ);
-                bool isLianwuchangStep = NoobGroup1 == NoobGuideGroup.TiaozhuanLianwuchang && NoobStep1 == 3;
+                bool isLianwuchangStep = NoobGroup1 == NoobGuideGroup.Lianwuchang && NoobStep1 == 3;
                 SUIToolTipManager.ShowNoobGuideBtnEmpty(btnPos, true, arrowRotate,
                     isLianwuchangStep ? bgPos : Vector2.zero, isLianwuchangStep);
                 break;
@@ -3262,7 +3305,7 @@ public partial class GameLogic : MonoBehaviour
         IsCurNoobStepNeedHide = true;
         bool isBattleGroup = NoobGroup1 == NoobGuideGroup.ZhandouZuheji
             || NoobGroup1 == NoobGuideGroup.ZhandouXiaozhao
-            || NoobGroup1 == NoobGuideGroup.NoobGuide0611;
+            || NoobGroup1 == NoobGuideGroup.Shangchang6Group;
         if (!isBattleGroup)
         {
             DoNoobGuideCommonEnd();
@@ -3322,15 +3365,15 @@ public partial class GameLogic : MonoBehaviour
         switch (ngGroup)
         {
             // Battle-time and fight-select guides are never offered from the main HUD.
-            case NoobGuideGroup.TriggerZhanDouDianJiang:
-            case NoobGuideGroup.DoNoobGuide001Xiaojiao:
+            case NoobGuideGroup.ZhandouDianxuan:
+            case NoobGuideGroup.Fight:
             case NoobGuideGroup.ZhandouXiaozhao:
-            case NoobGuideGroup.NoobGuide0403:
+            case NoobGuideGroup.Zuhejineng:
             case NoobGuideGroup.ZhandouZuheji:
             case NoobGuideGroup.Jingjichangzhandou:
             case NoobGuideGroup.Jingyingfuben:
-            case NoobGuideGroup.NoobGuide0609:
-            case NoobGuideGroup.NoobGuide0608:
+            case NoobGuideGroup.Zhangu:
+            case NoobGuideGroup.Zhanqi:
                 return false;
         }
         return IsNoobGuideTodo(ngGroup);

@@ -1,3 +1,4 @@
+using TyGame;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -69,7 +70,7 @@ public class FriendManager
         // The message's list is stored by reference, so a later Clear on the null path empties
         // that list. The null path sends no notification.
         FriendsYiShenQing = obj.FriendUserIds;
-        EventManager.Notify(SCEvent.FRIEND_INIT_REQUESTEDIDS);
+        EventManager.Notify(SCEvent.FriendRequested_ShenQing);
     }
     private void InitFriendActivityCanGet_S2C_Received(InitFriendActivityCanGet_S2C obj, object data)
     {
@@ -79,7 +80,7 @@ public class FriendManager
             return;
         }
         FriendActivityCanGet = obj.FriendUserIds; 
-        EventManager.Notify(SCEvent.FRIEND_INIT_ACTIVITYCANGET);
+        EventManager.Notify(SCEvent.FriendActivity_CanGet);
     }
     private void InitRecommendedFriend_S2C_Received(InitRecommendedFriend_S2C obj, object data)
     {
@@ -87,7 +88,7 @@ public class FriendManager
             return;
         // A null message or list keeps the previous recommendations and sends no notification.
         _friendsRecommended = obj.FriendList;
-        EventManager.Notify(SCEvent.FRIEND_INIT_RECOMMEND);//加载推荐好友，以显示小红点
+        EventManager.Notify(SCEvent.Friend_Recommended);//加载推荐好友，以显示小红点
     }
     private void InitFriendActivityGot_S2C_Received(InitFriendActivityGot_S2C obj, object data)
     {
@@ -99,7 +100,7 @@ public class FriendManager
         FriendActivityGot = obj.FriendUserIds;
         // SumActivityTodayGot is updated only when the ID list is present.
         SUIHaoyouPanel.SumActivityTodayGot = obj.ActivityTodayGot;
-        EventManager.Notify(SCEvent.FRIEND_INIT_ACTIVITYGOT);
+        EventManager.Notify(SCEvent.FriendActivity_Got);
     }
     private void InitFriendActivityGiven_S2C_Received(InitFriendActivityGiven_S2C obj, object data)
     {
@@ -107,18 +108,18 @@ public class FriendManager
         if (obj == null || obj.FriendUserIds == null)
         {
             FriendActivityGiven.Clear();
-            EventManager.Notify(SCEvent.FRIEND_INIT_ACTIVITYGIVEN);
+            EventManager.Notify(SCEvent.FriendActivity_Given);
             return;
         }
         FriendActivityGiven = obj.FriendUserIds;
-        EventManager.Notify(SCEvent.FRIEND_INIT_ACTIVITYGIVEN);
+        EventManager.Notify(SCEvent.FriendActivity_Given);
     }
     private void HandleRequestFriend_S2C_Received(HandleRequestFriend_S2C obj, object data)
     {
         // Every pending request whose FriendID is in FriendIDs is removed. The IDs are passed on
         // to listeners.
         obj.FriendIDs.ForEach(friendids =>_friendsRequest.RemoveAll(friendRquest => friendRquest.FriendID == friendids));
-        EventManager.Notify(SCEvent.FRIEND_INIT_ALLREQUEST, obj.FriendIDs);
+        EventManager.Notify(SCEvent.FriendRequest_Change, obj.FriendIDs);
     }
 
     private void InitFriend_S2C_Received(InitFriend_S2C obj, object data)
@@ -138,7 +139,7 @@ public class FriendManager
         // A player who becomes a friend is also dropped from pending requests.
         _friendsRequest.RemoveAll(friendRquest =>friendRquest.FriendID == friend.FriendID); 
 
-        EventManager.Notify(SCEvent.FRIEND_INIT_ADD, true, friend.FriendID);
+        EventManager.Notify(SCEvent.Friend_Change, true, friend.FriendID);
     }
 
     public class FriendComparer : IComparer<Friend>
@@ -176,7 +177,7 @@ public class FriendManager
             // are not filtered here.
             Friends.ForEach(friendids => _friendsRequest.RemoveAll(friendRquest => friendRquest.FriendID == friendids.FriendID));
         }
-        EventManager.Notify(SCEvent.FRIEND_INIT_ALLREQUEST);
+        EventManager.Notify(SCEvent.FriendRequest_Change);
     }
 
     private void DeleteFriend_S2C_Received(DeleteFriend_S2C obj, object data)
@@ -184,7 +185,7 @@ public class FriendManager
         _friends.RemoveAll(friend => friend.FriendID == obj.FriendID);
         // This sends the same event as the request handlers, with false and the ID, where
         // AddFriend sends FRIEND_INIT_ADD with true.
-        EventManager.Notify(SCEvent.FRIEND_INIT_ALLREQUEST, false, obj.FriendID);
+        EventManager.Notify(SCEvent.FriendRequest_Change, false, obj.FriendID);
     }
 
 
@@ -274,7 +275,7 @@ public class HuodongManager
     {
         switch ((JsonDataType)obj.JsonType)
         {
-            case JsonDataType.HUODONG3:              
+            case JsonDataType.Huodong:              
                     try {
                         // Deserialization runs before the maps are cleared, so JSON that fails to
                         // parse is logged and the previous event data stays in place. The maps are
@@ -321,13 +322,13 @@ public class HuodongManager
 
                              }
                         }
-                        EventManager.Notify(SCEvent.HuoDONG_GetData);
+                        EventManager.Notify(SCEvent.Huodong_Refresh);
                     }
                     catch (Exception e) {
                         Debug.Log(e);
                     }
                 break;
-            case JsonDataType.QIANDAO:
+            case JsonDataType.YueQiandao:
                 // Unlike HUODONG3, this branch has no try, so a parse exception propagates to the
                 // caller. QianDaoJiangLi is never cleared, so award types missing from a newer
                 // message keep their old entry.
@@ -345,7 +346,7 @@ public class HuodongManager
                                 QianDaoLeijiDay = item.AwardsType;
                         }
                     }
-                    EventManager.Notify(SCEvent.HuoDONG_QdData);
+                    EventManager.Notify(SCEvent.User_YueQianDaoRefresh);
                 }
                 break;
         }
@@ -363,18 +364,18 @@ public class HuodongManager
         {
             // Only the types listed here are counted; any other type returns 0, even types that
             // have an item getter below.
-            case HuodongType.LeijiQiandao:
+            case HuodongType.LeijiQindao:
                 return huodongDefinde.LeijiQiandaoDatas != null ? huodongDefinde.LeijiQiandaoDatas.Count : 0;
             case HuodongType.DengjiLibao:
                 return huodongDefinde.DengjiLibaoDatas != null ? huodongDefinde.DengjiLibaoDatas.Count : 0;
-            case HuodongType.Leijichongzhi:
+            case HuodongType.LeijiChongzhi:
                 return huodongDefinde.ChongzhiDatas != null ? huodongDefinde.ChongzhiDatas.Count : 0;
             case HuodongType.ChongzhiFanli:
                 return huodongDefinde.ChongzhiFanliDatas != null ? huodongDefinde.ChongzhiFanliDatas.Count : 0;
             case HuodongType.LeijiXiaohao:
                 return huodongDefinde.LeijiXiaohaoDatas != null ? huodongDefinde.LeijiXiaohaoDatas.Count : 0;
             // Meiricongzhi counts the same ChongzhiDatas list as Leijichongzhi.
-            case HuodongType.Meiricongzhi:
+            case HuodongType.MeiriChongzhi:
                 return huodongDefinde.ChongzhiDatas != null ? huodongDefinde.ChongzhiDatas.Count : 0;
             default: return 0;
         }

@@ -89,12 +89,12 @@ public class ItemManager
 			// negative delta.
 			int obj2 = (int)obj.PropertyValue - item.Count;
 			item.Count = (int)obj.PropertyValue;
-			EventManager.Notify(SCEvent.GUOKU_ITEM_REFRESH, item, obj2);
+			EventManager.Notify(SCEvent.Item_UpdateCount, item, obj2);
 		}
 		else if (obj.PropertyID == 4)
 		{
 			item.Level = (int)obj.PropertyValue;
-			EventManager.Notify(SCEvent.INVENTORY_ITEM_LEVELCHANGED, obj.GUID);
+			EventManager.Notify(SCEvent.Item_UpdateLevel, obj.GUID);
 		}
 		else if (obj.PropertyID == 5)
 		{
@@ -108,22 +108,22 @@ public class ItemManager
 				pawnObj.Pawn.Items[zhuangbeiIndex] = item;
 				pawnObj.RefreshPawnInfomation();
 			}
-			EventManager.Notify(SCEvent.INVENTORY_ITEM_EQUIP, item);
+			EventManager.Notify(SCEvent.Item_UpdateParentWujiangId, item);
 		}
 		else if (obj.PropertyID == 6)
 		{
 			item.ParentItemID = obj.PropertyValue;
-			EventManager.Notify(SCEvent.INVENTORY_ITEM_BAOWU, obj.GUID);
+			EventManager.Notify(SCEvent.Item_UpdateParentItemID, obj.GUID);
 		}
 		else if (obj.PropertyID == 7)
 		{
 			item.Quality = (int)obj.PropertyValue;
-			EventManager.Notify(SCEvent.INVENTORY_ITEM_QUALITYCHANGED, obj.GUID);
+			EventManager.Notify(SCEvent.Item_UpdateQuality, obj.GUID);
 		}
 		else if (obj.PropertyID == 8)
 		{
 			item.Exp = (int)obj.PropertyValue;
-			EventManager.Notify(SCEvent.INVENTORY_ITEM_EXPCHANGED, obj.GUID);
+			EventManager.Notify(SCEvent.Item_UpdateExp, obj.GUID);
 		}
 	}
 
@@ -189,7 +189,7 @@ public class ItemManager
 			foreach (long item in obj.GUID)
 			{
 				RemoveItem(item);
-				EventManager.Notify(SCEvent.GUOKU_ITEM_DELETE, item);
+				EventManager.Notify(SCEvent.Item_Delete, item);
 			}
 		}
 	}
@@ -201,7 +201,7 @@ public class ItemManager
 			AddItem(item);
 		}
 		// One event per message, raised after all items are stored.
-		EventManager.Notify(SCEvent.GUOKU_ITEM_ADD, obj);
+		EventManager.Notify(SCEvent.Item_Add, obj);
 	}
 
 	public void HandleInitItemReceived(InitItem_S2C obj, object data)
@@ -239,8 +239,8 @@ public class ItemManager
 
 	public void InitDataCompleted()
 	{
-		MaxItemNumber = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.PARAM_184);
-		CurItemNumberMax = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.PARAM_183);
+		MaxItemNumber = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.BagMaxCount);
+		CurItemNumberMax = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.BagOringinalCount);
 	}
 
 	/// <summary>

@@ -76,6 +76,6 @@ public class ItemTable
 
     public static string GetItemName(int daoJuMingChen)
     {
-        return NameManager.FindNameById((long)daoJuMingChen);
+        return NameManager.FindNameById(daoJuMingChen);
     }
 }

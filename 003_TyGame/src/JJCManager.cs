@@ -48,7 +48,7 @@ public class JJCManager
                 _dicJJCJifenjiangliLingqu[isget.Jifen] = true;
             }
         }
-        EventManager.Notify(SCEvent.JJC_JIFEN_INIT);
+        EventManager.Notify(SCEvent.User_JJCJifen);
     }
 
     public static bool IsJJCJifenjiangliYilingqu(int point)

@@ -39,7 +39,7 @@ public class MailManager
 				));
 		}
 
-		EventManager.Notify(SCEvent.INVENTORY_MAIL);
+		EventManager.Notify(SCEvent.Net_Mail);
 
 	}
 

@@ -27,9 +27,9 @@ public class PaTaManager
 
     public static Dictionary<int, int> DictCurLadderBuff = new Dictionary<int, int>();
 
-    public static Dictionary<EffectType, float> DictLadderAddPerc = new Dictionary<EffectType, float>();
+    public static Dictionary<Enums.EffectType, float> DictLadderAddPerc = new Dictionary<Enums.EffectType, float>();
 
-    public static Dictionary<EffectType, float> DictLadderAddNum = new Dictionary<EffectType, float>();
+    public static Dictionary<Enums.EffectType, float> DictLadderAddNum = new Dictionary<Enums.EffectType, float>();
 
     public static Dictionary<int, LadderFuben> DictLadderFubens = new Dictionary<int, LadderFuben>();
 

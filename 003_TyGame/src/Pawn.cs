@@ -1,8 +1,9 @@
+using TyGame;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using ixtador;
-using mw.Enums;
+using static ixtador.Enums;
 using UnityEngine;
 
 /// <summary>
@@ -25,21 +26,21 @@ public abstract class Pawn : Actor
 
     public void NotifyDisappear()
     {
-        EventManager.Notify(SCEvent.OnDisappearPawn, this);
+        EventManager.Notify(SCEvent.Pawn_Disappear, this);
     }
 
     public void NotifyDamage(int nDamage, bool bCrit = false, SkillDefineType sdt = SkillDefineType.SDT_ORI)
     {
-        EventManager.Notify(SCEvent.OnDamagePawn, this, nDamage, bCrit, sdt);
+        EventManager.Notify(SCEvent.Pawn_Damage, this, nDamage, bCrit, sdt);
     }
 
     public void NotifyMissDamage()
     {
-        EventManager.Notify(SCEvent.OnMissDamagePawn, this);
+        EventManager.Notify(SCEvent.Pawn_DamageMiss, this);
     }
     public void NotifyModelAttached()
     {
-        EventManager.Notify(SCEvent.OnModelAttached, this);
+        EventManager.Notify(SCEvent.Pawn_ModelAttached, this);
     }
 
     public float MpFactor
@@ -602,7 +603,7 @@ public abstract class Pawn : Actor
             while (isPlaying)
             {
 
-                while (ClientTime.PauseType != PauseType.Normal)
+                while (ClientTime.PauseType != PauseType.Pause_None)
                     yield return 0;
 
                 _progressTime += Time.deltaTime * BattleSystem.FightAnimSpeed;

@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 using ixtador;
-using mw.Enums;
-using mw.models.configs;
-using mw.consts;
-using mw.proto.ServerRequest;
+using static ixtador.Enums;
 
 public class PawnData
 {   
@@ -71,11 +68,11 @@ public class PawnData
     /// These static coefficients are read from config once, when the class is first used. The
     /// config must be loaded before any PawnData is touched.
     /// </summary>
-    private static float _xishuKill=ConfigHelper.GetCommonConfigValue(CommonConfig.PawnKillMpAdd);
-    private static float _xishuAttack=ConfigHelper.GetCommonConfigValue(CommonConfig.PawnAttackMpAdd);
-    private static float _xishuBeattack=ConfigHelper.GetCommonConfigValue(CommonConfig.PawnBeAttackMpAdd);
-    private static float _xishuBeattack1=ConfigHelper.GetCommonConfigValue(CommonConfig.PawnBeAttackMpAdd_a);
-    private static float AutoSkillHpPercent=ConfigHelper.GetCommonConfigValue(CommonConfig.AutoSkillHpPercent);
+    private static float _xishuKill=ConfigHelper.GetCommonConfigValue(CommonConfig.MpRecoverKill);
+    private static float _xishuAttack=ConfigHelper.GetCommonConfigValue(CommonConfig.MpRecoverAttack);
+    private static float _xishuBeattack=ConfigHelper.GetCommonConfigValue(CommonConfig.MpRecoverBeattack);
+    private static float _xishuBeattack1=ConfigHelper.GetCommonConfigValue(CommonConfig.ShouJiMPZengJiaJiChuZhi);
+    private static float AutoSkillHpPercent=ConfigHelper.GetCommonConfigValue(CommonConfig.ZiDongXiaoZhaoHpBaiFenBi);
     private static PawnData m_RealPlayPausePawn = null;
     public int FightID{
         get;
@@ -240,9 +237,9 @@ public class PawnData
         // reaching the big-skill threshold, so only the small skill can ever be waiting.
         if (WuJiang.Skills!=null && WuJiang.Skills.Length > 2 && WuJiang.Skills[2] != null
             && WuJiang.Jinjie >= WuJiang.Skills[2].PawnSkillConfig.JiNengJieSuoTiaoJian )
-            _maxMp = ConfigHelper.GetCommonConfigValue(CommonConfig.PawnMaxMp);
+            _maxMp = ConfigHelper.GetCommonConfigValue(CommonConfig.MpMax);
         else
-            _maxMp = ConfigHelper.GetCommonConfigValue(CommonConfig.PawnMaxMp)/2;
+            _maxMp = ConfigHelper.GetCommonConfigValue(CommonConfig.MpMax)/2;
     }
 
     public  bool UseSkill(PawnSkillConfig Skill, PawnData actor, int BigSkill)
@@ -263,7 +260,7 @@ public class PawnData
         CanSkillBeBreakByBigSkill = true;
 		
 		if (OwnerPawn != null)
-			EventManager.Notify(SCEvent.SpeedAdd_PlayAnimationBegin_And_SkillTimeLineMove, OwnerPawn.PawnInfo, Skill);
+			EventManager.Notify(SCEvent.Pawn_Skill, OwnerPawn.PawnInfo, Skill);
 		
         CheckWorldBossDamNumFactor();
         
@@ -359,7 +356,7 @@ public class PawnData
         m_stateMachine.HandleEvent(evt);
     }
 
-    public void Move(Vector3 vecDest, Action<PawnData> onReach)
+    public void Move(Vector3 vecDest, Action<PawnData> onReach = null)
     {
         StateEventMove evt = new StateEventMove();
         evt.ReAnim = true;
@@ -543,7 +540,7 @@ public class PawnData
 
     void NotifyMp(int Resume = 0, float DeltaMp = 1.0f)
     {
-        EventManager.Notify(SCEvent.ADD_PAWN_MP, this, Resume, DeltaMp);
+        EventManager.Notify(SCEvent.Pawn_Mp, this, Resume, DeltaMp);
     }
 
     public void ClearSkillAndMp()
@@ -580,11 +577,11 @@ public class PawnData
         {
 			if(WuJiang.InfoConfig.DefType==SkillDefineType.kMagicImmune)
 			{
-            	EventManager.Notify(SCEvent.SHOW_Xuanyun, OwnerPawn);
+            	EventManager.Notify(SCEvent.Damage_MIm, OwnerPawn);
 			}
 			else if(WuJiang.InfoConfig.DefType==SkillDefineType.kPhysicsImmune)
 			{
-            	EventManager.Notify(SCEvent.SHOW_missEffect, OwnerPawn);
+            	EventManager.Notify(SCEvent.Damage_PIm, OwnerPawn);
 			}
             return 0;
         }
@@ -593,14 +590,14 @@ public class PawnData
         BuffInfo buff = m_BuffManager.GetPImmuneBuff();
         if (buff != null && buff.m_bActived){
             fDefFactor = GameFormula.GetDamFactor(DamType, SkillDefineType.kPhysicsImmune);
-            EventManager.Notify(SCEvent.SHOW_missEffect, OwnerPawn);
+            EventManager.Notify(SCEvent.Damage_PIm, OwnerPawn);
             return 0;
         }
         
         buff = m_BuffManager.GetMImmuneBuff();
         if (buff != null && buff.m_bActived){
             fDefFactor = GameFormula.GetDamFactor(DamType, SkillDefineType.kMagicImmune);
-            EventManager.Notify(SCEvent.SHOW_Xuanyun, OwnerPawn);
+            EventManager.Notify(SCEvent.Damage_MIm, OwnerPawn);
             return 0;
         }
 
@@ -678,11 +675,11 @@ public class PawnData
         {
             if (WuJiang.InfoConfig.DefType == SkillDefineType.kMagicImmune)
             {
-                EventManager.Notify(SCEvent.SHOW_Xuanyun, OwnerPawn);
+                EventManager.Notify(SCEvent.Damage_MIm, OwnerPawn);
             }
             else if (WuJiang.InfoConfig.DefType == SkillDefineType.kPhysicsImmune)
             {
-                EventManager.Notify(SCEvent.SHOW_missEffect, OwnerPawn);
+                EventManager.Notify(SCEvent.Damage_PIm, OwnerPawn);
             }
             return 0;
         }
@@ -691,7 +688,7 @@ public class PawnData
         if (buff != null && buff.m_bActived)
         {
             fDefFactor = GameFormula.GetDamFactor(DamType, SkillDefineType.kPhysicsImmune);
-            EventManager.Notify(SCEvent.SHOW_missEffect, OwnerPawn);
+            EventManager.Notify(SCEvent.Damage_PIm, OwnerPawn);
             return 0;
         }
 
@@ -699,7 +696,7 @@ public class PawnData
         if (buff != null && buff.m_bActived)
         {
             fDefFactor = GameFormula.GetDamFactor(DamType, SkillDefineType.kMagicImmune);
-            EventManager.Notify(SCEvent.SHOW_Xuanyun, OwnerPawn);
+            EventManager.Notify(SCEvent.Damage_MIm, OwnerPawn);
             return 0;
         }
 
@@ -858,7 +855,7 @@ public class PawnData
 		// 军师对战斗技能影响
 		nDamage = SkillManager.CalcJunshijiDamage(this, attacker, skillData, nDamage);
 		
-        if (PawnManager.MainPlayer.m_FightType == EFightType.EFT_WorldBoss)
+        if (PawnManager.MainPlayer.m_FightType == EFightType.WorldBoss)
         {
             // The world-boss bonus is a percentage. TotalDamageAdd 25 multiplies damage by 1.25.
             nDamage = (int)(nDamage * (1f + WorldBossManager.TotalDamageAdd / 100f));
@@ -966,7 +963,7 @@ public class PawnData
             OwnerPawn.NotifyDamage(nDamage, m_bCrit, WuJiang.InfoConfig.DefType);
             return;
         }
-        if (PawnManager.MainPlayer.m_FightType == EFightType.EFT_WorldBoss)
+        if (PawnManager.MainPlayer.m_FightType == EFightType.WorldBoss)
         {
             nDamage = (int)(nDamage * (1f + WorldBossManager.TotalDamageAdd / 100f));
         }
@@ -1075,8 +1072,8 @@ public class PawnData
         {
             OnDeath();
 
-            EventManager.Notify(SCEvent.PAWN_SHOW_DEATHEFFECT, this, attacker);
-            if (PawnManager.MainPlayer.m_FightType == EFightType.EFT_ZhenrongFight)
+            EventManager.Notify(SCEvent.Pawn_Dead, this, attacker);
+            if (PawnManager.MainPlayer.m_FightType == EFightType.Biandui)
             {
             }
 			else if (pawnType == PlayerType.PT_Player)
@@ -1084,7 +1081,7 @@ public class PawnData
                 if (OwnerPawn != null)
                     SlotAttribManager.RefreshFightPlayersAttribDeath(BattleManager.ListPlayer, OwnerPawn.PawnInfo.ID);
             }
-            else if (PawnManager.MainPlayer.m_FightType == EFightType.EFT_ShenQiZhenRongFight &&
+            else if (PawnManager.MainPlayer.m_FightType == EFightType.Biandui &&
                      pawnType == PlayerType.PT_Monster)
             {
                 if (OwnerPawn != null)
@@ -1560,42 +1557,42 @@ public class PawnData
     {
         switch (effectType)
         {
-            case EffectType.Str:
+            case EffectType.ET_Str:
                 RealPawnAttrib.Str += (int) value;
                 break;
-            case EffectType.Dex:
+            case EffectType.ET_Dex:
                 RealPawnAttrib.Dex += (int) value;
                 break;
-            case EffectType.Int:
+            case EffectType.ET_Int:
                 RealPawnAttrib.Int += (int) value;
                 break;
-            case EffectType.HP:
+            case EffectType.ET_HP:
                 // Raising MaxHP refills HP to full.
                 RealPawnAttrib.MaxHP += (int)value;
                 CurHP = RealPawnAttrib.MaxHP;
                 break;
-            case EffectType.MP:
+            case EffectType.ET_MP:
                 SetMP(value);
                 break;
-            case EffectType.PhAtt:
+            case EffectType.ET_PAtt:
                 RealPawnAttrib.PAtt += (int) value;
                 break;
-            case EffectType.PhDef:
+            case EffectType.ET_PDef:
                 RealPawnAttrib.PDef += (int) value;
                 break;
-            case EffectType.MgAtt:
+            case EffectType.ET_MFact:
                 RealPawnAttrib.MFactor += (int) value;
                 break;
-            case EffectType.HPRes:
+            case EffectType.ET_HPResume:
                 RealPawnAttrib.HPReSpeed += (int) value;
                 break;
-            case EffectType.MPRes:
+            case EffectType.ET_MPResume:
                 RealPawnAttrib.MPReSpeed += (int) value;
                 break;
-            case EffectType.Crit:
+            case EffectType.ET_CritNum:
                 RealPawnAttrib.CritNum += (int) value;
                 break;
-            case EffectType.Takt:
+            case EffectType.ET_MoveSpeed:
                 RealPawnAttrib.MoveSpeed += (int) value;
                 break;
         }
@@ -1605,39 +1602,39 @@ public class PawnData
     {
         switch (effectType)
         {
-            case EffectType.Str:
+            case EffectType.ET_Str:
                 RealPawnAttrib.Str += (int)(p * BaseAttrib.Str);
                 break;
-            case EffectType.Dex:
+            case EffectType.ET_Dex:
                 RealPawnAttrib.Dex += (int)(p * BaseAttrib.Dex);
                 break;
-            case EffectType.Int:
+            case EffectType.ET_Int:
                 RealPawnAttrib.Int += (int)(p * BaseAttrib.Int);
                 break;
-            case EffectType.HP:
+            case EffectType.ET_HP:
                 RealPawnAttrib.MaxHP += (int)(p * BaseAttrib.MaxHP);
                 CurHP = RealPawnAttrib.MaxHP;
                 break;
-            case EffectType.PhAtt:
+            case EffectType.ET_PAtt:
                 RealPawnAttrib.PAtt += (int)(p * BaseAttrib.PAtt);
                 break;
-            case EffectType.PhDef:
+            case EffectType.ET_PDef:
                 RealPawnAttrib.PDef += (int)(p * BaseAttrib.PDef);
                 break;
-            case EffectType.MgAtt:
+            case EffectType.ET_MFact:
                 RealPawnAttrib.MFactor += (int)(p * BaseAttrib.MFactor);
                 break;
-            case EffectType.HPRes:
+            case EffectType.ET_HPResume:
                 RealPawnAttrib.HPReSpeed += (int)(p * BaseAttrib.HPReSpeed);
                 break;
-            case EffectType.MPRes:
+            case EffectType.ET_MPResume:
                 RealPawnAttrib.MPReSpeed += (int)(p * BaseAttrib.MPReSpeed);
                 break;
-            case EffectType.Crit:
+            case EffectType.ET_CritNum:
                 // Crit and MoveSpeed keep fractional gains. The other stats truncate to int.
                 RealPawnAttrib.CritNum += (p * BaseAttrib.CritNum);
                 break;
-            case EffectType.Takt:
+            case EffectType.ET_MoveSpeed:
                 RealPawnAttrib.MoveSpeed += (p * BaseAttrib.MoveSpeed);
                 break;
         }

@@ -1,8 +1,9 @@
+using TyGame;
 using UnityEngine;
 using System.Collections.Generic;
 using System;
 using ixtador;
-using mw.Enums;
+using static ixtador.Enums;
 using System.Linq;
 
 /// <summary>
@@ -67,8 +68,8 @@ public class PawnManager : MonoBehaviour
 		m_monsterPrefab = null;
 		m_NPCPrefab = null;
 
-        EventManager.Subscribe((SCEvent)SystemEvent.BATTLE_START_EVENT, new Handler(OnBeginBattle));
-        EventManager.Subscribe((SCEvent)SystemEvent.BATTLE_END_EVENT, new Handler(OnOverBattle));
+        EventManager.Subscribe((SCEvent)SCEvent.Battle_Start, new Handler(OnBeginBattle));
+        EventManager.Subscribe((SCEvent)SCEvent.Battle_End, new Handler(OnOverBattle));
     }
 
     private void OnOverBattle(object[] args)
@@ -81,8 +82,8 @@ public class PawnManager : MonoBehaviour
 	
 	void OnDestroy()
 	{
-        EventManager.UnSubscribe((SCEvent)SystemEvent.BATTLE_START_EVENT, new Handler(OnBeginBattle));
-        EventManager.UnSubscribe((SCEvent)SystemEvent.BATTLE_END_EVENT, new Handler(OnOverBattle));
+        EventManager.UnSubscribe((SCEvent)SCEvent.Battle_Start, new Handler(OnBeginBattle));
+        EventManager.UnSubscribe((SCEvent)SCEvent.Battle_End, new Handler(OnOverBattle));
     }
     #endregion
     private GameObject ActorObj
@@ -662,7 +663,7 @@ public class PawnManager : MonoBehaviour
     /// </summary>
     public void InitBattlePawnManager()
     {
-        EventManager.Subscribe((SCEvent)SCEvent_Side.E_OBJECT_REMOVE, OnActorDisappear);
+        EventManager.Subscribe((SCEvent)SCEvent.Pawn_Disappear, OnActorDisappear);
         if (m_listMonster == null)
         {
             m_listMonster = new List<Monster>();
@@ -694,7 +695,7 @@ public class PawnManager : MonoBehaviour
         {
             RemoveMonster(pawn as Monster);
         }
-        else if (pawn.m_PlayerType == PlayerType.PT_Normal)
+        else if (pawn.m_PlayerType == PlayerType.PT_Player)
         {
             RemovePlayer(pawn as Player);
         }
@@ -703,7 +704,7 @@ public class PawnManager : MonoBehaviour
 
     public void EndBattlePawnManager()
     {
-        EventManager.UnSubscribe((SCEvent)SCEvent_Side.E_OBJECT_REMOVE, OnActorDisappear);
+        EventManager.UnSubscribe((SCEvent)SCEvent.Pawn_Disappear, OnActorDisappear);
     }
 
     public List<NPC> FindOtherNPCByPos(Vector3 FindPos,float CheckDis = 2.0f)

@@ -1,5 +1,5 @@
 using ixtador;
-using mw.Enums;
+using static ixtador.Enums;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -376,7 +376,7 @@ public class CameraModeEffect : CameraMode
         // Resets the camera animator so the next effect starts from Idle, then announces the end
         // to listeners.
         _animator.Play("Idle");
-        EventManager.Notify(SCEvent.BattleCameraEffecOver);
+        EventManager.Notify(SCEvent.Camera_LeaveMode);
     }
 
     Actor _cameraPawn;
@@ -481,8 +481,8 @@ public class CameraModeFollow : CameraMode
         Instance.TargetFOV = EnterFOV;
         // Checked after the view-specific flags so that it overrides them. In these fight types,
         // even the free view cannot be dragged or zoomed.
-        if ((PawnManager.MainPlayer.m_FightType == EFightType.Vanguard && PawnManager.MainPlayer.SelectFubenID < 10003) //新手引导
-            || (PawnManager.MainPlayer.m_FightType == EFightType.Secret))
+        if ((PawnManager.MainPlayer.m_FightType == EFightType.FuBen && PawnManager.MainPlayer.SelectFubenID < 10003) //新手引导
+            || (PawnManager.MainPlayer.m_FightType == EFightType.XinShou))
         {
             PlayerCamera.Instance.CanDrag = false;
             PlayerCamera.Instance.CanZoom = false;
@@ -830,5 +830,126 @@ public class CameraModeLock : CameraMode
         m_CamPos = Camera.main.transform.position;
         m_CamRot = Camera.main.transform.rotation;
         m_CamForward = Camera.main.transform.forward;
+    }
+}
+
+// The scene camera rig: one main CameraMode at a time places the camera each frame, optionally
+// blending in through a CameraInterpolation; deactivating the main mode returns to the previous one.
+public class PlayerCamera : MonoBehaviour
+{
+    private static PlayerCamera m_instance;
+    public static PlayerCamera Instance
+    {
+        get
+        {
+            if (m_instance == null)
+            {
+                GameObject go = new GameObject("PlayerCamera");
+                DontDestroyOnLoad(go);
+                m_instance = go.AddComponent<PlayerCamera>();
+            }
+            return m_instance;
+        }
+    }
+
+    public static CameraMode MainCamMode { get; private set; }
+
+    private readonly System.Collections.Generic.Dictionary<System.Type, CameraMode> m_modes = new System.Collections.Generic.Dictionary<System.Type, CameraMode>();
+    private readonly System.Collections.Generic.List<CameraMode> m_prevModes = new System.Collections.Generic.List<CameraMode>();
+    private CameraInterpolation m_interpolation;
+
+    public Actor Target;
+    public bool CanDrag;
+    public bool CanZoom;
+    public bool Drag;
+    public Vector2 DragDelta;
+
+    public GameObject CameraObject
+    {
+        get
+        {
+            GameObject cam = Camera.main.gameObject;
+            if (cam.GetComponent<Animator>() == null) cam.AddComponent<Animator>();
+            return cam;
+        }
+    }
+
+    public Vector3 CameraPos
+    {
+        get { return MainCamMode != null ? MainCamMode.CameraPos() : CameraObject.transform.position; }
+    }
+
+    public void SetMainModeByClass<T>(CameraInterpolation interpolation = null) where T : CameraMode, new()
+    {
+        CameraMode mode;
+        if (!m_modes.TryGetValue(typeof(T), out mode))
+        {
+            mode = new T();
+            mode.CamOwner = this;
+            m_modes[typeof(T)] = mode;
+        }
+        if (MainCamMode != null && MainCamMode != mode)
+        {
+            MainCamMode.m_Activated = false;
+            MainCamMode.LeaveMode();
+            m_prevModes.Remove(MainCamMode);
+            m_prevModes.Add(MainCamMode);
+        }
+        m_prevModes.Remove(mode);
+        MainCamMode = mode;
+        mode.m_Activated = true;
+        mode.WillInterpolation = interpolation != null;
+        if (Target != null)
+            mode.EnterMode();
+        m_interpolation = interpolation;
+        if (m_interpolation != null)
+            m_interpolation.Begin();
+    }
+
+    public void DeactiveMode<T>() where T : CameraMode
+    {
+        CameraMode mode;
+        if (m_modes.TryGetValue(typeof(T), out mode))
+            DeactiveMode(mode);
+    }
+
+    public void DeactiveMode(CameraMode mode)
+    {
+        if (mode == null || !mode.m_Activated) return;
+        mode.m_Activated = false;
+        mode.LeaveMode();
+        if (MainCamMode != mode) return;
+        MainCamMode = null;
+        if (m_prevModes.Count > 0)
+        {
+            CameraMode prev = m_prevModes[m_prevModes.Count - 1];
+            m_prevModes.RemoveAt(m_prevModes.Count - 1);
+            MainCamMode = prev;
+            prev.m_Activated = true;
+            if (Target != null)
+                prev.EnterMode();
+        }
+    }
+
+    void LateUpdate()
+    {
+        if (MainCamMode == null || Target == null) return;
+        MainCamMode.TickMode();
+        if (MainCamMode == null) return;
+        Transform cam = Camera.main.transform;
+        if (m_interpolation != null)
+        {
+            m_interpolation.Tick(this);
+            if (m_interpolation.Transform() != null)
+            {
+                cam.position = m_interpolation.Position();
+                cam.rotation = m_interpolation.Rotation();
+            }
+            if (m_interpolation.IsEnd()) m_interpolation = null;
+            return;
+        }
+        cam.position = MainCamMode.CameraPos();
+        Vector3 forward = MainCamMode.CameraForward();
+        cam.rotation = forward != Vector3.zero ? Quaternion.LookRotation(forward) : MainCamMode.CameraRot();
     }
 }

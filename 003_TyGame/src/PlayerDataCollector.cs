@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System;
 using System.Text;
-using TinyServerToClient;
-
 public class PlayerDataCollector : MonoBehaviour
 {
     const int SEND_THRESHOLD = 25;
@@ -35,7 +33,7 @@ public class PlayerDataCollector : MonoBehaviour
         // 09:00 gives 3600.
         ms_baseTime = new DateTime(1970, 1, 1, 8, 0, 0);
 
-        m_subSceneChanged = EventManager.Subscribe(SCEvent.SceneStarted);
+        m_subSceneChanged = EventManager.Subscribe(SCEvent.Scene_Loaded);
         m_subSceneChanged.Handler = (args) =>
         {
         };

@@ -15,26 +15,26 @@ public class PlayerInput : MonoBehaviour
 
         public void NotifyInputPress()
         {
-            EventManager.Notify(SCEvent.INPUT_PRESS);
+            EventManager.Notify(SCEvent.Input_Press);
         }
         public void NotifyInputStartDrag()
         {
-            EventManager.Notify(SCEvent.INPUT_START_DRAG);
+            EventManager.Notify(SCEvent.Input_DragStart);
         }
 
         public void NotifyInputDrag(Vector2 delta)
         {
-            EventManager.Notify(SCEvent.INPUT_DRAG, delta);
+            EventManager.Notify(SCEvent.Input_Drag, delta);
         }
 
         public void NotifyInputEndDrag()
         {
-            EventManager.Notify(SCEvent.INPUT_END_DRAG);
+            EventManager.Notify(SCEvent.Input_DragEnd);
         }
 
         public void NotifyInputClick()
         {
-            EventManager.Notify(SCEvent.INPUT_CLICK);
+            EventManager.Notify(SCEvent.Input_Click);
         }
     }
 

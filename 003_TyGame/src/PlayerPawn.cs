@@ -1,3 +1,4 @@
+using TyGame;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -16,7 +17,7 @@ public class PlayerPawn : OtherPlayer
 	public float m_FubenHeight;
 	public Dictionary<string, GameObject> m_ModelPrefabs;
 	public Dictionary<EFightType, bool> DicAutoFight = new Dictionary<EFightType, bool>();
-	public EFightType m_FightType = EFightType.EFT_Normal;
+	public EFightType m_FightType = EFightType.None;
 	private bool m_bPublicController;
 	public Dictionary<int, ixtador.Jinyan> Jinyans = new Dictionary<int, ixtador.Jinyan>();
 	private Dictionary<int, int> dic_zhenfaID_LV = new Dictionary<int, int>();
@@ -393,7 +394,16 @@ public class PlayerPawn : OtherPlayer
 		BianduiManager.InitDataCompleted();
 		WorldBossManager.InitDataCompleted();
 		this.InitPlayerPawnDefData();
-		BattleSystem.DamageDaduanOfBloodPercent = ConfigHelper.GetCommonConfigValue(CommonConfig.FightText_DaAndHurtDuanOfBloodPercent);
+		BattleSystem.DamageDaduanOfBloodPercent = ConfigHelper.GetCommonConfigValue(CommonConfig.DamageDaduanOfBloodPercent);
+	}
+
+	// After the server's login data has arrived: restores the per-account settings.
+	public void InitLoginDataFinish()
+	{
+		this.WujiangManager.InitLoginDataFinish();
+		MingPanManager.InitLoginDataFinish();
+		if (BattleSystem.Instance != null)
+			BattleSystem.Instance.InitLoginDataFinish();
 	}
 
 	public override void Awake()
@@ -403,7 +413,7 @@ public class PlayerPawn : OtherPlayer
 		// Managers and the currency dictionary are created before any server handler is
 		// registered, so the handlers find them ready.
 		this.InitPlayerPawn();
-		EventManager.Subscribe(SCEvent.INIT_GAME, new Handler(this.StartGameLogic));
+		EventManager.Subscribe(SCEvent.Login_EnterGame, new Handler(this.StartGameLogic));
 		ixtador.UserInfo_S2C.Received += new ixtador.UserInfo_S2C.ReceiveHandler(this.HandleUserInfoReceived);
 		ixtador.UserInfo2_S2C.Received += new ixtador.UserInfo2_S2C.ReceiveHandler(this.HandleUserInfo2Received);
 		ixtador.UserInfoChanged_S2C.Received += new ixtador.UserInfoChanged_S2C.ReceiveHandler(this.HandleUserInfoChangedReceived);
@@ -690,49 +700,49 @@ public class PlayerPawn : OtherPlayer
 				}
 				if (current.ID == 10001)
 				{
-					EventManager.Notify(SCEvent.User_MoneyChanged, new object[]
+					EventManager.Notify(SCEvent.User_Money, new object[]
 					{
 						num
 					});
 				}
 				else if (current.ID == 10002)
 				{
-					EventManager.Notify(SCEvent.User_YuanBaoChanged, new object[]
+					EventManager.Notify(SCEvent.User_YuanBao, new object[]
 					{
 						num
 					});
 				}
 				else if (current.ID == 10004)
 				{
-					EventManager.Notify(SCEvent.User_ZiZhongChanged, new object[]
+					EventManager.Notify(SCEvent.User_ZiZhong, new object[]
 					{
 						num
 					});
 				}
 				else if (current.ID == 10005)
 				{
-					EventManager.Notify(SCEvent.User_NewZiZhongChanged, new object[]
+					EventManager.Notify(SCEvent.User_ZiZhongProduct, new object[]
 					{
 						num
 					});
 				}
 				else if (current.ID == 10006)
 				{
-					EventManager.Notify(SCEvent.User_RongyuChanged, new object[]
+					EventManager.Notify(SCEvent.User_Rongyu, new object[]
 					{
 						num
 					});
 				}
 				else if (current.ID == 10007)
 				{
-					EventManager.Notify(SCEvent.User_GongxianChanged, new object[]
+					EventManager.Notify(SCEvent.User_Gongxian, new object[]
 					{
 						num
 					});
 				}
 				else if (current.ID == 10008)
 				{
-					EventManager.Notify(SCEvent.User_GongXunChanged, new object[]
+					EventManager.Notify(SCEvent.User_Gongxun, new object[]
 					{
 						num
 					});
@@ -750,7 +760,7 @@ public class PlayerPawn : OtherPlayer
 				}
 				// The general currency event is raised for every ID, including those that also got
 				// a specific event above.
-				EventManager.Notify(SCEvent.User_HuobiChanged, new object[]
+				EventManager.Notify(SCEvent.User_HuoBiChange, new object[]
 				{
 					current.ID,
 					num
@@ -795,7 +805,7 @@ public class PlayerPawn : OtherPlayer
 			int id2 = juewei2.ID;
 			if (id2 != id)
 			{
-				EventManager.Notify(SCEvent.User_JueweiLevelUp, new object[0]);
+				EventManager.Notify(SCEvent.User_Level, new object[0]);
 				this.CheckCurLevelAndVIPFunc();
 				if (SUIMainHUDPanel.Instance != null)
 				{
@@ -807,7 +817,7 @@ public class PlayerPawn : OtherPlayer
 				}
 				this.WujiangManager.CheckPawnLevelUp(id2);
 			}
-			EventManager.Notify(SCEvent.User_WeimingChanged, new object[0]);
+			EventManager.Notify(SCEvent.User_Weiming, new object[0]);
 			break;
 		}
 		case 5:
@@ -823,7 +833,7 @@ public class PlayerPawn : OtherPlayer
 			{
 				SUIOpenTip.CheckUIOpenTip(8, level2);
 			}
-			EventManager.Notify(SCEvent.User_VIPChanged, new object[0]);
+			EventManager.Notify(SCEvent.User_VIP, new object[0]);
 			break;
 		}
 		case 14:
@@ -900,7 +910,7 @@ public class PlayerPawn : OtherPlayer
 		switch (obj.PropertyID)
 		{
 		case 8:
-			EventManager.Notify(SCEvent.User_XingdongliChanged, new object[0]);
+			EventManager.Notify(SCEvent.User_Xingdongli, new object[0]);
 			break;
 		case 9:
 			this.FubenManager.UpdatePlayerMaxfuben((int)obj.PropertyValue);
@@ -912,7 +922,7 @@ public class PlayerPawn : OtherPlayer
 			break;
 		case 14:
 			ItemManager.ItemSlotsNumberChange();
-			EventManager.Notify(SCEvent.User_ItemslotsChanged, new object[0]);
+			EventManager.Notify(SCEvent.User_MaxItemsCount, new object[0]);
 			break;
 		case 16:
 		case 32:
@@ -928,7 +938,7 @@ public class PlayerPawn : OtherPlayer
 			EventManager.Notify(SCEvent.User_CampType, new object[0]);
 			break;
 		case 23:
-			EventManager.Notify(SCEvent.User_FubenIDChanged, new object[0]);
+			EventManager.Notify(SCEvent.User_MaxFubenId, new object[0]);
 			break;
 		case 29:
 			EventManager.Notify(SCEvent.User_GuildIDChanged, new object[0]);
@@ -937,14 +947,14 @@ public class PlayerPawn : OtherPlayer
 			EventManager.Notify(SCEvent.User_FubenPawnNumberChanged, new object[0]);
 			break;
 		case 34:
-			EventManager.Notify(SCEvent.User_HeadChanged, new object[0]);
+			EventManager.Notify(SCEvent.User_Head, new object[0]);
 			break;
 		case 37:
 		case 38:
 			EventManager.Notify(SCEvent.User_ZidongGoumaiZiZhi, new object[0]);
 			break;
 		case 40:
-			EventManager.Notify(SCEvent.WujiangChouJiang_ItemsChanged, new object[0]);
+			EventManager.Notify(SCEvent.HunXiaChoujiangItem_Refresh, new object[0]);
 			break;
 		case 42:
 			EventManager.Notify(SCEvent.JJC_WinCountReceived, new object[0]);
@@ -1059,8 +1069,8 @@ public class PlayerPawn : OtherPlayer
 		PlayerCamera.Instance.DeactiveMode<CameraModeEffect>();
 		if (GameLogic.IsFirstLogin)
 		{
-			ixtador.UserDefine data = DataTemplate<ixtador.UserDefine>.GetData((long)((int)ConfigHelper.GetCommonConfigValue(CommonConfig.WuJiang_MainCharacterNan)));
-			ixtador.UserDefine data2 = DataTemplate<ixtador.UserDefine>.GetData((long)((int)ConfigHelper.GetCommonConfigValue(CommonConfig.WuJiang_MainCharacterNv)));
+			ixtador.UserDefine data = DataTemplate<ixtador.UserDefine>.GetData((long)((int)ConfigHelper.GetCommonConfigValue(CommonConfig.XingxiangDefaultNan)));
+			ixtador.UserDefine data2 = DataTemplate<ixtador.UserDefine>.GetData((long)((int)ConfigHelper.GetCommonConfigValue(CommonConfig.XingxiangDefaultNv)));
 			// On first login the model comes from the male or female default character config,
 			// depending on the selection made, not from the stored user info.
 			this.UserDefine = ((!GameLogic.FirsLoginXingxiangSelectNan) ? data2 : data);
@@ -1088,7 +1098,7 @@ public class PlayerPawn : OtherPlayer
 		// The pawn goes back to the position saved by LeavePublicScene, or to (0, 0.1, 12) the
 		// first time.
 		this.ForceMove(this.GetPlayerPawnPosInPublicScene());
-		EventManager.Subscribe(SCEvent.Click_In_Public, new Handler(this.InPublicMoveClick));
+		EventManager.Subscribe(SCEvent.Input_Click, new Handler(this.InPublicMoveClick));
 		this.m_fSpeed = PlayerPawnDef.PublicMoveSpeed;
 		ClientTime.TimeType = TimeType.TT_Public;
 		if (CameraShake.instance != null)
@@ -1101,7 +1111,7 @@ public class PlayerPawn : OtherPlayer
 	{
 		// Removal works because a new Handler for the same target and method compares equal to the
 		// one subscribed in InitPublicScene.
-		EventManager.UnSubscribe(SCEvent.Click_In_Public, new Handler(this.InPublicMoveClick));
+		EventManager.UnSubscribe(SCEvent.Input_Click, new Handler(this.InPublicMoveClick));
 		OtherPlayer.EPlayerState pPlayerState = this.m_PlayerState;
 		if (pPlayerState == OtherPlayer.EPlayerState.EPS_MOVE)
 		{
@@ -1119,7 +1129,7 @@ public class PlayerPawn : OtherPlayer
 		}
 		this.UpdatePlayerPosRot();
 		PlayerInput.EnablePlayerInput(true);
-		if (PawnManager.MainPlayer.m_FightType != EFightType.EFT_Juewei)
+		if (PawnManager.MainPlayer.m_FightType != EFightType.XinShou)
 		{
 			CameraModeEffect.Param = "enter";
 			PlayerCamera.Instance.SetMainModeByClass<CameraModeEffect>(null);
@@ -1323,7 +1333,7 @@ public class PlayerPawn : OtherPlayer
 
 	private void StartGameLogic(params object[] args)
 	{
-		if (GameLogic.IsNoobGuideUndone(NoobGuideGroup.NGG_WuJiangGuide))
+		if (GameLogic.IsNoobGuideUndone(NoobGuideGroup.HuodeXiaoJiao))
 		{
 			int[] array = new int[]
 			{
@@ -1342,15 +1352,15 @@ public class PlayerPawn : OtherPlayer
 				pawnObj.Quality = 5;
 				pawnObj.Level = 60;
 			}
-			this.ClearFightPawnObj(EFightType.EFT_Juewei);
-			this.AddFightPawnObj(101, EFightType.EFT_Juewei);
-			this.AddFightPawnObj(399, EFightType.EFT_Juewei);
-			this.AddFightPawnObj(201, EFightType.EFT_Juewei);
-			this.AddFightPawnObj(202, EFightType.EFT_Juewei);
-			this.AddFightPawnObj(301, EFightType.EFT_Juewei);
-			this.AddFightPawnObj(102, EFightType.EFT_Juewei);
-			this.AddFightPawnObj(105, EFightType.EFT_Juewei);
-			List<int> fightPawnIDs = PawnManager.MainPlayer.GetFightPawnIDs(EFightType.EFT_Juewei);
+			this.ClearFightPawnObj(EFightType.XinShou);
+			this.AddFightPawnObj(101, EFightType.XinShou);
+			this.AddFightPawnObj(399, EFightType.XinShou);
+			this.AddFightPawnObj(201, EFightType.XinShou);
+			this.AddFightPawnObj(202, EFightType.XinShou);
+			this.AddFightPawnObj(301, EFightType.XinShou);
+			this.AddFightPawnObj(102, EFightType.XinShou);
+			this.AddFightPawnObj(105, EFightType.XinShou);
+			List<int> fightPawnIDs = PawnManager.MainPlayer.GetFightPawnIDs(EFightType.XinShou);
 			YuanFenManager.RefreshYuanFenByWuJiang(fightPawnIDs);
 		}
 		else if (LocalLogic.LocalGame)
@@ -1366,11 +1376,11 @@ public class PlayerPawn : OtherPlayer
 			this.CreatePlayerObj(399);
 			this.CreatePlayerObj(310);
 			// In local play, ten heroes are created but only four go into the Normal team.
-			this.ClearFightPawnObj(EFightType.EFT_Normal);
-			this.AddFightPawnObj(114, EFightType.EFT_Normal);
-			this.AddFightPawnObj(203, EFightType.EFT_Normal);
-			this.AddFightPawnObj(309, EFightType.EFT_Normal);
-			this.AddFightPawnObj(310, EFightType.EFT_Normal);
+			this.ClearFightPawnObj(EFightType.None);
+			this.AddFightPawnObj(114, EFightType.None);
+			this.AddFightPawnObj(203, EFightType.None);
+			this.AddFightPawnObj(309, EFightType.None);
+			this.AddFightPawnObj(310, EFightType.None);
 		}
 	}
 
@@ -1621,10 +1631,10 @@ public class PlayerPawn : OtherPlayer
 
 	private void InitPlayerPawnDefData()
 	{
-		PlayerPawnDef.SixSlotLevelID = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.WuJiang_SixSlotLevelID);
-		PlayerPawnDef.SixSlotVIPLevel = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.WuJiang_SixSlotVIPLevel);
-		PlayerPawnDef.SevenSlotLevelID = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.WuJiang_SevenSlotLevelID);
-		PlayerPawnDef.SevenSlotVIPLevel = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.WuJiang_SevenSlotVIPLevel);
+		PlayerPawnDef.SixSlotLevelID = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.SixSlotPlayerLevel);
+		PlayerPawnDef.SixSlotVIPLevel = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.SixSlotVIPLevel);
+		PlayerPawnDef.SevenSlotLevelID = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.SevenSlotPlayerLevel);
+		PlayerPawnDef.SevenSlotVIPLevel = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.SevenSlotVIPLevel);
 	}
 
 	private void OnClick()
@@ -1916,7 +1926,7 @@ public class PlayerPawn : OtherPlayer
 
 	public bool IsFightTypeCanUseAssist()
 	{
-		return this.m_FightType != EFightType.EFT_TeamJJC && this.m_FightType != EFightType.EFT_GuideFight && this.m_FightType != EFightType.EFT_Guild && this.m_FightType != EFightType.EFT_ChallengeBOSS && this.m_FightType != EFightType.EFT_Effect && this.m_FightType != EFightType.EFT_GuildChaoLu && this.m_FightType != EFightType.EFT_GuildWar && this.m_FightType != EFightType.EFT_PVE_YINDAO;
+		return this.m_FightType != EFightType.JingJiChang && this.m_FightType != EFightType.XinShou && this.m_FightType != EFightType.GongHuiFuben && this.m_FightType != EFightType.WorldBoss && this.m_FightType != EFightType.Record && this.m_FightType != EFightType.GuildWar && this.m_FightType != EFightType.GuildWar && this.m_FightType != EFightType.XinShou;
 	}
 
 	private void SetJingliAndLastRecoverTime()
@@ -1925,7 +1935,7 @@ public class PlayerPawn : OtherPlayer
 		// the ref argument. Each call therefore counts only the time since the previous recovery
 		// point.
 		this.Jingli.Count = UserManager.GetCurrentJingli(this._lastRecoverTime, ServerTime.CurentServerTime, this.GetHuoBi(10012).Count, ref this._lastRecoverTime);
-		int num = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.robot_time) * 60;
+		int num = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.Jingli_HuifuShijian) * 60;
 		if (!this._isJingliTimerStart)
 		{
 			this._isJingliTimerStart = true;
@@ -1935,7 +1945,7 @@ public class PlayerPawn : OtherPlayer
 			// repeating timer is started only once.
 			base.InvokeRepeating("SetJingliAndLastRecoverTime", (float)num, (float)num);
 		}
-		EventManager.Notify(SCEvent.User_JingliChanged, new object[0]);
+		EventManager.Notify(SCEvent.User_Jingli, new object[0]);
 	}
 
 	private void SetJingliAndLastRecoverTimeFirstLogin()
@@ -1950,7 +1960,7 @@ public class PlayerPawn : OtherPlayer
 		// HandleHuoBiChangedReceived.
 		this.isDoneFirstLogin = true;
 		this.Jingli.Count = UserManager.GetCurrentJingli(new DateTime(this.UserInfo2.JingliHuifuTime), ServerTime.CurentServerTime, this.GetHuoBi(10012).Count, ref this._lastRecoverTime);
-		int num = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.robot_time) * 60;
+		int num = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.Jingli_HuifuShijian) * 60;
 		// The first refresh is timed for the next recovery tick: the period minus the time already
 		// passed since the last recovery, capped at the full period. For example, with a 360 s
 		// period and a last recovery 100 s ago, it runs in 260 s.

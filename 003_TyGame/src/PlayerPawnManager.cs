@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ixtador;
-using SGameWorld;
 using UnityEngine;
 
 
@@ -35,9 +34,9 @@ using UnityEngine;
         SyncOtherUsers_S2C.Received += SyncOtherUsers_S2C_Received;
 
         //保证玩家之前缓存的玩家可以刚进游戏用的时候传送就能出现
-        EventManager.Subscribe(SCEvent.SOLOGameEnterCompleted, SceneLoadedHandler);
+        EventManager.Subscribe(SCEvent.Scene_Loaded, SceneLoadedHandler);
 
-        EventManager.Subscribe(SCEvent.SOLOGameEntering, SceneLoadedStartHandler);
+        EventManager.Subscribe(SCEvent.Scene_LoadStart, SceneLoadedStartHandler);
     }
 
     /// <summary>

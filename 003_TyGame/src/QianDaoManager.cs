@@ -1,8 +1,8 @@
+using TyGame;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using DataTable;
 using ixtador;
 
 public class QianDaoManager
@@ -373,14 +373,14 @@ public class QianDaoManager
             // days stored gives nIndex 4.
             time = PawnManager.MainPlayer.GetHuodongUserData(itemHuoDong.Key, 1);
             var state = HuodongDefine.CheckDoState(new DateTime(time), 0, 1);
-            if (state == DoState.NeedRefresh)
+            if (state == DoState.DoOutOfTime)
             {
                 // On NeedRefresh the index goes back to 1 instead of continuing from the stored
                 // count.
                 nIndex = 1;
                 return itemHuoDong.Key;
             }
-            else if (state == DoState.CanDo)
+            else if (state == DoState.DoBeforeToday)
             {
                 nIndex = (int)PawnManager.MainPlayer.GetHuodongUserData(itemHuoDong.Key, 0) + 1;
                 return itemHuoDong.Key;
@@ -727,7 +727,7 @@ public class QianDaoManager
                     // current period since the activity began is skipped. nIndex stays 1 even on a
                     // match.
                     long timeLastGetAward = PawnManager.MainPlayer.GetHuodongUserData(itemHuoDong.Key, jj);
-                    if (HuodongDefine.CheckDoState(new DateTime(timeLastGetAward), 0, 1) == DoState.NotFinish && timeLastGetAward >= itemHuoDong.Value.StartTime)
+                    if (HuodongDefine.CheckDoState(new DateTime(timeLastGetAward), 0, 1) == DoState.DoBeforeToday && timeLastGetAward >= itemHuoDong.Value.StartTime)
                     {
                         continue;
                     }
@@ -749,7 +749,7 @@ public class QianDaoManager
         DateTime CreatServerTime = new DateTime(PawnManager.MainPlayer.UserInfo2.CreateRoleTime);
         // The window is FINDWEALTH_AWARD_TIME hours from role creation. A config row for the next
         // count means another use remains; the activity type value is returned as the key.
-        DateTime FinishServerTime = CreatServerTime.AddHours(ConfigHelper.GetCommonConfigValue(CommonConfig.FINDWEALTH_AWARD_TIME));
+        DateTime FinishServerTime = CreatServerTime.AddHours(ConfigHelper.GetCommonConfigValue(CommonConfig.ZhaoCaiJinBaoChiXuShiJian));
 
         if (FinishServerTime <= ServerTime.CurentServerTime)
         {
@@ -787,7 +787,7 @@ public class QianDaoManager
                 // Slot 1 holds the time of the last spend; spending from an earlier period counts
                 // as zero, and slot 0 is used only when it is still current.
                 long timeLastGetAward = PawnManager.MainPlayer.GetHuodongUserData(itemHuoDong.Key, 1);
-                if (HuodongDefine.CheckDoState(new DateTime(timeLastGetAward), 0, 1) == DoState.NotFinish)
+                if (HuodongDefine.CheckDoState(new DateTime(timeLastGetAward), 0, 1) == DoState.DoBeforeToday)
                 {
                     xiaohao = PawnManager.MainPlayer.GetHuodongUserData(itemHuoDong.Key, 0);
                 }
@@ -796,7 +796,7 @@ public class QianDaoManager
                 {
                     // Per-entry claim times are kept from slot 10 onwards, one slot per entry.
                     timeLastGetAward = PawnManager.MainPlayer.GetHuodongUserData(itemHuoDong.Key, jj + 10);
-                    if (HuodongDefine.CheckDoState(new DateTime(timeLastGetAward), 0, 1) == DoState.NotFinish && timeLastGetAward >= itemHuoDong.Value.StartTime)
+                    if (HuodongDefine.CheckDoState(new DateTime(timeLastGetAward), 0, 1) == DoState.DoBeforeToday && timeLastGetAward >= itemHuoDong.Value.StartTime)
                     {
                         continue;
                     }
@@ -844,7 +844,7 @@ public class QianDaoManager
             }
             long timeLastGetAward = PawnManager.MainPlayer.GetHuodongUserData(itemHuoDong.Key, 0);
             //已经领取过了
-            if (HuodongDefine.CheckDoState(new DateTime(timeLastGetAward), 0, 1) == DoState.NotFinish)
+            if (HuodongDefine.CheckDoState(new DateTime(timeLastGetAward), 0, 1) == DoState.DoBeforeToday)
             {
                 return 0;
             }
@@ -913,9 +913,9 @@ public class QianDaoManager
         long pmjl = 0, data = 0;
         switch (huodong.Type)
         {
-            case (int)HuodongType.ACTIVITY_RECHARGE_RANKING:
+            case (int)HuodongType.LeijiChongzhiPaihangbang:
                 {
-                    UserPaiming userpaimingTemp = SUIPaiHangBangPanel.GetUserPaiMing(Paihangbang.OVERCHARGE);
+                    UserPaiming userpaimingTemp = SUIPaiHangBangPanel.GetUserPaiMing(Paihangbang.LeijiChongzhi);
                     if (null == userpaimingTemp)
                     {
                         return 0;
@@ -924,9 +924,9 @@ public class QianDaoManager
                     data = HuodongManager.GetLeiJiChongZhiByShiJianDuan(huodong.StartTime, FinishTime.Ticks);
                 }
                 break;
-            case (int)HuodongType.ACTIVITY_CONSUME_RANKING:
+            case (int)HuodongType.XiaohaoPaihangbang:
                 {
-                    UserPaiming paimingTemp = SUIPaiHangBangPanel.GetUserPaiMing(Paihangbang.XIAOHAO);
+                    UserPaiming paimingTemp = SUIPaiHangBangPanel.GetUserPaiMing(Paihangbang.XiaohaoYuanbao);
                     if (null == paimingTemp)
                     {
                         return 0;

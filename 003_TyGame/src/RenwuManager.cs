@@ -75,7 +75,7 @@ public class RenwuManager
             }
         }
 
-        EventManager.Notify(SCEvent.UPDATE_TASKINFO);
+        EventManager.Notify(SCEvent.Task_Change);
     }
 
     /// <summary>

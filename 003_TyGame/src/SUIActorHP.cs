@@ -1,3 +1,4 @@
+using TyGame;
 using UnityEngine;
 
 /// <summary>
@@ -25,16 +26,16 @@ public class SUIActorHP : SUIFloatingElement
         }
 
         this.Active = false;
-        EventManager.Subscribe(SCEvent.PAWN_DEAD, OnPawn_Dead);
-        EventManager.Subscribe(SCEvent.PAWN_DAMAGE, OnPawn_Damage);
+        EventManager.Subscribe(SCEvent.Pawn_Dead, OnPawn_Dead);
+        EventManager.Subscribe(SCEvent.Pawn_Damage, OnPawn_Damage);
     }
 
     protected void OnEnable() { }
 
     protected void OnDestroy()
     {
-        EventManager.UnSubscribe(SCEvent.PAWN_DEAD, OnPawn_Dead);
-        EventManager.UnSubscribe(SCEvent.PAWN_DAMAGE, OnPawn_Damage);
+        EventManager.UnSubscribe(SCEvent.Pawn_Dead, OnPawn_Dead);
+        EventManager.UnSubscribe(SCEvent.Pawn_Damage, OnPawn_Damage);
     }
 
     private void OnPawn_Dead(object[] args)

@@ -4,6 +4,7 @@ using System.Linq;
 using ixtador;
 using System.Reflection;
 using UnityEngine;
+using TyGame;
 
 /// <summary>
 /// Lists one item with up to six gem sockets. Sockets past the item's usable count stay hidden.

@@ -1,5 +1,6 @@
 using System;
 using ixtador;
+using TyGame;
 
 /// <summary>
 /// Shows one gem slot in one of three modes: filled (an Item), empty showing the accepted gem type

@@ -1,3 +1,4 @@
+using TyGame;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -160,8 +161,8 @@ public class SUIBattleHUDPanel : SUIPanelMobile
         UIEventListener.Get(UnityEngine_Transform_trQuitBattle.gameObject).onClick += OnQuitBattleClicked;
         UIEventListener.Get(UnityEngine_Transform_trOptions.gameObject).onClick += OnOptinsClicked;
 
-        EventManager.Subscribe(SCEvent.BATTLE_START, OnStartBattle);
-        EventManager.Subscribe(SCEvent.ZUHEJI_MP, OnZuHeJiMpChange);
+        EventManager.Subscribe(SCEvent.Battle_Start, OnStartBattle);
+        EventManager.Subscribe(SCEvent.Pawn_ZuHeJiMp, OnZuHeJiMpChange);
 
         // In AutoFight mode the pause, timer, wave, auto and loot widgets are hidden, and the
         // camera switches to follow mode with interpolation.
@@ -176,22 +177,22 @@ public class SUIBattleHUDPanel : SUIPanelMobile
             var c = new CameraInterpolation();
             PlayerCamera.Instance.SetMainModeByClass<CameraModeFollow>(c);
         }
-        else if (PawnManager.MainPlayer.m_FightType == EFightType.Boss)
+        else if (PawnManager.MainPlayer.m_FightType == EFightType.FuBen)
         {
             UIButton_AutoFight.SetActiveByNGUITools(true);
             BlockAutoFight.SetActiveByNGUITools(true);
         }
         else if (PawnManager.MainPlayer.m_FightType == EFightType.JingJiChang
-            || PawnManager.MainPlayer.m_FightType == EFightType.QunXiong
-            || PawnManager.MainPlayer.m_FightType == EFightType.FriendBossFuben
-            || PawnManager.MainPlayer.m_FightType == EFightType.BiWu
-            || PawnManager.MainPlayer.m_FightType == EFightType.GuoGuanZhanJiang
-            || PawnManager.MainPlayer.m_FightType == EFightType.ZuDui)
+            || PawnManager.MainPlayer.m_FightType == EFightType.TianXiaDiYi
+            || PawnManager.MainPlayer.m_FightType == EFightType.TianXiaDiYi
+            || PawnManager.MainPlayer.m_FightType == EFightType.Qiecuo
+            || PawnManager.MainPlayer.m_FightType == EFightType.GuoguanZhanjiang
+            || PawnManager.MainPlayer.m_FightType == EFightType.TianXiaDiYi)
         {
             UILabel_FightCount.SetActiveByNGUITools(false);
         }
 
-        UIButton_btnSkip.SetActiveByNGUITools(PawnManager.MainPlayer.m_FightType == EFightType.WorldBossFuben);
+        UIButton_btnSkip.SetActiveByNGUITools(PawnManager.MainPlayer.m_FightType == EFightType.WorldBoss);
 
         _trGonggao = GetGameObject("OtherObj/pre_GunDongGongGao");
         _lblGonggaoMsg = SGMonoBehaviour.GetComp<UILabel>(_trGonggao, "bg/Label");
@@ -205,7 +206,7 @@ public class SUIBattleHUDPanel : SUIPanelMobile
 
         // The config value is scaled so 300 means normal speed. 300 gives 1, and 600 gives 2,
         // which doubles both the tween time and the start window.
-        _gonggaoDurationXishu = ConfigHelper.GetCommonConfigValue(CommonConfig.CONFIG_105) / 300f;
+        _gonggaoDurationXishu = ConfigHelper.GetCommonConfigValue(CommonConfig.GonggaoMoveSpeed) / 300f;
 
         if (PreFightCount == null)
         {
@@ -231,9 +232,9 @@ public class SUIBattleHUDPanel : SUIPanelMobile
 
         UIButton_BtnCamera.Clicked += UIButton_BtnCamera_Clicked;
 
-        if (PawnManager.MainPlayer.m_FightType == EFightType.GuoGuanZhanJiang ||
+        if (PawnManager.MainPlayer.m_FightType == EFightType.GuoguanZhanjiang ||
             PawnManager.MainPlayer.m_FightType == EFightType.JingJiChang ||
-            PawnManager.MainPlayer.m_FightType == EFightType.QunXiong)
+            PawnManager.MainPlayer.m_FightType == EFightType.TianXiaDiYi)
         {
             // This hides the parent container of each counter label, so both icon and number
             // disappear.
@@ -242,15 +243,15 @@ public class SUIBattleHUDPanel : SUIPanelMobile
         }
 
         if (PawnManager.MainPlayer.m_FightType == EFightType.JingJiChang
-            || PawnManager.MainPlayer.m_FightType == EFightType.QunXiong
-            || PawnManager.MainPlayer.m_FightType == EFightType.WorldBossFuben)
+            || PawnManager.MainPlayer.m_FightType == EFightType.TianXiaDiYi
+            || PawnManager.MainPlayer.m_FightType == EFightType.WorldBoss)
         {
             UIButton_BtnPause.SetActiveByNGUITools(false);
 
         }
 
         // Stars are shown only in Boss battles that are not the small-monster stage.
-        if (PawnManager.MainPlayer.m_FightType != EFightType.Boss || SUIEnemyInfoPanel.FuBen_XiaoGuaiGuanKa)
+        if (PawnManager.MainPlayer.m_FightType != EFightType.FuBen || SUIEnemyInfoPanel.FuBen_XiaoGuaiGuanKa)
         {
             UnityEngine_Transform_Star.SetActiveByNGUITools(false);
         }
@@ -265,9 +266,9 @@ public class SUIBattleHUDPanel : SUIPanelMobile
         InvokeRepeating("UpdateShowStarNum", 1, 0.3f);
 
         if (PawnManager.MainPlayer.m_FightType != EFightType.JingJiChang
-            && PawnManager.MainPlayer.m_FightType != EFightType.QunXiong
-            && PawnManager.MainPlayer.m_FightType != EFightType.FriendBossFuben
-            && PawnManager.MainPlayer.m_FightType != EFightType.WorldBossFuben)
+            && PawnManager.MainPlayer.m_FightType != EFightType.TianXiaDiYi
+            && PawnManager.MainPlayer.m_FightType != EFightType.TianXiaDiYi
+            && PawnManager.MainPlayer.m_FightType != EFightType.WorldBoss)
         {
             // This stores the opposite of the saved choice because BtnAutoFight_Clicked(null) at
             // the end of Awake toggles it once more. That final toggle also syncs the On/OFF
@@ -330,19 +331,19 @@ public class SUIBattleHUDPanel : SUIPanelMobile
         // other value resets to 1.
         if (BattleSystem.FightSpeed == 1f)
         {
-            var lv = ConfigHelper.GetCommonConfigValue(CommonConfig.CONFIG_300);
-            var juewei = ConfigHelper.GetCommonConfigValue(CommonConfig.CONFIG_299);
+            var lv = ConfigHelper.GetCommonConfigValue(CommonConfig.Zhandou2BeisuNeedVipLevel);
+            var juewei = ConfigHelper.GetCommonConfigValue(CommonConfig.Zhandou2BeisuNeedZhugongLevel);
             // && binds tighter than ||. So the rank check alone is enough, and the VIP branch
             // needs a non-null VIP record.
             if (PawnManager.MainPlayer.Juewei.ID >= juewei || currentVip != null && currentVip.Level >= lv)
             {
                 tempFloat = 1.3f;
                 // 不在新手阶段, 道具战斗加速开启了,VIP1也
-                if (!GameLogic.IsNoobGuideUndone(NoobGuideGroup.NOOB_00) && 
-                    GameLogic.IsNoobGuideUndone(NoobGuideGroup.ITEM_BTN_ZHANDOU_ACCELERATE) &&
+                if (!GameLogic.IsNoobGuideUndone(NoobGuideGroup.Fuben0101Group) && 
+                    GameLogic.IsNoobGuideUndone(NoobGuideGroup.Zhandou2Beisu) &&
                     currentVip.Level > 0)
                 {
-                    GameLogic.UserSelfDoneNoobGuide(NoobGuideGroup.ITEM_BTN_ZHANDOU_ACCELERATE);
+                    GameLogic.UserSelfDoneNoobGuide(NoobGuideGroup.Zhandou2Beisu);
                     GameLogic.IsDoingXinshouZhiyin = false;
                 }
             }
@@ -355,8 +356,8 @@ public class SUIBattleHUDPanel : SUIPanelMobile
         }
         else if (BattleSystem.FightSpeed == 1.3f)
         {
-            var lv = ConfigHelper.GetCommonConfigValue(CommonConfig.CONFIG_297);
-            var juewei = ConfigHelper.GetCommonConfigValue(CommonConfig.CONFIG_296);
+            var lv = ConfigHelper.GetCommonConfigValue(CommonConfig.Zhandou3BeisuNeedVipLevel);
+            var juewei = ConfigHelper.GetCommonConfigValue(CommonConfig.Zhandou3BeisuNeedZhugongLevel);
             if (PawnManager.MainPlayer.Juewei.ID >= juewei || currentVip != null && currentVip.Level >= lv)
             {
                 tempFloat = 1.6f;
@@ -379,9 +380,9 @@ public class SUIBattleHUDPanel : SUIPanelMobile
         CameraModeFollow.RotCamera();
 
         // 新手结束不会触发 还得在全新手阶段自行触发
-        if (!GameLogic.IsNoobGuideUndone(NoobGuideGroup.NOOB_00))
+        if (!GameLogic.IsNoobGuideUndone(NoobGuideGroup.Fuben0101Group))
         {
-            GameLogic.UserSelfDoneNoobGuide(NoobGuideGroup.END_ITEM_BTN_SHIJIAO);
+            GameLogic.UserSelfDoneNoobGuide(NoobGuideGroup.ShijiaoQiehuan);
         }
     }
 
@@ -397,7 +398,7 @@ public class SUIBattleHUDPanel : SUIPanelMobile
 
     private void UIButton_btnSkip_Clicked(GameObject go)
     {
-        if (PawnManager.MainPlayer.m_FightType == EFightType.WorldBossFuben)
+        if (PawnManager.MainPlayer.m_FightType == EFightType.WorldBoss)
         {
             BattleStage.Instance.BattleOverWin();
             SUIManager.Instance.ShowUIPanel<SUIBattleResultPanel>();
@@ -450,11 +451,11 @@ public class SUIBattleHUDPanel : SUIPanelMobile
             if (BattleStage.MaxFightCount == 1)
             {
                 if (PawnManager.MainPlayer.m_FightType == EFightType.JingJiChang ||
-                    PawnManager.MainPlayer.m_FightType == EFightType.QunXiong ||
-                    PawnManager.MainPlayer.m_FightType == EFightType.FriendBossFuben ||
-                    PawnManager.MainPlayer.m_FightType == EFightType.BiWu ||
-                    PawnManager.MainPlayer.m_FightType == EFightType.GuoGuanZhanJiang ||
-                    PawnManager.MainPlayer.m_FightType == EFightType.ZuDui)
+                    PawnManager.MainPlayer.m_FightType == EFightType.TianXiaDiYi ||
+                    PawnManager.MainPlayer.m_FightType == EFightType.TianXiaDiYi ||
+                    PawnManager.MainPlayer.m_FightType == EFightType.Qiecuo ||
+                    PawnManager.MainPlayer.m_FightType == EFightType.GuoguanZhanjiang ||
+                    PawnManager.MainPlayer.m_FightType == EFightType.TianXiaDiYi)
                 {
                     return;
                 }
@@ -474,8 +475,8 @@ public class SUIBattleHUDPanel : SUIPanelMobile
     private void BtnBlockAuto_Clicked(GameObject go)
     {
         if (PawnManager.MainPlayer.m_FightType == EFightType.JingJiChang ||
-            PawnManager.MainPlayer.m_FightType == EFightType.QunXiong ||
-            PawnManager.MainPlayer.m_FightType == EFightType.FriendBossFuben)
+            PawnManager.MainPlayer.m_FightType == EFightType.TianXiaDiYi ||
+            PawnManager.MainPlayer.m_FightType == EFightType.TianXiaDiYi)
         {
             SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(10000045), SUIAnchorType.Center);
         }
@@ -543,7 +544,7 @@ public class SUIBattleHUDPanel : SUIPanelMobile
             BlockAutoFight.SetActiveByNGUITools(false);
             UIButton_AutoFight.SetActiveByNGUITools(false);
         }
-        else if (PawnManager.MainPlayer.m_FightType == EFightType.Boss)
+        else if (PawnManager.MainPlayer.m_FightType == EFightType.FuBen)
         {
             // Below this progress id, Boss battles hide both the auto button and its blocker.
             if (PawnManager.MainPlayer.UserInfo2.MaxFubenID < 10006)
@@ -674,10 +675,10 @@ public class SUIBattleHUDPanel : SUIPanelMobile
 
     private void OnQuitBattleClicked(GameObject go)
     {
-        if (!GameLogic.IsNoobGuideUndone(NoobGuideGroup.NOOB_00) 
-            && GameLogic.IsNoobGuideUndone(NoobGuideGroup.NOOB_END_SKILL_BTN_ZUHEJI) && YuanFenManager.CurSelectZuHeJi != null)
+        if (!GameLogic.IsNoobGuideUndone(NoobGuideGroup.Fuben0101Group) 
+            && GameLogic.IsNoobGuideUndone(NoobGuideGroup.ZhandouZuheji) && YuanFenManager.CurSelectZuHeJi != null)
         {
-            GameLogic.UserSelfDoneNoobGuide(NoobGuideGroup.NOOB_END_SKILL_BTN_ZUHEJI);
+            GameLogic.UserSelfDoneNoobGuide(NoobGuideGroup.ZhandouZuheji);
             GameLogic.IsDoingXinshouZhiyin = false;
         }
         // Time is resumed before quitting, because quitting is reached from the pause dialog while
@@ -694,22 +695,21 @@ public class SUIBattleHUDPanel : SUIPanelMobile
         {
             switch (PawnManager.MainPlayer.m_FightType)
             {
-                case EFightType.Boss:
-                case EFightType.ShiLian:
-                case EFightType.XuLian:
-                case EFightType.ZuDui:
-                case EFightType.TongTianTa:
-                case EFightType.GuildFuben:
+                case EFightType.FuBen:
+                case EFightType.LianWuChang:
+                case EFightType.TianXiaDiYi:
+                case EFightType.SanzuDingli:
+                case EFightType.GongHuiFuben:
                     {
                         BattleQuit_C2S.Send();
                     }
                     break;
-                case EFightType.GuoGuanZhanJiang:
+                case EFightType.GuoguanZhanjiang:
                     {
                        GuoguanZhanjiangQuit_C2S.Send();
                     }
                     break;
-                case EFightType.DengTa:
+                case EFightType.ShiLian:
                     {
                         NetManager.SetNeedMsgType(typeof(LadderFubenBattleResult_S2C));
                         LadderFubenBattleResult_C2S.Send(-1);
@@ -1047,7 +1047,7 @@ public class SUIBattleHUDPanel : SUIPanelMobile
 
             SUIFightSelectPanel.ShowBattleSelect();
 
-            EventManager.Notify(SCEvent.SMALL_MAP_SHOW_START_BUTTON);
+            EventManager.Notify(SCEvent.BattleHUD_Start);
 
             if (PawnManager.MainPlayer.SelectFubenID == 10001 || PawnManager.MainPlayer.SelectFubenID == 10002)
             {
@@ -1057,18 +1057,18 @@ public class SUIBattleHUDPanel : SUIPanelMobile
 
             // && binds tighter than ||. Each fight type needs its own selected boss record before
             // the damage bar is used.
-            if (PawnManager.MainPlayer.m_FightType == EFightType.GuildFuben && FubenManager.SelectGuildFuben != null ||
-                PawnManager.MainPlayer.m_FightType == EFightType.WorldBossFuben && FubenManager.SelectWorldBoss != null)
+            if (PawnManager.MainPlayer.m_FightType == EFightType.GongHuiFuben && FubenManager.SelectGuildFuben != null ||
+                PawnManager.MainPlayer.m_FightType == EFightType.WorldBoss && FubenManager.SelectWorldBoss != null)
             {
                 UISlider_sliderDamageStatistic.SetActiveByNGUITools(true);
                 UILabel_FightCount.SetActiveByNGUITools(false);
                 UILabel_lblDamagetStatisticNum.text = string.Empty;
                 _isShowDamageStatistic = true;
-                if (PawnManager.MainPlayer.m_FightType == EFightType.GuildFuben)
+                if (PawnManager.MainPlayer.m_FightType == EFightType.GongHuiFuben)
                 {
                     _hpBarNum = FubenManager.SelectGuildFuben.HPBarNum;
                 }
-                else if (PawnManager.MainPlayer.m_FightType == EFightType.WorldBossFuben)
+                else if (PawnManager.MainPlayer.m_FightType == EFightType.WorldBoss)
                 {
                     _hpBarNum = FubenManager.SelectWorldBoss.HPBarNum;
                 }
@@ -1210,7 +1210,7 @@ public class SUIBattleHUDPanel : SUIPanelMobile
 
         SUIHPManager.DestroyInstance();
 
-        EventManager.UnSubscribe(SCEvent.BATTLE_START, OnStartBattle);
+        EventManager.UnSubscribe(SCEvent.Battle_Start, OnStartBattle);
 
         EventDelegate.Remove(UIButton_BtnPause.onClick, BtnPauseGameClick);
         UIEventListener.Get(UnityEngine_Transform_trContinue.gameObject).onClick -= OnContinueClicked;
@@ -1231,7 +1231,7 @@ public class SUIBattleHUDPanel : SUIPanelMobile
         UIButton_BtnYinXiao.Clicked -= UIButton_BtnYinXiao_Clicked;
         UIButton_BtnGuangYing.Clicked -= UIButton_BtnGuangYing_Clicked;
 
-        EventManager.UnSubscribe(SCEvent.ZUHEJI_MP, OnZuHeJiMpChange);
+        EventManager.UnSubscribe(SCEvent.Pawn_ZuHeJiMp, OnZuHeJiMpChange);
 
         // The static prefab references are cleared so the next panel reloads them.
         PreFightCount = null;

@@ -4,8 +4,6 @@ using System.Linq;
 
 using UnityEngine;
 using ixtador;
-using Ninject;
-using NewResourceSolution;
 
 
 [PanelAttribute( "UIBattleResult" )]
@@ -197,10 +195,10 @@ public class SUIBattleResultPanel : SUIPanelMobile
         _arrTr[3] = tempWujiangList;
         switch ( PawnManager.MainPlayer.m_FightType )
         {
-            case EFightType.EFightLevelNormal:
-            case EFightType.EFightLianwuchang:
-            case EFightType.EFightSanzudingli:
-            case EFightType.EFightZhanYiChuXian:
+            case EFightType.FuBen:
+            case EFightType.LianWuChang:
+            case EFightType.SanzuDingli:
+            case EFightType.Liezhuan:
                 // OldMaxLevel and DicPawnIDLevel hold the levels from before the battle, and a
                 // higher level now marks a level-up. Pawns missing from the dictionary get no
                 // mark.
@@ -252,7 +250,7 @@ public class SUIBattleResultPanel : SUIPanelMobile
                     // Reached on every tick once stage 0 is empty, so BattleResultShowStar runs
                     // again and again; it only activates and places stars, so repeating it changes
                     // nothing.
-                    if ( i == 1 && PawnManager.MainPlayer.m_FightType == EFightType.EFightLevelNormal &&
+                    if ( i == 1 && PawnManager.MainPlayer.m_FightType == EFightType.FuBen &&
                         !SUIEnemyInfoPanel.FuBen_XiaoGuaiGuanKa )
                     {
                         BattleResultShowStar( BattleManager.GetCurFubenStarNum( ) );
@@ -270,7 +268,7 @@ public class SUIBattleResultPanel : SUIPanelMobile
                                 _showSliderJunzhu = true;
                                 // At the highest rank the bar is full and the label gets the
                                 // max-rank note; no animation is queued.
-                                if ( PawnManager.MainPlayer.Juewei.ID >= ConfigHelper.GetCommonConfigValue( CommonConfig.CharacterJueweiMaxLevel ) )
+                                if ( PawnManager.MainPlayer.Juewei.ID >= ConfigHelper.GetCommonConfigValue( CommonConfig.MaxPlayerLevel ) )
                                 {
                                     _sliderJunzhuJuewei.value = 1;
                                     _zhugongWeiming.text += "(" + NameManager.FindNameById( 70479 ) + ")";
@@ -320,7 +318,7 @@ public class SUIBattleResultPanel : SUIPanelMobile
                                 ShowWujiangExpChange( _showSliderWujiang );
                             }
                         }
-                        else if ( i == 5 && PawnManager.MainPlayer.m_FightType == EFightType.EFightWorldBoss )
+                        else if ( i == 5 && PawnManager.MainPlayer.m_FightType == EFightType.WorldBoss )
                         {
                             UnityEngine_Transform_trWorldBoss.SetActiveByNGUITools( true );
                             UIGrid_gridWorldBossLastKill.repositionNow = true;
@@ -330,7 +328,7 @@ public class SUIBattleResultPanel : SUIPanelMobile
                 }
 
                 //这个是脱离战将
-                if ( PawnManager.MainPlayer.m_FightType == EFightType.EFightZhanYiChuXian )
+                if ( PawnManager.MainPlayer.m_FightType == EFightType.Liezhuan )
                 {
                     PawnObj tempPawnObj = null;
                     if ( PawnManager.MainPlayer.FubenManager.SelectFuben != null )
@@ -342,8 +340,8 @@ public class SUIBattleResultPanel : SUIPanelMobile
                     // The recruit guide starts only if all hold: its bit in Xinshouzhiyin is not
                     // set yet, the guide level is met, the battle was won, the recruitable hero ID
                     // is between 100 and 600 exclusive, and the player does not own that hero.
-                    if ( ( (long)NoobGuideGroup.eWoYaoQuanxiang & PawnManager.MainPlayer.UserInfo2.Xinshouzhiyin ) != (long)NoobGuideGroup.eWoYaoQuanxiang
-                        && GameLogic.IsNoobGuideMeetLevel( NoobGuideGroup.eWoYaoQuanxiang ) && PawnManager.MainPlayer.IsWin &&
+                    if ( ( (long)NoobGuideGroup.Quanxiang & PawnManager.MainPlayer.UserInfo2.Xinshouzhiyin ) != (long)NoobGuideGroup.Quanxiang
+                        && GameLogic.IsNoobGuideMeetLevel( NoobGuideGroup.Quanxiang ) && PawnManager.MainPlayer.IsWin &&
                         PawnManager.MainPlayer.FubenManager.SelectFuben.KeZhaomuWujiang > 100 &&
                         PawnManager.MainPlayer.FubenManager.SelectFuben.KeZhaomuWujiang < 600 && tempPawnObj == null )
                     {
@@ -351,14 +349,14 @@ public class SUIBattleResultPanel : SUIPanelMobile
                         // button no longer runs it once the guide has taken over.
                         BtnQueRen.Clicked -= BtnClose;
                         BtnClose( null );
-                        GameLogic.DoNoobGuideCommonStart( NoobGuideGroup.eWoYaoQuanxiang );
+                        GameLogic.DoNoobGuideCommonStart( NoobGuideGroup.Quanxiang );
                     }
                 }
 
                 // Cleared here so the end-of-sequence checks above and below run only once.
                 _isSequenceDisplayItems = false;
 
-                if ( PawnManager.MainPlayer.m_FightType == EFightType.EFightLevelNormal && PawnManager.MainPlayer.IsWin )
+                if ( PawnManager.MainPlayer.m_FightType == EFightType.FuBen && PawnManager.MainPlayer.IsWin )
                 {
                     int tempId = PawnManager.MainPlayer.FubenManager.SelectFuben.ID;
                     // The open tip is checked only when the cleared stage is the one just below
@@ -379,44 +377,44 @@ public class SUIBattleResultPanel : SUIPanelMobile
         {
             // Default, CatFood and BattleReport set no result, so the reveal never starts. A
             // setter that finds a null stage returns early with the same effect.
-            case EFightType.EFightDefault:
+            case EFightType.None:
                 break;
-            case EFightType.EFightLevelNormal:
+            case EFightType.FuBen:
                 SetFuBenResult( PawnManager.MainPlayer.IsWin );
                 break;
-            case EFightType.EFightJJC:
+            case EFightType.JingJiChang:
                 SetJJCResult( PawnManager.MainPlayer.IsWin );
                 break;
-            case EFightType.EFightQiecuo:
+            case EFightType.Qiecuo:
                 SetQiecuoResult( PawnManager.MainPlayer.IsWin );
                 break;
-            case EFightType.EFightCatFood:
+            case EFightType.XinShou:
                 break;
-            case EFightType.EFightLianwuchang:
+            case EFightType.LianWuChang:
                 SetLianwuchangResult( PawnManager.MainPlayer.IsWin );
                 break;
-            case EFightType.EFightSanzudingli:
+            case EFightType.SanzuDingli:
                 SetSanzuDingliResult( PawnManager.MainPlayer.IsWin );
                 break;
-            case EFightType.EFightBattleReport:
+            case EFightType.Record:
                 break;
-            case EFightType.EFightLueduo:
+            case EFightType.Lueduo:
                 SetLueDuoResult( PawnManager.MainPlayer.IsWin );
                 break;
-            case EFightType.EFightZhanYiChuXian:
+            case EFightType.Liezhuan:
                 SetLiezhuanResult( PawnManager.MainPlayer.IsWin );
                 break;
-            case EFightType.EFightYuanZheng:
+            case EFightType.GuoguanZhanjiang:
                 SetYuanZhengResult( PawnManager.MainPlayer.IsWin );
                 break;
-            case EFightType.EFightGuild:
+            case EFightType.GongHuiFuben:
                 // Guild fights always show the win layout.
                 SetGuildFubenResult( true );
                 break;
-            case EFightType.EFightLadder:
+            case EFightType.ShiLian:
                 SetLadderFubenResult( PawnManager.MainPlayer.IsWin );
                 break;
-            case EFightType.EFightWorldBoss:
+            case EFightType.WorldBoss:
                 // For the world boss, killing it counts as the win.
                 SetWorldBossResult( SUIFightSelectPanel.IsWorldBossBudao );
                 break;
@@ -524,11 +522,11 @@ public class SUIBattleResultPanel : SUIPanelMobile
         if ( IsWin )
         {
             //暂时Hack成这样，不能0进行掉落了
-            drop = ( from item in ItemDropManager.GetItemDropItems( (int)ConfigHelper.GetCommonConfigValue( CommonConfig.BiWudaoguanDrop ) ) where item.ItemConfig != null || item.DaojuConfig != null || item.WujiangConfig != null select item ).ToList( );
+            drop = ( from item in ItemDropManager.GetItemDropItems( (int)ConfigHelper.GetCommonConfigValue( CommonConfig.Jingjichang_ShengliDropID ) ) where item.ItemConfig != null || item.DaojuConfig != null || item.WujiangConfig != null select item ).ToList( );
         }
         else
         {
-            drop = ( from item in ItemDropManager.GetItemDropItems( (int)ConfigHelper.GetCommonConfigValue( CommonConfig.BiWudaoItemDrop ) ) where item.ItemConfig != null || item.DaojuConfig != null || item.WujiangConfig != null select item ).ToList( );
+            drop = ( from item in ItemDropManager.GetItemDropItems( (int)ConfigHelper.GetCommonConfigValue( CommonConfig.Jingjichang_ShibaiDropID ) ) where item.ItemConfig != null || item.DaojuConfig != null || item.WujiangConfig != null select item ).ToList( );
         }
 
         if ( drop != null && drop.Count > 0 )
@@ -582,7 +580,7 @@ public class SUIBattleResultPanel : SUIPanelMobile
         {
             _shuoming.text = NameManager.FindNameById( 70230 );
             // Config fraction shown as a percent, e.g. 0.3 becomes "30%".
-            string perStr = ( ConfigHelper.GetCommonConfigValue( CommonConfig.FubenDeathToStarDown ) * 100 ) + "%";
+            string perStr = ( ConfigHelper.GetCommonConfigValue( CommonConfig.FubenStarGetThroughHpPercent ) * 100 ) + "%";
             if ( BattleManager.DeathPlayers.Count > 0 )
             {
                 _shuoming.text += "\n" + NameManager.FindNameById( 70232 );//已打死武将
@@ -620,7 +618,7 @@ public class SUIBattleResultPanel : SUIPanelMobile
         if ( !isSheng )
         {
             // A loss in a normal stage starts the failure guide.
-            GameLogic.DoNoobGuideCommonStart( NoobGuideGroup.eXianlu1WujiangShibai );
+            GameLogic.DoNoobGuideCommonStart( NoobGuideGroup.Woyaobianqiang );
         }
         _isSequenceDisplayItems = true;
     }
@@ -848,8 +846,8 @@ public class SUIBattleResultPanel : SUIPanelMobile
                         if ( dropItemConfigs[i].DaojuConfig.DiaoLaHuoBiIDHao == 10001 )
                         {
                             double dotamageDec = Math.Sqrt( BattleTest.ComputeTotalDamage );
-                            countTemp += (int)( PawnManager.MainPlayer.Juewei.ID * ConfigHelper.GetCommonConfigValue( CommonConfig.GameBossKillerFormula ) );
-                            countTemp += (int)( dotamageDec * ConfigHelper.GetCommonConfigValue( CommonConfig.GameBossHurtFormula ) );
+                            countTemp += (int)( PawnManager.MainPlayer.Juewei.ID * ConfigHelper.GetCommonConfigValue( CommonConfig.WorldBossTongqianRewardLevelParam ) );
+                            countTemp += (int)( dotamageDec * ConfigHelper.GetCommonConfigValue( CommonConfig.WorldBossTongqianRewardDamageParam ) );
                             flag = true;
                         }
                         item.InitHuobiWidget( new Item( ) { TemplateID = dropItemConfigs[i].DaojuConfig.DiaoLaHuoBiIDHao, Count = countTemp } );
@@ -870,15 +868,15 @@ public class SUIBattleResultPanel : SUIPanelMobile
             uiItemWidget.SetActiveByNGUITools( true );
             int temptongqian = fuben.BaseTongQian;
             double dotamage = Math.Sqrt( BattleTest.ComputeTotalDamage );
-            temptongqian += (int)( PawnManager.MainPlayer.Juewei.ID * ConfigHelper.GetCommonConfigValue( CommonConfig.GameBossKillerFormula ) );
-            temptongqian += (int)( dotamage * ConfigHelper.GetCommonConfigValue( CommonConfig.GameBossHurtFormula ) );
+            temptongqian += (int)( PawnManager.MainPlayer.Juewei.ID * ConfigHelper.GetCommonConfigValue( CommonConfig.WorldBossTongqianRewardLevelParam ) );
+            temptongqian += (int)( dotamage * ConfigHelper.GetCommonConfigValue( CommonConfig.WorldBossTongqianRewardDamageParam ) );
             uiItemWidget.InitHuobiWidget( new Item( ) { TemplateID = 10001, Count = temptongqian } );
         }
 
         _gridItem.repositionNow = true;
         // The coin label shows only the damage part: sqrt(damage) times the hurt factor, cast down
         // to an int.
-        var tongQian = (int)( Math.Sqrt( BattleTest.ComputeTotalDamage ) * ConfigHelper.GetCommonConfigValue( CommonConfig.GameBossHurtFormula ) );
+        var tongQian = (int)( Math.Sqrt( BattleTest.ComputeTotalDamage ) * ConfigHelper.GetCommonConfigValue( CommonConfig.WorldBossTongqianRewardDamageParam ) );
         UILabel_lblWorldBossDamage.text = BattleTest.ComputeTotalDamage.ToString( );
         UILabel_lblWorldBossTongqian.text = tongQian.ToString( );
 
@@ -1238,7 +1236,7 @@ public class SUIBattleResultPanel : SUIPanelMobile
     {
         // Holding the explain button shows the star explanation only after a won normal stage;
         // releasing it hides it.
-        if ( PawnManager.MainPlayer.m_FightType == EFightType.EFightLevelNormal )
+        if ( PawnManager.MainPlayer.m_FightType == EFightType.FuBen )
         {
             if ( state )
             {

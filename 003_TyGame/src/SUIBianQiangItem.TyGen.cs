@@ -3,6 +3,7 @@
 //---------------------------------------------
 using Ty;
 using UnityEngine;
+using TyGame;
 
 public partial class SUIBianQiangItem : SGMonoBehaviour
 {

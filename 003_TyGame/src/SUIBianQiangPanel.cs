@@ -395,7 +395,7 @@ public class SUIBianQiangPanel : SUIPanelMobile
         int num2 = (GuildManager.ListUserPrayInfo.Count<GuildPrayInfo>() > 0) ? 30 : 0;
         // Remaining guild runs are the allowance minus runs used, plus one allowance per purchase.
         // Each remaining run is worth 10. Example: allowance 3, 1 used, 0 bought gives 20.
-        float num3 = ConfigHelper.GetCommonConfigValue(CommonConfig.ZiZhong7) - (float)PawnManager.MainPlayer.UserInfo2.GuildFubenNum + (float)PawnManager.MainPlayer.UserInfo2.GuildFubenBuyCount * ConfigHelper.GetCommonConfigValue(CommonConfig.ZiZhong7);
+        float num3 = ConfigHelper.GetCommonConfigValue(CommonConfig.GuildFubenMaxNum) - (float)PawnManager.MainPlayer.UserInfo2.GuildFubenNum + (float)PawnManager.MainPlayer.UserInfo2.GuildFubenBuyCount * ConfigHelper.GetCommonConfigValue(CommonConfig.GuildFubenMaxNum);
         float num5 = num3 * 10f;
         int num4 = PlayerPrefsEx.GetBool("IsGongXianToDay" + day, false) ? 20 : 0;
         float num6 = (float)num + (float)num2 + num5 + (float)num4;
@@ -554,7 +554,7 @@ public class SUIBianQiangPanel : SUIPanelMobile
             select pawn;
         // The product is integer, then divided by a float. Example: 12 heroes with a config value
         // of 20 gives 60.
-        float num = wujiangs.Count<PawnObj>() * 100 / ConfigHelper.GetCommonConfigValue(CommonConfig.ZiZhongShouJiWuJiang);
+        float num = wujiangs.Count<PawnObj>() * 100 / ConfigHelper.GetCommonConfigValue(CommonConfig.WuJiangZongShu);
         int totalNum = 100;
         this.ShowBianQiangPingFen((int)num, totalNum);
     }
@@ -567,7 +567,7 @@ public class SUIBianQiangPanel : SUIPanelMobile
         }
         float num = (float)SUIJJCPanel.JinJiChangInfo.NumToday * 10f;
         // Adds 20 if any item in the plunder shop has been bought.
-        num = ShangrenManager._dicShopData[ShopType.Lueduo].Any(item => item.IsBuy) ? (num + 20) : num;
+        num = ShangrenManager._dicShopData[ShopType.Zizhong].Any(item => item.IsBuy) ? (num + 20) : num;
         num = Mathf.Min(num, 100f);
         int totalNum = 100;
         this.ShowBianQiangPingFen((int)num, totalNum);

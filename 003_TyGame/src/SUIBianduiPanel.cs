@@ -1,7 +1,7 @@
 using Ty;
 using System.Linq;
 using System.Collections.Generic;
-using mw.Enums;
+using static ixtador.Enums;
 using UnityEngine;
 
 
@@ -181,7 +181,7 @@ public class SUIBianduiPanel : SUIPanelMobile
     public void BtnSelectDisplayPawn(SUIFightWujiangSelectItem Item)
     {
         SelectDisplayPawn(Item);
-        UIMusicManager.PlaySound(SUIMusicDef.Music_8);
+        UIMusicManager.PlaySound(SUIMusicDef.HuodeWujiang);
     }
 
     /// <summary>

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using ixtador;
 using System.Linq;
+using TyGame;
 
 /// <summary>
 /// Row widget for one saved team, or for a fate group shown as a team. It fills a grid of hero

@@ -5,6 +5,7 @@ using Ty;
 
 using UnityEngine;
 using ixtador;
+using TyGame;
 
 /// <summary>
 /// Panel offering three buffs bought with stars in the tower challenge. There is one shared panel:

@@ -53,8 +53,8 @@ public class SUIChongZhiPanel : SUIPanelMobile
         UIButton_BtnGrowUp.Clicked += UIButton_BtnGrowUp_Clicked;
         // Paired with the UnSubscribe calls in OnDestroy. Method-group delegates for the same
         // method compare equal, so each removal matches.
-        EventManager.Subscribe(SCEvent.RefreshVIP, RefreshVip);
-        EventManager.Subscribe(SCEvent.UpdateYuanBao, RefreshYuanBao);
+        EventManager.Subscribe(SCEvent.User_VIP, RefreshVip);
+        EventManager.Subscribe(SCEvent.User_YuanBao, RefreshYuanBao);
     }
 
     protected override void Start()
@@ -97,8 +97,8 @@ public class SUIChongZhiPanel : SUIPanelMobile
         //	争夺VIP特权
         UIButton_BtnTeQuan.Clicked -= UIButton_BtnTeQuan_Clicked;
         UIButton_BtnGrowUp.Clicked -= UIButton_BtnGrowUp_Clicked;
-        EventManager.UnSubscribe(SCEvent.RefreshVIP, RefreshVip);
-        EventManager.UnSubscribe(SCEvent.UpdateYuanBao, RefreshYuanBao);
+        EventManager.UnSubscribe(SCEvent.User_VIP, RefreshVip);
+        EventManager.UnSubscribe(SCEvent.User_YuanBao, RefreshYuanBao);
         _preChongzhi = null;
         base.OnDestroy();
     }
@@ -226,7 +226,7 @@ public class SUIChongZhiPanel : SUIPanelMobile
         // The statics are assigned before ShowUIPanel, so the activity panel already has the type
         // and the return panel set when it is shown.
         SUIPanelMobile.EnableHidePanel = this;
-        SUIHuoDongPanel.CurShowType = HuodongType.Huodong_Chengzhangjijin;
+        SUIHuoDongPanel.CurShowType = HuodongType.ChengZhangJiJin;
         SUIHuoDongPanel.CloseNeedShowPanel = this;
         SUIManager.Instance.ShowUIPanel(typeof(SUIHuoDongPanel));
     }

@@ -5,6 +5,7 @@ using Ty;
 using System;
 using System.Linq;
 using ixtador;
+using TyGame;
 
 [PanelAttribute("UIChouJiang")]
 public class SUIChouJiangPanel : SUIPanelMobile
@@ -28,7 +29,7 @@ public class SUIChouJiangPanel : SUIPanelMobile
     /// Field initializers run when the component is constructed, before Awake. The GoldOne config
     /// must already be loaded by then.
     /// </summary>
-    List<ItemRewardConfig> _listChoujiangConfigMoney = ChoujiangManager.GetChoujiangConfigList(ChoujiangType.GoldOne);//免费银蛋用户的免费次数列表
+    List<ItemRewardConfig> _listChoujiangConfigMoney = ChoujiangManager.GetChoujiangConfigList(ChoujiangType.Money);//免费银蛋用户的免费次数列表
     /// <summary>
     /// These are timings in seconds: the gap between item reveals, the extra delay before the first
     /// reveal, and the running item timer.
@@ -99,7 +100,7 @@ public class SUIChouJiangPanel : SUIPanelMobile
         UIButton_BtnZhiZunKaiQi1.Clicked += UIButton_BtnZhiZunKaiQi1_Clicked;
 
         //新手引导期间，开启按钮由引导接管
-        if (GameLogic.IsDoingXinshouZhiyin && GameLogic.CurNoobGroup == NoobGuideGroup.ChouJiangNoobGuideGroup)
+        if (GameLogic.IsDoingXinshouZhiyin && GameLogic.CurNoobGroup == NoobGuideGroup.Choujiang)
         {
             UIButton_BtnYindanKaiQi1.Clicked -= KaiqiYindanOneTimes;
             UIButton_BtnYindanKaiQi10.Clicked -= KaiqiYindanTenTimes;
@@ -114,7 +115,7 @@ public class SUIChouJiangPanel : SUIPanelMobile
         _preWujiangItemWidget = BundleManager.Instance.LoadResource("Pre_Fuben", "Pre_HunXiaWujiangItem", false, typeof(GameObject)) as GameObject;
         _prehunxiaTenItemWidget = BundleManager.Instance.LoadResource("Pre_Fuben", "Pre_ZhiZun", false, typeof(GameObject)) as GameObject;
 
-        ItemRewardConfig yuanbaoconfig = ChoujiangManager.GetChoujiangConfigList(ChoujiangType.Silver)[0];
+        ItemRewardConfig yuanbaoconfig = ChoujiangManager.GetChoujiangConfigList(ChoujiangType.Yuanbao)[0];
         if (yuanbaoconfig != null)
         {
             // ShiWen is used as a cooldown in seconds. Indexing [0] needs the Silver config list
@@ -137,13 +138,13 @@ public class SUIChouJiangPanel : SUIPanelMobile
         }
         // First() throws on an empty list, so each of these config lists must hold at least one
         // entry before the panel opens.
-        _tongqianTenTimes = ChoujiangManager.GetChoujiangConfigList(ChoujiangType.GoldTen).First().HuoBiShuLiang;
-        _yuanbaoTenTimes = ChoujiangManager.GetChoujiangConfigList(ChoujiangType.SilverTen).First().HuoBiShuLiang;
-        _tongqianEverOneTimes = ChoujiangManager.GetChoujiangConfigList(ChoujiangType.ZhuChuanTanTian).First().HuoBiShuLiang;
-        _yuanbaoEverOneTimes = ChoujiangManager.GetChoujiangConfigList(ChoujiangType.YuanbaoTanTian).First().HuoBiShuLiang;
+        _tongqianTenTimes = ChoujiangManager.GetChoujiangConfigList(ChoujiangType.MoneyLianxu).First().HuoBiShuLiang;
+        _yuanbaoTenTimes = ChoujiangManager.GetChoujiangConfigList(ChoujiangType.YuanbaoLianxu).First().HuoBiShuLiang;
+        _tongqianEverOneTimes = ChoujiangManager.GetChoujiangConfigList(ChoujiangType.MoneyDanchou).First().HuoBiShuLiang;
+        _yuanbaoEverOneTimes = ChoujiangManager.GetChoujiangConfigList(ChoujiangType.YuanbaoDanchou).First().HuoBiShuLiang;
 
-        _hunxiaEverOneTimes = ChoujiangManager.GetChoujiangConfigList(ChoujiangType.SilverOneHunxia).First().HuoBiShuLiang;
-        _hunxiaTenTimes = ChoujiangManager.GetChoujiangConfigList(ChoujiangType.SilverTenHunxia).First().HuoBiShuLiang;
+        _hunxiaEverOneTimes = ChoujiangManager.GetChoujiangConfigList(ChoujiangType.HunxiaDanChou).First().HuoBiShuLiang;
+        _hunxiaTenTimes = ChoujiangManager.GetChoujiangConfigList(ChoujiangType.HunxiaLianxu).First().HuoBiShuLiang;
 
         // SetNextfreeTime, called below, recomputes this count from the config list length.
         _tongqianRemainFreeTimes -= PawnManager.MainPlayer.UserInfo2.MoneyChoujiangMumToday;//银蛋免费剩余次数
@@ -195,7 +196,7 @@ public class SUIChouJiangPanel : SUIPanelMobile
         }
         //魂匣抽奖，初始化抽出来的双倍魂匣信息。通过这个最终决定，是否显示被魂匣
         InitChoujiangItem_S2C.Received += HandleInitChoujiangItemReceived;
-        EventManager.Subscribe(SCEvent.RefreshHunxiaWujiang, HandleRefreshHunxiaShowWujiangItem);
+        EventManager.Subscribe(SCEvent.HunXiaChoujiangItem_Refresh, HandleRefreshHunxiaShowWujiangItem);
     }
     protected override void Start()
     {
@@ -353,9 +354,9 @@ public class SUIChouJiangPanel : SUIPanelMobile
                     UIButton_btnBuyAgain.SetActiveByNGUITools(true);
                     // For the soul-box draws, "ten again" is only offered from VIP level
                     // HunXiaTenNeedVipLevel up.
-                    if (_currentChoujiangType == ChoujiangType.SilverOneHunxia || _currentChoujiangType == ChoujiangType.SilverTenHunxia)
+                    if (_currentChoujiangType == ChoujiangType.HunxiaDanChou || _currentChoujiangType == ChoujiangType.HunxiaLianxu)
                     {
-                        UIButton_btnBuyTenAgain.SetActiveByNGUITools(VipManager.GetCurrentVip(PawnManager.MainPlayer.GetUserInfo().VIP).Level >= ConfigHelper.GetCommonConfigValue(CommonConfig.HunXiaTenNeedVipLevel));
+                        UIButton_btnBuyTenAgain.SetActiveByNGUITools(VipManager.GetCurrentVip(PawnManager.MainPlayer.GetUserInfo().VIP).Level >= ConfigHelper.GetCommonConfigValue(CommonConfig.HunxiaOpenLianxuVipLevel));
                     }
                     else
                     {
@@ -368,7 +369,7 @@ public class SUIChouJiangPanel : SUIPanelMobile
             {
                 // Group reveals run on their own timer beside the per-item reveals, and only for
                 // SilverTenHunxia. The index is bounded by the ten group widgets.
-                if (_currentChoujiangType == ChoujiangType.SilverTenHunxia && _hunxiaTenIndex < _listHunxiaTenItemWidgets.Count)
+                if (_currentChoujiangType == ChoujiangType.HunxiaLianxu && _hunxiaTenIndex < _listHunxiaTenItemWidgets.Count)
                 {
                     //展示祖传十连抽
                     _listHunxiaTenItemWidgets[_hunxiaTenIndex].SetActiveByNGUITools(true);
@@ -429,7 +430,7 @@ public class SUIChouJiangPanel : SUIPanelMobile
         UIButton_BtnZhiZunKaiQi1.Clicked -= UIButton_BtnZhiZunKaiQi1_Clicked;
 
         _preItemWidget = null;
-        EventManager.UnSubscribe(SCEvent.RefreshHunxiaWujiang, HandleRefreshHunxiaShowWujiangItem);
+        EventManager.UnSubscribe(SCEvent.HunXiaChoujiangItem_Refresh, HandleRefreshHunxiaShowWujiangItem);
         base.OnDestroy();
 
     }
@@ -461,8 +462,8 @@ public class SUIChouJiangPanel : SUIPanelMobile
 		{
 			return false;
 		}
-        long temp = PawnManager.MainPlayer.ItemManager.GetChoujiangPreTime(ChoujiangType.Silver);
-        ItemRewardConfig tempConfigZugou = ChoujiangManager.GetChoujiangConfigList(ChoujiangType.Silver).First();
+        long temp = PawnManager.MainPlayer.ItemManager.GetChoujiangPreTime(ChoujiangType.Yuanbao);
+        ItemRewardConfig tempConfigZugou = ChoujiangManager.GetChoujiangConfigList(ChoujiangType.Yuanbao).First();
         DateTime tempa = new DateTime(temp);
         TimeSpan tempTimeNow = ServerTime.CurentServerTime - tempa;
         double tempYuanbao = tempTimeNow.TotalSeconds;
@@ -472,7 +473,7 @@ public class SUIChouJiangPanel : SUIPanelMobile
             return true;
         }
         int tempMoneyChoujiangMumToday = PawnManager.MainPlayer.UserInfo2.MoneyChoujiangMumToday;
-        List<ItemRewardConfig> tempList = ChoujiangManager.GetChoujiangConfigList(ChoujiangType.GoldOne);
+        List<ItemRewardConfig> tempList = ChoujiangManager.GetChoujiangConfigList(ChoujiangType.Money);
         // With no copper draws today, the first free copper draw counts as ready, whatever its
         // timer says.
         if (tempMoneyChoujiangMumToday == 0)
@@ -482,7 +483,7 @@ public class SUIChouJiangPanel : SUIPanelMobile
         else if (tempMoneyChoujiangMumToday < tempList.Count)
         {
             long temp2;
-            temp2 = PawnManager.MainPlayer.ItemManager.GetChoujiangPreTime(ChoujiangType.GoldOne);
+            temp2 = PawnManager.MainPlayer.ItemManager.GetChoujiangPreTime(ChoujiangType.Money);
             ItemRewardConfig yinbaoTemp = tempList[PawnManager.MainPlayer.UserInfo2.MoneyChoujiangMumToday];
             double tempTongqian2 = (ServerTime.CurentServerTime - new DateTime(temp2)).TotalSeconds;
             if (tempTongqian2 > yinbaoTemp.ShiWen)
@@ -500,7 +501,7 @@ public class SUIChouJiangPanel : SUIPanelMobile
     {
         switch (_currentChoujiangType)
         {
-            case ChoujiangType.GoldOne:
+            case ChoujiangType.Money:
                 // While the free copper draw is available, no currency check is made and the draw
                 // goes through.
                 if (_tongqianNextfreeNeedSecond == 0 && _tongqianRemainFreeTimes > 0)
@@ -513,7 +514,7 @@ public class SUIChouJiangPanel : SUIPanelMobile
                     return false;
                 }
                 break;
-            case ChoujiangType.ZhuChuanTanTian:
+            case ChoujiangType.MoneyDanchou:
                 if (_tongqianNextfreeNeedSecond == 0 && _tongqianRemainFreeTimes > 0)
                 {
 
@@ -524,7 +525,7 @@ public class SUIChouJiangPanel : SUIPanelMobile
                     return false;
                 }
                 break;
-            case ChoujiangType.GoldTen:
+            case ChoujiangType.MoneyLianxu:
                 // Ten copper draws are never free, so only the ten-draw price is checked.
                 if (PawnManager.MainPlayer.Money.Count < _tongqianTenTimes)
                 {
@@ -532,8 +533,8 @@ public class SUIChouJiangPanel : SUIPanelMobile
                     return false;
                 }
                 break;
-            case ChoujiangType.Silver:
-            case ChoujiangType.YuanbaoTanTian:
+            case ChoujiangType.Yuanbao:
+            case ChoujiangType.YuanbaoDanchou:
                 // Currency is only checked while the gold countdown is running. At 0 the single
                 // gold draw is free.
                 if (_yuanbaoNextfreeNeedSecond > 0 && PawnManager.MainPlayer.YuanBao.Count < _yuanbaoEverOneTimes)
@@ -542,21 +543,21 @@ public class SUIChouJiangPanel : SUIPanelMobile
                     return false;
                 }
                 break;
-            case ChoujiangType.SilverTen:
+            case ChoujiangType.YuanbaoLianxu:
                 if (PawnManager.MainPlayer.YuanBao.Count < _yuanbaoTenTimes)
                 {
                     SUIMessageBox.ShowYuanBaoOKCancel();
                     return false;
                 }
                 break;
-            case ChoujiangType.SilverOneHunxia:
+            case ChoujiangType.HunxiaDanChou:
                 if (PawnManager.MainPlayer.YuanBao.Count < _hunxiaEverOneTimes)
                 {
                     SUIMessageBox.ShowYuanBaoOKCancel();
                     return false;
                 }
                 break;
-            case ChoujiangType.SilverTenHunxia:
+            case ChoujiangType.HunxiaLianxu:
                 if (PawnManager.MainPlayer.YuanBao.Count < _hunxiaTenTimes)
                 {
                     SUIMessageBox.ShowYuanBaoOKCancel();
@@ -621,7 +622,7 @@ public class SUIChouJiangPanel : SUIPanelMobile
 
         // Only GoldOne and Silver reserve a single slot. Every other type, including
         // ZhuChuanTanTian, YuanbaoTanTian and SilverOneHunxia, reserves ten.
-        if (_currentChoujiangType == ChoujiangType.GoldOne || _currentChoujiangType == ChoujiangType.Silver)
+        if (_currentChoujiangType == ChoujiangType.Money || _currentChoujiangType == ChoujiangType.Yuanbao)
         {
             item_Number = 1;
         }
@@ -653,14 +654,14 @@ public class SUIChouJiangPanel : SUIPanelMobile
     {
         switch (_currentChoujiangType)
         {
-            case ChoujiangType.GoldOne:
-            case ChoujiangType.GoldTen:
-            case ChoujiangType.ZhuChuanTanTian:
+            case ChoujiangType.Money:
+            case ChoujiangType.MoneyLianxu:
+            case ChoujiangType.MoneyDanchou:
                 SoundManager.Instance.PlaySound("m_baoxiang01", PawnManager.MainPlayer.transform.localPosition);
                 break;
-            case ChoujiangType.YuanbaoTanTian:
-            case ChoujiangType.SilverTen:
-            case ChoujiangType.Silver:
+            case ChoujiangType.YuanbaoDanchou:
+            case ChoujiangType.YuanbaoLianxu:
+            case ChoujiangType.Yuanbao:
                 SoundManager.Instance.PlaySound("m_baoxiang02", PawnManager.MainPlayer.transform.localPosition);
                 break;
         }
@@ -679,7 +680,7 @@ public class SUIChouJiangPanel : SUIPanelMobile
 
         // This uses the same slot rule as MakeSureKaiQi: one slot for GoldOne and Silver, ten for
         // everything else.
-        if (_currentChoujiangType == ChoujiangType.GoldOne || _currentChoujiangType == ChoujiangType.Silver)
+        if (_currentChoujiangType == ChoujiangType.Money || _currentChoujiangType == ChoujiangType.Yuanbao)
         {
             item_Number = 1;
         }
@@ -710,11 +711,11 @@ public class SUIChouJiangPanel : SUIPanelMobile
         // it reaches 0, the free Silver type is used.
         if (_yuanbaoNextfreeNeedSecond > 0)
         {
-            _currentChoujiangType = ChoujiangType.YuanbaoTanTian;
+            _currentChoujiangType = ChoujiangType.YuanbaoDanchou;
         }
         else
         {
-            _currentChoujiangType = ChoujiangType.Silver;
+            _currentChoujiangType = ChoujiangType.Yuanbao;
         }
 
         Kaiqi();
@@ -727,7 +728,7 @@ public class SUIChouJiangPanel : SUIPanelMobile
     /// <param name="go"></param>
     void KaiqiJindanTenTimes(GameObject go)
     {
-        _currentChoujiangType = ChoujiangType.SilverTen;
+        _currentChoujiangType = ChoujiangType.YuanbaoLianxu;
         Kaiqi();
     }
 
@@ -741,11 +742,11 @@ public class SUIChouJiangPanel : SUIPanelMobile
         // Update and SetNextfreeTime both write an exact 0 when the wait is over.
         if (_tongqianNextfreeNeedSecond == 0 && _tongqianRemainFreeTimes > 0)
         {
-            _currentChoujiangType = ChoujiangType.GoldOne;
+            _currentChoujiangType = ChoujiangType.Money;
         }
         else if (PawnManager.MainPlayer.Money.Count >= _tongqianEverOneTimes)
         {
-            _currentChoujiangType = ChoujiangType.ZhuChuanTanTian;
+            _currentChoujiangType = ChoujiangType.MoneyDanchou;
         }
         Kaiqi();
     }
@@ -756,19 +757,19 @@ public class SUIChouJiangPanel : SUIPanelMobile
     /// <param name="go"></param>
     void KaiqiYindanTenTimes(GameObject go)
     {
-        _currentChoujiangType = ChoujiangType.GoldTen;
+        _currentChoujiangType = ChoujiangType.MoneyLianxu;
         Kaiqi();
     }
 
     void HunxiaOneTimes(GameObject go)
     {
-        _currentChoujiangType = ChoujiangType.SilverOneHunxia;
+        _currentChoujiangType = ChoujiangType.HunxiaDanChou;
         Kaiqi();
     }
 
     void HunxiaTenTimes(GameObject go)
     {
-        _currentChoujiangType = ChoujiangType.SilverTenHunxia;
+        _currentChoujiangType = ChoujiangType.HunxiaLianxu;
         //停止Tween,重置列表信息
         SUIChoujiangHunXiaTenItem.ListChouJiangItem.Clear();
         UIGrid_ItemGrid2.SetActiveByNGUITools(false);
@@ -790,7 +791,7 @@ public class SUIChouJiangPanel : SUIPanelMobile
 
         //免费银蛋倒计时判断
         {
-            long temp = PawnManager.MainPlayer.ItemManager.GetChoujiangPreTime(ChoujiangType.GoldOne);
+            long temp = PawnManager.MainPlayer.ItemManager.GetChoujiangPreTime(ChoujiangType.Money);
             // This is the time elapsed since the last free copper draw. Past the cooldown, the
             // draw is ready (0). Otherwise the wait left is the cooldown minus the elapsed time.
             // Example: a cooldown of 600 s with the last draw 150 s ago gives 450 s.
@@ -807,7 +808,7 @@ public class SUIChouJiangPanel : SUIPanelMobile
 
         //免费金蛋倒计时判断
         long temp2;
-        temp2 = PawnManager.MainPlayer.ItemManager.GetChoujiangPreTime(ChoujiangType.Silver);
+        temp2 = PawnManager.MainPlayer.ItemManager.GetChoujiangPreTime(ChoujiangType.Yuanbao);
 
         DateTime temp3 = new DateTime(temp2);
         // The gold countdown follows the same rule as copper, but with one fixed cooldown read
@@ -831,8 +832,8 @@ public class SUIChouJiangPanel : SUIPanelMobile
         UIButton_btnBuyTenAgain.Clicked -= HunxiaTenTimes;
         switch (_currentChoujiangType)
         {
-            case ChoujiangType.GoldOne:
-            case ChoujiangType.ZhuChuanTanTian:
+            case ChoujiangType.Money:
+            case ChoujiangType.MoneyDanchou:
                 UIButton_btnBuyAgain.Clicked += KaiqiYindanOneTimes;
                 UIButton_btnBuyTenAgain.Clicked += KaiqiYindanTenTimes;
                 UILabel_lblBuyOneAgainDesc.text = NameManager.FindNameById(10000059);
@@ -842,7 +843,7 @@ public class SUIChouJiangPanel : SUIPanelMobile
                 UISprite_spriteBuyTenAgain.spriteName = _strZiyuanTongqian;
                 UILabel_lblBuyTenAgainYuanbao.text = _tongqianTenTimes.ToString();
                 break;
-            case ChoujiangType.GoldTen:
+            case ChoujiangType.MoneyLianxu:
                 UIButton_btnBuyAgain.Clicked += KaiqiYindanOneTimes;
                 UIButton_btnBuyTenAgain.Clicked += KaiqiYindanTenTimes;
                 UILabel_lblBuyOneAgainDesc.text = NameManager.FindNameById(10000059);
@@ -852,8 +853,8 @@ public class SUIChouJiangPanel : SUIPanelMobile
                 UISprite_spriteBuyTenAgain.spriteName = _strZiyuanTongqian;
                 UILabel_lblBuyTenAgainYuanbao.text = _tongqianTenTimes.ToString();
                 break;
-            case ChoujiangType.Silver:
-            case ChoujiangType.YuanbaoTanTian:
+            case ChoujiangType.Yuanbao:
+            case ChoujiangType.YuanbaoDanchou:
                 UIButton_btnBuyAgain.Clicked += KaiqiJindanOneTimes;
                 UIButton_btnBuyTenAgain.Clicked += KaiqiJindanTenTimes;
                 UILabel_lblBuyOneAgainDesc.text = NameManager.FindNameById(10000059);
@@ -863,7 +864,7 @@ public class SUIChouJiangPanel : SUIPanelMobile
                 UISprite_spriteBuyTenAgain.spriteName = _strZiyuanYuanbao;
                 UILabel_lblBuyTenAgainYuanbao.text = _yuanbaoTenTimes.ToString();
                 break;
-            case ChoujiangType.SilverTen:
+            case ChoujiangType.YuanbaoLianxu:
                 UIButton_btnBuyAgain.Clicked += KaiqiJindanOneTimes;
                 UIButton_btnBuyTenAgain.Clicked += KaiqiJindanTenTimes;
                 UILabel_lblBuyOneAgainDesc.text = NameManager.FindNameById(10000059);
@@ -873,7 +874,7 @@ public class SUIChouJiangPanel : SUIPanelMobile
                 UISprite_spriteBuyTenAgain.spriteName = _strZiyuanYuanbao;
                 UILabel_lblBuyTenAgainYuanbao.text = _yuanbaoTenTimes.ToString();
                 break;
-            case ChoujiangType.SilverOneHunxia:
+            case ChoujiangType.HunxiaDanChou:
                 UIButton_btnBuyAgain.Clicked += HunxiaOneTimes;
                 UIButton_btnBuyTenAgain.Clicked += HunxiaTenTimes;
                 UILabel_lblBuyOneAgainDesc.text = NameManager.FindNameById(10000059);
@@ -883,7 +884,7 @@ public class SUIChouJiangPanel : SUIPanelMobile
                 UISprite_spriteBuyTenAgain.spriteName = _strZiyuanYuanbao;
                 UILabel_lblBuyTenAgainYuanbao.text = _hunxiaTenTimes.ToString();
                 break;
-            case ChoujiangType.SilverTenHunxia:
+            case ChoujiangType.HunxiaLianxu:
                 UIButton_btnBuyAgain.Clicked += HunxiaOneTimes;
                 UIButton_btnBuyTenAgain.Clicked += HunxiaTenTimes;
                 UILabel_lblBuyOneAgainDesc.text = NameManager.FindNameById(10000059);
@@ -896,7 +897,7 @@ public class SUIChouJiangPanel : SUIPanelMobile
         }
 
         //抽奖新手引导期间，再来一次按钮不响应
-        if (GameLogic.IsDoingXinshouZhiyin&&GameLogic.CurNoobGroup==NoobGuideGroup.ChouJiangNoobGuideGroup)
+        if (GameLogic.IsDoingXinshouZhiyin&&GameLogic.CurNoobGroup==NoobGuideGroup.Choujiang)
         {
             UIButton_btnBuyAgain.Clicked -= KaiqiJindanOneTimes;
             UIButton_btnBuyTenAgain.Clicked -= KaiqiJindanTenTimes;
@@ -922,13 +923,13 @@ public class SUIChouJiangPanel : SUIPanelMobile
             return temp == null ? 0 : temp.Count;
         };
 
-        int yindan1Add = getAddTime(ChoujiangType.GoldOne);
-        int yindan10Add = getAddTime(ChoujiangType.GoldTen);
-        int zhuchuanTanTianOneAdd = getAddTime(ChoujiangType.ZhuChuanTanTian);
+        int yindan1Add = getAddTime(ChoujiangType.Money);
+        int yindan10Add = getAddTime(ChoujiangType.MoneyLianxu);
+        int zhuchuanTanTianOneAdd = getAddTime(ChoujiangType.MoneyDanchou);
         
-        int jindan1Add = getAddTime(ChoujiangType.Silver);
-        int jindan10Add = getAddTime(ChoujiangType.SilverTen);
-        int yuanbaoTanTianOne = getAddTime(ChoujiangType.YuanbaoTanTian);
+        int jindan1Add = getAddTime(ChoujiangType.Yuanbao);
+        int jindan10Add = getAddTime(ChoujiangType.YuanbaoLianxu);
+        int yuanbaoTanTianOne = getAddTime(ChoujiangType.YuanbaoDanchou);
 
         //银蛋累计抽奖累计获得
         UILabel_lblYindanDesc1.text = yindan1Add <= 0 ? NameManager.FindNameById(70281) : NameManager.FindNameById(100000810);
@@ -989,11 +990,11 @@ public class SUIChouJiangPanel : SUIPanelMobile
         Choujiang chouJiang;
         switch (_currentChoujiangType)
         {
-            case ChoujiangType.GoldOne:
+            case ChoujiangType.Money:
                 // The local record for this draw type is stamped with the current server time in
                 // ticks. This is the same unit the countdown code turns back into a DateTime, so
                 // the timer restarts here without waiting on the server.
-                if (PawnManager.MainPlayer.ItemManager.Choujiang.TryGetValue(ChoujiangType.GoldOne, out chouJiang))
+                if (PawnManager.MainPlayer.ItemManager.Choujiang.TryGetValue(ChoujiangType.Money, out chouJiang))
                 {
                     chouJiang.Time = ServerTime.CurentServerTime.Ticks;
                 }
@@ -1001,15 +1002,15 @@ public class SUIChouJiangPanel : SUIPanelMobile
                 UIGrid_ItemGrid.SetActiveByNGUITools(true);
                 UIGrid_ZhiZunItemGrid.SetActiveByNGUITools(false);
                 break;
-            case ChoujiangType.GoldTen:
+            case ChoujiangType.MoneyLianxu:
                 UIGrid_ItemGrid.pivot = UIWidget.Pivot.TopLeft;
                 UIGrid_ItemGrid.transform.localPosition = new Vector3(-280.0f, 100f, 0.0f);
                 UIGrid_ItemGrid2.SetActiveByNGUITools(false);
                 UIGrid_ItemGrid.SetActiveByNGUITools(true);
                 UIGrid_ZhiZunItemGrid.SetActiveByNGUITools(false);
                 break;
-            case ChoujiangType.Silver:
-                if (PawnManager.MainPlayer.ItemManager.Choujiang.TryGetValue(ChoujiangType.Silver, out chouJiang))
+            case ChoujiangType.Yuanbao:
+                if (PawnManager.MainPlayer.ItemManager.Choujiang.TryGetValue(ChoujiangType.Yuanbao, out chouJiang))
                 {
                     chouJiang.Time = ServerTime.CurentServerTime.Ticks;
                 }
@@ -1017,19 +1018,19 @@ public class SUIChouJiangPanel : SUIPanelMobile
                 UIGrid_ItemGrid.SetActiveByNGUITools(true);
                 UIGrid_ZhiZunItemGrid.SetActiveByNGUITools(false);
                 break;
-            case ChoujiangType.SilverTen:
+            case ChoujiangType.YuanbaoLianxu:
                 UIGrid_ItemGrid.pivot = UIWidget.Pivot.TopLeft;
                 UIGrid_ItemGrid.transform.localPosition = new Vector3(-280.0f, 100f, 0.0f);
                 UIGrid_ItemGrid2.SetActiveByNGUITools(false);
                 UIGrid_ItemGrid.SetActiveByNGUITools(true);
                 UIGrid_ZhiZunItemGrid.SetActiveByNGUITools(false);
                 break;
-            case ChoujiangType.SilverOneHunxia:
+            case ChoujiangType.HunxiaDanChou:
                 UIGrid_ItemGrid2.SetActiveByNGUITools(false);
                 UIGrid_ItemGrid.SetActiveByNGUITools(false);
                 UIGrid_ZhiZunItemGrid.SetActiveByNGUITools(true);
                 break;
-            case ChoujiangType.SilverTenHunxia:
+            case ChoujiangType.HunxiaLianxu:
                 UIGrid_ItemGrid2.pivot = UIWidget.Pivot.TopLeft;
                 UIGrid_ItemGrid2.transform.localPosition = new Vector3(0f, 0f, 0.0f);
                 UIGrid_ItemGrid2.SetActiveByNGUITools(true);
@@ -1062,25 +1063,25 @@ public class SUIChouJiangPanel : SUIPanelMobile
         _hunxiaTenTempId = 0;
         SUIProcessing.Disable();
 
-        if (_currentChoujiangType == ChoujiangType.GoldOne || _currentChoujiangType == ChoujiangType.GoldTen || _currentChoujiangType == ChoujiangType.ZhuChuanTanTian)
+        if (_currentChoujiangType == ChoujiangType.Money || _currentChoujiangType == ChoujiangType.MoneyLianxu || _currentChoujiangType == ChoujiangType.MoneyDanchou)
         {
             SUIParticle_particleTongqian.SetActiveByNGUITools(true);
             SUIParticle_particleTongqian.RestartPlay();
 
         }
-        if (_currentChoujiangType == ChoujiangType.SilverTen || _currentChoujiangType == ChoujiangType.YuanbaoTanTian ||_currentChoujiangType == ChoujiangType.Silver)
+        if (_currentChoujiangType == ChoujiangType.YuanbaoLianxu || _currentChoujiangType == ChoujiangType.YuanbaoDanchou ||_currentChoujiangType == ChoujiangType.Yuanbao)
         {
             SUIParticle_particleYuanbao.SetActiveByNGUITools(true);
             SUIParticle_particleYuanbao.RestartPlay();
         }
 
-        if (_currentChoujiangType == ChoujiangType.SilverOneHunxia)
+        if (_currentChoujiangType == ChoujiangType.HunxiaDanChou)
         {
             SUIParticle_particleYuanbao.SetActiveByNGUITools(true);
             SUIParticle_particleYuanbao.RestartPlay();
         }
 
-        if (_currentChoujiangType == ChoujiangType.SilverTenHunxia)
+        if (_currentChoujiangType == ChoujiangType.HunxiaLianxu)
         {
             SUIParticle_particleYuanbao.SetActiveByNGUITools(true);
             SUIParticle_particleYuanbao.RestartPlay();
@@ -1100,7 +1101,7 @@ public class SUIChouJiangPanel : SUIPanelMobile
         {
             return;
         }
-        if (_currentChoujiangType == ChoujiangType.SilverTenHunxia)
+        if (_currentChoujiangType == ChoujiangType.HunxiaLianxu)
         {
             //十连显示魂匣的逻辑
             foreach (ChoujiangItem item in obj.ItemList)
@@ -1139,7 +1140,7 @@ public class SUIChouJiangPanel : SUIPanelMobile
         }
         else
         {
-            if (_currentChoujiangType == ChoujiangType.SilverOneHunxia)
+            if (_currentChoujiangType == ChoujiangType.HunxiaDanChou)
             {
                 // Single SilverOneHunxia results use the six-widget pool, and all other draws use
                 // the ten-widget pool.
@@ -1237,7 +1238,7 @@ public class SUIChouJiangPanel : SUIPanelMobile
         if (_isSequenceDisplayItems)
         {
             //点击屏幕后，抽出来信息后继续显示
-            if (_currentChoujiangType == ChoujiangType.GoldTen || _currentChoujiangType == ChoujiangType.SilverTen)
+            if (_currentChoujiangType == ChoujiangType.MoneyLianxu || _currentChoujiangType == ChoujiangType.YuanbaoLianxu)
             {
                 _isSequenceDisplayItems = false;
                 UIButton_BtnQueRen.SetActiveByNGUITools(true);
@@ -1270,15 +1271,15 @@ public class SUIChouJiangPanel : SUIPanelMobile
         {
             switch (choujiangType)
             {
-                case ChoujiangType.GoldOne:
-                case ChoujiangType.GoldTen:
-                case ChoujiangType.ZhuChuanTanTian:
+                case ChoujiangType.Money:
+                case ChoujiangType.MoneyLianxu:
+                case ChoujiangType.MoneyDanchou:
                     // A null sender is passed in; the handler does not read it.
                     Instance._btnYindanUp_Clicked(null);
                     break;
-                case ChoujiangType.Silver:
-                case ChoujiangType.YuanbaoTanTian:
-                case ChoujiangType.SilverTen:
+                case ChoujiangType.Yuanbao:
+                case ChoujiangType.YuanbaoDanchou:
+                case ChoujiangType.YuanbaoLianxu:
                     Instance._btnJindanUp_Clicked(null);
                     break;
             }
@@ -1294,21 +1295,21 @@ public class SUIChouJiangPanel : SUIPanelMobile
         {
             switch (choujiangType)
             {
-                case ChoujiangType.GoldOne:
-                    Instance._currentChoujiangType = ChoujiangType.GoldOne;
+                case ChoujiangType.Money:
+                    Instance._currentChoujiangType = ChoujiangType.Money;
                     Instance.MakeSureKaiQi();
                     break;
-                case ChoujiangType.ZhuChuanTanTian:
+                case ChoujiangType.MoneyDanchou:
                     break;
-                case ChoujiangType.GoldTen:
+                case ChoujiangType.MoneyLianxu:
                     break;
-                case ChoujiangType.Silver:
-                    Instance._currentChoujiangType = ChoujiangType.Silver;
+                case ChoujiangType.Yuanbao:
+                    Instance._currentChoujiangType = ChoujiangType.Yuanbao;
                     Instance.MakeSureKaiQi();
                     break;
-                case ChoujiangType.YuanbaoTanTian:
+                case ChoujiangType.YuanbaoDanchou:
                     break;
-                case ChoujiangType.SilverTen:
+                case ChoujiangType.YuanbaoLianxu:
                     break;
             }
         }
@@ -1340,7 +1341,7 @@ public class SUIChouJiangPanel : SUIPanelMobile
     {
         UILabel_ZhiZunYuanbaoNum.text = _hunxiaEverOneTimes.ToString();
 
-        if (VipManager.GetCurrentVip(PawnManager.MainPlayer.GetUserInfo().VIP).Level < ConfigHelper.GetCommonConfigValue(CommonConfig.HunXiaNeedVipLevel))
+        if (VipManager.GetCurrentVip(PawnManager.MainPlayer.GetUserInfo().VIP).Level < ConfigHelper.GetCommonConfigValue(CommonConfig.HunxiaOpenVipDengJi))
         {
             UnityEngine_Transform_ZunDanLuBG.SetActiveByNGUITools(false);
             UnityEngine_Transform_YinDanLuBG.transform.localPosition = new Vector3(-210f, 50f, 0f);
@@ -1354,7 +1355,7 @@ public class SUIChouJiangPanel : SUIPanelMobile
             UnityEngine_Transform_JinDanLuBG.transform.localPosition = new Vector3(0f, 50f, 0f);
             UnityEngine_Transform_ZunDanLuBG.transform.localPosition = new Vector3(320.0f, 50f, 0f);
             UnityEngine_Transform_ZunDanLuBG.SetActiveByNGUITools(true);
-            if (VipManager.GetCurrentVip(PawnManager.MainPlayer.GetUserInfo().VIP).Level < ConfigHelper.GetCommonConfigValue(CommonConfig.HunXiaNeedVipLevel_2))
+            if (VipManager.GetCurrentVip(PawnManager.MainPlayer.GetUserInfo().VIP).Level < ConfigHelper.GetCommonConfigValue(CommonConfig.HunxiaShowVipDengJi))
             {
                 UISprite_ZhiZunBtnKaiQiBg.SetGray();
                 UILabel_ZhiZunBtnKaiQiLab.GetComponent<UIWidget>().color = SUIColor.grey;
@@ -1371,13 +1372,13 @@ public class SUIChouJiangPanel : SUIPanelMobile
     {
         // This uses the same VIP threshold that greys the button, and the tip shows the level
         // required.
-        if (VipManager.GetCurrentVip(PawnManager.MainPlayer.GetUserInfo().VIP).Level < ConfigHelper.GetCommonConfigValue(CommonConfig.HunXiaNeedVipLevel_2))
+        if (VipManager.GetCurrentVip(PawnManager.MainPlayer.GetUserInfo().VIP).Level < ConfigHelper.GetCommonConfigValue(CommonConfig.HunxiaShowVipDengJi))
         {
-            SUIMessageBox.ShowSUIToolTipFloatingUp(string.Format(NameManager.FindNameById(70402), ConfigHelper.GetCommonConfigValue(CommonConfig.HunXiaNeedVipLevel_2)),
+            SUIMessageBox.ShowSUIToolTipFloatingUp(string.Format(NameManager.FindNameById(70402), ConfigHelper.GetCommonConfigValue(CommonConfig.HunxiaShowVipDengJi)),
                 SUIAnchorType.Center);
             return;
         }
-        _currentChoujiangType = ChoujiangType.SilverOneHunxia;
+        _currentChoujiangType = ChoujiangType.HunxiaDanChou;
         Kaiqi();
     }
 

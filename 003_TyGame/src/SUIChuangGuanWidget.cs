@@ -1,5 +1,6 @@
 using UnityEngine;
 using ixtador;
+using TyGame;
 
 /// <summary>
 /// Stage node on the challenge map. CanFight is 0 for the next playable stage, 1 for a cleared

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Ty.UI;
 using ixtador;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Ty.UI;
 using Ty;
 
 public partial class SUIDengjiPanel : SUIPanelMobile

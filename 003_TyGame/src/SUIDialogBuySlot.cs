@@ -98,8 +98,8 @@ class SUIDialogBuySlot : SUIDialogConfirm
 
         LbYuanBao = this.GetComp<UILabel>("bg/1/YuanBao/Number");
         LbYuanBao.text = m_SlotPrice.ToString();
-        m_SlotPrice = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.CONFIG_ID_OPEN_ONE_SHIZHUANG_SLOT_NEED_YUANBAO);
-        m_BuySlotCost = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.CONFIG_ID_OPEN_ONE_SHIZHUANG_SLOT_NEED_YUANBAO);
+        m_SlotPrice = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.BagBuyCost);
+        m_BuySlotCost = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.BagBuyCost);
         m_BuySlotNum = 1;
 
         LbYuanBao.text = m_SlotPrice.ToString();

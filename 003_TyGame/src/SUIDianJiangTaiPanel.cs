@@ -2,9 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ixtador;
-using mw.Enums;
+using static ixtador.Enums;
 using Ty;
 using UnityEngine;
+using TyGame;
 
 /// <summary>
 /// Static state outlives any one panel instance, so squad-editing data and the flags below stay set
@@ -415,7 +416,7 @@ public class SUIDianJiangTaiPanel : SUIPanelMobile
         // Set before ShowUIPanel each time this panel hands off to another panel.
         SUIPanelMobile.EnableHidePanel = this;
         SUIManager.Instance.ShowUIPanel(typeof(SUIBaoshiPanel));
-        UIMusicManager.PlaySound(SUIMusicDef.UI_Box);
+        UIMusicManager.PlaySound(SUIMusicDef.ClickButton);
     }
 
     private void BtnPawnClick(GameObject go)
@@ -425,7 +426,7 @@ public class SUIDianJiangTaiPanel : SUIPanelMobile
         _pawn = component.Pawn;
         SUIWuJiangPanel._curselectWujiang = _pawn;
         OpenWujiangPanel(null);
-        UIMusicManager.PlaySound(SUIMusicDef.UI_Box);
+        UIMusicManager.PlaySound(SUIMusicDef.ClickButton);
     }
 
     private void BtnUngetPawnClick(GameObject go)
@@ -638,20 +639,20 @@ public class SUIDianJiangTaiPanel : SUIPanelMobile
             return;
         }
         // Empties the squad fight slots first, so only the chosen squad's heroes are loaded below.
-        List<PawnObj> fightPawns = PawnManager.MainPlayer.WujiangManager.GetFightPawns(EFightType.EFT_Biandui);
+        List<PawnObj> fightPawns = PawnManager.MainPlayer.WujiangManager.GetFightPawns(EFightType.Biandui);
         while (fightPawns != null && fightPawns.Count > 0)
         {
-            PawnManager.MainPlayer.WujiangManager.RemoveFightPawnObj(fightPawns.First<PawnObj>().PawnID, EFightType.EFT_Biandui);
+            PawnManager.MainPlayer.WujiangManager.RemoveFightPawnObj(fightPawns.First<PawnObj>().PawnID, EFightType.Biandui);
         }
         _curBiandui = sUIBianduiWidget.Biandui;
         _listCurBianduiWujiangID = BianduiManager.GetBianduiWujiangID(_curBiandui.BianduiName);
         SUIDianJiangTaiPanel.BianduiOldName = _curBiandui.BianduiName;
         for (int i = 0; i < _listCurBianduiWujiangID.Count; i++)
         {
-            PawnManager.MainPlayer.WujiangManager.AddFightPawnObj(_listCurBianduiWujiangID[i], EFightType.EFT_Biandui);
+            PawnManager.MainPlayer.WujiangManager.AddFightPawnObj(_listCurBianduiWujiangID[i], EFightType.Biandui);
         }
         SUIDianJiangTaiPanel.IsUpdateBiandui = true;
-        PawnManager.MainPlayer.m_FightType = EFightType.EFT_Biandui;
+        PawnManager.MainPlayer.m_FightType = EFightType.Biandui;
         SUIFightSelectPanel.MaxSelectPawnNumer = PlayerPawnDef.MaxFightSelectPlayerNum;
         SUIFightSelectPanel.BackClickPanel = this;
         SUIPanelMobile.EnableHidePanel = this;
@@ -665,13 +666,13 @@ public class SUIDianJiangTaiPanel : SUIPanelMobile
     {
         if (_listBiandui.Count < 10)
         {
-            List<PawnObj> fightPawns = PawnManager.MainPlayer.WujiangManager.GetFightPawns(EFightType.EFT_Biandui);
+            List<PawnObj> fightPawns = PawnManager.MainPlayer.WujiangManager.GetFightPawns(EFightType.Biandui);
             while (fightPawns != null && fightPawns.Count > 0)
             {
-                PawnManager.MainPlayer.WujiangManager.RemoveFightPawnObj(fightPawns.First<PawnObj>().PawnID, EFightType.EFT_Biandui);
+                PawnManager.MainPlayer.WujiangManager.RemoveFightPawnObj(fightPawns.First<PawnObj>().PawnID, EFightType.Biandui);
             }
             SUIDianJiangTaiPanel.IsUpdateBiandui = false;
-            PawnManager.MainPlayer.m_FightType = EFightType.EFT_Biandui;
+            PawnManager.MainPlayer.m_FightType = EFightType.Biandui;
             SUIFightSelectPanel.MaxSelectPawnNumer = PlayerPawnDef.MaxFightSelectPlayerNum;
             SUIFightSelectPanel.BackClickPanel = this;
             SUIPanelMobile.EnableHidePanel = this;

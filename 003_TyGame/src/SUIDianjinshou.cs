@@ -1,6 +1,7 @@
 using ixtador;
 using Ty;
 using UnityEngine;
+using TyGame;
 
 /// <summary>
 /// Dialog that trades premium currency for coins. It shows the exchanges left today and the price
@@ -104,8 +105,8 @@ public class SUIDianjinshou : SGMonoBehaviour {
             YuanbaoHuanJinqian_C2S.Send();
             // Unsubscribing first keeps the handler registered only once, however often the button
             // is pressed. It stays registered until OnDestroy.
-            EventManager.UnSubscribe(SCEvent.GOLD_L, HandleMoneyChanged);
-            EventManager.Subscribe(SCEvent.GOLD_L, HandleMoneyChanged);
+            EventManager.UnSubscribe(SCEvent.User_Money, HandleMoneyChanged);
+            EventManager.Subscribe(SCEvent.User_Money, HandleMoneyChanged);
         }
     }
     /// <summary>
@@ -157,6 +158,6 @@ public class SUIDianjinshou : SGMonoBehaviour {
     void OnDestroy() {
         _buyOkButton.Clicked -= _buyOkButton_Clicked;
         _buyCancelButton.Clicked -= _buyCancelButton_Clicked;
-        EventManager.UnSubscribe(SCEvent.GOLD_L, HandleMoneyChanged);
+        EventManager.UnSubscribe(SCEvent.User_Money, HandleMoneyChanged);
     }
 }

@@ -59,32 +59,32 @@ public class SUIEnemyInfoPanel : SUIPanelMobile
         //解析不同的副本类型
         switch (PawnManager.MainPlayer.m_FightType)
         {
-            case EFightType.EFT_MainStory:
+            case EFightType.FuBen:
                 //初始化副本数据
                 InitFuben();
 
                 //初始化扫荡数据
                 InitSaodang();
                 break;
-            case EFightType.EFT_selectTower:
+            case EFightType.LianWuChang:
                 //初始化副本数据
                 InitFuben();
 
                 UnityEngine_Transform_trSaodang.SetActiveByNGUITools(false);
                 break;
-            case EFightType.EFT_Challenge:
+            case EFightType.SanzuDingli:
                 //初始化副本数据
                 InitFuben();
 
                 UnityEngine_Transform_trSaodang.SetActiveByNGUITools(false);
                 break;
-            case EFightType.EFT_EliteFuben:
+            case EFightType.Liezhuan:
                 //初始化副本数据
                 InitFuben();
 
                 UnityEngine_Transform_trSaodang.SetActiveByNGUITools(false);
                 break;
-            case EFightType.EFT_YuanZhen:
+            case EFightType.GuoguanZhanjiang:
                 //初始化副本数据
                 InitYuanZheng();
 
@@ -107,7 +107,7 @@ public class SUIEnemyInfoPanel : SUIPanelMobile
         UIButton_EliteChongzhiCishu.Clicked += UIButton_EliteChongzhiCishu_Clicked;
 
         // Unsubscribed in OnDestroy.
-        EventManager.Subscribe((SCEvent)SGameEvents.AddFightNumOver, RefreshChongZhiCiShi);
+        EventManager.Subscribe((SCEvent)SCEvent.EliteFuben_RefreshCiShu, RefreshChongZhiCiShi);
     }
 
     protected override void Start()
@@ -132,7 +132,7 @@ public class SUIEnemyInfoPanel : SUIPanelMobile
         ixtador.InitDropHuobi_S2C.Received -= InitDropHuobi_S2C_Received;
         ixtador.BattleSaodangResult_S2C.Received -= BattleSaodangResult_S2C_Received;
 
-        EventManager.UnSubscribe((SCEvent)SGameEvents.AddFightNumOver, RefreshChongZhiCiShi);
+        EventManager.UnSubscribe((SCEvent)SCEvent.EliteFuben_RefreshCiShu, RefreshChongZhiCiShi);
         // With Instance null, the static entry points do nothing.
         Instance = null;
         PreEnemyItem = null;
@@ -152,7 +152,7 @@ public class SUIEnemyInfoPanel : SUIPanelMobile
         base.OnEnable();
         // _selectFuben is set only by InitFuben, so the YuanZhen path skips this refresh, which
         // reads it.
-        if (PawnManager.MainPlayer.m_FightType != EFightType.EFT_YuanZhen)
+        if (PawnManager.MainPlayer.m_FightType != EFightType.GuoguanZhanjiang)
         {
             RefreshEliteFubenFightCount();
         }
@@ -257,7 +257,7 @@ public class SUIEnemyInfoPanel : SUIPanelMobile
 
         var dropItems = CharacterTable.GetItemDrop(PawnManager.MainPlayer.FubenManager.SelectFuben).ToList();
 
-        if(PawnManager.MainPlayer.m_FightType == EFightType.EFT_Challenge)
+        if(PawnManager.MainPlayer.m_FightType == EFightType.SanzuDingli)
         {
             dropItems.Clear();//大乱斗自己的掉落不显示
             // The enemies' drop tables are used instead, each enemy ID once, with item entries
@@ -327,7 +327,7 @@ public class SUIEnemyInfoPanel : SUIPanelMobile
             Wujiang wujiang = new Wujiang() { ID = listEnemyID[i], Level = PawnManager.MainPlayer.FubenManager.SelectFuben.Level };
             // Power assumes each monster is at the stage level. On tower stages the player's
             // Juewei ID is added, so stage level 20 with ID 3 gives 23.
-            if (PawnManager.MainPlayer.m_FightType == EFightType.EFT_selectTower)
+            if (PawnManager.MainPlayer.m_FightType == EFightType.LianWuChang)
             {
                 wujiang.Level += PawnManager.MainPlayer.Juewei.ID;
             }
@@ -604,7 +604,7 @@ public class SUIEnemyInfoPanel : SUIPanelMobile
             SUIFightSelectPanel.BackClickPanel = this;
 
             //主线Boss副本不算小怪关卡
-            if (PawnManager.MainPlayer.m_FightType == EFightType.EFT_MainStory && _selectFuben.FuBenBOSSIDHao != 0)
+            if (PawnManager.MainPlayer.m_FightType == EFightType.FuBen && _selectFuben.FuBenBOSSIDHao != 0)
             {
                 FuBen_XiaoGuaiGuanKa = false;
             }
@@ -632,7 +632,7 @@ public class SUIEnemyInfoPanel : SUIPanelMobile
         // Only main-story stages are checked. Every other fight type passes.
         switch (type)
         {
-            case EFightType.EFT_MainStory:
+            case EFightType.FuBen:
                 if (FubenManager.IsEliteFuben(_selectFuben) && PawnManager.MainPlayer.FubenManager.GetEliteFubenFightTimesToday(_selectFuben.ID) >= _selectFuben.meitiancishu)
                 {
                     SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(10000279), SUIAnchorType.Center);

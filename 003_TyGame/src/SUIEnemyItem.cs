@@ -1,6 +1,7 @@
 using ixtador;
 using Ty;
 using UnityEngine;
+using TyGame;
 
 /// <summary>
 /// Enemy icon that forwards both press and release to the callback given in InitEnemyItem.

@@ -1,3 +1,4 @@
+using TyGame;
 using ixtador;
 using UnityEngine;
 
@@ -42,17 +43,17 @@ class SUIFightHeadItem : SGMonoBehaviour {
 
         // These handlers receive events for every pawn. PawnDead and PawnMpChange act only on
         // their own pawn, while OnActorDamage redraws from its own pawn on any hit.
-        EventManager.Subscribe(SCEvent.MONSTER_DAMAGE_SKILL_MANA_L, PawnMpChange);
-        EventManager.Subscribe(SCEvent.MONSTER_HIT_DAMAGE_L, OnActorDamage);
-        EventManager.Subscribe(SCEvent.MONSTER_DEAD_L, PawnDead);
+        EventManager.Subscribe(SCEvent.Pawn_Mp, PawnMpChange);
+        EventManager.Subscribe(SCEvent.Pawn_Damage, OnActorDamage);
+        EventManager.Subscribe(SCEvent.Pawn_Dead, PawnDead);
     }
 
     void OnDestroy() {
         BtnPlayer.Clicked -= OnClick;
 
-        EventManager.UnSubscribe(SCEvent.MONSTER_DAMAGE_SKILL_MANA_L, PawnMpChange);
-        EventManager.UnSubscribe(SCEvent.MONSTER_DEAD_L, PawnDead);
-        EventManager.UnSubscribe(SCEvent.MONSTER_HIT_DAMAGE_L, OnActorDamage);
+        EventManager.UnSubscribe(SCEvent.Pawn_Mp, PawnMpChange);
+        EventManager.UnSubscribe(SCEvent.Pawn_Dead, PawnDead);
+        EventManager.UnSubscribe(SCEvent.Pawn_Damage, OnActorDamage);
         _prefabStar = null;
     }
 
@@ -60,11 +61,11 @@ class SUIFightHeadItem : SGMonoBehaviour {
         if (!Validate()) {
             return;
         }
-        EventManager.Notify(SCEvent.UI_BATLLE_PAWN_SELECT, PawnData);
+        EventManager.Notify(SCEvent.UIBattle_SelectPlayer, PawnData);
 
         // Boss_Danji is marked done only after the First_Fight guide is finished.
-        if (!GameLogic.IsNoobGuideUndone(NoobGuideGroup.First_Fight)) {
-            GameLogic.UserSelfDoneNoobGuide(NoobGuideGroup.Boss_Danji);
+        if (!GameLogic.IsNoobGuideUndone(NoobGuideGroup.Fight)) {
+            GameLogic.UserSelfDoneNoobGuide(NoobGuideGroup.ZhandouDianxuan);
         }
     }
 
@@ -80,9 +81,9 @@ class SUIFightHeadItem : SGMonoBehaviour {
         }
 
         //必须是我方武将
-        if (PawnManager.MainPlayer.m_FightType == EFightType.Area
-            || PawnManager.MainPlayer.m_FightType == EFightType.JunDoan||PawnManager.MainPlayer.m_FightType==EFightType.GuaJiSaoDang
-            || PawnManager.MainPlayer.m_FightType==EFightType.Tower) {
+        if (PawnManager.MainPlayer.m_FightType == EFightType.JingJiChang
+            || PawnManager.MainPlayer.m_FightType == EFightType.Lueduo||PawnManager.MainPlayer.m_FightType==EFightType.FuBen
+            || PawnManager.MainPlayer.m_FightType==EFightType.ShiLian) {
             return false;
         }
         //控制怒气

@@ -1,3 +1,4 @@
+using TyGame;
 using ixtador;
 using UnityEngine;
 
@@ -82,7 +83,7 @@ public class SUIFightSelectItem : SGMonoBehaviour {
             }
             // In these fight types the hint is hidden but the lock still shows. Nothing here shows
             // the hint again.
-            if (PawnManager.MainPlayer.m_FightType == EFightType.Area || PawnManager.MainPlayer.m_FightType == EFightType.Tower ||PawnManager.MainPlayer.m_FightType==EFightType.TowerSao) {
+            if (PawnManager.MainPlayer.m_FightType == EFightType.JingJiChang || PawnManager.MainPlayer.m_FightType == EFightType.ShiLian ||PawnManager.MainPlayer.m_FightType==EFightType.ShiLian) {
                     _lblTianJia.SetActiveByNGUITools(false);
             }
         }

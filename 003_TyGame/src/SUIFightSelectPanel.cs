@@ -1,3 +1,4 @@
+using TyGame;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -142,7 +143,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
 
         // Each handler is removed before it is added so that this instance never registers twice
         // on the shared events.
-        EventManager.UnSubscribe(SCEvent.JUNSHIJINENG_REFRESH, HandleJunshiJinengRefresh);
+        EventManager.UnSubscribe(SCEvent.User_JunshiJinengRefresh, HandleJunshiJinengRefresh);
 
 
         BattleRequestResult_S2C.Received -= HandleBattleRequestResultReceived;
@@ -152,7 +153,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
         LadderFubenBattleRequestResult_S2C.Received -= LadderFubenBattleRequestResult_S2C_Received;
         ShiJieBossFightRequest_S2C.Received -= HandleShiJieBossFightRequest_S2C_Received;
 
-        EventManager.Subscribe(SCEvent.JUNSHIJINENG_REFRESH, HandleJunshiJinengRefresh);
+        EventManager.Subscribe(SCEvent.User_JunshiJinengRefresh, HandleJunshiJinengRefresh);
 
         BattleRequestResult_S2C.Received += HandleBattleRequestResultReceived;
         RequestArenaFight_S2C.Received += HandleRequestArenaFightReceived;
@@ -170,12 +171,12 @@ public class SUIFightSelectPanel : SUIPanelMobile
         Init();
 
         //第一阶段新手引导
-        if (SUIFubenPanel.Instance != null && GameLogic.TriggerNoobGuide(NoobGuideGroup.Stage1))
+        if (SUIFubenPanel.Instance != null && GameLogic.TriggerNoobGuide(NoobGuideGroup.Fuben0101Group))
             return;
 
         //第二阶段新手引导
         if (SUIFubenPanel.Instance != null)
-            GameLogic.TriggerNoobGuide(NoobGuideGroup.Stage2);
+            GameLogic.TriggerNoobGuide(NoobGuideGroup.Fuben0103Group);
     }
 
     protected override void Start()
@@ -209,7 +210,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
 
         UIButton_BtnZuHeSkill.Clicked -= UIButton_BtnZuHeSkill_Clicked;
 
-        EventManager.UnSubscribe(SCEvent.JUNSHIJINENG_REFRESH, HandleJunshiJinengRefresh);
+        EventManager.UnSubscribe(SCEvent.User_JunshiJinengRefresh, HandleJunshiJinengRefresh);
 
         UIButton_BtnZuHeSkill.Clicked -= UIButton_BtnZuHeSkill_Clicked;
         BattleRequestResult_S2C.Received -= HandleBattleRequestResultReceived;
@@ -259,7 +260,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
         }
 
         //原针随机武将战车死亡就自动从出战列表删除
-        if (PawnManager.MainPlayer.m_FightType == EFightType.YUANGG)
+        if (PawnManager.MainPlayer.m_FightType == EFightType.GuoguanZhanjiang)
         {
             // GetRange(0, Count) makes a copy so that heroes can be removed from _listFightPawns
             // while the copy is enumerated. Removing from the list being enumerated would throw
@@ -276,7 +277,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
         }
 
         //试炼战斗过滤伍相国无法出战武将
-        if (PawnManager.MainPlayer.m_FightType == EFightType.SHILIAN)
+        if (PawnManager.MainPlayer.m_FightType == EFightType.Liezhuan)
         {
             int type = 0;
             // Stage types 31, 32 and 33 map to camps 1, 2 and 3. Heroes of that camp are hidden
@@ -339,7 +340,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
             _go.transform.parent = UIGrid_gridDisplayPawns.transform;
             _go.transform.localPosition = Vector3.one;
             _go.transform.localScale = Vector3.one;
-            if (PawnManager.MainPlayer.m_FightType == EFightType.YUANGG)
+            if (PawnManager.MainPlayer.m_FightType == EFightType.GuoguanZhanjiang)
                 _Item.InitYuanZhengItem(_listAllPawns[i], SUIYuanZhenPanel.CurGGZJObject.ListWujiang != null ? SUIYuanZhenPanel.CurGGZJObject.ListWujiang : null, BtnSelectDisplayPawn);
             else
                 _Item.InitSelectItem(_listAllPawns[i], BtnSelectDisplayPawn, true);
@@ -350,7 +351,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
         RefreshFightPawns();
         BtnShowAllPawns(null);
 
-        if (PawnManager.MainPlayer.m_FightType == EFightType.PLAYER_BIANDUI)
+        if (PawnManager.MainPlayer.m_FightType == EFightType.Biandui)
         {
             UIToggle_toggleBiandui.SetActiveByNGUITools(false);
             UIToggle_toggleDuiWu.SetActiveByNGUITools(true);
@@ -371,7 +372,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
         // The default fight time is 90. A world boss fight uses the boss active at the current
         // server time and takes its BattleTime.
         BattleTest.Timer = 90;
-        if (PawnManager.MainPlayer.m_FightType == EFightType.WORLDBOSS)
+        if (PawnManager.MainPlayer.m_FightType == EFightType.WorldBoss)
         {
             FubenManager.SelectWorldBoss = ConfigHelper.GetWorldBossWithTime(ServerTime.CurentServerTime);
             BattleTest.Timer = FubenManager.SelectWorldBoss.BattleTime;
@@ -488,7 +489,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
             {
                 // A hero missing from the display map only refreshes the team and shows a floating
                 // tip. The two handlers below refresh without a tip.
-                if (_dicPawnSelect.TryGetValue(fightWujiangSelectItem.PawnObj))
+                if (_dicPawnSelect.ContainsKey(fightWujiangSelectItem.PawnObj))
                 {
                     BtnSelectDisplayPawn(_dicPawnSelect[fightWujiangSelectItem.PawnObj]);
                 }
@@ -515,7 +516,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
         {
             if (fightWujiangSelectItem.PawnObj != null)
             {
-                if (_dicPawnSelect.TryGetValue(fightWujiangSelectItem.PawnObj))
+                if (_dicPawnSelect.ContainsKey(fightWujiangSelectItem.PawnObj))
                 {
                     BtnSelectDisplayPawn(_dicPawnSelect[fightWujiangSelectItem.PawnObj]);
                 }
@@ -543,7 +544,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
         {
             if (fightWujiangSelectItem.PawnObj != null)
             {
-                if (_dicPawnSelect.TryGetValue(fightWujiangSelectItem.PawnObj))
+                if (_dicPawnSelect.ContainsKey(fightWujiangSelectItem.PawnObj))
                 {
                     BtnSelectDisplayPawn(_dicPawnSelect[fightWujiangSelectItem.PawnObj]);
                 }
@@ -601,7 +602,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
         RefreshFightPawns();
         RefreshBianduiCustomGrid();
 
-        UIMusicManager.PlaySound(SUIMusicDef.KSOUND_CLICK_NORMAL);
+        UIMusicManager.PlaySound(SUIMusicDef.ClickButton);
     }
 
     void BtnSelectFightPawn(SUIFightSelectItem Item)
@@ -635,7 +636,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
 
         RefreshFightPawns();
         RefreshBianduiCustomGrid();
-        UIMusicManager.PlaySound(SUIMusicDef.KSOUND_CLICK_NORMAL);
+        UIMusicManager.PlaySound(SUIMusicDef.ClickButton);
     }
 
     void BtnSelectFightPawnNullSlot(SUIFightSelectItem Item)
@@ -648,12 +649,12 @@ public class SUIFightSelectPanel : SUIPanelMobile
         //非PVP PVE详细提示
         if (MaxSelectPawnNumer <= PlayerPawnDef.MaxFightSPNOther)
         {
-            if (PawnManager.MainPlayer.m_FightType == EFightType.ARENA ||
-                PawnManager.MainPlayer.m_FightType == EFightType.PLAYER_QIECUO ||
-                PawnManager.MainPlayer.m_FightType == EFightType.NationalWar ||
-                PawnManager.MainPlayer.m_FightType == EFightType.YONGZHE ||
-                PawnManager.MainPlayer.m_FightType == EFightType.YUANGG ||
-                PawnManager.MainPlayer.m_FightType == EFightType.WULIANDIAN
+            if (PawnManager.MainPlayer.m_FightType == EFightType.JingJiChang ||
+                PawnManager.MainPlayer.m_FightType == EFightType.Qiecuo ||
+                PawnManager.MainPlayer.m_FightType == EFightType.TianXiaDiYi ||
+                PawnManager.MainPlayer.m_FightType == EFightType.JJCFangShou ||
+                PawnManager.MainPlayer.m_FightType == EFightType.GuoguanZhanjiang ||
+                PawnManager.MainPlayer.m_FightType == EFightType.Lueduo
                 )
             {
                 return;
@@ -690,7 +691,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
         if (bianduiWidget == null)
             return;
 
-        if (PawnManager.MainPlayer.m_FightType != EFightType.PLAYER_BIANDUI)
+        if (PawnManager.MainPlayer.m_FightType != EFightType.Biandui)
         {
             // This loop ends only because each BtnSelectFightPawn call removes the first hero and
             // RefreshFightPawns rebuilds _dicPawnButton, so the count drops by one per pass. It
@@ -760,7 +761,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
 
         for (int i = 0; i < _waitAddPawns.Count; i++)
         {
-            if (_dicPawnSelect.TryGetValue(_waitAddPawns[i]))
+            if (_dicPawnSelect.ContainsKey(_waitAddPawns[i]))
             {
                 PawnManager.MainPlayer.AddFightPawnObj(_waitAddPawns[i].PawnID, PawnManager.MainPlayer.m_FightType);
                 BtnSelectDisplayPawn(_dicPawnSelect[_waitAddPawns[i]]);
@@ -916,7 +917,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
                 // Once the player agrees to fight short-handed, unplaced heroes are dropped from
                 // ListPlayer and combo skills are recomputed from the placed heroes only.
                 List<int> listFightID = BattleManager.ListFightPlayer.Select(ele => ele.OwnerPawn.PawnInfo.ID).ToList();
-                BattleManager.ListPlayer.RemoveElements(ele => !listFightID.Contains(ele.OwnerPawn.PawnInfo.ID));
+                BattleManager.ListPlayer.RemoveAll(ele => !listFightID.Contains(ele.OwnerPawn.PawnInfo.ID));
                 YuanFenManager.RefreshYuanFenByWuJiang(listFightID);
             }
 
@@ -925,7 +926,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
 
             BattleManager.SetZhenxing();
 
-            if (PawnManager.MainPlayer.m_FightType == EFightType.PLAYER_QIECUO)
+            if (PawnManager.MainPlayer.m_FightType == EFightType.Qiecuo)
             {
                 SUIFightTarget.CurHaoYouTarget = null;
                 BattleStage.AutoFight = true;
@@ -937,7 +938,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
             {
                 switch (PawnManager.MainPlayer.m_FightType)
                 {
-                    case EFightType.ARENA:
+                    case EFightType.JingJiChang:
                         if (CheckFightSelectJJC())
                         {
                             // In a local game the server round trip is skipped, and the response
@@ -947,9 +948,9 @@ public class SUIFightSelectPanel : SUIPanelMobile
                             HandleRequestArenaFightReceived(fakeResponse, null);
                         }
                         break;
-                    case EFightType.SHILIAN:
-                    case EFightType.MATERIAL:
-                    case EFightType.HEROBATTLE:
+                    case EFightType.Liezhuan:
+                    case EFightType.LianWuChang:
+                    case EFightType.SanzuDingli:
                         {
                             BattleRequestResult_S2C fakeResponse = new BattleRequestResult_S2C();
                             fakeResponse.Result = 1;
@@ -973,38 +974,38 @@ public class SUIFightSelectPanel : SUIPanelMobile
 
                 switch (PawnManager.MainPlayer.m_FightType)
                 {
-                    case EFightType.SHILIAN:
-                    case EFightType.MATERIAL:
-                    case EFightType.FUBEN_ZHUXIAN:
-                    case EFightType.HEROBATTLE:                        
+                    case EFightType.Liezhuan:
+                    case EFightType.LianWuChang:
+                    case EFightType.FuBen:
+                    case EFightType.SanzuDingli:                        
                         if (CheckFightSelect())
                             MakeSureFightSelectFuben();
                         break;
-                    case EFightType.WULIANDIAN:
+                    case EFightType.Lueduo:
                         if(CheckFightSelectLueDuo())                            
                             MakeSureFightSelectLueDuo();
                         break;
-                    case EFightType.YUANGG:
+                    case EFightType.GuoguanZhanjiang:
                         if(CheckFightSelectYuanZheng())                    
                             MakeSureFightSelectYuanZheng();
                         break;
-                    case EFightType.ARENA:
+                    case EFightType.JingJiChang:
                         if (CheckFightSelectJJC())
                             MakeSureFightSelectJJC();
                         break;
-                    case EFightType.GUILD_FUBEN:
+                    case EFightType.GongHuiFuben:
                         if (CheckFightSelectGuildFuben())
                             MakeSureFightSelectGuildFuben();
                         break;
-                    case EFightType.LADDER_FUBEN:
+                    case EFightType.ShiLian:
                         if (CheckFightLadderFubenSelect())
                             MakeSureFightSelectLadderFuben();
                         break;
-                    case EFightType.PLAYER_QIECUO:
+                    case EFightType.Qiecuo:
                         if (CheckFightQiecuoSelect())
                             MakeSureFightSelectQiecuo();
                         break;
-                    case EFightType.PLAYER_BIANDUI:
+                    case EFightType.Biandui:
                         {
                             // Saving a squad needs at least three heroes. The squad is handed back
                             // to SUIDianJiangTaiPanel instead of starting a fight.
@@ -1026,7 +1027,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
                             }
                         }
                         break;
-                    case EFightType.WORLDBOSS:
+                    case EFightType.WorldBoss:
                         if (CheckFightWorldBossSelect())
                             MakeSureFightSelectWorldBoss();
                         break;
@@ -1035,7 +1036,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
                 }
                 // Squad editing is not a real fight type, so it is never saved as the last fight
                 // type.
-                if (PawnManager.MainPlayer.m_FightType != EFightType.PLAYER_BIANDUI)
+                if (PawnManager.MainPlayer.m_FightType != EFightType.Biandui)
                 {
                     PawnManager.MainPlayer.WujiangManager.SaveFightType(PawnManager.MainPlayer.m_FightType);
                 }
@@ -1085,7 +1086,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
 
     void BtnBackClick(GameObject go)
     {
-        if (PawnManager.MainPlayer.m_FightType == EFightType.PLAYER_BIANDUI)
+        if (PawnManager.MainPlayer.m_FightType == EFightType.Biandui)
         {
             // Returning a null squad tells the squad editor that nothing was saved.
             SUIDianJiangTaiPanel.ReturnBianduiPawns(null, null);
@@ -1126,7 +1127,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
     void UIButton_btnJunshiJineng_Clicked(GameObject go)
     {
         // The skill panel opens only when the player's rank ID reaches the DISPLAY_SKILL value.
-        if (PawnManager.MainPlayer.Juewei.ID >= (int)ConfigHelper.GetCommonConfigValue(CommonConfig.DISPLAY_SKILL))
+        if (PawnManager.MainPlayer.Juewei.ID >= (int)ConfigHelper.GetCommonConfigValue(CommonConfig.JunshiJinengKaiqiDengji))
         {
             SUIManager.Instance.ShowUIPanel(typeof(SUIJunshiJinengPanel));
         }
@@ -1243,10 +1244,10 @@ public class SUIFightSelectPanel : SUIPanelMobile
 
         // PvP and world boss fights place units automatically and start at once, with no
         // deployment step for the player.
-        if (PawnManager.MainPlayer.m_FightType == EFightType.NationalWar ||
-            PawnManager.MainPlayer.m_FightType == EFightType.ARENA ||
-            PawnManager.MainPlayer.m_FightType == EFightType.PLAYER_QIECUO ||
-            PawnManager.MainPlayer.m_FightType == EFightType.WORLDBOSS)
+        if (PawnManager.MainPlayer.m_FightType == EFightType.TianXiaDiYi ||
+            PawnManager.MainPlayer.m_FightType == EFightType.JingJiChang ||
+            PawnManager.MainPlayer.m_FightType == EFightType.Qiecuo ||
+            PawnManager.MainPlayer.m_FightType == EFightType.WorldBoss)
         {
             FightSceneManager.Instance.InitFightSceneManager();
             BattleStage.Instance.InitBattleSelectPawns();
@@ -1378,10 +1379,10 @@ public class SUIFightSelectPanel : SUIPanelMobile
         }
 
         List<Wujiang> zhanqiwujiang = null;
-        AssistManager.DicAssistWujiang.TryGetValue(AssistPawnType.GOD, out zhanqiwujiang);
+        AssistManager.DicAssistWujiang.TryGetValue(AssistPawnType.ZhanQi, out zhanqiwujiang);
         UIButton_BtnZhanQi.SetActiveByNGUITools(zhanqiwujiang != null && zhanqiwujiang.Count > 0);
 
-        AssistManager.DicAssistWujiang.TryGetValue(AssistPawnType.GUARD, out zhanqiwujiang);
+        AssistManager.DicAssistWujiang.TryGetValue(AssistPawnType.ZhanGu, out zhanqiwujiang);
         UIButton_BtnZhanGu.SetActiveByNGUITools(zhanqiwujiang != null && zhanqiwujiang.Count > 0);
 
         UILabel_lblZhanqiName.text = NameManager.FindNameById(70082);
@@ -1391,7 +1392,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
         // player's heroes.
         if (UIButton_BtnZhanQi.gameObject.activeInHierarchy)
         {
-            int assitPawnID = WujiangManager.GetLocaldataAssistPawnId(AssistPawnType.GOD);
+            int assitPawnID = WujiangManager.GetLocaldataAssistPawnId(AssistPawnType.ZhanQi);
             PawnObj pawn = PawnManager.MainPlayer.GetPlayers().Where(item=>item.PawnID == assitPawnID).FirstOrDefault();
             if (pawn != null)
             {
@@ -1403,7 +1404,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
 
         if (UIButton_BtnZhanGu.gameObject.activeInHierarchy)
         {
-            int assitPawnID = WujiangManager.GetLocaldataAssistPawnId(AssistPawnType.GUARD);
+            int assitPawnID = WujiangManager.GetLocaldataAssistPawnId(AssistPawnType.ZhanGu);
             PawnObj pawn = PawnManager.MainPlayer.GetPlayers().Where(item => item.PawnID == assitPawnID).FirstOrDefault();
             if (pawn != null)
             {
@@ -1420,7 +1421,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
         {
             // With no commander skill selected, the lock shows the unlock condition from the
             // DISPLAY_SKILL config.
-            CanShuConfig jiesuo = DataTemplate<CanShuConfig>.GetData((int)CommonConfig.DISPLAY_SKILL);
+            CanShuConfig jiesuo = DataTemplate<CanShuConfig>.GetData((int)CommonConfig.JunshiJinengKaiqiDengji);
             UISprite__spriteJunshiJinengIcon.SetActiveByNGUITools(false);
             UILabel_tiaojian.text = jiesuo.Zhi.ToString() + NameManager.FindNameById(10000333);
             UISprite_spriteJunshijiLock.SetActiveByNGUITools(true);
@@ -1431,7 +1432,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
             UISprite_spriteJunshijiLock.SetActiveByNGUITools(false);
 
             // Below the required rank the skill icon is shown grey.
-            if (PawnManager.MainPlayer.Juewei.ID >= (int)ConfigHelper.GetCommonConfigValue(CommonConfig.DISPLAY_SKILL))
+            if (PawnManager.MainPlayer.Juewei.ID >= (int)ConfigHelper.GetCommonConfigValue(CommonConfig.JunshiJinengKaiqiDengji))
             {
                 UISprite__spriteJunshiJinengIcon.SetNormalFormGray();
             }
@@ -1440,7 +1441,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
                 UISprite__spriteJunshiJinengIcon.SetGray();
             }
             
-            PawnSkillConfig junshijinengCofig = SkillManager.DicJunshiJinengConfig.TryGetValue(SkillManager.CurJunshiJineng.ID);
+            PawnSkillConfig junshijinengCofig = SkillManager.DicJunshiJinengConfig.GetValueOrDefault(SkillManager.CurJunshiJineng.ID);
             if (junshijinengCofig != null)
             {
                 UISprite__spriteJunshiJinengIcon.SetActiveByNGUITools(true);
@@ -1557,7 +1558,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
 
         SUIBattleResultPanel.OldMaxLevel = PawnManager.MainPlayer.Juewei.ID;
         // Guild stages always use the map "YW_001". Other stages use the selected stage's map.
-        string mapname = PawnManager.MainPlayer.m_FightType != EFightType.GUILD_FUBEN ? PawnManager.MainPlayer.FubenManager.SelectFuben.MapResName : "YW_001";
+        string mapname = PawnManager.MainPlayer.m_FightType != EFightType.GongHuiFuben ? PawnManager.MainPlayer.FubenManager.SelectFuben.MapResName : "YW_001";
         StartFight(mapname, false, true);
     }
 
@@ -1612,13 +1613,13 @@ public class SUIFightSelectPanel : SUIPanelMobile
         SUIToolTipManager.SetOverload = false;
         // Arena, national war and sparring results are computed on the client and then sent to the
         // server.
-        if ((PawnManager.MainPlayer.m_FightType == EFightType.ARENA) || (PawnManager.MainPlayer.m_FightType == EFightType.NationalWar) || (PawnManager.MainPlayer.m_FightType == EFightType.PLAYER_QIECUO))
+        if ((PawnManager.MainPlayer.m_FightType == EFightType.JingJiChang) || (PawnManager.MainPlayer.m_FightType == EFightType.TianXiaDiYi) || (PawnManager.MainPlayer.m_FightType == EFightType.Qiecuo))
         {
             NetManager.SetNeedMsgType(typeof(ArenaFightResult_S2C));
             ArenaFightResult_C2S.Send((bool)BattleTest.ComputeWin, PawnManager.MainPlayer.GetCurFightPawnIDs());
             BattleDrop.InitArenaFightResult_C2S();         
         }
-        else if (PawnManager.MainPlayer.m_FightType == EFightType.WORLDBOSS)
+        else if (PawnManager.MainPlayer.m_FightType == EFightType.WorldBoss)
         {
             // The handler is attached before the result is sent so that the reply cannot arrive
             // while nobody is listening. The handler detaches itself on receipt, so each fight
@@ -1675,7 +1676,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
 
     bool CheckFightSelectJJC()
     {
-        if (PawnManager.MainPlayer.GetHuoBi(10012).Count < (int)ConfigHelper.GetCommonConfigValue(CommonConfig.COST_SC_JJC))
+        if (PawnManager.MainPlayer.GetHuoBi(10012).Count < (int)ConfigHelper.GetCommonConfigValue(CommonConfig.Jingli_JingjichangCost))
             return false;
 
         return CheckCommonFightSelect(MakeSureFightSelectJJC);
@@ -1767,15 +1768,15 @@ public class SUIFightSelectPanel : SUIPanelMobile
 
     void MakeSureBeginFight()
     {
-        if (GameLogic.IsNoobGuideUndone(NoobGuideGroup.Stage3001) &&
-           GameLogic.IsNoobGuideUndone(NoobGuideGroup.IsUsedStage4001))
+        if (GameLogic.IsNoobGuideUndone(NoobGuideGroup.ZhandouXiaozhao) &&
+           GameLogic.IsNoobGuideUndone(NoobGuideGroup.NoXuhuangXiaozhao))
         {
             GameLogic.DoNoobGuideReleaseSmallSkill();
         }
 
-        if (PawnManager.MainPlayer.m_FightType == EFightType.ARENA &&
-            !GameLogic.IsNoobGuideUndone(NoobGuideGroup.Stage6001) &&
-            GameLogic.IsNoobGuideUndone(NoobGuideGroup.Stage7001))
+        if (PawnManager.MainPlayer.m_FightType == EFightType.JingJiChang &&
+            !GameLogic.IsNoobGuideUndone(NoobGuideGroup.Jingjichang) &&
+            GameLogic.IsNoobGuideUndone(NoobGuideGroup.Jingjichangzhandou))
             {
                 GameLogic.DoNoobGuideJingJiChangZhanDou();
             }
@@ -1853,7 +1854,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
         }
         else
         {
-            RefreshAssistInfoSelectItems(AssistPawnType.GOD);
+            RefreshAssistInfoSelectItems(AssistPawnType.ZhanQi);
         }
     }
 
@@ -1865,7 +1866,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
         }
         else
         {
-            RefreshAssistInfoSelectItems(AssistPawnType.GUARD);
+            RefreshAssistInfoSelectItems(AssistPawnType.ZhanGu);
         }
     }
 
@@ -1886,14 +1887,14 @@ public class SUIFightSelectPanel : SUIPanelMobile
 
         switch (type)
         {
-            case AssistPawnType.NONE: //不会出现
+            case AssistPawnType.None: //不会出现
                 break;
-            case AssistPawnType.GOD:
+            case AssistPawnType.ZhanQi:
                 UIScrollView_SVZhanQi.SetActiveByNGUITools(true);
                 SUITool.SUICreateGridItems<SUIZhanQiImageItem>(zhanqiwujiang, UIGrid_ZhanQiGrid, PreZhanQiImage, ActionClickZhanQiImage, type);
                 UIScrollView_SVZhanQi.ResetPosition();
                 break;
-            case AssistPawnType.GUARD:
+            case AssistPawnType.ZhanGu:
                 UIScrollView_SVZhanGu.SetActiveByNGUITools(true);
                 SUITool.SUICreateGridItems<SUIZhanQiImageItem>(zhanqiwujiang, UIGrid_ZhanGuGrid, PreZhanQiImage, ActionClickZhanQiImage, type);
                 UIScrollView_SVZhanGu.ResetPosition();
@@ -1906,10 +1907,10 @@ public class SUIFightSelectPanel : SUIPanelMobile
     void ActionClickZhanQiImage(SUIWidget obj)
     {
         SUIZhanQiImageItem selectAssitItem = (SUIZhanQiImageItem)obj;
-        if (selectAssitItem == null || selectAssitItem.AssistPawnType == AssistPawnType.NONE)
+        if (selectAssitItem == null || selectAssitItem.AssistPawnType == AssistPawnType.None)
             return;
         AssistPawnType type = selectAssitItem.AssistPawnType;
-        if(type == AssistPawnType.GOD)
+        if(type == AssistPawnType.ZhanQi)
         {
             _curZhanqi = selectAssitItem.Wujiang;
             // The choice is recorded for the fight and also swaps the assist unit on the field
@@ -1920,7 +1921,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
             UISprite_ZhanQiIcon.spriteName = selectAssitItem.Wujiang.InfoConfig.HeadIcon1;
             UILabel_lblZhanqiName.text = NameManager.FindNameById(selectAssitItem.Wujiang.InfoConfig.Name);
         }
-        else if(type == AssistPawnType.GUARD)
+        else if(type == AssistPawnType.ZhanGu)
         {
             _curZhangu = selectAssitItem.Wujiang;
             AssistManager.DicCurSelectWujiang[type] = _curZhangu;

@@ -1,10 +1,11 @@
+using TyGame;
 using UnityEngine;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Ty;
 using ixtador;
-using mw.Enums;
+using static ixtador.Enums;
 
 public class SUIFightSelectSub : SGMonoBehaviour
 {
@@ -406,7 +407,7 @@ public class SUIFightSelectSub : SGMonoBehaviour
             }
         }
         SetToggles();
-        UIMusicManager.PlaySound(SUIMusicDef.SFX_Card);
+        UIMusicManager.PlaySound(SUIMusicDef.SelectWujiang);
     }
 
     void SetToggles()
@@ -458,7 +459,7 @@ public class SUIFightSelectSub : SGMonoBehaviour
         {
             SelectDisplayPawn(Item);
         }
-        UIMusicManager.PlaySound(SUIMusicDef.SFX_Card);
+        UIMusicManager.PlaySound(SUIMusicDef.SelectWujiang);
     }
 
     #endregion

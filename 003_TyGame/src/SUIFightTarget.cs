@@ -1,3 +1,4 @@
+using TyGame;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
@@ -128,7 +129,7 @@ public class SUIFightTarget : SGMonoBehaviour
 
     void ShowCurLueDuoTarget()
     {
-        PawnManager.MainPlayer.m_FightType = EFightType.EFT_INVASION;
+        PawnManager.MainPlayer.m_FightType = EFightType.Lueduo;
         GameObj.SetActive(true);
 
         // CurFightUserID is shared by all three modes. Showing the same raid target twice in a row
@@ -265,7 +266,7 @@ public class SUIFightTarget : SGMonoBehaviour
 
     void ShowCurHaoYouTarget()
     {
-        bool canInvite = GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.OpenInview);
+        bool canInvite = GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.Invitation);
         // The invite button shows only if this player's guild post has the OpenInview right and
         // the friend's guild name is empty. GuildName must not be null here.
         BtnYaoQing.SetActiveByNGUITools(canInvite && CurHaoYouTarget.UserInfo.GuildName.Length == 0);
@@ -324,7 +325,7 @@ public class SUIFightTarget : SGMonoBehaviour
 
     void ShowCurJJCTarget()
     {
-        PawnManager.MainPlayer.m_FightType = EFightType.EFT_ARENA;
+        PawnManager.MainPlayer.m_FightType = EFightType.JingJiChang;
 
         GameObj.SetActive(true);
       
@@ -482,7 +483,7 @@ public class SUIFightTarget : SGMonoBehaviour
 
         // EFT_MANUAL selects the friend layout (delete, invite, spar, close). Any other type
         // selects the back/challenge layout.
-        if (PawnManager.MainPlayer.m_FightType == EFightType.EFT_MANUAL)
+        if (PawnManager.MainPlayer.m_FightType == EFightType.Qiecuo)
         {
             BtnClose = GetComp<UIButton>("BtnClose");
             BtnClose.Clicked += new UIEventListener.VoidDelegate(BtnFanHui_Clicked);
@@ -531,7 +532,7 @@ public class SUIFightTarget : SGMonoBehaviour
     {
         // Sparring switches to manual fight type and allows up to MaxFightSPNOther pawns in the
         // select panel.
-        PawnManager.MainPlayer.m_FightType = EFightType.EFT_MANUAL;
+        PawnManager.MainPlayer.m_FightType = EFightType.Qiecuo;
         SUIFightSelectPanel.MaxSelectPawnNumer = PlayerPawnDef.MaxFightSPNOther;
         SUIManager.Instance.ShowUIPanel<SUIFightSelectPanel>();
 
@@ -603,27 +604,27 @@ public class SUIFightTarget : SGMonoBehaviour
         }
         switch (obj.Status)
         {
-            case InviteStatus.InvalidStatus:
+            case InviteStatus.NameNotExist:
                 SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70072),SUIAnchorType.Center,null); // "当前玩家位置不存在！";
                 break;
 
-            case InviteStatus.Joined:
+            case InviteStatus.AlreadyJoinGuild:
                 SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70073),SUIAnchorType.Center,null); // "当前玩家已在本公会中！";
                 break;
 
-            case InviteStatus.NoGuild:
+            case InviteStatus.AuthInvalid:
                 SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70074),SUIAnchorType.Center,null); // "您目前没有公会！";
                 break;
 
-            case InviteStatus.RefusedInviting:
+            case InviteStatus.LevelInvalid:
                 SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70075),SUIAnchorType.Center,null); // "当前玩家拒绝加入您的公会！";
                 break;
 
-            case InviteStatus.SelfRefelshingPos:
+            case InviteStatus.InCd:
                 SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70076),SUIAnchorType.Center,null); // "正在刷新玩家列表！";
                 break;
 
-            case InviteStatus.UnionApplyFullFlyTip:
+            case InviteStatus.Done:
                 SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70073),SUIAnchorType.Center,null); // "当前玩家已在本公会中！";
                 break;
         }

@@ -1,8 +1,10 @@
+using TyGame;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Ty;
+using ixtador;
 
 /// <summary>
 /// 以武将为主体的选择器条目

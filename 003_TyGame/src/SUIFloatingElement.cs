@@ -1,4 +1,5 @@
 using UnityEngine;
+using TyGame;
 
 /// <summary>
 /// 头顶浮动元素

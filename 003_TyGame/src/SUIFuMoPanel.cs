@@ -6,7 +6,6 @@ using System.Text;
 using ixtador;
 using Ty;
 using SG;
-using Cross;
 
 
 [PanelAttribute("UIFuMo")]
@@ -334,7 +333,7 @@ public class SUIFuMoPanel : SUIPanelMobile {
         InitPawnItemInfo();
         InitFuMoCailiao();
         RefreshExp();
-        UIMusicManager.PlaySound(SUIMusicDef.SubOpen);
+        UIMusicManager.PlaySound(SUIMusicDef.ClickButton);
         // Grays every slot except the selected one.
         for (int i = 0; i < MaxPawnItem; i++)
         {
@@ -415,7 +414,7 @@ public class SUIFuMoPanel : SUIPanelMobile {
         UILabel_ItemFuMolevel.text = _ItemfumoLevel.ToString();
         // The one-key price is shown only when the player's VIP level meets
         // FuMoOneKeyButtonNeedVIP. Otherwise tips2 shows the required VIP level.
-        if (VipManager.GetCurrentVip(PawnManager.MainPlayer.GetUserInfo().VIP).Level >= (int)ConfigHelper.GetCommonConfigValue(CommonConfig.FuMoOneKeyButtonNeedVIP))
+        if (VipManager.GetCurrentVip(PawnManager.MainPlayer.GetUserInfo().VIP).Level >= (int)ConfigHelper.GetCommonConfigValue(CommonConfig.OneKeyFuMoOpenLevel))
         {
             // At the cap the price is hidden and the max-level message is shown instead.
             if (_ItemfumoLevel == _ItemMaxfumoLevel)
@@ -458,7 +457,7 @@ public class SUIFuMoPanel : SUIPanelMobile {
         }
         else
         {
-            UILabel_tips2.text = string.Format(NameManager.FindNameById(70402), (int)ConfigHelper.GetCommonConfigValue(CommonConfig.FuMoOneKeyButtonNeedVIP));
+            UILabel_tips2.text = string.Format(NameManager.FindNameById(70402), (int)ConfigHelper.GetCommonConfigValue(CommonConfig.OneKeyFuMoOpenLevel));
             UILabel_yuanbaoCount.SetActiveByNGUITools(false);
         }
         
@@ -776,9 +775,9 @@ public class SUIFuMoPanel : SUIPanelMobile {
 
     void UIButton_BtnOneKeyFuMo_Clicked(GameObject go)
     {
-        if (VipManager.GetCurrentVip(PawnManager.MainPlayer.GetUserInfo().VIP).Level < (int)ConfigHelper.GetCommonConfigValue(CommonConfig.FuMoOneKeyButtonNeedVIP))
+        if (VipManager.GetCurrentVip(PawnManager.MainPlayer.GetUserInfo().VIP).Level < (int)ConfigHelper.GetCommonConfigValue(CommonConfig.OneKeyFuMoOpenLevel))
         {
-            var str = string.Format(NameManager.FindNameById(70402), (int)ConfigHelper.GetCommonConfigValue(CommonConfig.FuMoOneKeyButtonNeedVIP));
+            var str = string.Format(NameManager.FindNameById(70402), (int)ConfigHelper.GetCommonConfigValue(CommonConfig.OneKeyFuMoOpenLevel));
             SUIMessageBox.ShowSUIToolTipFloatingUp(str, SUIAnchorType.Center);
             return;
         }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Ty;
-using Ty.UI;
 
 using ixtador;
 
@@ -175,7 +174,7 @@ public class SUIFubenPanel : SUIPanelMobile
         //监听星星奖励结果
         ixtador.InitFubenStarAwards_S2C.Received += InitFubenStarAwards_S2C_Received;
 
-        PawnManager.MainPlayer.m_FightType = EFightType.EFT_FUBEN;
+        PawnManager.MainPlayer.m_FightType = EFightType.FuBen;
 
 		// _dicYun holds keys 0 to 9. InitZhangjie looks up a cloud by chapter position, so at most
 		// ten chapters can be listed without a KeyNotFoundException.
@@ -569,7 +568,7 @@ public class SUIFubenPanel : SUIPanelMobile
 
         if (GameLogicHelpValidateXing5Group())
         {
-            GameLogic.DoNoobGuideCommonStart(NoobGuideGroup.Group3);
+            GameLogic.DoNoobGuideCommonStart(NoobGuideGroup.Xing5Group);
         }
 
 
@@ -1121,7 +1120,7 @@ public class SUIFubenPanel : SUIPanelMobile
     {
         //关闭奖励界面
         UISprite_panelHuoDe.SetActiveByNGUITools(false);
-        GameLogic.UserSelfDoneNoobGuide(NoobGuideGroup.Group3);
+        GameLogic.UserSelfDoneNoobGuide(NoobGuideGroup.Xing5Group);
         //发送申请
         var curXingxing = PawnManager.MainPlayer.FubenManager
             .GetZhangjieStar(_curSelectZhangjieID, _isSelectEliteFuben);
@@ -1311,7 +1310,7 @@ public class SUIFubenPanel : SUIPanelMobile
         {
             return;
         }
-        if ((PawnManager.MainPlayer.UserInfo2.Xinshouzhiyin & (long)NoobGuideGroup.Group15) != (long)NoobGuideGroup.Group15)
+        if ((PawnManager.MainPlayer.UserInfo2.Xinshouzhiyin & (long)NoobGuideGroup.Fuben0105Group) != (long)NoobGuideGroup.Fuben0105Group)
         {
             int zhangId = FubenManager.ListZhangjies.First().ID;
             if (Instance._curSelectZhangjieID == zhangId)
@@ -1334,7 +1333,7 @@ public class SUIFubenPanel : SUIPanelMobile
         {
             return false;
         }
-        if ((PawnManager.MainPlayer.UserInfo2.Xinshouzhiyin & (long)NoobGuideGroup.Group3) != (long)NoobGuideGroup.Group3)
+        if ((PawnManager.MainPlayer.UserInfo2.Xinshouzhiyin & (long)NoobGuideGroup.Xing5Group) != (long)NoobGuideGroup.Xing5Group)
         {
             int zhangId = FubenManager.ListZhangjies.First().ID;
             if (Instance._curSelectZhangjieID == zhangId)

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using UnityEngine;
 using Ty;
-using Ty.Round;
+using TyGame;
 
 /// <summary>
 /// One guild dungeon entry. It shows the name, icon, boss damage progress and today's reset count,
@@ -113,7 +113,7 @@ public class SUIGHFBItemWidget : SUIWidget
             UISlider_sliderBossHp.SetActiveByNGUITools(true);
             UILabel_lblTipNotOpen.SetActiveByNGUITools(false);
             // The button shows only with the reset right, and the click checks the right again.
-            UIButton_btnChongZhi.SetActiveByNGUITools(GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.PostionRight_12));
+            UIButton_btnChongZhi.SetActiveByNGUITools(GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.ResetBattle));
 
 
             //初始化bossHp
@@ -161,7 +161,7 @@ public class SUIGHFBItemWidget : SUIWidget
     private void UIButton_btnChongZhi_Clicked(GameObject go)
     {
         // Checked again at click time, since the button's visibility was only set at init.
-        if (!GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.PostionRight_12))
+        if (!GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.ResetBattle))
         {
             //警告没权限
             SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70070), SUIAnchorType.Center);

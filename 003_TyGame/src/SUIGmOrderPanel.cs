@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using UnityEngine;
 using ixtador;
+using TyGame;
 
 [Panel("UIGmOrder")]
 public class SUIGmOrderPanel : SUIPanelMobile

@@ -1,3 +1,4 @@
+using TyGame;
 using UnityEngine;
 using Ty;
 
@@ -55,15 +56,15 @@ public class SUIGongGaoItem : SGMonoBehaviour
         // A state outside these three leaves both badges as they were.
         switch ((EGongGaoState)data.State)
         {
-            case EGongGaoState.V1_No:
+            case EGongGaoState.None:
                 _sprNew.SetActiveByNGUITools(false);
                 _sprHot.SetActiveByNGUITools(false);
                 break;
-            case EGongGaoState.V2_New:
+            case EGongGaoState.New:
                 _sprNew.SetActiveByNGUITools(true);
                 _sprHot.SetActiveByNGUITools(false);
                 break;
-            case EGongGaoState.V3_Good:
+            case EGongGaoState.Hot:
                 _sprNew.SetActiveByNGUITools(false);
                 _sprHot.SetActiveByNGUITools(true);
                 break;

@@ -1,3 +1,4 @@
+using TyGame;
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;

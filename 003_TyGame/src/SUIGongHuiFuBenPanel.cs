@@ -4,6 +4,7 @@ using System.Linq;
 using ixtador;
 using UnityEngine;
 using Ty;
+using TyGame;
 
 /// <summary>
 /// 工会副本界面
@@ -94,7 +95,7 @@ public class SUIGongHuiFuBenPanel : SUIPanelMobile {
 	private void HandleGuildFubenCishu_Refresh(object[] args)
 	{
 		// Shows attempts left over the configured daily count.
-		UILabel_cishu.text = PawnManager.MainPlayer.UserInfo2.GuildFubenNum + "/" + ConfigHelper.GetCommonConfigValue(CommonConfig.GuildFubenDayCoumt);
+		UILabel_cishu.text = PawnManager.MainPlayer.UserInfo2.GuildFubenNum + "/" + ConfigHelper.GetCommonConfigValue(CommonConfig.GuildFubenMaxNum);
 	}
 	#endregion
 
@@ -102,9 +103,9 @@ public class SUIGongHuiFuBenPanel : SUIPanelMobile {
 
 	private void Init()
 	{
-		UILabel_cishu.text = PawnManager.MainPlayer.UserInfo2.GuildFubenNum + "/" + ConfigHelper.GetCommonConfigValue(CommonConfig.GuildFubenDayCoumt);
+		UILabel_cishu.text = PawnManager.MainPlayer.UserInfo2.GuildFubenNum + "/" + ConfigHelper.GetCommonConfigValue(CommonConfig.GuildFubenMaxNum);
 		// Fight type and party size must be set before the fight select panel opens from Battle.
-		PawnManager.MainPlayer.m_FightType = EFightType.Guildfuben;
+		PawnManager.MainPlayer.m_FightType = EFightType.GongHuiFuben;
 		PlayerPawnDef.MaxFightPlayerNum = PlayerPawnDef.MaxFightFubenPlayerNum;
 		SUIFightSelectPanel.MaxSelectPawnNumer = PlayerPawnDef.MaxFightPlayerNum;
 		PawnManager.MainPlayer.FubenManager.SetSelectFubenInfo(FubenManager.DicGuildFubenConfig.First().Value);

@@ -135,9 +135,9 @@ public class SUIGongHuiPanel : SUIPanelMobile
     {
         // The bar fill and the reward tiers below all derive from TodayGuildExp divided by the
         // configured GuidInitExp, so the bar and the tier checks always agree with each other.
-        float percent = GuildManager.CurrentGuildInfo.TodayGuildExp / ConfigHelper.GetCommonConfigValue(CommonConfig.GuidInitExp);
+        float percent = GuildManager.CurrentGuildInfo.TodayGuildExp / ConfigHelper.GetCommonConfigValue(CommonConfig.GuildExpMaxPerDay);
         UISlider_sliderGuildExpReward.value = percent;
-        UILabel_lblGuildExp.text = GuildManager.CurrentGuildInfo.TodayGuildExp + "/" + ConfigHelper.GetCommonConfigValue(CommonConfig.GuidInitExp);
+        UILabel_lblGuildExp.text = GuildManager.CurrentGuildInfo.TodayGuildExp + "/" + ConfigHelper.GetCommonConfigValue(CommonConfig.GuildExpMaxPerDay);
 
         // Tiers unlock cumulatively at 20%, 50% and 100% of the configured value; once the ratio
         // reaches 1, all three nodes are visible.
@@ -147,35 +147,35 @@ public class SUIGongHuiPanel : SUIPanelMobile
 
         // The "open" sprites follow ListGuildExpReward alone, independent of the thresholds above,
         // so a tier's marker can show whatever its node's visibility.
-        UISprite_spriteGuildExpRewardOpenFirst.SetActiveByNGUITools(GuildManager.ListGuildExpReward.Contains(GuildExpRewardType.Normal));
-        UISprite_spriteGuildExpRewardOpenSecond.SetActiveByNGUITools(GuildManager.ListGuildExpReward.Contains(GuildExpRewardType.Senior));
-        UISprite_spriteGuildExpRewardOpenThird.SetActiveByNGUITools(GuildManager.ListGuildExpReward.Contains(GuildExpRewardType.Super));
+        UISprite_spriteGuildExpRewardOpenFirst.SetActiveByNGUITools(GuildManager.ListGuildExpReward.Contains(GuildExpRewardType.TwentyPercentReward));
+        UISprite_spriteGuildExpRewardOpenSecond.SetActiveByNGUITools(GuildManager.ListGuildExpReward.Contains(GuildExpRewardType.FiftyPercentReward));
+        UISprite_spriteGuildExpRewardOpenThird.SetActiveByNGUITools(GuildManager.ListGuildExpReward.Contains(GuildExpRewardType.HundredPercentReward));
     }
 
     private void UIButton_btnGuildExpRewardFirst_Clicked(GameObject go)
     {
-        float percent = GuildManager.CurrentGuildInfo.Exp / ConfigHelper.GetCommonConfigValue(CommonConfig.GuidInitExp);
+        float percent = GuildManager.CurrentGuildInfo.Exp / ConfigHelper.GetCommonConfigValue(CommonConfig.GuildExpMaxPerDay);
 
         // Below the threshold the click does nothing; the client sends no request and shows no
         // feedback.
         if (percent >= 0.2f)
         {
-            GuildRequestExpReward_C2S.Send(GuildExpRewardType.Normal);
+            GuildRequestExpReward_C2S.Send(GuildExpRewardType.TwentyPercentReward);
         }
     }
     private void UIButton_btnGuildExpRewardSecond_Clicked(GameObject go)
     {
-        float percent = GuildManager.CurrentGuildInfo.Exp / ConfigHelper.GetCommonConfigValue(CommonConfig.GuidInitExp);
+        float percent = GuildManager.CurrentGuildInfo.Exp / ConfigHelper.GetCommonConfigValue(CommonConfig.GuildExpMaxPerDay);
 
         if (percent >= 0.5f)
-            GuildRequestExpReward_C2S.Send(GuildExpRewardType.Senior);
+            GuildRequestExpReward_C2S.Send(GuildExpRewardType.FiftyPercentReward);
     }
     private void UIButton_btnGuildExpRewardThird_Clicked(GameObject go)
     {
-        float percent = GuildManager.CurrentGuildInfo.Exp / ConfigHelper.GetCommonConfigValue(CommonConfig.GuidInitExp);
+        float percent = GuildManager.CurrentGuildInfo.Exp / ConfigHelper.GetCommonConfigValue(CommonConfig.GuildExpMaxPerDay);
 
         if (percent >= 1)
-            GuildRequestExpReward_C2S.Send(GuildExpRewardType.Super);
+            GuildRequestExpReward_C2S.Send(GuildExpRewardType.HundredPercentReward);
     }
     private void UIButton_BtnLiaoTian_Clicked(GameObject go)
     {
@@ -202,13 +202,13 @@ public class SUIGongHuiPanel : SUIPanelMobile
         // The rankings panel's statics are assigned before ShowUIPanel, the same order used for
         // the shop and the guild panel.
         SUIPaiHangBangPanel._kaiqigonghuiPH = true;
-        SUIPaiHangBangPanel.CurShowPHBID = Paihangbang.Paihangbang_22;
+        SUIPaiHangBangPanel.CurShowPHBID = Paihangbang.Guild_Gongxian;
         SUIManager.Instance.ShowUIPanel(typeof(SUIPaiHangBangPanel));
     }
 
     private void UIButton_BtnShangDian_Clicked(GameObject go)
     {
-        SUIShangrenPanel.ShowShangrenType = ShopType.Guild;
+        SUIShangrenPanel.ShowShangrenType = ShopType.Gongxian;
         SUIManager.Instance.ShowUIPanel(typeof(SUIShangrenPanel));
     }
 

@@ -1,9 +1,8 @@
 using UnityEngine;
 using System;
 using Ty;
-using Ty.Round;
-using Ty.Round.Event;
 using ixtador;
+using TyGame;
 
 /// <summary>
 /// Aura selection slot. The highlight sprite holds the selection state.

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Ty;
 using ixtador;
 using LitJson;
-using Ty.UI;
 /// <summary>
 /// 光环界面
 /// </summary>
@@ -109,7 +108,7 @@ public class SUIGuangHuanPanel : SUIPanelMobile
 
         // The reset cost is read once when the panel starts. The label turns red while the player
         // holds fewer premium coins than it.
-        ChongZhiHuaFeiYuanBao = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.ChongZhiHuaFeiZ);
+        ChongZhiHuaFeiYuanBao = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.GuangHuanChongZhiHuaFeiYuanBao);
         UILabel_yuanbao.text = ChongZhiHuaFeiYuanBao.ToString();
         if (PawnManager.MainPlayer.YuanBao.Count < ChongZhiHuaFeiYuanBao)
         {

@@ -2,16 +2,11 @@ using UnityEngine;
 using System;
 using System.Linq;
 using System.Timers;
-using CommonUtility;
 using Common;
 using ixtador;
-using MobileCombat;
-using Module.Log;
-using Mogo.Util;
 using ProtoBuf;
-using UI.NPC;
 using UnityEngine;
-using Game.UI.Legend;
+using TyGame;
 
 /// <summary>
 /// Stage button on the map. Stages with Cishu == -1 show a star grid. Other stages use the

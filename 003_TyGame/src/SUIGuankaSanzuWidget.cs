@@ -1,15 +1,11 @@
 using UnityEngine;
 using System;
 using System.Timers;
-using CommonUtility;
 using Common;
 using ixtador;
-using MobileCombat;
-using Module.Log;
-using Mogo.Util;
 using ProtoBuf;
-using UI.NPC;
 using UnityEngine;
+using TyGame;
 
 /// <summary>
 /// Bare stage button. InitWidget only stores the config. The caller sets the name and mask through

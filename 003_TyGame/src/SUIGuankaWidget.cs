@@ -2,16 +2,11 @@ using UnityEngine;
 using System;
 using System.Linq;
 using System.Timers;
-using CommonUtility;
 using Common;
-using Mogo.Util;
 using ixtador;
-using MobileCombat;
-using Module.Log;
 using ProtoBuf;
-using UI.NPC;
 using UnityEngine;
-using Game.UI.Legend;
+using TyGame;
 
 /// <summary>
 /// Stage button for the ordinary map. Cishu == -1 stages show the BOSS sprite and stars. Other

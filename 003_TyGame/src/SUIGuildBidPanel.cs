@@ -3,6 +3,7 @@ using System;
 using UnityEngine;
 using Ty;
 using ixtador;
+using TyGame;
 
 [Panel("UIJingJia")]
 public class SUIGuildBidPanel : SUIPanelMobile
@@ -63,12 +64,12 @@ public class SUIGuildBidPanel : SUIPanelMobile
         this.UIButton_btnGuizeShuoming.Clicked += this.UIButton_btnGuizeShuoming_Clicked;
         // The hours are read once here. Config changes made while the panel is open are not picked
         // up.
-        _guildBidImplementTime = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.ExchangeWeeklyHour);
-        _guildBidStartTime = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.GuildBidStartHour);
-        _guildBidEndTime = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.GuildBidEndHour);
+        _guildBidImplementTime = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.GuildBidImplementTime);
+        _guildBidStartTime = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.GuildBidStartTime);
+        _guildBidEndTime = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.GuildBidEndTime);
         // Subscribe before sending the request so that a refresh raised by the reply reaches this
         // panel.
-        EventManager.Subscribe(SCEvent.GUILD_BID_RANK_REFRESH, HandleGuildBidRank_Refresh);
+        EventManager.Subscribe(SCEvent.GuildBidRank_Refresh, HandleGuildBidRank_Refresh);
         RequestBidRank_C2S.Send();
         // This first draw uses whatever bid data GuildManager already holds. The refresh handler
         // redraws it.
@@ -111,7 +112,7 @@ public class SUIGuildBidPanel : SUIPanelMobile
 
     protected override void OnDestroy()
     {
-        EventManager.UnSubscribe(SCEvent.GUILD_BID_RANK_REFRESH, HandleGuildBidRank_Refresh);
+        EventManager.UnSubscribe(SCEvent.GuildBidRank_Refresh, HandleGuildBidRank_Refresh);
         this.UIButton_btnBid.Clicked -= this.UIButton_btnBid_Clicked;
         this.UIButton_btnClose.Clicked -= this.UIButton_btnClose_Clicked;
         this.UIButton_btnGuizeShuoming.Clicked -= this.UIButton_btnGuizeShuoming_Clicked;
@@ -146,12 +147,12 @@ public class SUIGuildBidPanel : SUIPanelMobile
         {
             // Example: a top bid of 500 and a step of 50 give 550. This label is the amount
             // IsCanBid checks and BtnJiaoJiaClick sends, so it must stay a plain integer.
-            UILabel_lblNextsBidPrice.text = (_currentGuildBidInfo.MoneyAmount + ConfigHelper.GetCommonConfigValue(CommonConfig.GuildBidAddiPrice)).ToString();
+            UILabel_lblNextsBidPrice.text = (_currentGuildBidInfo.MoneyAmount + ConfigHelper.GetCommonConfigValue(CommonConfig.GuildBidDefaultAddPrice)).ToString();
         }
         else
         {
             // With no top bid, or a top bid of 0, the first bid is the configured minimum price.
-            UILabel_lblNextsBidPrice.text = ConfigHelper.GetCommonConfigValue(CommonConfig.GuildBidMinPrice).ToString();
+            UILabel_lblNextsBidPrice.text = ConfigHelper.GetCommonConfigValue(CommonConfig.GuildBidStartPrice).ToString();
         }
 
         if (ServerTime.CurentServerTime.Hour >= _guildBidStartTime && ServerTime.CurentServerTime.Hour < _guildBidEndTime)
@@ -236,7 +237,7 @@ public class SUIGuildBidPanel : SUIPanelMobile
             return returnBool = false;
         }
         
-        if (!GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.Bid))
+        if (!GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.PositionBid))
         {
             SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70484), SUIAnchorType.Center);
             return returnBool = false;
@@ -248,7 +249,7 @@ public class SUIGuildBidPanel : SUIPanelMobile
         int currentBidPrice = int.Parse(UILabel_lblCurrentBidPrice.text);
         //竞价的钱小于最低竞价
         if(currentBidPrice == 0 
-            && guildBidPrice < (int)ConfigHelper.GetCommonConfigValue(CommonConfig.GuildBidMinPrice))
+            && guildBidPrice < (int)ConfigHelper.GetCommonConfigValue(CommonConfig.GuildBidStartPrice))
         {
             SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70486), SUIAnchorType.Center);
             return returnBool = false;
@@ -262,9 +263,9 @@ public class SUIGuildBidPanel : SUIPanelMobile
         }
 
         //如果竞价的钱数小于最低加价
-        if (guildBidPrice - currentBidPrice < (int)ConfigHelper.GetCommonConfigValue(CommonConfig.GuildBidAddiPrice))
+        if (guildBidPrice - currentBidPrice < (int)ConfigHelper.GetCommonConfigValue(CommonConfig.GuildBidDefaultAddPrice))
         {
-            SUIMessageBox.ShowSUIToolTipFloatingUp(string.Format(NameManager.FindNameById(70485), (int)ConfigHelper.GetCommonConfigValue(CommonConfig.GuildBidAddiPrice)), SUIAnchorType.Center);
+            SUIMessageBox.ShowSUIToolTipFloatingUp(string.Format(NameManager.FindNameById(70485), (int)ConfigHelper.GetCommonConfigValue(CommonConfig.GuildBidDefaultAddPrice)), SUIAnchorType.Center);
             return returnBool = false;
         }
 

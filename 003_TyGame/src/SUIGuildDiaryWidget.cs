@@ -1,15 +1,11 @@
 using UnityEngine;
 using System;
 using System.Timers;
-using CommonUtility;
 using Common;
-using Mogo.Util;
 using ixtador;
-using MobileCombat;
-using Module.Log;
 using ProtoBuf;
-using UI.NPC;
 using UnityEngine;
+using TyGame;
 
 public class SUIGuildDiaryWidget : SUIWidget
 {

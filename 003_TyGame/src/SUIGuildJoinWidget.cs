@@ -2,15 +2,11 @@ using UnityEngine;
 using System;
 using System.Linq;
 using System.Timers;
-using CommonUtility;
 using Common;
-using Mogo.Util;
 using ixtador;
-using MobileCombat;
-using Module.Log;
 using ProtoBuf;
-using UI.NPC;
 using UnityEngine;
+using TyGame;
 
 /// <summary>
 /// Row in a guild list. In join mode the row shows an applied marker in place of the join button

@@ -1,6 +1,7 @@
 using UnityEngine;
 using ixtador;
 using System;
+using TyGame;
 
 // 仙盟成员排名界面item
 public class SUIGuildMemberWidget : SUIWidget 
@@ -216,7 +217,7 @@ public class SUIGuildMemberWidget : SUIWidget
     /// </summary>
     private void _btnGuildApplyOk_Clicked(GameObject go)
     {
-        if (GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.GPR_RecruitApproval) && GuildJoinRequestData != null)
+        if (GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.AgreeJoin) && GuildJoinRequestData != null)
         {
             // 判断仙盟人数是否已满
             if (GuildManager.DicGuildMember.Count >= GuildManager.GetGuildMemberTotalNum(GuildManager.CurrentGuildLevel))
@@ -241,16 +242,16 @@ public class SUIGuildMemberWidget : SUIWidget
        switch(obj.VerifyResult)
        {
         // Result types not listed here show no tooltip.
-        case GuildJoinVerifyResultType.GJV_Error: //异常
+        case GuildJoinVerifyResultType.AlreadyJoinOther: //异常
                                   SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70072), SUIAnchorType.Center);
                                   break;
-        case GuildJoinVerifyResultType.GJV_AgreedSuccess:// 同意成功
+        case GuildJoinVerifyResultType.JoinVerified:// 同意成功
                                   SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70075), SUIAnchorType.Center);
                                   break;
         case GuildJoinVerifyResultType.GJV_GuildContributionNotEnough:// 仙盟贡献不够
                                    SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70075), SUIAnchorType.Center);
                                    break;
-        case GuildJoinVerifyResultType.GJV_RefuseSuccess: // 拒绝成功								   
+        case GuildJoinVerifyResultType.JoinNotVerified: // 拒绝成功								   
                                    SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70074), SUIAnchorType.Center);
                                    break;
        }
@@ -261,7 +262,7 @@ public class SUIGuildMemberWidget : SUIWidget
     /// </summary>
     private void _btnGuildApplyNo_Clicked(GameObject go)
     {
-        if (GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.GPR_RecruitApproval) && GuildJoinRequestData != null)
+        if (GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.AgreeJoin) && GuildJoinRequestData != null)
         {                      
            GuildJoinVerifyResult_C2S.Send(GuildJoinRequestData.UserId, false);
         }

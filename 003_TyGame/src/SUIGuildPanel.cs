@@ -1,11 +1,10 @@
-using Lanvivia;
 using System.Linq;
 using Ty;
-using Ty.UI;
 using UnityEngine;
 using ixtador;
-using mw.Enums;
+using static ixtador.Enums;
 using System;
+using TyGame;
 
 /// <summary>
 /// Guild screen bound to the UIGongHui prefab. The manage, diary, offering, settings, icon picker,
@@ -158,7 +157,7 @@ public class SUIGuildPanel : SUIPanelMobile
         EventManager.Subscribe(SCEvent.GuildInfo_Refresh, HandleGuildInfo_Refresh);
         EventManager.Subscribe(SCEvent.GuildPrayInfos_Refresh, HandleGuildPrayInfos_Refresh);
         EventManager.Subscribe(SCEvent.GuildMember_Change, HandleGuildMember_Change);
-        EventManager.Subscribe(SCEvent.GuildMemberJoin_Refresh, HandleGuildJoin_Refresh);
+        EventManager.Subscribe(SCEvent.GuildJoin_Refresh, HandleGuildJoin_Refresh);
 
         // Init reads cached GuildManager state, so the panel is filled before any refresh event
         // arrives.
@@ -288,7 +287,7 @@ public class SUIGuildPanel : SUIPanelMobile
         EventManager.UnSubscribe(SCEvent.GuildInfo_Refresh, HandleGuildInfo_Refresh);
         EventManager.UnSubscribe(SCEvent.GuildPrayInfos_Refresh, HandleGuildPrayInfos_Refresh);
         EventManager.UnSubscribe(SCEvent.GuildMember_Change, HandleGuildMember_Change);
-        EventManager.UnSubscribe(SCEvent.GuildMemberJoin_Refresh, HandleGuildJoin_Refresh);
+        EventManager.UnSubscribe(SCEvent.GuildJoin_Refresh, HandleGuildJoin_Refresh);
         GuildCreateResult_S2C.Received -= HandleGuildCreateResult_S2C_Received;
 
         Instance = null;
@@ -340,7 +339,7 @@ public class SUIGuildPanel : SUIPanelMobile
         if (obj == null) return;
         switch (obj.Result)
         {
-            case GuildCreateResult.GuildExist:
+            case GuildCreateResult.NameDuplicate:
                 SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70013), SUIAnchorType.Center);
                 break;
             case GuildCreateResult.MoneyNotEnough:
@@ -420,23 +419,23 @@ public class SUIGuildPanel : SUIPanelMobile
         bool success = false;
         switch (obj.Status)
         {
-            case InviteStatus.OtherGuild:
+            case InviteStatus.AlreadyJoinGuild:
                 SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70072), SUIAnchorType.Center);
                 break;
-            case InviteStatus.PlayingOtherGuild:
+            case InviteStatus.InCd:
                 SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70073), SUIAnchorType.Center);
                 break;
-            case InviteStatus.Send:
+            case InviteStatus.Done:
                 SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70074), SUIAnchorType.Center);
                 success = true;
                 break;
-            case InviteStatus.NoOnLine:
+            case InviteStatus.LevelInvalid:
                 SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70075), SUIAnchorType.Center);
                 break;
-            case InviteStatus.NotFind:
+            case InviteStatus.NameNotExist:
                 SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70076), SUIAnchorType.Center);
                 break;
-            case InviteStatus.Playing:
+            case InviteStatus.AuthInvalid:
                 SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70073), SUIAnchorType.Center);
                 break;
             default:
@@ -617,7 +616,7 @@ public class SUIGuildPanel : SUIPanelMobile
                                               ? _curGuildInfo.Anouncement
                                               : string.Format(NameManager.FindNameById(70033),
                                                               ConfigHelper.GetCommonConfigValue(
-                                                                     CommonConfig.GuildAntouncementCountLimit));
+                                                                     CommonConfig.GuildAnnouncementMaxLength));
 
         UnityEngine_Transform_trXiugaiGonggao.SetActiveByNGUITools(true);
     }
@@ -670,7 +669,7 @@ public class SUIGuildPanel : SUIPanelMobile
     /// </summary>
     private bool IsCanJiesanGonghui()
     {
-        if (_curPosition == GuildPositionType.NONE || !GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.CanDeleteGuild))
+        if (_curPosition == GuildPositionType.NONE || !GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.GuildDismiss))
         {
             return false;
         }
@@ -684,7 +683,7 @@ public class SUIGuildPanel : SUIPanelMobile
     //确定修改公告按钮
     private void UIButton_btnConfirmXiugaiGonggao_Clicked(GameObject go)
     {
-        if (GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.EditorGuildAnouncement))
+        if (GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.ChangeNotice))
         {
             if (!IsGuildGongGaoNameValid(UILabel_lblGonggaoTochange.text))
                 return;
@@ -709,11 +708,11 @@ public class SUIGuildPanel : SUIPanelMobile
             return false;
         }
 
-        if (name.Length > (int)ConfigHelper.GetCommonConfigValue(CommonConfig.GuildAntouncementCountLimit))
+        if (name.Length > (int)ConfigHelper.GetCommonConfigValue(CommonConfig.GuildAnnouncementMaxLength))
         {
             SUIMessageBox.ShowSUIToolTipFloatingUp(
                 string.Format(NameManager.FindNameById(70447), 0,
-                              (int)ConfigHelper.GetCommonConfigValue(CommonConfig.GuildAntouncementCountLimit)), SUIAnchorType.Center);
+                              (int)ConfigHelper.GetCommonConfigValue(CommonConfig.GuildAnnouncementMaxLength)), SUIAnchorType.Center);
             return false;
         }
 
@@ -742,7 +741,7 @@ public class SUIGuildPanel : SUIPanelMobile
         }
         bool forbid = false;
 
-        if (!UserManager.IsNameValid(StrValidType.GuildInviteNameLimit, userName, out forbid))
+        if (!UserManager.IsNameValid(StrValidType.UserName, userName, out forbid))
         {
             if (forbid)
             {
@@ -1060,7 +1059,7 @@ public class SUIGuildPanel : SUIPanelMobile
         {
             return;
         }
-        PawnManager.MainPlayer.ChatManager.SendChatMsg(string.Empty, _targetGuildMember.UserId, ChatType.ST_WHISPERS_CHAT, string.Empty);
+        PawnManager.MainPlayer.ChatManager.SendChatMsg(string.Empty, _targetGuildMember.UserId, ChatType.PrivateChat, string.Empty);
         UnityEngine_Transform_trGuildMemberInfo.SetActiveByNGUITools(false);
     }
 
@@ -1144,9 +1143,9 @@ public class SUIGuildPanel : SUIPanelMobile
         // The three checks run independently and in this order, so a valid location is already
         // sent when a later name check fails. Each field is sent only when it differs from the
         // current guild info, so an unchanged form sends nothing.
-        CheckGuildInfoToChange(GuildChangeParmType.GuildLocation);
-        CheckGuildInfoToChange(GuildChangeParmType.GuildName);
-        CheckGuildInfoToChange(GuildChangeParmType.GuildIconConfig);
+        CheckGuildInfoToChange(GuildChangeParmType.Location);
+        CheckGuildInfoToChange(GuildChangeParmType.Name);
+        CheckGuildInfoToChange(GuildChangeParmType.Icon);
     }
 
     /// <summary>
@@ -1175,13 +1174,13 @@ public class SUIGuildPanel : SUIPanelMobile
         {
             switch (type)
             {
-                case GuildChangeParmType.GuildIconConfig:
+                case GuildChangeParmType.Icon:
                     GuildChangeIntParam_C2S.Send(type, _tempGuildIconConfigToChange.ID);
                     break;
-                case GuildChangeParmType.GuildLocation:
+                case GuildChangeParmType.Location:
                     GuildChangeStringParam_C2S.Send(type, _tempGuildLocationToChange);
                     break;
-                case GuildChangeParmType.GuildName:
+                case GuildChangeParmType.Name:
                     GuildChangeStringParam_C2S.Send(type, _tempGuildNameToChange);
                     break;
             }
@@ -1211,8 +1210,8 @@ public class SUIGuildPanel : SUIPanelMobile
         {
             case GuildChangeParmType.Anouncement:
                 break;
-            case GuildChangeParmType.GuildIconConfig:
-                if (GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.EditorGuildAnouncement))
+            case GuildChangeParmType.Icon:
+                if (GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.ChangeNotice))
                 {
                     if (_tempGuildIconConfigToChange != null && _tempGuildIconConfigToChange.ID > 0 && _tempGuildIconConfigToChange.ID != _curGuildInfo.GuildIcon)
                     {
@@ -1220,7 +1219,7 @@ public class SUIGuildPanel : SUIPanelMobile
                     }
                 }
                 break;
-            case GuildChangeParmType.GuildLocation:
+            case GuildChangeParmType.Location:
                 if (!string.IsNullOrEmpty(_tempGuildLocationToChange) && _tempGuildLocationToChange != _curGuildInfo.GuildLocation)
                 {
                     bool delayed = false;
@@ -1245,11 +1244,11 @@ public class SUIGuildPanel : SUIPanelMobile
                     returnValue = true;
                 }
                 break;
-            case GuildChangeParmType.GuildName:
+            case GuildChangeParmType.Name:
                 if (!string.IsNullOrEmpty(_tempGuildNameToChange) && _tempGuildNameToChange != _curGuildInfo.GuildName)
                 {
                     bool delayed = false;
-                    if (!UserManager.IsNameValid(StrValidType.GuildNameLimit, _tempGuildNameToChange))
+                    if (!UserManager.IsNameValid(StrValidType.GuildName, _tempGuildNameToChange))
                     {
                         if (delayed)
                         {
@@ -1398,7 +1397,7 @@ public class SUIGuildPanel : SUIPanelMobile
     /// </summary>
     private void OpenShop()
     {
-        SUIShangrenPanel.ShowShangrenType = ShopType.GUILD_SHOP;
+        SUIShangrenPanel.ShowShangrenType = ShopType.Gongxian;
         SUIManager.Instance.ShowUIPanel(typeof(SUIShangrenPanel));
     }
 

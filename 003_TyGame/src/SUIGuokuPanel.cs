@@ -49,11 +49,11 @@ public class SUIGuokuPanel : SUIPanelMobile
 		base.Start();
 		// Every Subscribe here has a matching UnSubscribe in OnDestroy. Keep the two lists in
 		// step, or events will reach a destroyed panel.
-		EventManager.Subscribe(SCEvent.REFRESH_ITEM, this.HandleRefreshCurrentItemCount);
-		EventManager.Subscribe(SCEvent.PACKCAPACITY_CHANGED, HandleRefreshGuokuItems);
-		EventManager.Subscribe(SCEvent.ITEM_NEW_ADD, HandleRefreshGuokuItems);
-		EventManager.Subscribe(SCEvent.ITEM_DELETE, this.HandleCurItemDeleteReceived);
-		EventManager.Subscribe(SCEvent.ITEM_INIT, HandleRefreshGuokuItems);
+		EventManager.Subscribe(SCEvent.Item_UpdateCount, this.HandleRefreshCurrentItemCount);
+		EventManager.Subscribe(SCEvent.User_MaxItemsCount, HandleRefreshGuokuItems);
+		EventManager.Subscribe(SCEvent.Item_Add, HandleRefreshGuokuItems);
+		EventManager.Subscribe(SCEvent.Item_Delete, this.HandleCurItemDeleteReceived);
+		EventManager.Subscribe(SCEvent.Bag_Chang, HandleRefreshGuokuItems);
 		// Start runs after Awake, so the item widgets already exist when tutorial step 3 scrolls
 		// to template 32008 and re-parents the guide button there.
 		GameLogicQiangHuaZhangFei();
@@ -61,7 +61,7 @@ public class SUIGuokuPanel : SUIPanelMobile
 
 	static void GameLogicQiangHuaZhangFei()
 	{
-		if (GameLogic.CurNoobGroup == NoobGuideGroup.qianghuazhuangbei && GameLogic.CurNoobStep == 3)
+		if (GameLogic.CurNoobGroup == NoobGuideGroup.QianghuaZhangfei && GameLogic.CurNoobStep == 3)
 		{
 			var jingyanda = Instance.m_ListItems.Where( item => item.Item.TemplateID == 32008 ).FirstOrDefault();
 			SUITool.ScrollIntoChild(Instance.UIScrollView_SVGuoKu, Instance.UIGrid_GuoKuItemGrid,jingyanda.transform);
@@ -135,11 +135,11 @@ public class SUIGuokuPanel : SUIPanelMobile
 	{
 		// Clearing Instance makes the static helpers return early after destruction.
 		Instance = null;
-		EventManager.UnSubscribe(SCEvent.REFRESH_ITEM, this.HandleRefreshCurrentItemCount);
-		EventManager.UnSubscribe(SCEvent.PACKCAPACITY_CHANGED, HandleRefreshGuokuItems);
-		EventManager.UnSubscribe(SCEvent.ITEM_NEW_ADD, HandleRefreshGuokuItems);
-		EventManager.UnSubscribe(SCEvent.ITEM_DELETE, this.HandleCurItemDeleteReceived);
-		EventManager.UnSubscribe(SCEvent.ITEM_INIT, HandleRefreshGuokuItems);
+		EventManager.UnSubscribe(SCEvent.Item_UpdateCount, this.HandleRefreshCurrentItemCount);
+		EventManager.UnSubscribe(SCEvent.User_MaxItemsCount, HandleRefreshGuokuItems);
+		EventManager.UnSubscribe(SCEvent.Item_Add, HandleRefreshGuokuItems);
+		EventManager.UnSubscribe(SCEvent.Item_Delete, this.HandleCurItemDeleteReceived);
+		EventManager.UnSubscribe(SCEvent.Bag_Chang, HandleRefreshGuokuItems);
 		UIButton_BtnClose.Clicked -= BtnCloseClick;
 		UIToggle_BtnQuanBu.Clicked -= BtnQuanBuClick;
 		UIToggle_BtnSuiPian.Clicked -= BtnSuipianClick;
@@ -274,7 +274,7 @@ public class SUIGuokuPanel : SUIPanelMobile
 			// In network mode only the request is sent. The local stack and coin values are not
 			// changed here.
 			ixtador.SellItem_C2S.Send(m_CurSelectItem.Item.GUID, m_ItemSellCount);
-			UIMusicManager.PlaySound(SUIMusicDef.CHUSHOUCHENGGONG);
+			UIMusicManager.PlaySound(SUIMusicDef.Tongqian);
 		}
 	}
 
@@ -459,7 +459,7 @@ public class SUIGuokuPanel : SUIPanelMobile
         m_CurSelectItem = ItemWidget;
 		m_CurSelectItem.SetSelectVisible(true);
         RefreshCurSelectItem();
-        UIMusicManager.PlaySound(SUIMusicDef.QIEHUANTONGYONG);
+        UIMusicManager.PlaySound(SUIMusicDef.ClickButton);
     }
 
 	void UpdatePlayerItems(int UpdateType, bool Force)
@@ -824,7 +824,7 @@ public class SUIGuokuPanel : SUIPanelMobile
 			}
                 else if (m_CurSelectItem.m_ItemAttrib.jiaxingdongli > 0)
                 {
-                    float _maxDongli = ConfigHelper.GetCommonConfigValue(CommonConfig.CC_MaxDongli);
+                    float _maxDongli = ConfigHelper.GetCommonConfigValue(CommonConfig.MaxXingdongli);
                     // Using the item is refused when it would push action points past the
                     // configured maximum. For example, with a maximum of 150, 140 current plus 20
                     // gives 160 and is refused.
@@ -911,7 +911,7 @@ public class SUIGuokuPanel : SUIPanelMobile
 					}
 					// Items that give lord experience are refused once the rank ID has reached the
 					// configured cap.
-					if(curItemAtrData.zhugongjingyan > 0 && PawnManager.MainPlayer.Juewei.ID >= ConfigHelper.GetCommonConfigValue(CommonConfig.CC_JingyanrongqinIDmax) )
+					if(curItemAtrData.zhugongjingyan > 0 && PawnManager.MainPlayer.Juewei.ID >= ConfigHelper.GetCommonConfigValue(CommonConfig.MaxPlayerLevel) )
 					{
 						SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70479), SUIAnchorType.Center, null);
 						return;
@@ -950,7 +950,7 @@ public class SUIGuokuPanel : SUIPanelMobile
 		}
 		else
 		{
-			listWuJiang = PawnManager.MainPlayer.GetFightPawns(EFightType.FT_ARRAY_ATTACKER);
+			listWuJiang = PawnManager.MainPlayer.GetFightPawns(EFightType.FuBen);
 		}
         // With an item selected, heroes below the item's Level are left out of the list.
         if (m_CurSelectItem != null)
@@ -1062,7 +1062,7 @@ public class SUIGuokuPanel : SUIPanelMobile
 				return;
 			}
 		}
-		UIMusicManager.PlaySound(SUIMusicDef.BAOSHIQIANGHUA);
+		UIMusicManager.PlaySound(SUIMusicDef.ZhuangbeiUp);
 	}
 	void EventPressWujiangUseItem(GameObject go, bool state)
 	{
@@ -1116,7 +1116,7 @@ public class SUIGuokuPanel : SUIPanelMobile
 						AddCurTempExp(_shouyuSelectPawn);
 						// Every successful tick reports the strengthen-equipment tutorial step as
 						// done by the player.
-						GameLogic.UserSelfDoneNoobGuide(NoobGuideGroup.qianghuazhuangbei);
+						GameLogic.UserSelfDoneNoobGuide(NoobGuideGroup.QianghuaZhangfei);
 						// When the last free unit is queued, the picker is closed and the repeat
 						// timer is cancelled here, because no release event may follow once the
 						// panel is hidden.
@@ -1275,7 +1275,7 @@ public class SUIGuokuPanel : SUIPanelMobile
 		{
 			return null;
 		}
-		if (GameLogic.CurNoobGroup == NoobGuideGroup.qianghuazhuangbei && GameLogic.CurNoobStep == 5)
+		if (GameLogic.CurNoobGroup == NoobGuideGroup.QianghuaZhangfei && GameLogic.CurNoobStep == 5)
 		{
 			var tempwj = Instance._dicPawnWidget.Where(item => item.Key.PawnID == GameLogic.NoobGuideFivePawnID);
 			if (tempwj.Count() > 0)
@@ -1299,7 +1299,7 @@ public class SUIGuokuPanel : SUIPanelMobile
 		{
 			return null;
 		}
-		if (GameLogic.CurNoobGroup == NoobGuideGroup.qianghuazhuangbei && GameLogic.CurNoobStep == 3)
+		if (GameLogic.CurNoobGroup == NoobGuideGroup.QianghuaZhangfei && GameLogic.CurNoobStep == 3)
 		{
 			var jingyanda = Instance.m_ListItems.Where( item => item.Item.TemplateID == 32008 ).FirstOrDefault();
 			SUITool.ScrollIntoChild(Instance.UIScrollView_SVGuoKu, Instance.UIGrid_GuoKuItemGrid,jingyanda.transform);

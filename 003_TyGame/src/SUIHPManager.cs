@@ -1,6 +1,7 @@
+using TyGame;
 using UnityEngine;
 using System;
-using mw.Enums;
+using static ixtador.Enums;
 
 /// <summary>
 /// Creates health bars when an actor's model is attached and floating texts on combat events. Its
@@ -73,24 +74,24 @@ public class SUIHPManager : SGMonoBehaviour
         m_instance = this;
         // Every subscription is removed in OnDestroy, so events raised after destruction do not
         // reach this object.
-        EventManager.Subscribe(SCEvent.ActorModelAttached, OnActorModelAttached);
-        EventManager.Subscribe(SCEvent.ActorDamage, OnActorDamage);
-        EventManager.Subscribe(SCEvent.ActorMpChange, OnActorMpChange);
-        EventManager.Subscribe(SCEvent.ActiveBuff, OnActiveBuff);
-        EventManager.Subscribe(SCEvent.PIm, OnPIm);
-        EventManager.Subscribe(SCEvent.MIm, OnMIm);
-        EventManager.Subscribe(SCEvent.DamageMiss, OnDamageMiss);
+        EventManager.Subscribe(SCEvent.Pawn_ModelAttached, OnActorModelAttached);
+        EventManager.Subscribe(SCEvent.Pawn_Damage, OnActorDamage);
+        EventManager.Subscribe(SCEvent.Pawn_Mp, OnActorMpChange);
+        EventManager.Subscribe(SCEvent.Buff_Active, OnActiveBuff);
+        EventManager.Subscribe(SCEvent.Damage_PIm, OnPIm);
+        EventManager.Subscribe(SCEvent.Damage_MIm, OnMIm);
+        EventManager.Subscribe(SCEvent.Pawn_DamageMiss, OnDamageMiss);
     }
 
     void OnDestroy()
     {
-        EventManager.UnSubscribe(SCEvent.ActorModelAttached, OnActorModelAttached);
-        EventManager.UnSubscribe(SCEvent.ActorDamage, OnActorDamage);
-        EventManager.UnSubscribe(SCEvent.ActorMpChange, OnActorMpChange);
-        EventManager.UnSubscribe(SCEvent.ActiveBuff, OnActiveBuff);
-        EventManager.UnSubscribe(SCEvent.PIm, OnPIm);
-        EventManager.UnSubscribe(SCEvent.MIm, OnMIm);
-        EventManager.UnSubscribe(SCEvent.DamageMiss, OnDamageMiss);
+        EventManager.UnSubscribe(SCEvent.Pawn_ModelAttached, OnActorModelAttached);
+        EventManager.UnSubscribe(SCEvent.Pawn_Damage, OnActorDamage);
+        EventManager.UnSubscribe(SCEvent.Pawn_Mp, OnActorMpChange);
+        EventManager.UnSubscribe(SCEvent.Buff_Active, OnActiveBuff);
+        EventManager.UnSubscribe(SCEvent.Damage_PIm, OnPIm);
+        EventManager.UnSubscribe(SCEvent.Damage_MIm, OnMIm);
+        EventManager.UnSubscribe(SCEvent.Pawn_DamageMiss, OnDamageMiss);
         m_instance = null;
     }
 

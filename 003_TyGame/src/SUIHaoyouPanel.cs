@@ -50,12 +50,12 @@ public class SUIHaoyouPanel : SUIPanelMobile
         UIButton_BtnshenqingLeft.Clicked += UIButton_BtnshenqingLeft_Clicked;
         UIButton_BtnshenqingRight.Clicked += UIButton_BtnshenqingRight_Clicked;
 
-        EventManager.Subscribe(SCEvent.AddFriend, AddFriend);
-        EventManager.Subscribe(SCEvent.AddFriendRequest, AddFriendRequest);
-        EventManager.Subscribe(SCEvent.FriendRemoved, AddFriendRequest);
-        EventManager.Subscribe(SCEvent.FriendActivityGot, FriendActivityGot);
-        EventManager.Subscribe(SCEvent.FriendRequested, AddFriendRequest);
-        EventManager.Subscribe(SCEvent.FriendRequestedRemoved, AddFriendRequest);
+        EventManager.Subscribe(SCEvent.Friend_Change, AddFriend);
+        EventManager.Subscribe(SCEvent.FriendRequest_Change, AddFriendRequest);
+        EventManager.Subscribe(SCEvent.Friend_Change, AddFriendRequest);
+        EventManager.Subscribe(SCEvent.FriendActivity_Got, FriendActivityGot);
+        EventManager.Subscribe(SCEvent.FriendRequested_ShenQing, AddFriendRequest);
+        EventManager.Subscribe(SCEvent.FriendRequested_ShenQing, AddFriendRequest);
         EventManager.Subscribe(SCEvent.FriendRequested_ShenQing, FriendRequested_ShenQing);
         // 监听系统返回消息
         ServerFankui_S2C.Received += ServerFankui_S2C_Received;
@@ -117,12 +117,12 @@ public class SUIHaoyouPanel : SUIPanelMobile
 
         // Every subscription made in Awake is removed here with the same delegate. A static event
         // would otherwise keep calling into this destroyed panel.
-        EventManager.UnSubscribe(SCEvent.AddFriend, AddFriend);
-        EventManager.UnSubscribe(SCEvent.AddFriendRequest, AddFriendRequest);
-        EventManager.UnSubscribe(SCEvent.FriendRemoved, AddFriendRequest);
-        EventManager.UnSubscribe(SCEvent.FriendActivityGot, FriendActivityGot);
-        EventManager.UnSubscribe(SCEvent.FriendRequested, AddFriendRequest);
-        EventManager.UnSubscribe(SCEvent.FriendRequestedRemoved, AddFriendRequest);
+        EventManager.UnSubscribe(SCEvent.Friend_Change, AddFriend);
+        EventManager.UnSubscribe(SCEvent.FriendRequest_Change, AddFriendRequest);
+        EventManager.UnSubscribe(SCEvent.Friend_Change, AddFriendRequest);
+        EventManager.UnSubscribe(SCEvent.FriendActivity_Got, FriendActivityGot);
+        EventManager.UnSubscribe(SCEvent.FriendRequested_ShenQing, AddFriendRequest);
+        EventManager.UnSubscribe(SCEvent.FriendRequested_ShenQing, AddFriendRequest);
         EventManager.UnSubscribe(SCEvent.FriendRequested_ShenQing, FriendRequested_ShenQing);
         // 取消监听系统消息
         ServerFankui_S2C.Received -= ServerFankui_S2C_Received;
@@ -410,7 +410,7 @@ public class SUIHaoyouPanel : SUIPanelMobile
             go.transform.localScale = _preHaoyouTemplate.transform.localScale;
         }
 
-        var isInvitation = GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.EGPR_InviteFriend);
+        var isInvitation = GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.Invitation);
         // 刷新item内容
         for (var i = 0; i < friendGrid.transform.childCount; i++)
         {
@@ -728,7 +728,7 @@ public class SUIHaoyouPanel : SUIPanelMobile
     private void SUIMainHUDPanelBtnInfo_Clicked(GameObject go)
     {
         // The fight type is set before the target view opens.
-        PawnManager.MainPlayer.m_FightType = EFightType.Friend;
+        PawnManager.MainPlayer.m_FightType = EFightType.Qiecuo;
         var go1 = go.transform.parent.gameObject;
         Friend value;
         if (_objFriends.TryGetValue(go1, out value))

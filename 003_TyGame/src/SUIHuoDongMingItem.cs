@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using ixtador;
 using Ty;
 using System.Linq;
+using TyGame;
 
 public class SUIHuoDongMingItem : SGMonoBehaviour {
     private Action<SUIHuoDongMingItem> ActionToggle;
@@ -56,10 +57,10 @@ public class SUIHuoDongMingItem : SGMonoBehaviour {
         int paiHangId = -1;
         switch (huodong.HuoDongType)
         {
-            case HuodongType.HDT_FairyArenaRanking:
+            case HuodongType.DengjiPaihangbang:
                 paiHangId = 143;
                 break;
-            case HuodongType.HDT_EightCandlestick:
+            case HuodongType.ZhandouliPaihangbang:
                 paiHangId = 135;
                 break;
             default:
@@ -94,28 +95,28 @@ public class SUIHuoDongMingItem : SGMonoBehaviour {
                 SprBg.spriteName = "hd_002_2";
                 SprBg1.spriteName = "hd_002_2";
                 break;
-            case HuodongType.HDT_MarketFundToplist:
+            case HuodongType.LeijiChongzhiPaihangbang:
                 SprBg.spriteName = "hd_002_2";
                 SprBg1.spriteName = "hd_002_2";
                 break;
-            case HuodongType.HDT_FourGod:// 四神归位
+            case HuodongType.DuYuanbao:// 四神归位
                 SprBg.spriteName = "hd_002_3";
                 SprBg1.spriteName = "hd_002_3";
                 break;
-            case HuodongType.HDT_CombatCapability:
+            case HuodongType.ZhandouliPaihangbang:
                 SprBg.spriteName = "hd_002_2";
                 SprBg1.spriteName = "hd_002_2";
                 break;
-            case HuodongType.HDT_DoubleTwelve:
+            case HuodongType.ChongzhiFanli2:
                 SprBg.spriteName = "hd_002_1";
                 SprBg1.spriteName = "hd_002_1";
                 break;
-            case HuodongType.HDT_GlobalConsumption:
-            case HuodongType.HDT_GlobalRecharge:
+            case HuodongType.LeijiXiaohao:
+            case HuodongType.LeijiChongzhi:
                 SprBg.spriteName = "hd_002_6";
                 SprBg1.spriteName = "hd_002_6";
                 break;
-            case HuodongType.HDT_ExchangeWelfare:
+            case HuodongType.ChongzhiFanli:
                 SprBg.spriteName = "hd_002_1";
                 SprBg1.spriteName = "hd_002_1";
                 break;
@@ -130,28 +131,28 @@ public class SUIHuoDongMingItem : SGMonoBehaviour {
                 SprBg1.spriteName = "hd_002_1";
                 break;
                 //限时抢招募
-            case HuodongType.HDT_LimitTimeRecruit:
-            case HuodongType.HDT_UnionWarRanking:
+            case HuodongType.XianshiXianliang:
+            case HuodongType.LeijiChongzhiPaihangbang2:
                 SprBg.spriteName = "hd_002_8";
                 SprBg1.spriteName = "hd_002_8";
                 break;
                 //开服任务
-            case HuodongType.HDT_HalfPriceGeneral:
+            case HuodongType.WujiangShouji:
                 SprBg.spriteName = "hd_002_7";
                 SprBg1.spriteName = "hd_002_7";
                 break;
                 //套餐充值
-            case HuodongType.HDT_BagOfPackage:
+            case HuodongType.ShouChongJiangLi:
                 SprBg.spriteName = "hd_002_5";
                 SprBg1.spriteName = "hd_002_5";
                 break;
                 //玩家等级排行
-            case HuodongType.HDT_CharLevelRanking:
-            case HuodongType.HDT_BossHumoRanking:
+            case HuodongType.DengjiPaihangbang:
+            case HuodongType.XiaohaoPaihangbang:
                 SprBg.spriteName = "hd_002_10";
                 SprBg1.spriteName = "hd_002_10";
                 break;
-            case HuodongType.HDT_ChongJiDaXiaoLi:
+            case HuodongType.DengjiLibao:
                 SprBg.spriteName = "hd_002_11";
                 SprBg1.spriteName = "hd_002_11";
                 break;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System;
 using ixtador;
+using TyGame;
 
 public class SUIHuoDongPaiHangItem : SGMonoBehaviour
 {

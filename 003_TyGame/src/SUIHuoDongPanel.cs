@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using ixtador;
-using Gang.Assets.Scripts.Common;
+using TyGame;
 
 [PanelAttribute("UIHuoDong")]
 public class SUIHuoDongPanel : SUIPanelMobile
@@ -283,9 +283,9 @@ public class SUIHuoDongPanel : SUIPanelMobile
         _vectorScrollViewOffset = UIScrollView_ScrollView.panel.clipOffset;
 
         EventManager.Subscribe(SCEvent.UserYaoqianshu_Change, HandleUserYaoqianshu_Change);
-        EventManager.Subscribe(SCEvent.MONEY_BIND_CHANGED, HandleMoneyChanged);
-        EventManager.Subscribe(SCEvent.ZhaoCaiJinBao_Changed, HandleZhaoCaiJinBaoChanged);
-        EventManager.Subscribe(SCEvent.ChengZhangJiHua_Changed, HandleChengZhangJiHuaChanged);
+        EventManager.Subscribe(SCEvent.User_Money, HandleMoneyChanged);
+        EventManager.Subscribe(SCEvent.Huodong_ZhaocaijinbaoCishu, HandleZhaoCaiJinBaoChanged);
+        EventManager.Subscribe(SCEvent.Huodong_ChengzhangJiHua, HandleChengZhangJiHuaChanged);
 
         //激活 活动回调
         PawnManager.MainPlayer.HuodongMeiriChongzhiReceived += RefreshHuoDongMeiRiChongZhi;
@@ -296,12 +296,12 @@ public class SUIHuoDongPanel : SUIPanelMobile
 
         // CurShowType is static and keeps its value between openings. A caller that set one of
         // these three types before opening keeps it and skips the automatic choice.
-        if (CurShowType == HuodongType.KaiYeQiChuang)
+        if (CurShowType == HuodongType.ChengZhangJiJin)
         {
             return;
         }
 
-        if (CurShowType == HuodongType.MeiRiLogin)
+        if (CurShowType == HuodongType.ZaiXian)
         {
             return;
         }
@@ -315,26 +315,26 @@ public class SUIHuoDongPanel : SUIPanelMobile
         // Convert.ToBoolean treats any nonzero XinrenLingjiangToday as true.
         if (!Convert.ToBoolean(PawnManager.MainPlayer.UserInfo2.XinrenLingjiangToday) && PawnManager.MainPlayer.UserInfo2.XinrenLingjiangID <= 7)
         {
-            CurShowType = HuodongType.XinRenLiBao;
+            CurShowType = HuodongType.XinRen;
             return;
         }
 
         if (QianDaoManager.CurCompleted && !QianDaoManager.AllCompleted)
         {
-            CurShowType = HuodongType.MeiRiLogin;
+            CurShowType = HuodongType.ZaiXian;
             return;
         }
 
 
         if (QianDaoManager.IsHasVipLibaoKeling())
         {
-            CurShowType = HuodongType.VIPLibao;
+            CurShowType = HuodongType.VipMeiRi;
             return;
         }
 
         if (QianDaoManager.IsHasChengZhangJiJinNew() > 0)
         {
-            CurShowType = HuodongType.KaiYeQiChuang;
+            CurShowType = HuodongType.ChengZhangJiJin;
             return;
         }
 
@@ -345,7 +345,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
         CurHuoDongID = QianDaoManager.IsHasLeijiQianDaoNew(out Index);
         if (CurHuoDongID > 0)
         {
-            CurShowType = HuodongType.LeijiQiandao;
+            CurShowType = HuodongType.LeijiQindao;
             return;
         }
         Index = 0;
@@ -359,7 +359,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
         CurHuoDongID = QianDaoManager.IsHasWuJiangShouJiNew();
         if (CurHuoDongID > 0)
         {
-            CurShowType = HuodongType.WuJiangShouJi;
+            CurShowType = HuodongType.WujiangShouji;
             return;
         }
 
@@ -373,14 +373,14 @@ public class SUIHuoDongPanel : SUIPanelMobile
         CurHuoDongID = QianDaoManager.IsHasLeiJiChongZhiNew(out Index);
         if (CurHuoDongID > 0)
         {
-            CurShowType = HuodongType.LeiJiChongZhi;
+            CurShowType = HuodongType.LeijiChongzhi;
             return;
         }
 
         CurHuoDongID = QianDaoManager.IsHasChongZhiFanLiNew(out Index);
         if (CurHuoDongID > 0)
         {
-            CurShowType = HuodongType.ChongZhiFanLi;
+            CurShowType = HuodongType.ChongzhiFanli;
             return;
         }
 
@@ -388,14 +388,14 @@ public class SUIHuoDongPanel : SUIPanelMobile
         CurHuoDongID = QianDaoManager.IsHasLeiJiXiaoHaoNew(out Index);
         if (CurHuoDongID > 0)
         {
-            CurShowType = HuodongType.LeiJiXiaoHao;
+            CurShowType = HuodongType.LeijiXiaohao;
             return;
         }
 
         CurHuoDongID = QianDaoManager.IsHasMeiriChongzhiNew(out Index);
         if (CurHuoDongID > 0)
         {
-            CurShowType = HuodongType.MeiRiChongZhi;
+            CurShowType = HuodongType.MeiriChongzhi;
             return;
         }
 
@@ -410,7 +410,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
         CurHuoDongID = QianDaoManager.IsHasMeiriXiaoHaoNew(out Index);
         if (CurHuoDongID > 0)
         {
-            CurShowType = HuodongType.MeiRiXiaoHao;
+            CurShowType = HuodongType.MeiriXiaohao;
             return;
         }
 
@@ -418,21 +418,21 @@ public class SUIHuoDongPanel : SUIPanelMobile
         CurHuoDongID = QianDaoManager.IsHasChongZhiFanLi2New(out Index);
         if (CurHuoDongID > 0)
         {
-            CurShowType = HuodongType.ChongZhiFanLi2;
+            CurShowType = HuodongType.ChongzhiFanli2;
             return;
         }
 
         CurHuoDongID = QianDaoManager.IsHasLeiJiChongZhiPHB2New(out Index);
         if (CurHuoDongID > 0)
         {
-            CurShowType = HuodongType.LeiJiChongZhiPHB;
+            CurShowType = HuodongType.LeijiChongzhiPaihangbang;
             return;
         }
 
         CurHuoDongID = QianDaoManager.IsHasXiaoHaoPHBNew(out Index);
         if (CurHuoDongID > 0)
         {
-            CurShowType = HuodongType.XiaoHaoPHB;
+            CurShowType = HuodongType.XiaohaoPaihangbang;
             return;
         }
 
@@ -456,16 +456,16 @@ public class SUIHuoDongPanel : SUIPanelMobile
         if (PawnManager.MainPlayer.UserInfo2.XinrenLingjiangID <= 7 && !IsHasChange)
         {
             IsHasChange = true;
-            CurShowType = HuodongType.XinRenLiBao;
+            CurShowType = HuodongType.XinRen;
         }
         else if (!QianDaoManager.AllCompleted && !IsHasChange)
         {
             IsHasChange = true;
-            CurShowType = HuodongType.MeiRiLogin;
+            CurShowType = HuodongType.ZaiXian;
         }
         else
         {
-            CurShowType = HuodongType.VIPLibao;
+            CurShowType = HuodongType.VipMeiRi;
         }
     }
 
@@ -509,8 +509,8 @@ public class SUIHuoDongPanel : SUIPanelMobile
         {
             // Ranking activities also count as ended when HuoDongPHBGuoQiJianCha says their claim
             // window is open and nothing is left to claim.
-            if (_huodongTime[i].Type == HuodongType.LeiJiChongZhiPHB
-                || _huodongTime[i].Type == HuodongType.XiaoHaoPHB)
+            if (_huodongTime[i].Type == HuodongType.LeijiChongzhiPaihangbang
+                || _huodongTime[i].Type == HuodongType.XiaohaoPaihangbang)
             {
                 JianCha = HuoDongPHBGuoQiJianCha(Now, _huodongTime[i].Item.HuoDong.HuoDongID);
             }
@@ -548,8 +548,8 @@ public class SUIHuoDongPanel : SUIPanelMobile
             else
             {
                 //活动排行的定时请求
-                if (_huodongTime[i].Type == HuodongType.LeiJiChongZhiPHB
-                    || _huodongTime[i].Type == HuodongType.XiaoHaoPHB)
+                if (_huodongTime[i].Type == HuodongType.LeijiChongzhiPaihangbang
+                    || _huodongTime[i].Type == HuodongType.XiaohaoPaihangbang)
                 {
                     UpdateByHuoDongPaiHangBang(Now, _huodongTime[i].Item);
                 }
@@ -581,15 +581,15 @@ public class SUIHuoDongPanel : SUIPanelMobile
                 {
                     UILabel_Lbl_ShengYuShiJian.text = ShijianTime;
                 }
-                else if (_huodongTime[i].Type == HuodongType.MeiRiChongZhi)
+                else if (_huodongTime[i].Type == HuodongType.MeiriChongzhi)
                 {
                     Huodong_MeiRiChongZhiTime = ShijianTime;
                 }
-                else if (_huodongTime[i].Type == HuodongType.MeiRiXiaoHao)
+                else if (_huodongTime[i].Type == HuodongType.MeiriXiaohao)
                 {
                     Huodong_MeiRiXiaoHaoTime = ShijianTime;
                 }
-                else if (_huodongTime[i].Type == HuodongType.ChongZhiFanLi2)
+                else if (_huodongTime[i].Type == HuodongType.ChongzhiFanli2)
                 {
                     Huodong_ChongZhiFanLi2Time = ShijianTime;
                 }else if (_huodongTime[i].Type == HuodongType.ShouChongJiangLi)
@@ -600,7 +600,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
                 {
                     UILabel_ShuangBeiShengYuShiJian.text = ShijianTime;
                 }
-                else if (_huodongTime[i].Type == HuodongType.DianJinShou)
+                else if (_huodongTime[i].Type == HuodongType.DuYuanbao)
                 {
                     UILabel_ZhuanPanTime.text = ShijianTime;
                 }
@@ -610,9 +610,9 @@ public class SUIHuoDongPanel : SUIPanelMobile
                 {
                     switch (HuoDongRefreshInfo.HuoDongType)
                     {
-                        case HuodongType.MeiRiXiaoHao: UILabel_Lbl_HuoDongShiJian.text = Huodong_MeiRiXiaoHaoTime; break;
-                        case HuodongType.ChongZhiFanLi2: UILabel_Lbl_HuoDongShiJian.text = Huodong_ChongZhiFanLi2Time; break;
-                        case HuodongType.MeiRiChongZhi: UILabel_Lbl_HuoDongShiJian.text = Huodong_MeiRiChongZhiTime; break;
+                        case HuodongType.MeiriXiaohao: UILabel_Lbl_HuoDongShiJian.text = Huodong_MeiRiXiaoHaoTime; break;
+                        case HuodongType.ChongzhiFanli2: UILabel_Lbl_HuoDongShiJian.text = Huodong_ChongZhiFanLi2Time; break;
+                        case HuodongType.MeiriChongzhi: UILabel_Lbl_HuoDongShiJian.text = Huodong_MeiRiChongZhiTime; break;
                         case HuodongType.ShouChongJiangLi: UILabel_Lbl_HuoDongShiJian.text = Huodong_ShouChongJiangLiTime; break;
 
                     }
@@ -640,12 +640,12 @@ public class SUIHuoDongPanel : SUIPanelMobile
         UIButton_Btn_GouMai.Clicked -= UIButton_Btn_GouMai_Clicked;
         UIButton_Btn_LingQu.Clicked -= UIButton_Btn_LingQu_Clicked;
         UIButton_Btn_ChongZhi.Clicked -= UIButton_Btn_ChongZhi_Clicked;
-        EventManager.UnSubscribe(SCEvent.HUODONG_REFRESH, HandleHuodongRefresh);
-        EventManager.UnSubscribe(SCEvent.ClientData_Initialized, HandleHuodongRefresh);
+        EventManager.UnSubscribe(SCEvent.Huodong_Refresh, HandleHuodongRefresh);
+        EventManager.UnSubscribe(SCEvent.ClientData_Loaded, HandleHuodongRefresh);
         EventManager.UnSubscribe(SCEvent.UserYaoqianshu_Change, HandleUserYaoqianshu_Change);
-        EventManager.UnSubscribe(SCEvent.MONEY_BIND_CHANGED, HandleMoneyChanged);
-        EventManager.UnSubscribe(SCEvent.ZhaoCaiJinBao_Changed, HandleZhaoCaiJinBaoChanged);
-        EventManager.UnSubscribe(SCEvent.ChengZhangJiHua_Changed, HandleChengZhangJiHuaChanged);
+        EventManager.UnSubscribe(SCEvent.User_Money, HandleMoneyChanged);
+        EventManager.UnSubscribe(SCEvent.Huodong_ZhaocaijinbaoCishu, HandleZhaoCaiJinBaoChanged);
+        EventManager.UnSubscribe(SCEvent.Huodong_ChengzhangJiHua, HandleChengZhangJiHuaChanged);
 
         PawnManager.MainPlayer.HuodongMeiriChongzhiReceived -= RefreshHuoDongMeiRiChongZhi;
         PawnManager.MainPlayer.HuodongMeiriXiaoHaoReceived -= RefreshHuoDongMeiRiXiaoHao;
@@ -768,8 +768,8 @@ public class SUIHuoDongPanel : SUIPanelMobile
 
 
         // Both events re-run CheckHuoDongObj on the selected tab.
-        EventManager.Subscribe(SCEvent.HUODONG_REFRESH, HandleHuodongRefresh);
-        EventManager.Subscribe(SCEvent.ClientData_Initialized, HandleHuodongRefresh);
+        EventManager.Subscribe(SCEvent.Huodong_Refresh, HandleHuodongRefresh);
+        EventManager.Subscribe(SCEvent.ClientData_Loaded, HandleHuodongRefresh);
 
         // InitHuodong must come first, because InitHuoDongTab builds one tab per _listHuoDong
         // entry.
@@ -781,14 +781,14 @@ public class SUIHuoDongPanel : SUIPanelMobile
         switch (CurShowType)
         {
             case HuodongType.DengjiLibao:
-            case HuodongType.LeijiQiandao:
-            case HuodongType.WuJiangShouJi:
-            case HuodongType.MeiRiChongZhi:
-            case HuodongType.LeiJiChongZhi:
-            case HuodongType.ChongZhiFanLi:
-            case HuodongType.LeiJiXiaoHao:
-            case HuodongType.MeiRiXiaoHao:
-            case HuodongType.ChongZhiFanLi2:
+            case HuodongType.LeijiQindao:
+            case HuodongType.WujiangShouji:
+            case HuodongType.MeiriChongzhi:
+            case HuodongType.LeijiChongzhi:
+            case HuodongType.ChongzhiFanli:
+            case HuodongType.LeijiXiaohao:
+            case HuodongType.MeiriXiaohao:
+            case HuodongType.ChongzhiFanli2:
             case HuodongType.ShouChongJiangLi:
             case HuodongType.ZhaoCaiJinBao:
                 SelectHuoDongTab(_listHuodongTab.FirstOrDefault(item => item.HuoDong.HuoDongID == CurHuoDongID));
@@ -838,7 +838,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
             _listHuoDong.Add(new HuoDong()
             {
                 HuoDongID = 9999,
-                HuoDongType = HuodongType.MeiRiLogin,
+                HuoDongType = HuodongType.ZaiXian,
                 StartTime = new DateTime(2015, 5, 21, 0, 0, 0),
                 EndTime = new DateTime(2015, 5, 27, 23, 59, 59),
                 HuoDongMing = NameManager.FindNameById(100000785),
@@ -860,7 +860,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
         _listHuoDong.Add(new HuoDong()
         {
             HuoDongID = 8888,
-            HuoDongType = HuodongType.VIPLibao,
+            HuoDongType = HuodongType.VipMeiRi,
             StartTime = new DateTime(2015, 5, 21, 0, 0, 0),
             EndTime = new DateTime(2015, 5, 27, 23, 59, 59),
             HuoDongMing = NameManager.FindNameById(90004),
@@ -872,7 +872,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
             _listHuoDong.Add(new HuoDong()
             {
                 HuoDongID = 7777,
-                HuoDongType = HuodongType.XinRenLiBao,
+                HuoDongType = HuodongType.XinRen,
                 StartTime = new DateTime(2015, 5, 21, 0, 0, 0),
                 EndTime = new DateTime(2015, 5, 27, 23, 59, 59),
                 HuoDongMing = NameManager.FindNameById(100000748),
@@ -914,7 +914,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
             _listHuoDong.Add(new HuoDong()
             {
                 HuoDongID = 10000,
-                HuoDongType = HuodongType.KaiYeQiChuang,
+                HuoDongType = HuodongType.ChengZhangJiJin,
                 HuoDongMing = NameManager.FindNameById(7010001),
                 HuoDongMiaoShu = NameManager.FindNameById(7010001)
             });
@@ -952,7 +952,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
             }
 
             //活动支付超级排行榜类型
-            if ((d.Type == (int)HuodongType.LeiJiChongZhiPHB || d.Type == (int)HuodongType.XiaoHaoPHB)
+            if ((d.Type == (int)HuodongType.LeijiChongzhiPaihangbang || d.Type == (int)HuodongType.XiaohaoPaihangbang)
                 && HuoDongPHBGuoQiJianCha(ServerTime.CurentServerTime, d.HuodongID))
             {
                 continue;
@@ -993,7 +993,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
         // tab is listed while that window is open and a config row exists for the next purchase,
         // count + 1.
         DateTime tempCreateTime = new DateTime(PawnManager.MainPlayer.UserInfo2.CreateRoleTime);
-        DateTime tempEndTime = tempCreateTime.AddHours(ConfigHelper.GetCommonConfigValue(CommonConfig.ZhaocaijinbaoYouXiaoShiJian));
+        DateTime tempEndTime = tempCreateTime.AddHours(ConfigHelper.GetCommonConfigValue(CommonConfig.ZhaoCaiJinBaoChiXuShiJian));
         int runmingcishu = PawnManager.MainPlayer.UserInfo2.ZhaocaijinbaoCishu;
         if ((tempEndTime > ServerTime.CurentServerTime) && QianDaoManager.GetZhaoCaiJinBaoConfig(runmingcishu + 1) != null)
         {
@@ -1032,7 +1032,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
             }
 
             //有时间倒计时的活动
-            if (_listHuoDong[i].HuoDongType < HuodongType.MeiRiLogin ||
+            if (_listHuoDong[i].HuoDongType < HuodongType.ZaiXian ||
                 _listHuoDong[i].HuoDongType == HuodongType.ZhaoCaiJinBao)
             {
                 HuoDongTime data = new HuoDongTime();
@@ -1116,27 +1116,27 @@ public class SUIHuoDongPanel : SUIPanelMobile
         switch (_curSelectHuodongTab.HuoDong.HuoDongType)
         {
             case HuodongType.DengjiLibao:
-            case HuodongType.LeijiQiandao:
-            case HuodongType.LeiJiChongZhi:
-            case HuodongType.LeiJiChongZhiPaiHangBang:
-            case HuodongType.ChongZhiFanLi:
-            case HuodongType.LeiJiXiaoHao:
-            case HuodongType.KaiYeQiChuang:
-            case HuodongType.VIPLibao:
-            case HuodongType.XinRenLiBao:
+            case HuodongType.LeijiQindao:
+            case HuodongType.LeijiChongzhi:
+            case HuodongType.LeijiChongzhiPaihangbang2:
+            case HuodongType.ChongzhiFanli:
+            case HuodongType.LeijiXiaohao:
+            case HuodongType.ChengZhangJiJin:
+            case HuodongType.VipMeiRi:
+            case HuodongType.XinRen:
             case HuodongType.XinRenLJ:
-            case HuodongType.MeiRiLogin:
+            case HuodongType.ZaiXian:
 
                 // Ranking requests are throttled to once a minute, using static timestamps shared
                 // by every panel instance. A call that sends a request chooses no sub-panel; a
                 // call within the minute shows the cached data.
-                if (_curSelectHuodongTab.HuoDong.HuoDongType == HuodongType.LeiJiChongZhiPaiHangBang)
+                if (_curSelectHuodongTab.HuoDong.HuoDongType == HuodongType.LeijiChongzhiPaihangbang2)
                 {
                     DateTime Now = ServerTime.CurentServerTime;
                     if ((Now.Subtract(lastTime_LeiJiChongZhiPaiHangBang)).TotalMinutes >= 1)
                     {
                         lastTime_LeiJiChongZhiPaiHangBang = Now;
-                        SUIPaiHangBangPanel.CheckLeiJiChongZhiPaiHangBangInfoRefreshed(Paihangbang.TotalRechargeTopList);
+                        SUIPaiHangBangPanel.CheckLeiJiChongZhiPaiHangBangInfoRefreshed(Paihangbang.LeijiChongzhi2);
                     }
                     else
                     {
@@ -1150,7 +1150,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
                     SUIQiandaoSprite_UIQianDao.InitQianDaoItems(_curSelectHuodongTab);
                 }
                 break;
-            case HuodongType.WuJiangShouJi:
+            case HuodongType.WujiangShouji:
                 SUIQiandaoSprite_UIQianDao.gameObject.SetActiveByNGUITools(false);
                 pShowGo = SUIWuJiangShouJiPanel_WuJiangShouJi.gameObject;
                 SUIWuJiangShouJiPanel_WuJiangShouJi.InitWuJiangShouJiData(_curSelectHuodongTab);
@@ -1158,11 +1158,11 @@ public class SUIHuoDongPanel : SUIPanelMobile
                 break;
             case HuodongType.YouXiJingCai:
                 break;
-            case HuodongType.DuanQiHuoDong:
+            case HuodongType.ShiJianDuan:
                 pShowGo = UnityEngine_Transform_ShiJianDuan.gameObject;
                 break;
-            case HuodongType.KinGetForm:
-            case HuodongType.ChongDianChePiao:
+            case HuodongType.DengjiPaihangbang:
+            case HuodongType.ZhandouliPaihangbang:
                 pShowGo = UnityEngine_Transform_PaiHang.gameObject;
                 PaiHangbangFlag = true;
                 break;
@@ -1174,9 +1174,9 @@ public class SUIHuoDongPanel : SUIPanelMobile
                 pShowGo = UnityEngine_Transform_TC_ZhaoCaiJinBao.gameObject;
                 RefreshZhaoCaiJinBao();
                 break;
-            case HuodongType.MeiRiChongZhi:
-            case HuodongType.MeiRiXiaoHao:
-            case HuodongType.ChongZhiFanLi2:
+            case HuodongType.MeiriChongzhi:
+            case HuodongType.MeiriXiaohao:
+            case HuodongType.ChongzhiFanli2:
             case HuodongType.ShouChongJiangLi:
                 HuoDongRefreshInfo = new HuoDong_RefreshInfo();
                 HuoDongRefreshInfo.HuoDongID = _curSelectHuodongTab.HuoDong.HuoDongID;
@@ -1197,18 +1197,18 @@ public class SUIHuoDongPanel : SUIPanelMobile
                 RefreshXianShiXianLiang(_curSelectHuodongTab.HuoDong.HuoDongID);
                 break;
 
-            case HuodongType.DianJinShou:
+            case HuodongType.DuYuanbao:
                 SUIQiandaoSprite_UIQianDao.gameObject.SetActiveByNGUITools(false);
                 pShowGo = UnityEngine_Transform_TC_ZhuanPan.gameObject;
                 RefreshDuYuanBao(_curSelectHuodongTab.HuoDong.HuoDongID);
                 break;
-            case HuodongType.LeiJiChongZhiPHB:
+            case HuodongType.LeijiChongzhiPaihangbang:
                 {
                     DateTime Now = ServerTime.CurentServerTime;
                     if ((Now.Subtract(lastTime_LeiJiChongZhiPaiHangBang2)).TotalMinutes >= 1)
                     {
                         lastTime_LeiJiChongZhiPaiHangBang2 = Now;
-                        SUIPaiHangBangPanel.CheckLeiJiChongZhiPaiHangBangInfoRefreshed(Paihangbang.TotalChargeRankList);
+                        SUIPaiHangBangPanel.CheckLeiJiChongZhiPaiHangBangInfoRefreshed(Paihangbang.LeijiChongzhi);
                     }
                     else
                     {
@@ -1219,13 +1219,13 @@ public class SUIHuoDongPanel : SUIPanelMobile
                     }
                 }
                 break;
-            case HuodongType.XiaoHaoPHB:
+            case HuodongType.XiaohaoPaihangbang:
                 {
                     DateTime Now = ServerTime.CurentServerTime;
                     if ((Now.Subtract(lastTime_LeiJiXiaoHaoPaiHangBang)).TotalMinutes >= 1)
                     {
                         lastTime_LeiJiXiaoHaoPaiHangBang = Now;
-                        SUIPaiHangBangPanel.CheckLeiJiChongZhiPaiHangBangInfoRefreshed(Paihangbang.ConsumptionRankList);
+                        SUIPaiHangBangPanel.CheckLeiJiChongZhiPaiHangBangInfoRefreshed(Paihangbang.XiaohaoYuanbao);
                     }
                     else
                     {
@@ -1523,9 +1523,9 @@ public class SUIHuoDongPanel : SUIPanelMobile
 
         switch (HuoDongRefreshInfo.HuoDongType)
         {
-            case HuodongType.MeiRiXiaoHao: UILabel_Lbl_HuoDongShiJian.text = Huodong_MeiRiXiaoHaoTime; break;
-            case HuodongType.ChongZhiFanLi2: UILabel_Lbl_HuoDongShiJian.text = Huodong_ChongZhiFanLi2Time; break;
-            case HuodongType.MeiRiChongZhi: UILabel_Lbl_HuoDongShiJian.text = Huodong_MeiRiChongZhiTime; break;
+            case HuodongType.MeiriXiaohao: UILabel_Lbl_HuoDongShiJian.text = Huodong_MeiRiXiaoHaoTime; break;
+            case HuodongType.ChongzhiFanli2: UILabel_Lbl_HuoDongShiJian.text = Huodong_ChongZhiFanLi2Time; break;
+            case HuodongType.MeiriChongzhi: UILabel_Lbl_HuoDongShiJian.text = Huodong_MeiRiChongZhiTime; break;
             case HuodongType.ShouChongJiangLi: UILabel_Lbl_HuoDongShiJian.text = Huodong_ShouChongJiangLiTime; break;
             default: UILabel_Lbl_HuoDongShiJian.text = string.Empty; break;
         }
@@ -1547,7 +1547,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
         switch (HuoDongRefreshInfo.HuoDongType)
         {
             #region 每日消耗
-            case HuodongType.MeiRiXiaoHao:
+            case HuodongType.MeiriXiaohao:
 
                 if (HdD.LeijiXiaohaoDatas == null || HdD.LeijiXiaohaoDatas.Count == 0)
                 {
@@ -1562,7 +1562,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
                 long UpdateTime = 0;
                 j = 0;
                 LeiJiValue = PawnManager.MainPlayer.GetHuodongUserData(HuoDongRefreshInfo.HuoDongID, 1);
-                if (HuodongDefine.CheckDoState(new DateTime(LeiJiValue), 0, 1) == DoState.AbleDo)
+                if (HuodongDefine.CheckDoState(new DateTime(LeiJiValue), 0, 1) == DoState.DoBeforeToday)
                 {
                     UpdateTime = PawnManager.MainPlayer.GetHuodongUserData(HuoDongRefreshInfo.HuoDongID, 0);
                 }
@@ -1575,7 +1575,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
                     for (; j < HdD.LeijiXiaohaoDatas.Count; ++j)
                     {
                         LeiJiValue = PawnManager.MainPlayer.GetHuodongUserData(HuoDongRefreshInfo.HuoDongID, j + 10);
-                        if (HuodongDefine.CheckDoState(new DateTime(LeiJiValue), 0, 1) == DoState.AbleDo &&
+                        if (HuodongDefine.CheckDoState(new DateTime(LeiJiValue), 0, 1) == DoState.DoBeforeToday &&
                             LeiJiValue >= HdD.StartTime)
                         {
                             continue;
@@ -1641,7 +1641,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
             #endregion
             #region 充值返利2
 
-            case HuodongType.ChongZhiFanLi2:
+            case HuodongType.ChongzhiFanli2:
 
                 if (HdD.SimpleHuodongDatas == null || HdD.SimpleHuodongDatas.Count == 0)
                 {
@@ -1724,7 +1724,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
 
                         //每日 还没有领取过
                         UpdateTime = PawnManager.MainPlayer.GetHuodongUserData(HdD.HuodongID, 0);
-                        if (HuodongDefine.CheckDoState(new DateTime(UpdateTime), 0, 1) == DoState.AbleDo)
+                        if (HuodongDefine.CheckDoState(new DateTime(UpdateTime), 0, 1) == DoState.DoBeforeToday)
                         {
                             UIButton_Btn_LingQu.isEnabled = false;
                         }
@@ -1757,7 +1757,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
                 break;
             #endregion
             #region 每日充值
-            case HuodongType.MeiRiChongZhi:
+            case HuodongType.MeiriChongzhi:
                 if (HdD.ChongzhiDatas == null || HdD.ChongzhiDatas.Count == 0)
                 {
                     return;
@@ -1771,7 +1771,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
                     // Slot j holds tier j's claim timestamp, judged by the same rule as the daily
                     // spending tiers.
                     UpdateTime = PawnManager.MainPlayer.GetHuodongUserData(HuoDongRefreshInfo.HuoDongID, j);
-                    if (HuodongDefine.CheckDoState(new DateTime(UpdateTime), 0, 1) == DoState.AbleDo &&
+                    if (HuodongDefine.CheckDoState(new DateTime(UpdateTime), 0, 1) == DoState.DoBeforeToday &&
                         UpdateTime >= HdD.StartTime)
                     {
                         continue;
@@ -2042,7 +2042,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
     private void RefreshHuoDongMeiRiChongZhi(bool ShouItem = false)
     {
         if (HuoDongRefreshInfo == null
-            || HuoDongRefreshInfo.HuoDongType != HuodongType.MeiRiChongZhi)
+            || HuoDongRefreshInfo.HuoDongType != HuodongType.MeiriChongzhi)
             return;
 
         if (ShouItem)
@@ -2055,7 +2055,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
     private void RefreshHuoDongMeiRiXiaoHao()
     {
         if (HuoDongRefreshInfo == null
-            || HuoDongRefreshInfo.HuoDongType != HuodongType.MeiRiXiaoHao)
+            || HuoDongRefreshInfo.HuoDongType != HuodongType.MeiriXiaohao)
             return;
         // Texts float first because they were collected by the render before the claim.
         // RefreshPublicUI then rebuilds for the next tier.
@@ -2066,7 +2066,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
     private void RefreshHouDongChongZhiFanLi2()
     {
         if (HuoDongRefreshInfo == null
-            || HuoDongRefreshInfo.HuoDongType != HuodongType.ChongZhiFanLi2)
+            || HuoDongRefreshInfo.HuoDongType != HuodongType.ChongzhiFanli2)
             return;
         ShouJiangLiDaoJuData(HuoDongRefreshInfo.HuoDongType);
         RefreshPublicUI();
@@ -2107,7 +2107,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
         switch (HuoDongRefreshInfo.HuoDongType)
         {
             #region 每日消耗
-            case HuodongType.MeiRiXiaoHao:
+            case HuodongType.MeiriXiaohao:
                 LeijiXiaohao tpClhDataA = HuodongManager.GetMeiriXiaoHaoItem(HuoDongRefreshInfo.HuoDongID,
                     HuoDongRefreshInfo.Index);
                 if (tpClhDataA != null)
@@ -2118,7 +2118,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
                 break;
             #endregion
             #region 充值返利2
-            case HuodongType.ChongZhiFanLi2:
+            case HuodongType.ChongzhiFanli2:
                 SimpleHuodong tpClhDataV = HuodongManager.GetChongZhiFanLi2Item(HuoDongRefreshInfo.HuoDongID,
                     HuoDongRefreshInfo.Index);
                 if (tpClhDataV != null)
@@ -2129,7 +2129,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
                 break;
             #endregion
             #region 每日充值
-            case HuodongType.MeiRiChongZhi:
+            case HuodongType.MeiriChongzhi:
                 Chongzhi tpClhData = HuodongManager.GetMeiriChongzhiItem(HuoDongRefreshInfo.HuoDongID,
                     HuoDongRefreshInfo.Index);
                 if (tpClhData != null)
@@ -2477,9 +2477,9 @@ public class SUIHuoDongPanel : SUIPanelMobile
 
         UILabel_ZhuanPanMiaoShu.text = HdD.Desc;
 
-        UILabel_LblFaCai.text = ((int)ConfigHelper.GetCommonConfigValue(CommonConfig.DuYuanBaoMeiCiFaCai)).ToString();
+        UILabel_LblFaCai.text = ((int)ConfigHelper.GetCommonConfigValue(CommonConfig.DuYuanbaoMeiciHuafei)).ToString();
 
-        UILabel_LblShiLianChou.text = ((int)ConfigHelper.GetCommonConfigValue(CommonConfig.DuYuanBaoMeiCiShiLianChou)).ToString();
+        UILabel_LblShiLianChou.text = ((int)ConfigHelper.GetCommonConfigValue(CommonConfig.DuYuanbaoShilianHuafei)).ToString();
 
         // Slots 1 to 8 show SimpleHuodongDatas rows 0 to 7 in order. The order must match the
         // server's DropIndex numbering.
@@ -2666,7 +2666,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
     private void UIButton_BtnDuYuanBaoFaCai_Clicked(GameObject go)
     {
         int YuanBaoSum = PawnManager.MainPlayer.YuanBao.Count;
-        int NeedYuanBaoSum = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.DuYuanBaoMeiCiFaCai);
+        int NeedYuanBaoSum = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.DuYuanbaoMeiciHuafei);
         if (YuanBaoSum < NeedYuanBaoSum)
         {
             SUIMessageBox.ShowYuanBaoOKCancel();
@@ -2686,7 +2686,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
     private void UIButton_BtnShiLianChou_Clicked(GameObject go)
     {
         int YuanBaoSum = PawnManager.MainPlayer.YuanBao.Count;
-        int NeedYuanBaoSum = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.DuYuanBaoMeiCiShiLianChou);
+        int NeedYuanBaoSum = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.DuYuanbaoShilianHuafei);
         if (YuanBaoSum < NeedYuanBaoSum)
         {
             SUIMessageBox.ShowYuanBaoOKCancel();
@@ -2732,7 +2732,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
             return;
 
         //当前界面不是点金手 就重置转盘界面信息，还原UI
-        if (_curSelectHuodongTab == null || _curSelectHuodongTab.HuoDong.HuoDongType != HuodongType.DianJinShou)
+        if (_curSelectHuodongTab == null || _curSelectHuodongTab.HuoDong.HuoDongType != HuodongType.DuYuanbao)
         {
             DuYuanBaoKaiGuan = false;
             ZhuanPanJieDuan = -1;
@@ -2872,7 +2872,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
         UIButton_BtnDuYuanBaoFaCai.isEnabled = true;
         UIButton_BtnShiLianChou.isEnabled = true;
 
-        if (_curSelectHuodongTab == null || _curSelectHuodongTab.HuoDong.HuoDongType != HuodongType.DianJinShou)
+        if (_curSelectHuodongTab == null || _curSelectHuodongTab.HuoDong.HuoDongType != HuodongType.DuYuanbao)
             return;
 
         // An empty DropIndexList is treated as a single draw. Its reward is the slot at EndIndex
@@ -2968,16 +2968,16 @@ public class SUIHuoDongPanel : SUIPanelMobile
 
         switch (_curSelectHuodongTab.HuoDong.HuoDongType)
         {
-            case HuodongType.LeiJiChongZhiPHB:
+            case HuodongType.LeijiChongzhiPaihangbang:
                 DateTime TongJiStartTime = new DateTime(HdD.FinishTime) - TimeSpan.FromDays(DayNum);
                 PaiHangBangSumVal = HuodongManager.GetLeiJiChongZhiByShiJianDuan(HdD.StartTime, TongJiStartTime.Ticks);
-                SelfPaiHangBangMasNum = SUIPaiHangBangPanel.GetUserPaiMing(Paihangbang.TotalChargeRankList).JinriPaiming;
+                SelfPaiHangBangMasNum = SUIPaiHangBangPanel.GetUserPaiMing(Paihangbang.LeijiChongzhi).JinriPaiming;
                 UILabel_PaiHangBangShuoMing5.text = NameManager.FindNameById(70342) + "[00ff00]" + PaiHangBangSumVal.ToString() + "[-]";
                 UILabel_PaiHangBangShuoMing2.text = string.Format(NameManager.FindNameById(70317), MinNum);
                 UILabel_PaiHangBangShuoMing4.text = LeiChongPHBChongZhiShengYuShiJian;
                 break;
-            case HuodongType.XiaoHaoPHB:
-                var Moneys = SUIPaiHangBangPanel.GetUserPaiMing(Paihangbang.ConsumptionRankList);
+            case HuodongType.XiaohaoPaihangbang:
+                var Moneys = SUIPaiHangBangPanel.GetUserPaiMing(Paihangbang.XiaohaoYuanbao);
                 PaiHangBangSumVal = Moneys.PaimingValue;
                 SelfPaiHangBangMasNum = Moneys.JinriPaiming;
                 UILabel_PaiHangBangShuoMing5.text = NameManager.FindNameById(70346) + "[00ff00]" + PaiHangBangSumVal.ToString() + "[-]";
@@ -3082,11 +3082,11 @@ public class SUIHuoDongPanel : SUIPanelMobile
 
         if (obj.JieDuanType == 1)
         {
-            if (HdD.Type == (int)HuodongType.LeiJiChongZhiPHB)
+            if (HdD.Type == (int)HuodongType.LeijiChongzhiPaihangbang)
             {
                 SUIMessageBox.ShowSUIToolTipFloatingUp(string.Format(NameManager.FindNameById(70347), LeiChongPHBChongZhiShengYuShiJian2), SUIAnchorType.Center, null);
             }
-            else if (HdD.Type == (int)HuodongType.XiaoHaoPHB)
+            else if (HdD.Type == (int)HuodongType.XiaohaoPaihangbang)
             {
                 SUIMessageBox.ShowSUIToolTipFloatingUp(string.Format(NameManager.FindNameById(70347), XiaoHaoPHBXiaoHaoShengYuShiJian2), SUIAnchorType.Center, null);
             }
@@ -3124,14 +3124,14 @@ public class SUIHuoDongPanel : SUIPanelMobile
         DateTime FinishTime = new DateTime(HdD.FinishTime);
         // The claim-window start is computed once per panel instance for each type, from the first
         // activity of that type seen. HuoDongPHBGuoQiJianCha sets the same flags.
-        if (!IsSaveLingQuTime1 && HdD.Type == (int)HuodongType.LeiJiChongZhiPHB)
+        if (!IsSaveLingQuTime1 && HdD.Type == (int)HuodongType.LeijiChongzhiPaihangbang)
         {
             int DayNum = 3;
             LeiChongPHBLingQuTime = FinishTime - TimeSpan.FromDays(DayNum);
             IsSaveLingQuTime1 = true;
         }
 
-        if (!IsSaveLingQuTime2 && HdD.Type == (int)HuodongType.XiaoHaoPHB)
+        if (!IsSaveLingQuTime2 && HdD.Type == (int)HuodongType.XiaohaoPaihangbang)
         {
             int DayNum = 3;
             XioaHaoPHBLingQuTime = FinishTime - TimeSpan.FromDays(DayNum);
@@ -3139,11 +3139,11 @@ public class SUIHuoDongPanel : SUIPanelMobile
         }
 
         DateTime TargetTime = new DateTime(2001, 1, 1, 0, 0, 0);
-        if (HdD.Type == (int)HuodongType.LeiJiChongZhiPHB)
+        if (HdD.Type == (int)HuodongType.LeijiChongzhiPaihangbang)
         {
             TargetTime = LeiChongPHBLingQuTime;
         }
-        else if (HdD.Type == (int)HuodongType.XiaoHaoPHB)
+        else if (HdD.Type == (int)HuodongType.XiaohaoPaihangbang)
         {
             TargetTime = XioaHaoPHBLingQuTime;
         }
@@ -3172,7 +3172,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
 
         // The plain text (the fields ending in 2) feeds the stage-1 tip; the coloured text feeds
         // the label.
-        if (HdD.Type == (int)HuodongType.LeiJiChongZhiPHB)
+        if (HdD.Type == (int)HuodongType.LeijiChongzhiPaihangbang)
         {
             LeiChongPHBChongZhiShengYuShiJian2 = Remaintime;
             if (Now < TargetTime)
@@ -3184,7 +3184,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
                 LeiChongPHBChongZhiShengYuShiJian = NameManager.FindNameById(70345) + "[00ff00]" + Remaintime + "[-]";
             }
         }
-        else if (HdD.Type == (int)HuodongType.XiaoHaoPHB)
+        else if (HdD.Type == (int)HuodongType.XiaohaoPaihangbang)
         {
             XiaoHaoPHBXiaoHaoShengYuShiJian2 = Remaintime;
             if (Now < TargetTime)
@@ -3199,11 +3199,11 @@ public class SUIHuoDongPanel : SUIPanelMobile
 
         if (_curSelectHuodongTab != null)
         {
-            if (_curSelectHuodongTab.HuoDong.HuoDongType == HuodongType.LeiJiChongZhiPHB)
+            if (_curSelectHuodongTab.HuoDong.HuoDongType == HuodongType.LeijiChongzhiPaihangbang)
             {
                 UILabel_PaiHangBangShuoMing4.text = LeiChongPHBChongZhiShengYuShiJian;
             }
-            else if (_curSelectHuodongTab.HuoDong.HuoDongType == HuodongType.XiaoHaoPHB)
+            else if (_curSelectHuodongTab.HuoDong.HuoDongType == HuodongType.XiaohaoPaihangbang)
             {
                 UILabel_PaiHangBangShuoMing4.text = XiaoHaoPHBXiaoHaoShengYuShiJian;
             }
@@ -3229,7 +3229,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
         int DayNum = 3;
         switch ((HuodongType)HdD.Type)
         {
-            case HuodongType.LeiJiChongZhiPHB:
+            case HuodongType.LeijiChongzhiPaihangbang:
                 if (!IsSaveLingQuTime1)
                 {
                     LeiChongPHBLingQuTime = new DateTime(HdD.FinishTime) - TimeSpan.FromDays(DayNum);
@@ -3244,7 +3244,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
                 }
 
                 break;
-            case HuodongType.XiaoHaoPHB:
+            case HuodongType.XiaohaoPaihangbang:
                 {
                     if (!IsSaveLingQuTime2)
                     {
@@ -3270,10 +3270,10 @@ public class SUIHuoDongPanel : SUIPanelMobile
 
     private void RefreshChengZhangJiHua()
     {
-        UILabel_LblCZJHHuaFeiYuanBao.text = ((int)ConfigHelper.GetCommonConfigValue(CommonConfig.NewChengzhangjijinYuanbao)).ToString();
+        UILabel_LblCZJHHuaFeiYuanBao.text = ((int)ConfigHelper.GetCommonConfigValue(CommonConfig.HuoDongChengZhangJiHuaGouMaiZiGe)).ToString();
         UILabel_BtnCZJHFanHuanYuanBao.text = QianDaoManager.GetChengZhangJiHuaYuanBaoSum().ToString();
 
-        int tempMaxVipLevel = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.NewChengzhangjijinVip);
+        int tempMaxVipLevel = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.HuoDongChengZhangJiHuaVIPLevel);
         int tempUserVipLevel = VipManager.GetCurrentVip(PawnManager.MainPlayer.GetUserInfo().VIP).Level;
         // Once bought, the buy button is hidden. Before that it is enabled only at or above the
         // configured VIP level.
@@ -3379,7 +3379,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
             return;
         }
 
-        int YuanBaoSum = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.NewChengzhangjijinYuanbao);
+        int YuanBaoSum = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.HuoDongChengZhangJiHuaGouMaiZiGe);
         int mYuanBaoSum = PawnManager.MainPlayer.YuanBao.Count;
         if (mYuanBaoSum < YuanBaoSum)
         {
@@ -3491,7 +3491,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
                     }
                     break;
 
-                case HuodongType.XinRenLiBao:
+                case HuodongType.XinRen:
                     if (!Convert.ToBoolean(PawnManager.MainPlayer.UserInfo2.XinrenLingjiangToday) && PawnManager.MainPlayer.UserInfo2.XinrenLingjiangID <= 7)
                     {
                         pair.Value.SetTeXiao(true);
@@ -3501,7 +3501,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
                         pair.Value.SetTeXiao(false);
                     }
                     break;
-                case HuodongType.MeiRiLogin:
+                case HuodongType.ZaiXian:
                     if (QianDaoManager.CurCompleted && !QianDaoManager.AllCompleted)
                     {
                         pair.Value.SetTeXiao(true);
@@ -3511,7 +3511,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
                         pair.Value.SetTeXiao(false);
                     }
                     break;
-                case HuodongType.VIPLibao:
+                case HuodongType.VipMeiRi:
                     if (QianDaoManager.IsHasVipLibaoKeling())
                     {
                         pair.Value.SetTeXiao(true);
@@ -3521,7 +3521,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
                         pair.Value.SetTeXiao(false);
                     }
                     break;
-                case HuodongType.KaiYeQiChuang:
+                case HuodongType.ChengZhangJiJin:
                     if (QianDaoManager.IsHasChengZhangJiJinNew() > 0)
                     {
                         pair.Value.SetTeXiao(true);
@@ -3531,7 +3531,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
                         pair.Value.SetTeXiao(false);
                     }
                     break;
-                case HuodongType.LeijiQiandao:
+                case HuodongType.LeijiQindao:
                     if (QianDaoManager.IsHasLeijiQianDaoNew(out tempValue) > 0)
                     {
                         pair.Value.SetTeXiao(true);
@@ -3551,7 +3551,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
                         pair.Value.SetTeXiao(false);
                     }
                     break;
-                case HuodongType.WuJiangShouJi:
+                case HuodongType.WujiangShouji:
                     if (QianDaoManager.IsHasWuJiangShouJiNew() > 0)
                     {
                         pair.Value.SetTeXiao(true);
@@ -3571,7 +3571,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
                         pair.Value.SetTeXiao(false);
                     }
                     break;
-                case HuodongType.LeiJiChongZhi:
+                case HuodongType.LeijiChongzhi:
                     // LeiJiChongZhi checks this tab's own activity, found by ID, rather than any
                     // activity of that type.
                     HuodongDefine TempTrulyHuoDong = HuodongManager.DicAllHuoDong.FirstOrDefault(h => h.Value.HuodongID == pair.Value.HuoDong.HuoDongID).Value;
@@ -3584,7 +3584,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
                         pair.Value.SetTeXiao(false);
                     }
                     break;
-                case HuodongType.ChongZhiFanLi:
+                case HuodongType.ChongzhiFanli:
                     if (QianDaoManager.IsHasChongZhiFanLiNew(out tempValue) > 0)
                     {
                         pair.Value.SetTeXiao(true);
@@ -3594,7 +3594,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
                         pair.Value.SetTeXiao(false);
                     }
                     break;
-                case HuodongType.LeiJiXiaoHao:
+                case HuodongType.LeijiXiaohao:
                     if (QianDaoManager.IsHasLeiJiXiaoHaoNew(out tempValue) > 0)
                     {
                         pair.Value.SetTeXiao(true);
@@ -3604,7 +3604,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
                         pair.Value.SetTeXiao(false);
                     }
                     break;
-                case HuodongType.MeiRiChongZhi:
+                case HuodongType.MeiriChongzhi:
                     if (QianDaoManager.IsHasMeiriChongzhiNew(out tempValue) > 0)
                     {
                         pair.Value.SetTeXiao(true);
@@ -3624,7 +3624,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
                         pair.Value.SetTeXiao(false);
                     }
                     break;
-                case HuodongType.MeiRiXiaoHao:
+                case HuodongType.MeiriXiaohao:
                     if (QianDaoManager.IsHasMeiriXiaoHaoNew(out tempValue) > 0)
                     {
                         pair.Value.SetTeXiao(true);
@@ -3634,7 +3634,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
                         pair.Value.SetTeXiao(false);
                     }
                     break;
-                case HuodongType.ChongZhiFanLi2:
+                case HuodongType.ChongzhiFanli2:
                     if (QianDaoManager.IsHasChongZhiFanLi2New(out tempValue) > 0)
                     {
                         pair.Value.SetTeXiao(true);
@@ -3644,7 +3644,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
                         pair.Value.SetTeXiao(false);
                     }
                     break;
-                case HuodongType.LeiJiChongZhiPHB:
+                case HuodongType.LeijiChongzhiPaihangbang:
                     if (QianDaoManager.IsHasLeiJiChongZhiPHB2New(out tempValue) > 0)
                     {
                         pair.Value.SetTeXiao(true);
@@ -3654,7 +3654,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
                         pair.Value.SetTeXiao(false);
                     }
                     break;
-                case HuodongType.XiaoHaoPHB:
+                case HuodongType.XiaohaoPaihangbang:
                     if (QianDaoManager.IsHasXiaoHaoPHBNew(out tempValue) > 0)
                     {
                         pair.Value.SetTeXiao(true);

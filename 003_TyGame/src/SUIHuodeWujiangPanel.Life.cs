@@ -2,7 +2,6 @@ using ixtador;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using com.ootii.Messages;
 using Ty;
 using UnityEngine;
 
@@ -67,7 +66,7 @@ public class SUIHuodeWujiangPanel : SUIPanelMobile
         _prefabLunhuiStar = BundleManager.Instance.LoadResource("Pre_NGUI", "LunhuiStar") as GameObject;
         UIButton_BtnQueRen.Clicked += BtnClose;
         Init();
-        UIMusicManager.PlaySound(SUIMusicDef.SUIMusic_Type_HuoDeWuJiang);
+        UIMusicManager.PlaySound(SUIMusicDef.HuodeWujiang);
     }
 
     protected override void Start()
@@ -134,7 +133,7 @@ public class SUIHuodeWujiangPanel : SUIPanelMobile
             return;
         }
 
-        EventManager.Notify(GUIEvent.NotifyNewFunction);
+        EventManager.Notify(SCEvent.Net_Unlock);
 
         Instance.gameObject.SetActive(true);
         // Each hero takes one entry from the shard queue, so shard counts must be enqueued in the
@@ -253,7 +252,7 @@ public class SUIHuodeWujiangPanel : SUIPanelMobile
         {
             gameObject.SetActive(false);
             UIActorCatch.DeleteCatchActor();
-            EventManager.Notify(GUIEvent.ShowNewFunction);
+            EventManager.Notify(SCEvent.Net_UnlockRefresh);
             if (SUIHuoDongPanel.Instance != null)
             {
                 SUIManager.Instance.ShowUIPanel<SUIHuoDongPanel>();

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using TyGame;
 
 /// <summary>
 /// Text bubble: a label with a background sized to the text plus Padding, placed against an anchor

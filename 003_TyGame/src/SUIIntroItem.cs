@@ -1,4 +1,5 @@
 using UnityEngine;
+using TyGame;
 
 /// <summary>
 /// Item tooltip: an icon, name and count row above an SUIIntro text block, with one shared

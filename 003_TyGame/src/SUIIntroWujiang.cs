@@ -1,4 +1,5 @@
 using UnityEngine;
+using TyGame;
 
 /// <summary>
 /// Hero tooltip: head, name and level above an SUIIntro text block. Its layout in Start matches

@@ -3,6 +3,7 @@ using System.Linq;
 using ixtador;
 using Ty;
 using UnityEngine;
+using TyGame;
 
 /// <summary>
 /// Purchase confirmation for one shop entry. Both buttons destroy the dialog, so each instance

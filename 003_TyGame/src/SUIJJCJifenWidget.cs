@@ -1,11 +1,10 @@
 using UnityEngine;
-using Ninject;
 using System.Collections.Generic;
 using System;
 using System.Linq;
 using ixtador;
 using UnityEngine.SceneManagement;
-using SCPF.Client;
+using TyGame;
 
 /// <summary>
 /// One row of the arena points list. Index above zero shows a reward milestone; zero or below shows

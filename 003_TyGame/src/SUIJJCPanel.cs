@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Ty;
 using UnityEngine;
+using TyGame;
 
 /// <summary>
 /// Arena panel bound to the UIJJC prefab. Server data lives in static fields so it outlives the
@@ -161,8 +162,8 @@ public class SUIJJCPanel : SUIPanelMobile
 
         // These static handlers return early while no panel exists, so they can stay subscribed
         // after the panel closes.
-        EventManager.Subscribe(SCEvent.PLAYER_RONGYU_CHANGED, UpdatePlayerRongYu);
-        EventManager.Subscribe(SCEvent.PLAYER_RANKLIST_UPDATE, UpdatePlayerPaiHangBang);
+        EventManager.Subscribe(SCEvent.User_Rongyu, UpdatePlayerRongYu);
+        EventManager.Subscribe(SCEvent.User_PaiHangBang, UpdatePlayerPaiHangBang);
 
     }
 
@@ -184,7 +185,7 @@ public class SUIJJCPanel : SUIPanelMobile
         if (Instance == null) return;
         // The ranking event fires for every leaderboard; only the arena board redraws the top
         // three names.
-        if (((ixtador.Paihangbang)args[0]) != ixtador.Paihangbang.PhbJinjichang) return;
+        if (((Paihangbang)args[0]) != Paihangbang.Jingjichang_Jifen) return;
         Instance.InitJJCPaiHangBangItems();
     }
 
@@ -308,7 +309,7 @@ public class SUIJJCPanel : SUIPanelMobile
 
         _preJJCJifen = BundleManager.Instance.LoadResource("Pre_Fuben", "pre_JJCJiFen", false, typeof(GameObject)) as GameObject;
 
-        PawnManager.MainPlayer.m_FightType = EFightType.FIGHTTYPE_JINJICHANG;
+        PawnManager.MainPlayer.m_FightType = EFightType.JingJiChang;
 
         // Each of these instance handlers is removed in OnDestroy; the static events would
         // otherwise keep calling a destroyed panel.
@@ -318,12 +319,12 @@ public class SUIJJCPanel : SUIPanelMobile
         ixtador.RequestArenaFuChou_S2C.Received += RequestArenaFuChou_S2C_Received;
 
         //竞技场奖励
-        EventManager.Subscribe(SCEvent.PLAYER_JJCJIFEN_CHANGE, HandleUser_JJCJifenReceived);
-        EventManager.Subscribe(SCEvent.PLAYER_JINGLI_CHANGED, HandleUser_JingliReceived);
+        EventManager.Subscribe(SCEvent.User_JJCJifen, HandleUser_JJCJifenReceived);
+        EventManager.Subscribe(SCEvent.User_Jingli, HandleUser_JingliReceived);
 
         // The top three are filled now only if ranking data is already current; otherwise
         // UpdatePlayerPaiHangBang fills them when PLAYER_RANKLIST_UPDATE arrives.
-        if (SUIPaiHangBangPanel.CheckPaiHangBangInfoRefreshed(ixtador.Paihangbang.PhbJinjichang))
+        if (SUIPaiHangBangPanel.CheckPaiHangBangInfoRefreshed(Paihangbang.Jingjichang_Jifen))
         {
             InitJJCPaiHangBangItems();
         }
@@ -333,7 +334,7 @@ public class SUIJJCPanel : SUIPanelMobile
         GameLogicHuanYiPi();
 
         //精力说明
-        UILabel_lblJingliDesc.text = string.Format( NameManager.FindNameById(70390) , (int)ConfigHelper.GetCommonConfigValue((int)CommonConfig.JingliJiaMeishi));
+        UILabel_lblJingliDesc.text = string.Format( NameManager.FindNameById(70390) , (int)ConfigHelper.GetCommonConfigValue((int)CommonConfig.Jingli_HuifuShijian));
     }
     //竞技场奖励
     private void HandleUser_JJCJifenReceived(params object[] args)
@@ -343,7 +344,7 @@ public class SUIJJCPanel : SUIPanelMobile
     //精力
     private void HandleUser_JingliReceived(params object[] args)
     {
-        UILabel_lblJingli.text = PawnManager.MainPlayer.Jingli.Count + "/" + (int)ConfigHelper.GetCommonConfigValue((int)CommonConfig.JingliShuXing);
+        UILabel_lblJingli.text = PawnManager.MainPlayer.Jingli.Count + "/" + (int)ConfigHelper.GetCommonConfigValue((int)CommonConfig.Jingli_Max);
     }
 
     /// <summary>
@@ -477,7 +478,7 @@ public class SUIJJCPanel : SUIPanelMobile
     {
         // The defence lineup uses the same pawn limit as a revenge fight.
         SUIFightSelectSub.MaxSelectPawnNumer = PlayerPawnDef.MaxFightSPNOther;
-        SUIFightSelectSub.ShowFightSelectSub(EFightType.FIGHTTYPE_JINJICHNG_FANGYU, MakeSureJJCFangShou);
+        SUIFightSelectSub.ShowFightSelectSub(EFightType.JJCFangShou, MakeSureJJCFangShou);
     }
 
     /// <summary>
@@ -545,7 +546,7 @@ public class SUIJJCPanel : SUIPanelMobile
     /// </summary>
     void RefreshCurFangShouWuJiangs()
     {
-        List<PawnObj> FanShouList = PawnManager.MainPlayer.WujiangManager.GetFightPawns(EFightType.FIGHTTYPE_JINJICHNG_FANGYU);
+        List<PawnObj> FanShouList = PawnManager.MainPlayer.WujiangManager.GetFightPawns(EFightType.JJCFangShou);
         // With no defence lineup set, all five slots are cleared and the power label shows 0.
         bool IsNoSetFangShou = (FanShouList == null || FanShouList.Count == 0);
         int ZhanDouLi = 0;
@@ -629,7 +630,7 @@ public class SUIJJCPanel : SUIPanelMobile
     {
         // Each name is written only when that rank exists; with fewer than three entries, the
         // other labels keep their previous text.
-        List<ixtador.UserPaihangbang> userPaihangbang = SUIPaiHangBangPanel.GetUserPaihangbang(ixtador.Paihangbang.PhbJinjichang);
+        List<ixtador.UserPaihangbang> userPaihangbang = SUIPaiHangBangPanel.GetUserPaihangbang(Paihangbang.Jingjichang_Jifen);
         if (userPaihangbang == null) return;
 
         if (userPaihangbang.Count > 0 && userPaihangbang[0] != null)
@@ -759,8 +760,8 @@ public class SUIJJCPanel : SUIPanelMobile
         ixtador.RequestArenaFuChou_S2C.Received -= RequestArenaFuChou_S2C_Received;
         ixtador.ServerResult_S2C.Received -= ServerResult_S2C_Received;
         //竞技场奖励
-        EventManager.UnSubscribe(SCEvent.PLAYER_JJCJIFEN_CHANGE, HandleUser_JJCJifenReceived);
-        EventManager.UnSubscribe(SCEvent.PLAYER_JINGLI_CHANGED, HandleUser_JingliReceived);
+        EventManager.UnSubscribe(SCEvent.User_JJCJifen, HandleUser_JJCJifenReceived);
+        EventManager.UnSubscribe(SCEvent.User_Jingli, HandleUser_JingliReceived);
 
         m_ItemPre = null;
         m_ItemJiLuPre = null;
@@ -843,7 +844,7 @@ public class SUIJJCPanel : SUIPanelMobile
     /// <param name="go"></param>
     void BtnYingXiongBang_Clicked(GameObject go)
     {
-        SUIPaiHangBangPanel.ShowPaiHangBang(this, ixtador.Paihangbang.PhbJinjichang);
+        SUIPaiHangBangPanel.ShowPaiHangBang(this, Paihangbang.Jingjichang_Jifen);
     }
 
     private bool bInitJiangLi = false;
@@ -913,8 +914,8 @@ public class SUIJJCPanel : SUIPanelMobile
         // purchase. A missing row ends the click without any message.
         ixtador.RefreshCost data = DataTemplate<ixtador.RefreshCost>.GetData((int)ixtador.CangbaogeRefreshCostLeixing.GouMaiJingli, buyTimesToday);
         if (data == null) return;
-        int getJingliCnt = (int)ConfigHelper.GetCommonConfigValue((int)CommonConfig.GouMaiJingliHuode);
-        int jingliMax = (int)ConfigHelper.GetCommonConfigValue((int)CommonConfig.JingliShangxian);
+        int getJingliCnt = (int)ConfigHelper.GetCommonConfigValue((int)CommonConfig.Jingli_YuanbaoBuyShuliang);
+        int jingliMax = (int)ConfigHelper.GetCommonConfigValue((int)CommonConfig.Jingli_Max);
         // Refused when the purchase would pass the cap. For example, 90 held plus 20 gained
         // exceeds a cap of 100.
         if (PawnManager.MainPlayer.Jingli.Count + getJingliCnt > jingliMax)
@@ -1089,7 +1090,7 @@ public class SUIJJCPanel : SUIPanelMobile
         #region 加载配置数据
 
         //竞技场排名
-        ixtador.UserPaiming obj = SUIPaiHangBangPanel.UserPaimingList.FirstOrDefault((ele) => ele.PaimingID == (int)ixtador.Paihangbang.PhbJinjichang);
+        ixtador.UserPaiming obj = SUIPaiHangBangPanel.UserPaimingList.FirstOrDefault((ele) => ele.PaimingID == (int)Paihangbang.Jingjichang_Jifen);
         // Without an arena entry all three amounts show 0 and no reward entries are collected.
         if (obj == null)
         {
@@ -1183,7 +1184,7 @@ public class SUIJJCPanel : SUIPanelMobile
             UIGrid_gridJJCJifen.repositionNow = true;
         }
 
-        ixtador.UserPaiming obj = SUIPaiHangBangPanel.UserPaimingList.FirstOrDefault((ele) => ele.PaimingID == (int)ixtador.Paihangbang.PhbJinjichang);
+        ixtador.UserPaiming obj = SUIPaiHangBangPanel.UserPaimingList.FirstOrDefault((ele) => ele.PaimingID == (int)Paihangbang.Jingjichang_Jifen);
         // Yesterday's rank shows "-" when there is no arena entry or when it is 0.
         UILabel_LabelPM.text = obj == null || obj.ZuoriPaiming == 0 ? "-" : obj.ZuoriPaiming.ToString();
     }
@@ -1259,7 +1260,7 @@ public class SUIJJCPanel : SUIPanelMobile
         if (Instance == null || ajjTarget == null) return;
 
         //精力检测
-        if (PawnManager.MainPlayer.Jingli.Count < (int)ConfigHelper.GetCommonConfigValue((int)CommonConfig.CanhuiJiangliXiaohao))
+        if (PawnManager.MainPlayer.Jingli.Count < (int)ConfigHelper.GetCommonConfigValue((int)CommonConfig.Jingli_JingjichangCost))
         {
             if (IsGetJingLiKa())
             {
@@ -1280,7 +1281,7 @@ public class SUIJJCPanel : SUIPanelMobile
     void BtnRongyuDuihuanClick(GameObject go)
     {
         SUIShangrenPanel.NeedCloseShowPanel = this;
-        SUIShangrenPanel.ShowShangrenType = ixtador.ShopType.ShopRongYu;
+        SUIShangrenPanel.ShowShangrenType = ixtador.ShopType.Rongyu;
         SUIManager.Instance.ShowUIPanel(typeof(SUIShangrenPanel));
     }
     internal static void RefreshArenaPaiHangBang()

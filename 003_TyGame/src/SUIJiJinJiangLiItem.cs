@@ -1,7 +1,7 @@
 using UnityEngine;
 using Ty;
-using UnityCommon;
 using ixtador;
+using TyGame;
 
 /// <summary>
 /// 基金奖励项界面

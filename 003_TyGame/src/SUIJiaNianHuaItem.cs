@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
+using TyGame;
 
 public class SUIJiaNianHuaItem : SGMonoBehaviour
 {
@@ -26,7 +27,7 @@ public class SUIJiaNianHuaItem : SGMonoBehaviour
     void Awake()
     {
         TyGetComponents();
-        EventManager.Subscribe(SCEvent.RefreshTaskInfo, HandleTaksChange);
+        EventManager.Subscribe(SCEvent.Task_Change, HandleTaksChange);
 
         UIButton_BtnLingQu.Clicked += UIButton_BtnLingQu_Clicked;
         UIButton_BtnQianWang.Clicked += UIButton_BtnQianWang_Clicked;
@@ -46,7 +47,7 @@ public class SUIJiaNianHuaItem : SGMonoBehaviour
     {
         UIButton_BtnLingQu.Clicked -= UIButton_BtnLingQu_Clicked;
         UIButton_BtnQianWang.Clicked -= UIButton_BtnQianWang_Clicked;
-        EventManager.UnSubscribe(SCEvent.RefreshTaskInfo, HandleTaksChange);
+        EventManager.UnSubscribe(SCEvent.Task_Change, HandleTaksChange);
         _preUIItemWidget = null;
     }
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using ixtador;
 using System;
 using System.Linq;
+using TyGame;
 
 [PanelAttribute("UIJiaNianHua")]
 public class SUIJiaNianHuaPanel : SUIPanelMobile
@@ -161,8 +162,8 @@ public class SUIJiaNianHuaPanel : SUIPanelMobile
 		TyGetComponents();
 		
 		// Each subscription here is paired with an UnSubscribe in OnDestroy.
-		EventManager.Subscribe(SCEvent.QUANMUBIAO_JiangLi, HandleQuanMuBiaoJiangLi);
-		EventManager.Subscribe(SCEvent.ADDNEWTIPEVENT, HandleTaksChange);
+		EventManager.Subscribe(SCEvent.Huodong_JiaNianHua, HandleQuanMuBiaoJiangLi);
+		EventManager.Subscribe(SCEvent.Task_Change, HandleTaksChange);
 		
 		UIButton_BtnClose.Clicked += UIButton_BtnClose_Clicked;
 		
@@ -204,7 +205,7 @@ public class SUIJiaNianHuaPanel : SUIPanelMobile
 		// CreateRoleTime is read as ticks. The event ends the configured number of days after the
 		// role was created.
 		DateTime dtCreateTime = new DateTime(PawnManager.MainPlayer.UserInfo2.CreateRoleTime);
-		JiaNianHuaEndTime = dtCreateTime.AddDays(ConfigHelper.GetCommonConfigValue(CommonConfig.JiaNianHuaEnd));
+		JiaNianHuaEndTime = dtCreateTime.AddDays(ConfigHelper.GetCommonConfigValue(CommonConfig.JiaNianHuaChiXuShiJian));
 	}
 
 	protected override void OnDestroy()
@@ -223,8 +224,8 @@ public class SUIJiaNianHuaPanel : SUIPanelMobile
 		
 		UIButton_BtnQuanMuBiaoLingQu.Clicked -= UIButton_BtnQuanMuBiaoLingQu_Clicked;
 		
-		EventManager.UnSubscribe(SCEvent.QUANMUBIAO_JiangLi, HandleQuanMuBiaoJiangLi);
-		EventManager.UnSubscribe(SCEvent.ADDNEWTIPEVENT, HandleTaksChange);
+		EventManager.UnSubscribe(SCEvent.Huodong_JiaNianHua, HandleQuanMuBiaoJiangLi);
+		EventManager.UnSubscribe(SCEvent.Task_Change, HandleTaksChange);
 		
 		_preMainTab = null;
 		_preSelectTab = null;

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
-using CommonToClient.DataTable;
 using ixtador;
 using UnityEngine;
+using TyGame;
 
 // 家年华界面左侧标签页
 public class SUIJiaNianHuaSprite : SGMonoBehaviour

@@ -1,8 +1,7 @@
 using UnityEngine;
-using Ninject;
 using ixtador;
 using UnityEngine.SceneManagement;
-using SCPF.Client;
+using TyGame;
 /// <summary>
 /// Tavern card for one hero: cost, attributes, stars and a recruit button.
 /// </summary>

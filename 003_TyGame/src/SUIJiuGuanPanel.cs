@@ -3,7 +3,6 @@ using System.Linq;
 using ixtador;
 using System;
 using UnityEngine;
-using CommonToClient.DataTable;
 
 [Panel("UIJiuGuan")]
 class SUIJiuGuanPanel : SUIPanelMobile
@@ -88,9 +87,9 @@ class SUIJiuGuanPanel : SUIPanelMobile
 
     private void InitStaticData()
     {
-        m_RefreshInterval = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.JiuguanShuaxinInterval);
-        m_RefreshTime = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.JiuguanShuaxinTime);
-        m_RefreshCostYuanbao = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.JiuguanShuaxinHaoYuanbao);
+        m_RefreshInterval = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.Jiugaun_RefreshInterval);
+        m_RefreshTime = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.Jiugaun_RefreshTime);
+        m_RefreshCostYuanbao = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.Jiugaun_RefreshCostYuanbao);
     }
 
 	private void Init()

@@ -4,6 +4,7 @@ using System.Linq;
 
 using UnityEngine;
 using ixtador;
+using TyGame;
 
 //加入、创建公会界面
 [PanelAttribute("UIJiaRuGongHui")]
@@ -92,9 +93,9 @@ public class SUIJoinGuildPanel : SUIPanelMobile
         UIButton_btnCloseFromGuildIcon.Clicked += new UIEventListener.VoidDelegate(UIButton_btnCloseFromGuildIcon_Clicked);
 
         GuildsSearchResult_S2C.Received += HandleGuildsSearchResult_S2C_Received;
-        EventManager.Subscribe(SCEvent.S_GUILD_RANK, HandleGuildRank_Refresh);
-        EventManager.Subscribe(SCEvent.S_GUILD_INVITE_RANK, HandleGuildInvite_Refresh);
-        EventManager.Subscribe(SCEvent.GUILD_JOINREQUESTGUILDID_REFRESH, HandleGuildJoinRequestGuildID_Refresh);
+        EventManager.Subscribe(SCEvent.GuildRank_Refresh, HandleGuildRank_Refresh);
+        EventManager.Subscribe(SCEvent.GuildInvite_Refresh, HandleGuildInvite_Refresh);
+        EventManager.Subscribe(SCEvent.GuildJoinRequestGuildID_Refresh, HandleGuildJoinRequestGuildID_Refresh);
         RequestGuildRank_C2S.Send();
         GuildManager.GongHuiJuJueRefresh += GuildJoinVerifyResultToUser_S2C_Received;
         Init();
@@ -109,9 +110,9 @@ public class SUIJoinGuildPanel : SUIPanelMobile
     {
         GuildsSearchResult_S2C.Received -= HandleGuildsSearchResult_S2C_Received;
         GuildCreateResult_S2C.Received -= HandleGuildCreateResult_S2C_Received;
-        EventManager.UnSubscribe(SCEvent.S_GUILD_INVITE_RANK, HandleGuildInvite_Refresh);
-        EventManager.UnSubscribe(SCEvent.S_GUILD_RANK, HandleGuildRank_Refresh);
-        EventManager.UnSubscribe(SCEvent.GUILD_JOINREQUESTGUILDID_REFRESH, HandleGuildJoinRequestGuildID_Refresh);
+        EventManager.UnSubscribe(SCEvent.GuildInvite_Refresh, HandleGuildInvite_Refresh);
+        EventManager.UnSubscribe(SCEvent.GuildRank_Refresh, HandleGuildRank_Refresh);
+        EventManager.UnSubscribe(SCEvent.GuildJoinRequestGuildID_Refresh, HandleGuildJoinRequestGuildID_Refresh);
         // Removing with a new delegate instance works because delegates compare equal by target
         // and method.
         UIButton_btnBackFromSearch.Clicked -= new UIEventListener.VoidDelegate(UIButton_btnBackFromSearch_Clicked);
@@ -161,13 +162,13 @@ public class SUIJoinGuildPanel : SUIPanelMobile
         }
         switch (obj.Result)
         {
-            case GuildCreateResult.GuildCreateResult_NameAlreadyUsed:
+            case GuildCreateResult.NameDuplicate:
                 SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70013), SUIAnchorType.Center); // 创建失败，已有公会用了你起的名字。
                 break;
-            case GuildCreateResult.GuildCreateResult_HaveGuild:
+            case GuildCreateResult.MoneyNotEnough:
                 SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70012), SUIAnchorType.Center);
                 break;
-            case GuildCreateResult.GuildCreateResult_Success:
+            case GuildCreateResult.Success:
                 SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70011), SUIAnchorType.Center);
                 ClosePanel();
                 break;
@@ -271,7 +272,7 @@ public class SUIJoinGuildPanel : SUIPanelMobile
         UISprite_btnGuildIcon.spriteName = GuildManager.GetGuildIcon(GuildManager.DicGuildIconConfig.MyFirst().Key);
         UIInput_GuildNameInput.defaultText = NameManager.FindNameById(70427);
         UIInput_GuildLocationInput.defaultText = NameManager.FindNameById(70428);
-        UILabel_lblCostYuanbao.text = ConfigHelper.GetCommonConfigValue(CommonConfig.Guild_ChuangJian_Cost_Yuanbao).ToString();
+        UILabel_lblCostYuanbao.text = ConfigHelper.GetCommonConfigValue(CommonConfig.GuildCreateNeedYuanbao).ToString();
         UILabel_lblTip.text = string.Empty;
         UIScrollView_scrollviewGuild.SetActiveByNGUITools(false);
         UnityEngine_Transform_trGuildSearch.SetActiveByNGUITools(false);
@@ -383,7 +384,7 @@ public class SUIJoinGuildPanel : SUIPanelMobile
         }
         if (widget.GuildInfo != null && widget.GuildInfo.GuildId > 0)
         {
-            var maxApplyCount = ConfigHelper.GetCommonConfigValue(CommonConfig.Guild_JoinRequestGuildIDMaxCount);
+            var maxApplyCount = ConfigHelper.GetCommonConfigValue(CommonConfig.GuildJoinRequestMaxCount);
             // Pending applications are capped by config. Reaching the cap blocks further
             // applications.
             if (GuildManager.ListJoinRequestGuildID.Count >= maxApplyCount)
@@ -391,7 +392,7 @@ public class SUIJoinGuildPanel : SUIPanelMobile
                 SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70161), SUIAnchorType.Center);
                 return;
             }
-            var leaveCD = ConfigHelper.GetCommonConfigValue(CommonConfig.Guild_LeaveCDTime);
+            var leaveCD = ConfigHelper.GetCommonConfigValue(CommonConfig.GuildRejoinColdDownTime);
             // The cooldown is in whole config hours, measured with server time rather than the
             // device clock. With leaveCD 24, a player who left 20 hours ago is blocked and told
             // 24.
@@ -432,12 +433,12 @@ public class SUIJoinGuildPanel : SUIPanelMobile
         }
         bool isNameLengthPass = false;
         // The player's Juewei ID must be at least the configured minimum.
-        if (PawnManager.MainPlayer.Juewei.ID < ConfigHelper.GetCommonConfigValue(CommonConfig.Guild_ChuangJian_Juewei_Min))
+        if (PawnManager.MainPlayer.Juewei.ID < ConfigHelper.GetCommonConfigValue(CommonConfig.GuildOpenNeedLevel))
         {
             SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(100000451), SUIAnchorType.Center);
             result = false;
         }
-        else if (PawnManager.MainPlayer.YuanBao.Count < ConfigHelper.GetCommonConfigValue(CommonConfig.Guild_ChuangJian_Cost_Yuanbao))
+        else if (PawnManager.MainPlayer.YuanBao.Count < ConfigHelper.GetCommonConfigValue(CommonConfig.GuildCreateNeedYuanbao))
         {
             SUIMessageBox.ShowYuanBaoOKCancel();
             result = false;
@@ -462,18 +463,18 @@ public class SUIJoinGuildPanel : SUIPanelMobile
             SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70429), SUIAnchorType.Center);
             result = false;
         }
-        else if (!string.IsNullOrEmpty(UILabel_lblGuildName.text) && !UserManager.IsNameValid(StrValidType.StrValidType_GuildName, UILabel_lblGuildName.text, ref isNameLengthPass))
+        else if (!string.IsNullOrEmpty(UILabel_lblGuildName.text) && !UserManager.IsNameValid(StrValidType.GuildName, UILabel_lblGuildName.text, ref isNameLengthPass))
         {
             if (isNameLengthPass)
-                SUIMessageBox.ShowSUIToolTipFloatingUp(string.Format(NameManager.FindNameById(70158), (int)(ConfigHelper.GetCommonConfigValue(CommonConfig.Guild_ChuangJian_Name_MaxLen) / 2)), SUIAnchorType.Center);
+                SUIMessageBox.ShowSUIToolTipFloatingUp(string.Format(NameManager.FindNameById(70158), (int)(ConfigHelper.GetCommonConfigValue(CommonConfig.GuildNameMaxLength) / 2)), SUIAnchorType.Center);
             else
                 SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70159), SUIAnchorType.Center);
             result = false;
         }
-        else if (!string.IsNullOrEmpty(UILabel_lblGuildLocation.text) && !UserManager.IsNameValid(StrValidType.StrValidType_GuildAdvertise, UILabel_lblGuildLocation.text, ref isNameLengthPass))
+        else if (!string.IsNullOrEmpty(UILabel_lblGuildLocation.text) && !UserManager.IsNameValid(StrValidType.GuildLocation, UILabel_lblGuildLocation.text, ref isNameLengthPass))
         {
             if (isNameLengthPass)
-                SUIMessageBox.ShowSUIToolTipFloatingUp(string.Format(NameManager.FindNameById(70158), (int)(ConfigHelper.GetCommonConfigValue(CommonConfig.Guild_ChuangJian_LeaderAddress_MaxLen) / 2)), SUIAnchorType.Center);
+                SUIMessageBox.ShowSUIToolTipFloatingUp(string.Format(NameManager.FindNameById(70158), (int)(ConfigHelper.GetCommonConfigValue(CommonConfig.GuildLocationMaxLength) / 2)), SUIAnchorType.Center);
             else
                 SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70159), SUIAnchorType.Center);
             result = false;

@@ -3,11 +3,8 @@ using System.Linq;
 using Ty;
 
 using UnityEngine;
-using Games.GlobeDefine;
-using Ty.UI;
-using Games.LevelModule;
-using Games.PVPStatistics;
 using ixtador;
+using TyGame;
 
 /// <summary>
 /// Lord profile panel. Instance points at the live panel from Awake until OnDestroy, so the static
@@ -80,7 +77,7 @@ public class SUIJunZhuPanel : SUIPanelMobile
         SetJunzhu3DXingxiang();
         // At or past the configured top rank the bar is pinned full with fixed text, instead of
         // using the progress ratio.
-        if (PawnManager.MainPlayer.Juewei.ID >= ConfigHelper.GetCommonConfigValue(CommonConfig.JUEWEI_LEVEL_MAX))
+        if (PawnManager.MainPlayer.Juewei.ID >= ConfigHelper.GetCommonConfigValue(CommonConfig.MaxPlayerLevel))
         {
             UISlider_JZWMslider.value = 1;
             UILabel_SliderLable.text = NameManager.FindNameById(70479);
@@ -186,7 +183,7 @@ public class SUIJunZhuPanel : SUIPanelMobile
     {
         base.Start();
         // Subscribed in Start and removed in OnDestroy, so the panel never outlives its handlers.
-        EventManager.Subscribe(EventID.USER_UPDATE_USERT_ICON, HandleUpdateUserHead);
+        EventManager.Subscribe(SCEvent.User_Head, HandleUpdateUserHead);
         UserChangeResult_S2C.Received += HandleChangeUserName;
         // Same one-shot pattern as IsUseGengmingka: open the VIP panel once, then reset the flag.
         if (IsShowVip)
@@ -198,7 +195,7 @@ public class SUIJunZhuPanel : SUIPanelMobile
 
     protected override void OnDestroy()
     {
-        EventManager.UnSubscribe(EventID.USER_UPDATE_USERT_ICON, HandleUpdateUserHead);
+        EventManager.UnSubscribe(SCEvent.User_Head, HandleUpdateUserHead);
         UserChangeResult_S2C.Received -= HandleChangeUserName;
 
         UIButton_BtnVIPLevel.Clicked -= BtnShowVipClick;
@@ -332,7 +329,7 @@ public class SUIJunZhuPanel : SUIPanelMobile
         UIActorCatch.DeleteCatchActor();
         UIActorCatch.AddNewCatchActor(define.Model, define.ZuoShouWuQi, define.YouShouWuQi);
 
-        UIMusicManager.PlaySound(SUIMusicDef.SFX_XUANZHE);
+        UIMusicManager.PlaySound(SUIMusicDef.SelectWujiang);
     }
 
     #region 按钮回调
@@ -372,14 +369,14 @@ public class SUIJunZhuPanel : SUIPanelMobile
         _currentXingxiangTr = go.transform;
         // At or above the configured VIP level the change is free. Below it, the player confirms a
         // gold cost, or only sees a tip if the gold is short.
-        float targetVip = ConfigHelper.GetCommonConfigValue(CommonConfig.VIP_NEED_HEAD_GEZI);
+        float targetVip = ConfigHelper.GetCommonConfigValue(CommonConfig.MianfeiGenghuanXingxiangNeedVipLevel);
         if (VipManager.GetCurrentVip(PawnManager.MainPlayer.GetUserInfo().VIP).Level >= targetVip)
         {
             UserBuyHead();
         }
         else
         {
-            float needValue = ConfigHelper.GetCommonConfigValue(CommonConfig.YUANBAO_NEED_HEAD_GEZI);
+            float needValue = ConfigHelper.GetCommonConfigValue(CommonConfig.ChangeHeadCostYuanbao);
             if (PawnManager.MainPlayer.YuanBao.Count >= needValue)
             {
                 SUIMessageBox.ShowMessageBoxOKCancel(NameManager.FindNameById(10000097) + needValue + NameManager.FindNameById(10000098), NameManager.FindNameById(10000101),
@@ -425,7 +422,7 @@ public class SUIJunZhuPanel : SUIPanelMobile
     void BtnNameRandClick(GameObject go)
     {
         UIInput_IPName.value = NameManager.GetRandPlayerName();
-        UIMusicManager.PlaySound(SUIMusicDef.SFX_BUTTONDOWN);
+        UIMusicManager.PlaySound(SUIMusicDef.ClickButton);
     }
 
     void BtnNameOKClick(GameObject go)
@@ -438,7 +435,7 @@ public class SUIJunZhuPanel : SUIPanelMobile
             return;
         }
         bool isContainen = false;
-        if (!UserManager.IsNameValid(StrValidType.Normal, UIInput_IPName.value, out isContainen))
+        if (!UserManager.IsNameValid(StrValidType.UserName, UIInput_IPName.value, out isContainen))
         {
             SUIMessageBox.ShowSUIToolTipFloatingUp(
                 isContainen ? NameManager.FindNameById(10000105) : NameManager.FindNameById(10000104), SUIAnchorType.Center);
@@ -474,7 +471,7 @@ public class SUIJunZhuPanel : SUIPanelMobile
             PawnManager.MainPlayer.GetUserInfo().Name = UIInput_IPName.value;
             RefreshPlayerName();
             ObjChangeName.SetActive(false);
-            EventManager.Notify(EventID.USER_NAME_CHANGED);
+            EventManager.Notify(SCEvent.User_Name);
         }
         else
         {

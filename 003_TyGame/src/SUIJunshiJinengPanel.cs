@@ -83,7 +83,7 @@ public class SUIJunshiJinengPanel : SUIPanelMobile
 		UIButton_itemBG.Clicked += UIButton_itemBG_Clicked;
 		UIButton_BtnClose.Clicked += UIButton_BtnClose_Clicked;
 
-		EventManager.Subscribe(SCEvent.JUNSHIJINENG_REFRESH, HandleJunshiJinengRefresh);
+		EventManager.Subscribe(SCEvent.User_JunshiJinengRefresh, HandleJunshiJinengRefresh);
 	}
 
 	/// <summary>
@@ -117,7 +117,7 @@ public class SUIJunshiJinengPanel : SUIPanelMobile
 	{
 		Instance = null;
 
-		EventManager.UnSubscribe(SCEvent.JUNSHIJINENG_REFRESH, HandleJunshiJinengRefresh);
+		EventManager.UnSubscribe(SCEvent.User_JunshiJinengRefresh, HandleJunshiJinengRefresh);
 
 		UIButton_btnJiesuo.Clicked -= UIButton_btnJiesuo_Clicked;
 		UIButton_btnBack.Clicked -= UIButton_btnBack_Clicked;

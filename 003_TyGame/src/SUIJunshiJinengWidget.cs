@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using TyGame;
 
 /// <summary>
 /// One card for a single skill config. It shows a locked, upgradeable or capped state and lets the
@@ -229,7 +230,7 @@ public class SUIJunshiJinengWidget : SGMonoBehaviour
         ixtador.JunshiJinengLevelUp_S2C.Received -= HandleJunshiJinengLevelUp_S2C_Received;
         ixtador.JunshiJinengLevelUp_S2C.Received += HandleJunshiJinengLevelUp_S2C_Received;
         ixtador.JunshiJinengLevelUp_C2S.Send(JunshiJineng.ID);
-        GameLogic.UserSelfDoneNoobGuide(NoobGuideGroup.noobGuide_Sc_Shengji_6);
+        GameLogic.UserSelfDoneNoobGuide(NoobGuideGroup.JunshijinengShengji);
     }
 
     public void _btnSkillIcon_Clicked(GameObject go)
@@ -253,8 +254,8 @@ public class SUIJunshiJinengWidget : SGMonoBehaviour
     {
         // Same remove-then-add pattern. The handler unsubscribes after the first event, so it runs
         // once per activation request.
-        EventManager.UnSubscribe(SCEvent.UpdateUserJunshiJineng, HandleUserJunshiJinengRefresh);
-        EventManager.Subscribe(SCEvent.UpdateUserJunshiJineng, HandleUserJunshiJinengRefresh);
+        EventManager.UnSubscribe(SCEvent.User_JunshiJinengRefresh, HandleUserJunshiJinengRefresh);
+        EventManager.Subscribe(SCEvent.User_JunshiJinengRefresh, HandleUserJunshiJinengRefresh);
     }
 
     public void SetJunshiJinengJiesuoReceived()
@@ -264,7 +265,7 @@ public class SUIJunshiJinengWidget : SGMonoBehaviour
 
     private void HandleUserJunshiJinengRefresh(object[] args)
     {
-        EventManager.UnSubscribe(SCEvent.UpdateUserJunshiJineng, HandleUserJunshiJinengRefresh);
+        EventManager.UnSubscribe(SCEvent.User_JunshiJinengRefresh, HandleUserJunshiJinengRefresh);
         RefreshUI();
     }
 

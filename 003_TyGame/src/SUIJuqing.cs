@@ -1,4 +1,5 @@
 using UnityEngine;
+using TyGame;
 
 /// <summary>
 /// Story dialog. Show pauses client time and the close button resumes it, so each Show must be

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Ty;
 using ixtador;
-using TyAutoCSharp;
 using System;
 
 [PanelAttribute("UILianWuChang")]
@@ -156,10 +155,10 @@ public class SUILianwuchangPanel : SUIPanelMobile
         }
         BtnSelectAllBosClick(null);
 
-        PawnManager.MainPlayer.m_FightType = EFightType.EFightType_LianWuChang;
-        _refreshInterval = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.LIANWUCHANG_REFRESH_INTERVAL);
-        _refreshTime = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.LIANWUCHANG_REFRESH_TIME);
-        _refreshCostYuanbao = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.LIANWUCHANG_REFRESH_COST_YUANBAO);
+        PawnManager.MainPlayer.m_FightType = EFightType.LianWuChang;
+        _refreshInterval = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.Lianwuchang_RefreshInterval);
+        _refreshTime = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.Lianwuchang_RefreshTime);
+        _refreshCostYuanbao = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.Lianwuchang_RefreshCostYuanbao);
         UIButton_BtnRefresh.Clicked += BtnRefreshLianwuchang;
         UIButton_BtnShuoMing.Clicked += UIButton_BtnShuoMing_Clicked;
         InitLianwuchang_S2C.Received += HandleRefreshLianwuchang;
@@ -238,7 +237,7 @@ public class SUILianwuchangPanel : SUIPanelMobile
         // also empties the manager's data.
         _arrDicFuben[0].Clear();
         _arrListZhangjie[0].Clear();
-        int zhangjieCount = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.LIANWUCHANG_REFRESH_ZHANGJIE_COUNT);
+        int zhangjieCount = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.Lianwuchang_RefreshWujiangCount);
         // At most the configured number of chapters is built. For example, 5 IDs with a limit of 3
         // gives 3 chapters, and 2 IDs with the same limit gives 2.
         zhangjieCount = obj.FubenIDList.Count <= zhangjieCount ? obj.FubenIDList.Count : zhangjieCount;

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Ego.GameLogic.GameEvent;
 using ixtador;
-using Cyrivan;
 using ProtoBuf;
-using ScriptableObjectForCoder.InforTemplate;
 using Ty;
 using UnityEngine;
 using Random = UnityEngine.Random;
@@ -48,7 +45,7 @@ public class SUILiaoTianPanel : SUIPanelMobile
 
     private DateTime _lastWorldChatTime = DateTime.MinValue;
     private readonly Dictionary<GameObject, ChatMsgData> _objChats = new Dictionary<GameObject, ChatMsgData>();
-    private ChatType _targetChatType = ChatType.System;
+    private ChatType _targetChatType = ChatType.None;
 
     public static SUILiaoTianPanel Instance { get; private set; }
 
@@ -65,9 +62,9 @@ public class SUILiaoTianPanel : SUIPanelMobile
         tip2 = (Instantiate(_preTC_btn_1) as GameObject).transform;
         tip2.SetActiveByNGUITools(false);
         // Every subscription made here is undone in OnDestroy. Add or remove them in pairs.
-        EventManager.Subscribe(SCEvent.CHATRECEIVED, ChatReceived);
-        EventManager.Subscribe(SCEvent.ITEMCOUNTUPDATE, ItemUpdateCount);
-        EventManager.Subscribe(SCEvent.SILIAO, ChatSiliaoReceived);
+        EventManager.Subscribe(SCEvent.Chat_Received, ChatReceived);
+        EventManager.Subscribe(SCEvent.Item_UpdateCount, ItemUpdateCount);
+        EventManager.Subscribe(SCEvent.ChatSiliao_Received, ChatSiliaoReceived);
         UIButton_BtnCloseLiaotian.Clicked += BtnCloseClick;
         UIButton_BtnFaSongLiaotian.Clicked += UIButton_BtnFaSongLiaotian_Clicked;
         UIToggle_BtnGongHui.Clicked += UIToggle_BtnGongHui_Clicked;
@@ -102,9 +99,9 @@ public class SUILiaoTianPanel : SUIPanelMobile
 
     protected override void OnDestroy()
     {
-        EventManager.UnSubscribe(SCEvent.ITEMCOUNTUPDATE, ItemUpdateCount);
-        EventManager.UnSubscribe(SCEvent.CHATRECEIVED, ChatReceived);
-        EventManager.UnSubscribe(SCEvent.SILIAO, ChatSiliaoReceived);
+        EventManager.UnSubscribe(SCEvent.Item_UpdateCount, ItemUpdateCount);
+        EventManager.UnSubscribe(SCEvent.Chat_Received, ChatReceived);
+        EventManager.UnSubscribe(SCEvent.ChatSiliao_Received, ChatSiliaoReceived);
         UIButton_BtnCloseLiaotian.Clicked -= BtnCloseClick;
         UIButton_BtnFaSongLiaotian.Clicked -= UIButton_BtnFaSongLiaotian_Clicked;
         UIToggle_BtnGongHui.Clicked -= UIToggle_BtnGongHui_Clicked;
@@ -225,7 +222,7 @@ public class SUILiaoTianPanel : SUIPanelMobile
                 return;
             }
         }
-        if (targetType == ChatType.Broadcast)
+        if (targetType == ChatType.Anouncement)
         {
             var itemNum = PawnManager.MainPlayer.ItemManager.GetItemNum(21001);
             // A broadcast needs at least one of item 21001. The panel does not consume it; this
@@ -237,7 +234,7 @@ public class SUILiaoTianPanel : SUIPanelMobile
             }
             PawnManager.MainPlayer.ChatManager.SendChatMsg(chatText,string.Empty,targetType,string.Empty);
         }
-        else if(targetType == ChatType.Private)
+        else if(targetType == ChatType.PrivateChat)
         {
             // An explicit target picked from a chat row wins over the friend passed in through
             // FriendConfig.
@@ -342,7 +339,7 @@ public class SUILiaoTianPanel : SUIPanelMobile
         {
             var chat = chatMsgData[chatMsgData.Count - 1 - i];
             var taget = string.Empty;
-            if (chat.ChatType == ChatType.Private && chat.ChatTargetType == ChatTargetType.Self)
+            if (chat.ChatType == ChatType.PrivateChat && chat.ChatTargetType == ChatTargetType.Self)
             {
                 taget = NameManager.FindNameById(10000152);
             }
@@ -434,8 +431,8 @@ public class SUILiaoTianPanel : SUIPanelMobile
         }
         else if (UIToggle_BtnSiLiaoLiaotian.value)
         {
-            listChat = PawnManager.MainPlayer.ChatManager.ChatMsgDatas.Where(chat => chat.ChatType == ChatType.Private);
-            _targetChatType = ChatType.Private;
+            listChat = PawnManager.MainPlayer.ChatManager.ChatMsgDatas.Where(chat => chat.ChatType == ChatType.PrivateChat);
+            _targetChatType = ChatType.PrivateChat;
             if (_currentChat != null)
             {
                 UIInput_InputLiaotian.defaultText = NameManager.FindNameById(10000156) + _currentChat.UserName + NameManager.FindNameById(10000157);
@@ -451,9 +448,9 @@ public class SUILiaoTianPanel : SUIPanelMobile
         }
         else if (UIToggle_BtnGongGaoLiaotian.value)
         {
-            listChat = PawnManager.MainPlayer.ChatManager.ChatMsgDatas.Where(chat => chat.ChatType == ChatType.Broadcast);
+            listChat = PawnManager.MainPlayer.ChatManager.ChatMsgDatas.Where(chat => chat.ChatType == ChatType.Anouncement);
             PawnManager.MainPlayer.ChatManager.AnouncementNewMsg = false;
-            _targetChatType = ChatType.Broadcast;
+            _targetChatType = ChatType.Anouncement;
             UISprite_yuanbaoLiaotian.SetActiveByNGUITools(true);
             UILabel_freeLiaotian.SetActiveByNGUITools(false);
             var itemById = PawnManager.MainPlayer.ItemManager.FindItemByID(21001);
@@ -581,9 +578,9 @@ public class SUILiaoTianPanel : SUIPanelMobile
 
         var labelGo = gameObj.transform.Find("BtnName").gameObject;
         var labelName = labelGo.transform.Find("name").GetComponent<UILabel>();
-        labelName.text = chat.ChatTargetType == ChatTargetType.Self ? chat.UserName : (chat.ChatType == ChatType.Private ? NameManager.FindNameById(10000156) + chat.UserName : chat.UserName);
+        labelName.text = chat.ChatTargetType == ChatTargetType.Self ? chat.UserName : (chat.ChatType == ChatType.PrivateChat ? NameManager.FindNameById(10000156) + chat.UserName : chat.UserName);
         var labelTital = gameObj.transform.Find("Tital").GetComponent<UILabel>();
-        if (chat.ChatType == ChatType.Broadcast || chat.ChatType == ChatType.Guild)
+        if (chat.ChatType == ChatType.Anouncement || chat.ChatType == ChatType.Guild)
         {
             labelGo.SetActiveByNGUITools(false);
             labelChatContent.transform.localPosition = new Vector3(70, 0, 0);
@@ -614,7 +611,7 @@ public class SUILiaoTianPanel : SUIPanelMobile
         var labelTital = gameObj.transform.Find("Tital").GetComponent<UILabel>();
         // Broadcast rows hide the name button and move the text left. 70 + 685 and 220 + 535 both
         // end at x = 755, so the right edge of the text lines up on every row.
-        if (chat.ChatType == ChatType.Broadcast)
+        if (chat.ChatType == ChatType.Anouncement)
         {
             labelGo.SetActiveByNGUITools(false);
             labelChatContent.text = "：" + chat.ChatContent;
@@ -646,9 +643,9 @@ public class SUILiaoTianPanel : SUIPanelMobile
     {
         switch (chatType)
         {
-            case ChatType.Area:
+            case ChatType.City:
                 return @"[ffffff]【" + NameManager.FindNameById(10000162) + "】";
-            case ChatType.Private:
+            case ChatType.PrivateChat:
                 return @"[ff20ff]【" + NameManager.FindNameById(10000163) + "】";
             case ChatType.World:
                 return @"[ffc800]【" + NameManager.FindNameById(10000164) + "】";
@@ -656,7 +653,7 @@ public class SUILiaoTianPanel : SUIPanelMobile
                 // A guild row's tag shows the sender's guild position, from
                 // SUITool.GetZhiWeiForGuild, rather than the channel name.
                 return "[00cc00]【" + SUITool.GetZhiWeiForGuild(chat.UserId) + "】";
-            case ChatType.Broadcast:
+            case ChatType.Anouncement:
                 return "[ff0000]【" + (name != string.Empty ? name : NameManager.FindNameById(10000165)) + "】";
             default:
                 return string.Empty;
@@ -759,7 +756,7 @@ public class SUILiaoTianPanel : SUIPanelMobile
         ChatMsgData chat;
         if (_objChats.TryGetValue(gObj, out chat))
         {
-            _targetChatType = ChatType.Private;
+            _targetChatType = ChatType.PrivateChat;
             _currentChat = chat;
             UIToggle_BtnSiLiaoLiaotian.value = true;
             InitChatPanel();
@@ -772,7 +769,7 @@ public class SUILiaoTianPanel : SUIPanelMobile
     /// </summary>
     private void CheckFriendChat()
     {
-            _targetChatType = ChatType.Private;
+            _targetChatType = ChatType.PrivateChat;
             _currentChat = null;
             UIToggle_BtnSiLiaoLiaotian.value = true;
             InitChatPanel();
@@ -809,15 +806,15 @@ public class SUILiaoTianPanel : SUIPanelMobile
     {
         switch (chatType)
         {
-            case ChatType.Area:
+            case ChatType.City:
                 return @"[ffffff]【" + NameManager.FindNameById(10000162) + "】";
-            case ChatType.Private:
+            case ChatType.PrivateChat:
                 return @"[ff20ff]【" + NameManager.FindNameById(10000163) + "】";
             case ChatType.World:
                 return @"[ffc800]【" + NameManager.FindNameById(10000164) + "】";
             case ChatType.Guild:
                 return "[00cc00]【" + (name != string.Empty ? name : NameManager.FindNameById(70009)) + "】";
-            case ChatType.Broadcast:
+            case ChatType.Anouncement:
                 return "[ff0000]【" + (name != string.Empty ? name : NameManager.FindNameById(10000165)) + "】";
             default:
                 return string.Empty;

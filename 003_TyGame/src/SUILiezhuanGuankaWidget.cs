@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using TyGame;
 
 /// <summary>
 /// Stage tile for a story battle; clicks are passed to the owner through HandleClick.

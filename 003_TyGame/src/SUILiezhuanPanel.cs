@@ -172,7 +172,7 @@ public class SUILiezhuanPanel : SUIPanelMobile
         _lblRemainToday.text = _lblRemainToday2.text;
         _trWujiangJiemian.SetActiveByNGUITools(true);
         _trGuankaJiemian.SetActiveByNGUITools(false);
-        PawnManager.MainPlayer.m_FightType = EFightType.EFT_Liezhuan;
+        PawnManager.MainPlayer.m_FightType = EFightType.Liezhuan;
         SetZhenyingData();
     }
 
@@ -322,15 +322,15 @@ public class SUILiezhuanPanel : SUIPanelMobile
         panel.transform.Find("BG1").GetComponent<UISprite>().spriteName = FubenManager.DicLiezhuanConfig[(LiezhuanType)_listZhenying[index]].First().Value.First().zhenyingtu;
         switch ((LiezhuanType)_listZhenying[index])
         {
-            case LiezhuanType.LiezhuanQuanLong:
+            case LiezhuanType.Wei:
                 LabelZhenyingName.text = NameManager.FindNameById(10000191);
                 LabelZhenyingName.color = SUITool.GetPawnNameColor(2);
                 break;
-            case LiezhuanType.LiezhuanSFenghuang:
+            case LiezhuanType.Shu:
                 LabelZhenyingName.text = NameManager.FindNameById(10000192);
                 LabelZhenyingName.color = SUITool.GetPawnNameColor(1);
                 break;
-            case LiezhuanType.LienzhuanSBaihu:
+            case LiezhuanType.Wu:
                 LabelZhenyingName.text = NameManager.FindNameById(10000193);
                 LabelZhenyingName.color = SUITool.GetPawnNameColor(4);
                 break;

@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using TyGame;
 
 public class SUILiezhuanWujiangWidget : SGMonoBehaviour
 {
@@ -43,13 +44,13 @@ public class SUILiezhuanWujiangWidget : SGMonoBehaviour
         // Factions other than the three listed keep the current background sprite.
         switch ((LiezhuanType)zhenying)
         {
-            case LiezhuanType.CaoWei:
+            case LiezhuanType.Wei:
                 _spriteWJType.spriteName = "lz0005";
                 break;
-            case LiezhuanType.ShuGuo:
+            case LiezhuanType.Shu:
                 _spriteWJType.spriteName = "lz0004";
                 break;
-            case LiezhuanType.DongWu:
+            case LiezhuanType.Wu:
                 _spriteWJType.spriteName = "lz0006";
                 break;
 

@@ -39,9 +39,9 @@ public class SUILoadingPanel : SUIPanelMobile
     bool m_pgVisible = false;
     int m_tipsid = 0;
 
-    [TyComponentAttribute(Path = "bg/Progress Bar/ProgressText")]
+    [TyComponentAttribute("bg/Progress Bar/ProgressText")]
     UILabel UILabel_ProgressText = null;
-    [TyComponentAttribute(Path = "bg/Loading")]
+    [TyComponentAttribute("bg/Loading")]
     UISprite UISprite_Loading = null;
 
     public static SUILoadingPanel Instance
@@ -58,9 +58,9 @@ public class SUILoadingPanel : SUIPanelMobile
 
         TyGetComponents();
 
-        m_subName = EventManager.Subscribe(SCEvent.UILoading_LoadName);
-        m_subPhase = EventManager.Subscribe(SCEvent.UILoading_LoadPhase);
-        m_subProgress = EventManager.Subscribe(SCEvent.UILoading_LoadProgress);
+        m_subName = EventManager.Subscribe(SCEvent.Loading_Start);
+        m_subPhase = EventManager.Subscribe(SCEvent.Loading_Phase);
+        m_subProgress = EventManager.Subscribe(SCEvent.Loading_Progress);
 
         // 初始化
 		m_Progress = GetComp<UIProgressBar>("bg/Progress Bar");

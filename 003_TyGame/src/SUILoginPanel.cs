@@ -1,3 +1,4 @@
+using TyGame;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -499,11 +500,11 @@ public class SUILoginPanel : SUIPanelMobile
     public bool CheckNoobGuideTodo()
     {
         //加入FTE步骤
-        if (GameLogic.IsNoobGuideUndone(NoobGuideGroup.UsingEquipment))
+        if (GameLogic.IsNoobGuideUndone(NoobGuideGroup.Fight))
         {
             EventManager.Notify((SCEvent)66);
             LocalLogic.SetGameState(LocalLogic.GameState.GAME_IN_FuBen_TEAM);
-            PawnManager.MainPlayer.m_FightType = EFightType.NoobGuide;
+            PawnManager.MainPlayer.m_FightType = EFightType.XinShou;
             GameLogic.FirstLoginGame();
             SUILoadingPanel.Instance.Visible = false;
             Globals.Instance.SceneManager.ChangeScene("YW_005", true, typeof(SUIBattleHUDPanel));

@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using TyGame;
 
 /// <summary>
 /// One row of plunder history between the player and another user, with a button to claim the

@@ -79,11 +79,11 @@ public class SUILueduo : SUIPanelMobile
     {
         ixtador.LueduoJilu_S2C.Received += new LueduoJilu_S2C.ReceiveHandler(LueduoJilu_S2C_Received);
         ixtador.LueduoPaiming_S2C.Received += new LueduoPaiming_S2C.ReceiveHandler(ArenaPaiHangBang_S2C_Received);
-        LueDuoXiaoHaoTiLi = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.ArenaChuzhanXiaohaoTili);
-        LueDuoLingQuTiLi = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.ArenawinGetTiLi);
-        EventManager.Subscribe(SCEvent.LueDuoZiZhong, UpdatePlayerLueDuoZiZhong);
-        EventManager.Subscribe(SCEvent.ChangeZiZhong, UpdatePlayerZiZhong);
-        EventManager.Subscribe(SCEvent.RefreshPaiHangBangInfo, UpdatePlayerPaiHangBang);
+        LueDuoXiaoHaoTiLi = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.LueDuoXiaoHaoTiLi);
+        LueDuoLingQuTiLi = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.BeiLueDuoLingQuTiLi);
+        EventManager.Subscribe(SCEvent.User_ZiZhongProduct, UpdatePlayerLueDuoZiZhong);
+        EventManager.Subscribe(SCEvent.User_ZiZhong, UpdatePlayerZiZhong);
+        EventManager.Subscribe(SCEvent.User_PaiHangBang, UpdatePlayerPaiHangBang);
     }
 
     static void UpdatePlayerPaiHangBang(params object[] args)
@@ -92,7 +92,7 @@ public class SUILueduo : SUIPanelMobile
         {
             // Only refreshes of the rank_tiaozhan_Hero ranking are handled. Events for other
             // rankings are ignored.
-            if ((int)args[0] == (int)Paihangbang.rank_tiaozhan_Hero)
+            if ((int)args[0] == (int)Paihangbang.Lueduo_Zizhong)
                 Instance.InitLueDuoPaiHangBangItems();
         }
     }
@@ -245,7 +245,7 @@ public class SUILueduo : SUIPanelMobile
         BtnYingXiongBang.Clicked -= BtnYingXiongBang_Clicked;
         // This removes only the subscriptions made in Awake. Those made in InitPanel stay.
         ixtador.LueduoFindTarget_S2C.Received -= LueduoFindTarget_S2C_Received;
-        EventManager.UnSubscribe(SCEvent.VipFreePaiduiUpdate, UpdateLueDuoCiShu);
+        EventManager.UnSubscribe(SCEvent.User_LueDuoCount, UpdateLueDuoCiShu);
 
         SUIFightTarget.CloseLueDuoTarget();
         m_ItemPre = null;
@@ -260,7 +260,7 @@ public class SUILueduo : SUIPanelMobile
         TyGetComponents();
 
         Instance = this;
-        PawnManager.MainPlayer.m_FightType = EFightType.EFIGHT_LUEDUO;
+        PawnManager.MainPlayer.m_FightType = EFightType.Lueduo;
         // The number of free raids comes from the player's current VIP level. It is read once,
         // when the panel wakes.
         TiaoZhanCiShu = VipManager.GetCurrentVip(PawnManager.MainPlayer.GetUserInfo().VIP).LueduoCishu;
@@ -297,7 +297,7 @@ public class SUILueduo : SUIPanelMobile
         _lblPaiming2 = GetComp<UILabel>("BG/JJC/bg4/player2/Label");
         _lblPaiming3 = GetComp<UILabel>("BG/JJC/bg4/player3/Label");
 
-        EventManager.Subscribe(SCEvent.VipFreePaiduiUpdate, UpdateLueDuoCiShu);
+        EventManager.Subscribe(SCEvent.User_LueDuoCount, UpdateLueDuoCiShu);
         InitFangyuZhenrong();
         // The subscription is made in Awake, before Start sends the request, so the reply cannot
         // arrive unheard.
@@ -305,7 +305,7 @@ public class SUILueduo : SUIPanelMobile
 
         // The top three are filled here only if the ranking is already loaded. Otherwise the
         // RefreshPaiHangBangInfo event fills them later.
-        if (SUIPaiHangBangPanel.CheckPaiHangBangInfoRefreshed(Paihangbang.rank_tiaozhan_Hero))
+        if (SUIPaiHangBangPanel.CheckPaiHangBangInfoRefreshed(Paihangbang.Lueduo_Zizhong))
         {
             InitLueDuoPaiHangBangItems();
         }
@@ -313,7 +313,7 @@ public class SUILueduo : SUIPanelMobile
 
     void InitLueDuoPaiHangBangItems()
     {
-        var list = SUIPaiHangBangPanel.GetUserPaihangbang(Paihangbang.rank_tiaozhan_Hero);
+        var list = SUIPaiHangBangPanel.GetUserPaihangbang(Paihangbang.Lueduo_Zizhong);
         if (list == null) return;
         // With fewer than three entries, the remaining labels keep their text.
         if (list.Count > 0 && list[0] != null)
@@ -391,7 +391,7 @@ public class SUILueduo : SUIPanelMobile
     {
         List<PawnObj> _listAllPawns = PawnManager.MainPlayer.GetPlayers();
         // The defence lineup is the JJC lineup, reduced to pawns the player still owns.
-        List<PawnObj> _listFightPawns = PawnManager.MainPlayer.GetFightPawns(EFightType.EFIGHT_JJC).Where(item => _listAllPawns.Contains(item)).ToList(); ;
+        List<PawnObj> _listFightPawns = PawnManager.MainPlayer.GetFightPawns(EFightType.JJCFangShou).Where(item => _listAllPawns.Contains(item)).ToList(); ;
         RefreshCurFightSelect(_listFightPawns);
     }
 
@@ -419,7 +419,7 @@ public class SUILueduo : SUIPanelMobile
     {
 		// This static limit is set before the selector opens, and the selector reads it.
 		SUIFightSelectSub.MaxSelectPawnNumer = PlayerPawnDef.MaxFightMonsterNum;
-        SUIFightSelectSub.ShowFightSelectSub(EFightType.EFIGHT_JJC, RefreshCurFightSelect);
+        SUIFightSelectSub.ShowFightSelectSub(EFightType.JJCFangShou, RefreshCurFightSelect);
     }
 
     void UIButton_BtnClose_Clicked(GameObject go)
@@ -446,7 +446,7 @@ public class SUILueduo : SUIPanelMobile
 
     void BtnYingXiongBang_Clicked(GameObject go)
     {
-        SUIPaiHangBangPanel.ShowPaiHangBang(this, Paihangbang.rank_tiaozhan_Hero);
+        SUIPaiHangBangPanel.ShowPaiHangBang(this, Paihangbang.Lueduo_Zizhong);
     }
     #endregion
 
@@ -491,7 +491,7 @@ public class SUILueduo : SUIPanelMobile
         // These statics are set before ShowUIPanel, so the shop sees them when it opens.
         SUIPanelMobile.EnableHidePanel = this;
         SUIShangrenPanel.NeedCloseShowPanel = this;
-        SUIShangrenPanel.ShowShangrenType = ShopType.ziZhongDuiHuan;
+        SUIShangrenPanel.ShowShangrenType = ShopType.Zizhong;
         SUIManager.Instance.ShowUIPanel(typeof(SUIShangrenPanel));
     }
 

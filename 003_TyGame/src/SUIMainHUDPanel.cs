@@ -1,18 +1,9 @@
+using TyGame;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using Engine;
-using Engine.Utility;
-using Mogo.GameData;
-using Mogo.Game;
-using Mogo.Util;
 using UnityEngine;
-using Sound_ = Engine.SoundManager;
-using Mogo.Selecter;
-using Mogo.Sound;
-
-
 /// <summary>
 /// 游戏主界面
 /// </summary>
@@ -276,7 +267,7 @@ public class SUIMainHUDPanel : SUIPanelMobile
 
         // Example: a config value of 600 gives a factor of 2, so every banner window and tween
         // lasts twice as long.
-        _gonggaoDurationXishu = ConfigHelper.GetCommonConfigValue(CommonConfig.GonggaoXishu) / 300f;
+        _gonggaoDurationXishu = ConfigHelper.GetCommonConfigValue(CommonConfig.GonggaoMoveSpeed) / 300f;
         // The activity notice takes priority. When it opens, the automatic sign-in check is
         // skipped and IsShowLoginGonggao stays set, so ShowQiandaoPanel can run it later.
         if (IsShowHuoDongGonggao && SUIGongGaoPanel.IconDataList.Count != 0)  //判断是否需要检测活动信息
@@ -321,8 +312,8 @@ public class SUIMainHUDPanel : SUIPanelMobile
         SUIBianQiangPanel.CheckShowBianQiangPanel();
         UPdateYueKaCheck(null);
 
-        _fubenTipFubenId = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.NoobGuideFubenId);
-        _fubenTipZhugongLevel = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.NoobGuideFubenZhuGongJuewei);
+        _fubenTipFubenId = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.NoobGuideTipMaxFubenID);
+        _fubenTipZhugongLevel = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.NoobGuideTipMaxZhugongLevel);
         _indexDengji = (int)DataTemplate<ixtador.CanShuConfig>.GetData(357).Zhi;
         UIButton_BtnZhanGu.SetActiveByNGUITools(false);
 
@@ -388,21 +379,21 @@ public class SUIMainHUDPanel : SUIPanelMobile
     /// </summary>
     protected override void Start()
     {
-        EventManager.Subscribe(SCEvent.DailyInstanceCountChange, UpdateButtonsStatus);
-        EventManager.Subscribe(SCEvent.MoneyChange, UpdatePlayerMoney);
-        EventManager.Subscribe(SCEvent.NameChange, UpdatePlayerName);
-        EventManager.Subscribe(SCEvent.YuanbaoChange, UpdatePlayerYuanBao);
+        EventManager.Subscribe(SCEvent.EliteFuben_RefreshCiShu, UpdateButtonsStatus);
+        EventManager.Subscribe(SCEvent.User_Money, UpdatePlayerMoney);
+        EventManager.Subscribe(SCEvent.User_Name, UpdatePlayerName);
+        EventManager.Subscribe(SCEvent.User_YuanBao, UpdatePlayerYuanBao);
 
-        EventManager.Subscribe(SCEvent.VipChange, UpdatePlayerVip);
-        EventManager.Subscribe(SCEvent.JueweiChange, UpdatePlayerWeiming);
-        EventManager.Subscribe(SCEvent.XingdongliChange, UpdatePlayerXingdongli);
-        EventManager.Subscribe(SCEvent.HeadChange, UpdatePlayerHead);
+        EventManager.Subscribe(SCEvent.User_VIP, UpdatePlayerVip);
+        EventManager.Subscribe(SCEvent.User_Weiming, UpdatePlayerWeiming);
+        EventManager.Subscribe(SCEvent.User_Xingdongli, UpdatePlayerXingdongli);
+        EventManager.Subscribe(SCEvent.User_Head, UpdatePlayerHead);
 
-        EventManager.Subscribe(SCEvent.YueKaChecked, UPdateYueKaCheck);
-        EventManager.Subscribe(SCEvent.ChongzhiChongfanChange, RefreshLeiJiChongZhiUI);
-        EventManager.Subscribe(SCEvent.RenwuChange, UpdateButtonsStatus);
-        EventManager.Subscribe(SCEvent.ChengzhangChange, UpdateButtonsStatus);
-        EventManager.Subscribe(SCEvent.QiandaoChange, UpdateButtonsStatus);
+        EventManager.Subscribe(SCEvent.YeKa_MainHUDUpdate, UPdateYueKaCheck);
+        EventManager.Subscribe(SCEvent.Huodong_LeiJiChongZhi, RefreshLeiJiChongZhiUI);
+        EventManager.Subscribe(SCEvent.Task_Change, UpdateButtonsStatus);
+        EventManager.Subscribe(SCEvent.Huodong_ChengzhangJiHua, UpdateButtonsStatus);
+        EventManager.Subscribe(SCEvent.User_QiandaoCountChanged, UpdateButtonsStatus);
 
         // Shows exactly one of the first-recharge and fund buttons, depending on whether the
         // first-recharge reward has been taken.
@@ -412,7 +403,7 @@ public class SUIMainHUDPanel : SUIPanelMobile
         // number of days after the character was created, measured against server time.
         DateTime CreateRoleTime = new DateTime(PawnManager.MainPlayer.UserInfo2.CreateRoleTime);
 
-        DateTime CreateRoleTime_y = CreateRoleTime.AddDays(ConfigHelper.GetCommonConfigValue(CommonConfig.JiaNianHuaOpenTime));
+        DateTime CreateRoleTime_y = CreateRoleTime.AddDays(ConfigHelper.GetCommonConfigValue(CommonConfig.JiaNianHuaChiXuShiJian));
 
         // Once the window has passed, the button is hidden for good and JiaNianHuaEnd is set to
         // false. From then on UpdateButtonsStatus stops re-checking the date.
@@ -572,19 +563,19 @@ public class SUIMainHUDPanel : SUIPanelMobile
     /// </summary>
     protected override void OnDestroy()
     {
-        EventManager.UnSubscribe(SCEvent.DailyInstanceCountChange, UpdateButtonsStatus);
-        EventManager.UnSubscribe(SCEvent.MoneyChange, UpdatePlayerMoney);
-        EventManager.UnSubscribe(SCEvent.NameChange, UpdatePlayerName);
-        EventManager.UnSubscribe(SCEvent.YuanbaoChange, UpdatePlayerYuanBao);
-        EventManager.UnSubscribe(SCEvent.VipChange, UpdatePlayerVip);
-        EventManager.UnSubscribe(SCEvent.JueweiChange, UpdatePlayerWeiming);
-        EventManager.UnSubscribe(SCEvent.XingdongliChange, UpdatePlayerXingdongli);
-        EventManager.UnSubscribe(SCEvent.HeadChange, UpdatePlayerHead);
-        EventManager.UnSubscribe(SCEvent.YueKaChecked, UPdateYueKaCheck);
-        EventManager.UnSubscribe(SCEvent.ChongzhiChongfanChange, RefreshLeiJiChongZhiUI);
-        EventManager.UnSubscribe(SCEvent.RenwuChange, UpdateButtonsStatus);
-        EventManager.UnSubscribe(SCEvent.ChengzhangChange, UpdateButtonsStatus);
-        EventManager.UnSubscribe(SCEvent.QiandaoChange, UpdateButtonsStatus);
+        EventManager.UnSubscribe(SCEvent.EliteFuben_RefreshCiShu, UpdateButtonsStatus);
+        EventManager.UnSubscribe(SCEvent.User_Money, UpdatePlayerMoney);
+        EventManager.UnSubscribe(SCEvent.User_Name, UpdatePlayerName);
+        EventManager.UnSubscribe(SCEvent.User_YuanBao, UpdatePlayerYuanBao);
+        EventManager.UnSubscribe(SCEvent.User_VIP, UpdatePlayerVip);
+        EventManager.UnSubscribe(SCEvent.User_Weiming, UpdatePlayerWeiming);
+        EventManager.UnSubscribe(SCEvent.User_Xingdongli, UpdatePlayerXingdongli);
+        EventManager.UnSubscribe(SCEvent.User_Head, UpdatePlayerHead);
+        EventManager.UnSubscribe(SCEvent.YeKa_MainHUDUpdate, UPdateYueKaCheck);
+        EventManager.UnSubscribe(SCEvent.Huodong_LeiJiChongZhi, RefreshLeiJiChongZhiUI);
+        EventManager.UnSubscribe(SCEvent.Task_Change, UpdateButtonsStatus);
+        EventManager.UnSubscribe(SCEvent.Huodong_ChengzhangJiHua, UpdateButtonsStatus);
+        EventManager.UnSubscribe(SCEvent.User_QiandaoCountChanged, UpdateButtonsStatus);
         UIButton_BtnChange.Clicked -= UIButton_BtnChange_Clicked;
         UIButton_btnZhanChang.Clicked -= BtnFubenClick;
         UIButton_btnGuoku.Clicked -= BtnGuokuClick;
@@ -672,7 +663,7 @@ public class SUIMainHUDPanel : SUIPanelMobile
         base.OnEnable();
         CheckLoading();
         UpdateButtonsStatus(null);
-        EventManager.Notify(SCEvent.OpenMainHUDPanel, new object[0]);
+        EventManager.Notify(SCEvent.UIShow_MainHUD, new object[0]);
     }
 
     /// <summary>
@@ -801,16 +792,16 @@ public class SUIMainHUDPanel : SUIPanelMobile
 
     private void BtnTongqianClick(GameObject go)
     {
-        SUIShangrenPanel.ShowShangrenType = ixtador.ShopType.ShopType_Money;
+        SUIShangrenPanel.ShowShangrenType = ixtador.ShopType.Shangcheng;
         SUIManager.Instance.ShowUIPanel(typeof(SUIShangrenPanel));
         // Opening the coin shop from here also marks that beginner-guide group as done by the
         // player.
-        GameLogic.UserSelfDoneNoobGuide(NoobGuideGroup.DakateXiehuiCat);
+        GameLogic.UserSelfDoneNoobGuide(NoobGuideGroup.ShangchengPantao);
     }
 
     private void BtnYuanbaoClick(GameObject go)
     {
-        SUIShangrenPanel.ShowShangrenType = ixtador.ShopType.ShopType_YuanBao;
+        SUIShangrenPanel.ShowShangrenType = ixtador.ShopType.Heishi;
         SUIManager.Instance.ShowUIPanel(typeof(SUIShangrenPanel));
     }
 
@@ -826,7 +817,7 @@ public class SUIMainHUDPanel : SUIPanelMobile
         {
             return;
         }
-        SUIShangrenPanel.ShowShangrenType = ixtador.ShopType.ShopType_Money;
+        SUIShangrenPanel.ShowShangrenType = ixtador.ShopType.Shangcheng;
         if (SUIManager.Instance.CheckPanelCanOpen<SUIShangrenPanel>())
         {
             PawnManager.MainPlayer.MoveToPosNavMesh(sceneNPC.transform.localPosition, sceneNPC.ShowNPCFuc);
@@ -878,7 +869,7 @@ public class SUIMainHUDPanel : SUIPanelMobile
     /// </summary>
     private void BtnBaoshiClick(GameObject go)
     {
-        float minJuewei = ConfigHelper.GetCommonConfigValue(CommonConfig.YouFangMinJuewei);
+        float minJuewei = ConfigHelper.GetCommonConfigValue(CommonConfig.BaoshiKaiqiDengji);
         if (PawnManager.MainPlayer.Juewei.ID < minJuewei)
         {
             SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(10000071) + minJuewei + NameManager.FindNameById(10000131), SUIAnchorType.Center);
@@ -911,7 +902,7 @@ public class SUIMainHUDPanel : SUIPanelMobile
     /// </summary>
     private void BtnRichangClick(GameObject go)
     {
-        if (PawnManager.MainPlayer.Juewei.ID >= (int)ConfigHelper.GetCommonConfigValue(CommonConfig.RenwuOpenJuewei)
+        if (PawnManager.MainPlayer.Juewei.ID >= (int)ConfigHelper.GetCommonConfigValue(CommonConfig.RichangKaiqiDengji)
             && RenwuManager.IsTaskHasNewDone(TaskType.Meiri))
         {
             SUIRenWuPanel.ShowTaskType = TaskType.Meiri;
@@ -926,7 +917,7 @@ public class SUIMainHUDPanel : SUIPanelMobile
             {
                 SUIRenWuPanel.ShowTaskType = TaskType.Guild;
             }
-            else if (PawnManager.MainPlayer.Juewei.ID >= (int)ConfigHelper.GetCommonConfigValue(CommonConfig.RenwuOpenJuewei))
+            else if (PawnManager.MainPlayer.Juewei.ID >= (int)ConfigHelper.GetCommonConfigValue(CommonConfig.RichangKaiqiDengji))
             {
                 SUIRenWuPanel.ShowTaskType = TaskType.Meiri;
             }
@@ -948,14 +939,14 @@ public class SUIMainHUDPanel : SUIPanelMobile
 
     private void BtnLibaoClick(GameObject go)
     {
-        SUIHuoDongPanel.CurShowType = HuodongType.HuodongType_MeiRiChongZhi;
+        SUIHuoDongPanel.CurShowType = HuodongType.MeiriChongzhi;
         SUIManager.Instance.ShowUIPanel(typeof(SUIHuoDongPanel));
         UnityEngine_Transform_trJiangliDropList.SetActiveByNGUITools(false);
     }
 
     private void UIButton_BtnZaiXian_Clicked(GameObject go)
     {
-        SUIHuoDongPanel.CurShowType = HuodongType.HuodongType_ZaiXianLiBao;
+        SUIHuoDongPanel.CurShowType = HuodongType.ZaiXian;
         SUIManager.Instance.ShowUIPanel(typeof(SUIHuoDongPanel));
         UnityEngine_Transform_trJiangliDropList.SetActiveByNGUITools(false);
     }
@@ -968,7 +959,7 @@ public class SUIMainHUDPanel : SUIPanelMobile
 
     private void BtnXinRenClick(GameObject go)
     {
-        SUIHuoDongPanel.CurShowType = HuodongType.HuodongType_XinShouLiBao;
+        SUIHuoDongPanel.CurShowType = HuodongType.XinRen;
         SUIManager.Instance.ShowUIPanel(typeof(SUIHuoDongPanel));
         UnityEngine_Transform_trJiangliDropList.SetActiveByNGUITools(false);
     }
@@ -1048,7 +1039,7 @@ public class SUIMainHUDPanel : SUIPanelMobile
 
     private void UIButton_btnHuodong_Clicked(GameObject go)
     {
-        SUIHuoDongPanel.CurShowType = HuodongType.HuodongType_MeiRiChongZhi;
+        SUIHuoDongPanel.CurShowType = HuodongType.MeiriChongzhi;
         SUIManager.Instance.ShowUIPanel(typeof(SUIHuoDongPanel));
     }
 
@@ -1064,7 +1055,7 @@ public class SUIMainHUDPanel : SUIPanelMobile
 
     private void UIButton_BtnHaoLi_Clicked(GameObject go)
     {
-        SUIHuoDongPanel.CurShowType = HuodongType.HuodongType_XinShouLiBao;
+        SUIHuoDongPanel.CurShowType = HuodongType.XinRen;
         SUIManager.Instance.ShowUIPanel(typeof(SUIHuoDongPanel));
     }
 
@@ -1113,14 +1104,14 @@ public class SUIMainHUDPanel : SUIPanelMobile
 
     private void UIButton_BtnZhanGu_Clicked(GameObject go)
     {
-        SUIZhanQiPanel.AssistType = AssistPawnType.zhangu;
+        SUIZhanQiPanel.AssistType = AssistPawnType.ZhanGu;
         SUIManager.Instance.ShowUIPanel<SUIZhanQiPanel>();
         UnityEngine_Transform_trYangcheng.SetActiveByNGUITools(false);
     }
 
     private void UIButton_BtnZhanQi_Clicked(GameObject go)
     {
-        SUIZhanQiPanel.AssistType = AssistPawnType.zhanqi;
+        SUIZhanQiPanel.AssistType = AssistPawnType.ZhanQi;
         SUIManager.Instance.ShowUIPanel<SUIZhanQiPanel>();
         UnityEngine_Transform_trYangcheng.SetActiveByNGUITools(false);
     }
@@ -1151,7 +1142,7 @@ public class SUIMainHUDPanel : SUIPanelMobile
     private void UIButton_BtnYuanFen_Clicked(GameObject go)
     {
         UnityEngine_Transform_trYangcheng.SetActiveByNGUITools(false);
-        int junJinenghCanJiesuoJuewei = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.JunShiJiNengCanJieSuo);
+        int junJinenghCanJiesuoJuewei = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.JunshiJinengKaiqiDengji);
         if (PawnManager.MainPlayer.Juewei.ID < junJinenghCanJiesuoJuewei)
         {
             SUIManager.Instance.ShowUIPanel<SUIZuHeJiNengPanel>();
@@ -1197,7 +1188,7 @@ public class SUIMainHUDPanel : SUIPanelMobile
 
     private void UIButton_BtnJiJin_Clicked(GameObject go)
     {
-        SUIHuoDongPanel.CurShowType = HuodongType.HuodongType_Level;
+        SUIHuoDongPanel.CurShowType = HuodongType.DengjiLibao;
         SUIManager.Instance.ShowUIPanel(typeof(SUIHuoDongPanel));
     }
 
@@ -1226,7 +1217,7 @@ public class SUIMainHUDPanel : SUIPanelMobile
             return;
         }
 
-        int meiri_yuanbao = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.YueKaTianShu);
+        int meiri_yuanbao = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.YueKaYouJianFaFangYuanBaoShu);
 
         string str = string.Empty;
 
@@ -1242,7 +1233,7 @@ public class SUIMainHUDPanel : SUIPanelMobile
         }
 
         // The whole string goes through string.Format a second time, this time with the value from
-        // CommonConfig.YueKaTianShu. The text from the first pass must therefore contain no
+        // CommonConfig.YueKaYouJianFaFangYuanBaoShu. The text from the first pass must therefore contain no
         // leftover braces.
         str = string.Format(str + NameManager.FindNameById(7020005), meiri_yuanbao);
 
@@ -1309,7 +1300,7 @@ public class SUIMainHUDPanel : SUIPanelMobile
         // Called on task, growth and sign-in events, on daily instance count changes, and from
         // OnEnable. It recomputes every badge, highlight and gray state from current data, so
         // calling it again is harmless.
-        if ((PawnManager.MainPlayer.Juewei.ID >= (int)ConfigHelper.GetCommonConfigValue(CommonConfig.RenwuOpenJuewei)
+        if ((PawnManager.MainPlayer.Juewei.ID >= (int)ConfigHelper.GetCommonConfigValue(CommonConfig.RichangKaiqiDengji)
             && RenwuManager.IsTaskHasNewDone(TaskType.Meiri))
             || RenwuManager.IsTaskHasNewDone(TaskType.Chengjiu) || RenwuManager.IsTaskHasNewDone(TaskType.Guild))
         {
@@ -1360,7 +1351,7 @@ public class SUIMainHUDPanel : SUIPanelMobile
         {
             _goDengJiRotateTip.SetActiveByNGUITools(false);
         }
-        bool haoyousqopen = PawnManager.MainPlayer.Juewei.ID >= (int)ConfigHelper.GetCommonConfigValue(CommonConfig.FriendOpenJuewei);
+        bool haoyousqopen = PawnManager.MainPlayer.Juewei.ID >= (int)ConfigHelper.GetCommonConfigValue(CommonConfig.HaoyouKaiqiDengji);
         // The friend badge needs both a pending request and the friend feature unlocked by rank.
         UnityEngine_Transform_trHaoYouUncheck.SetActiveByNGUITools(PawnManager.MainPlayer.FriendManager.FriendsRequest.Count() > 0 ? haoyousqopen : false);
         UnityEngine_Transform_trFuzhuUncheck.SetActiveByNGUITools(SkillManager.IsJunshijinengShengji() || SkillManager.IsJunshijiCanJiesuo());
@@ -1449,7 +1440,7 @@ public class SUIMainHUDPanel : SUIPanelMobile
         {
             CreateRoleTime = new DateTime(PawnManager.MainPlayer.UserInfo2.CreateRoleTime);
 
-            CreateRoleTime_y = CreateRoleTime.AddDays(ConfigHelper.GetCommonConfigValue(CommonConfig.JiaNianHuaOpenTime));
+            CreateRoleTime_y = CreateRoleTime.AddDays(ConfigHelper.GetCommonConfigValue(CommonConfig.JiaNianHuaChiXuShiJian));
 
             Now = ServerTime.CurentServerTime;
 
@@ -1472,7 +1463,7 @@ public class SUIMainHUDPanel : SUIPanelMobile
 
         // Each feature icon is grayed while the player's rank ID is below that feature's
         // configured unlock rank. The daily icon is always shown normally.
-        if (PawnManager.MainPlayer.Juewei.ID < (int)ConfigHelper.GetCommonConfigValue(CommonConfig.OpenGuildJueWei))
+        if (PawnManager.MainPlayer.Juewei.ID < (int)ConfigHelper.GetCommonConfigValue(CommonConfig.GuildOpenNeedLevel))
         {
             UISprite_spriteGuild.SetGray();
         }
@@ -1480,7 +1471,7 @@ public class SUIMainHUDPanel : SUIPanelMobile
         {
             UISprite_spriteGuild.SetNormalFormGray();
         }
-        if (PawnManager.MainPlayer.Juewei.ID < (int)ConfigHelper.GetCommonConfigValue(CommonConfig.YouFangMinJuewei))
+        if (PawnManager.MainPlayer.Juewei.ID < (int)ConfigHelper.GetCommonConfigValue(CommonConfig.BaoshiKaiqiDengji))
         {
             UISprite_spriteBaoshiBG.SetGray();
         }
@@ -1488,7 +1479,7 @@ public class SUIMainHUDPanel : SUIPanelMobile
         {
             UISprite_spriteBaoshiBG.SetNormalFormGray();
         }
-        if (PawnManager.MainPlayer.Juewei.ID < (int)ConfigHelper.GetCommonConfigValue(CommonConfig.ArenaOpenJuewei))
+        if (PawnManager.MainPlayer.Juewei.ID < (int)ConfigHelper.GetCommonConfigValue(CommonConfig.JingjichangKaiqiDengji))
         {
             UISprite_spriteJJCBG.SetGray();
         }
@@ -1497,7 +1488,7 @@ public class SUIMainHUDPanel : SUIPanelMobile
             UISprite_spriteJJCBG.SetNormalFormGray();
         }
         UISprite_spriteRichangBG.GetComponent<UISprite>().SetNormalFormGray();
-        if (PawnManager.MainPlayer.Juewei.ID < (int)ConfigHelper.GetCommonConfigValue(CommonConfig.FriendOpenJuewei))
+        if (PawnManager.MainPlayer.Juewei.ID < (int)ConfigHelper.GetCommonConfigValue(CommonConfig.HaoyouKaiqiDengji))
         {
             UISprite_spriteHaoyouBG.GetComponent<UISprite>().SetGray();
         }
@@ -1505,7 +1496,7 @@ public class SUIMainHUDPanel : SUIPanelMobile
         {
             UISprite_spriteHaoyouBG.GetComponent<UISprite>().SetNormalFormGray();
         }
-        if (PawnManager.MainPlayer.Juewei.ID < (int)ConfigHelper.GetCommonConfigValue(CommonConfig.LianwuchangOpenJuewei))
+        if (PawnManager.MainPlayer.Juewei.ID < (int)ConfigHelper.GetCommonConfigValue(CommonConfig.LianwuchangKaiqiDengji))
         {
             UISprite_spriteLianwuchangBG.GetComponent<UISprite>().SetGray();
         }
@@ -1513,7 +1504,7 @@ public class SUIMainHUDPanel : SUIPanelMobile
         {
             UISprite_spriteLianwuchangBG.GetComponent<UISprite>().SetNormalFormGray();
         }
-        if (PawnManager.MainPlayer.Juewei.ID < (int)ConfigHelper.GetCommonConfigValue(CommonConfig.LiezhuanOpenJuewei))
+        if (PawnManager.MainPlayer.Juewei.ID < (int)ConfigHelper.GetCommonConfigValue(CommonConfig.LiezhuanKaiqiDengji))
         {
             UISprite_spriteLiezhuanBG.GetComponent<UISprite>().SetGray();
         }
@@ -1521,7 +1512,7 @@ public class SUIMainHUDPanel : SUIPanelMobile
         {
             UISprite_spriteLiezhuanBG.GetComponent<UISprite>().SetNormalFormGray();
         }
-        if (PawnManager.MainPlayer.Juewei.ID < (int)ConfigHelper.GetCommonConfigValue(CommonConfig.SanZuDingLiOpenJuewei))
+        if (PawnManager.MainPlayer.Juewei.ID < (int)ConfigHelper.GetCommonConfigValue(CommonConfig.SanzudingliKaiqiDengji))
         {
             UISprite_spriteSanZuDingLiBG.GetComponent<UISprite>().SetGray();
         }
@@ -1529,7 +1520,7 @@ public class SUIMainHUDPanel : SUIPanelMobile
         {
             UISprite_spriteSanZuDingLiBG.GetComponent<UISprite>().SetNormalFormGray();
         }
-        if (PawnManager.MainPlayer.Juewei.ID < (int)ConfigHelper.GetCommonConfigValue(CommonConfig.ShilianOpenJuewei))
+        if (PawnManager.MainPlayer.Juewei.ID < (int)ConfigHelper.GetCommonConfigValue(CommonConfig.ShiLianKaiqiDengji))
         {
             UISprite_spriteShiLianZhiTaBG.GetComponent<UISprite>().SetGray();
         }
@@ -1537,7 +1528,7 @@ public class SUIMainHUDPanel : SUIPanelMobile
         {
             UISprite_spriteShiLianZhiTaBG.GetComponent<UISprite>().SetNormalFormGray();
         }
-        if (PawnManager.MainPlayer.Juewei.ID < (int)ConfigHelper.GetCommonConfigValue(CommonConfig.YuanzhenOpenJuewei))
+        if (PawnManager.MainPlayer.Juewei.ID < (int)ConfigHelper.GetCommonConfigValue(CommonConfig.GuoguanZhanjiangKaiqiDengji))
         {
             UISprite_spriteGuoGuanZhanJiangBG.GetComponent<UISprite>().SetGray();
         }
@@ -1660,7 +1651,7 @@ public class SUIMainHUDPanel : SUIPanelMobile
     private void SetXingdongli()
     {
         // Shown as current/limit, for example "45/120". The limit is the config float's ToString.
-        UILabel_lblXingdongliNum.text = PawnManager.MainPlayer.UserInfo2.Xingdongli + "/" + ConfigHelper.GetCommonConfigValue(CommonConfig.UserXingdongliLimit);
+        UILabel_lblXingdongliNum.text = PawnManager.MainPlayer.UserInfo2.Xingdongli + "/" + ConfigHelper.GetCommonConfigValue(CommonConfig.MaxXingdongli);
     }
 
     #endregion
@@ -1808,8 +1799,8 @@ public class SUIMainHUDPanel : SUIPanelMobile
     /// </summary>
     public static void ShowBuyXingDongLiOkCancel()
     {
-        float jiageperOnce = ConfigHelper.GetCommonConfigValue(CommonConfig.XingdongliCostOnce);
-        float xingdongliLimit = ConfigHelper.GetCommonConfigValue(CommonConfig.XingdongliMaxLimit);
+        float jiageperOnce = ConfigHelper.GetCommonConfigValue(CommonConfig.DanciGoumaiXingdongliDianshu);
+        float xingdongliLimit = ConfigHelper.GetCommonConfigValue(CommonConfig.DangQianXingDongLiShangXian);
         if (PawnManager.MainPlayer.UserInfo2.Xingdongli + jiageperOnce > xingdongliLimit)
         {
             SUIMessageBox.ShowMessageBoxInfo(NameManager.FindNameById(9990), NameManager.FindNameById(10000052));
@@ -1918,11 +1909,11 @@ public class SUIMainHUDPanel : SUIPanelMobile
                         break;
                     case 1:
                         UILabel_zhandoulitext.text = NameManager.FindNameById(70309);
-                        UILabel_lblZhandouli.text = GetZhangDouLi(EFightType.Attack).ToString();
+                        UILabel_lblZhandouli.text = GetZhangDouLi(EFightType.FuBen).ToString();
                         break;
                     case 2:
                         UILabel_zhandoulitext.text = NameManager.FindNameById(70310);
-                        UILabel_lblZhandouli.text = GetZhangDouLi(EFightType.Defence).ToString();
+                        UILabel_lblZhandouli.text = GetZhangDouLi(EFightType.JJCFangShou).ToString();
                         break;
                 }
                 IsZhangDouLi = false;

@@ -1,3 +1,5 @@
+using SG;
+using TyGame;
 using System;
 using UnityEngine;
 using ixtador;
@@ -158,7 +160,7 @@ public class SUIMessageBox : SGMonoBehaviour
         go.transform.localScale = Vector3.one;
         TooltipDialog = go.GetComponent<SUIDialogTooltip>();
         TooltipDialog.ShowMessageBox(strInfo, secondDestoryDelay);
-        UIMusicManager.PlaySound(SUIMusicDef.SUIMusicDef_Tip);
+        UIMusicManager.PlaySound(SUIMusicDef.TipWrong02);
     }
 
     public static void ShowMessageBoxInfoWithDefalutButtonText(string strInfo, Action Handler = null)
@@ -180,7 +182,7 @@ public class SUIMessageBox : SGMonoBehaviour
         go.transform.localScale = Vector3.one;
         InfoDialog = go.GetComponent<SUIDialogInfo>();
         InfoDialog.ShowMessageBox(strInfo, Handler, strOK);
-        UIMusicManager.PlaySound(SUIMusicDef.SUIMusicDef_Error);
+        UIMusicManager.PlaySound(SUIMusicDef.TipWrong01);
         // Returned so the caller can keep working with this particular dialog. It is null when
         // there is no instance.
         return InfoDialog;
@@ -203,7 +205,7 @@ public class SUIMessageBox : SGMonoBehaviour
         go.transform.localScale = Vector3.one;
         ConfirmDialog = go.GetComponent<SUIDialogConfirm>();
         ConfirmDialog.ShowMessageBox(strInfo, handOK, handCancel, strOK, strCancel);
-        UIMusicManager.PlaySound(SUIMusicDef.SUIMusicDef_Error);
+        UIMusicManager.PlaySound(SUIMusicDef.TipWrong01);
     }
 
     public static void GameLogicShowMessageBoxOkCancle(string strInfo, string strOK, string strCancel, Action handOK = null, Action handCancel = null)
@@ -219,7 +221,7 @@ public class SUIMessageBox : SGMonoBehaviour
         go.transform.localScale = Vector3.one;
         GameLogicConfirmDialog = go.GetComponent<SUIDialogConfirm>();
         GameLogicConfirmDialog.ShowMessageBox(strInfo, handOK, handCancel, strOK, strCancel);
-        UIMusicManager.PlaySound(SUIMusicDef.SUIMusicDef_Error);
+        UIMusicManager.PlaySound(SUIMusicDef.TipWrong01);
     }
 
     public static void ShowMessageBoxOKCancelWithConsume(string strInfo, string huobiIcon, string huobiNum, Action handOK = null, Action handCancel = null)
@@ -233,7 +235,7 @@ public class SUIMessageBox : SGMonoBehaviour
         go.transform.localScale = Vector3.one;
         ConfirmDialogWithConsume = go.GetComponent<SUIDialogConfirmWithConsume>();
         ConfirmDialogWithConsume.ShowMessageBox(strInfo, handOK, handCancel, huobiIcon, huobiNum);
-        UIMusicManager.PlaySound(SUIMusicDef.SUIMusicDef_Error);
+        UIMusicManager.PlaySound(SUIMusicDef.TipWrong01);
     }
 
     /// <summary>
@@ -299,7 +301,7 @@ public class SUIMessageBox : SGMonoBehaviour
         gObject.transform.localScale = Vector3.one;
         SUIToolTip = gObject.GetComponent<SUIToolTip>();
         SUIToolTip.ShowSUIToolTip(toolTip, anchor, anchorWidget, delayDestroy);
-        UIMusicManager.PlaySound(SUIMusicDef.SUIMusicDef_Tip);
+        UIMusicManager.PlaySound(SUIMusicDef.TipWrong02);
     }
 
     public static void ShowSUIToolTipFloatingUp(string toolTip,
@@ -320,7 +322,7 @@ public class SUIMessageBox : SGMonoBehaviour
             SUIToolTipFloatingUp = toolTipFloatUp.GetComponent<SUIToolTipFloatingUp>();
         }
         SUIToolTipFloatingUp.Show(toolTip, anchor, anchorWidget);
-        UIMusicManager.PlaySound(SUIMusicDef.SUIMusicDef_Tip);
+        UIMusicManager.PlaySound(SUIMusicDef.TipWrong02);
     }
 
     public static void ShowSUIToolLevelup(SUIAnchorType anchor = SUIAnchorType.Center, UIWidget anchorWidget = null, float delayDestroy = 1f, System.Action onDestroy = null)
@@ -423,13 +425,13 @@ public class SUIMessageBox : SGMonoBehaviour
     {
         // Only OK gets a handler, which opens the recharge panel. Cancel just closes the dialog.
         ShowMessageBoxOKCancel(NameManager.FindNameById(10000170), NameManager.FindNameById(10000052), NameManager.FindNameById(10000053), SUIManager.ShowChongZhiPanel);
-        UIMusicManager.PlaySound(SUIMusicDef.SUIMusicDef_Error);
+        UIMusicManager.PlaySound(SUIMusicDef.TipWrong01);
     }
     public static void ShowDianJinShouOKCancel()
     {
         // OK opens the DianJiShou panel. Cancel has no handler.
         ShowMessageBoxOKCancel(NameManager.FindNameById(10000171), NameManager.FindNameById(10000052), NameManager.FindNameById(10000053), SUIManager.ShowDianJiShouPanel);
-        UIMusicManager.PlaySound(SUIMusicDef.SUIMusicDef_Error);
+        UIMusicManager.PlaySound(SUIMusicDef.TipWrong01);
     }
 
     public static void ShowSUIBuySlot(int Number = 1, bool Force = false)
@@ -486,7 +488,7 @@ public class SUIMessageBox : SGMonoBehaviour
             SUIIntro.DestroyIntro();
             return null;
         }
-        UIMusicManager.PlaySound(SUIMusicDef.SUIMusicDef_Tip);
+        UIMusicManager.PlaySound(SUIMusicDef.TipWrong02);
         SUIIntro.transform.parent = Instance.transform;
         SUIIntro.transform.localScale = Vector3.one;
         SUIIntro.Show(str);
@@ -531,7 +533,7 @@ public class SUIMessageBox : SGMonoBehaviour
             SUIIntroWujiang.DestroyIntro();
             return null;
         }
-        UIMusicManager.PlaySound(SUIMusicDef.SUIMusicDef_Tip);
+        UIMusicManager.PlaySound(SUIMusicDef.TipWrong02);
         SUIIntroWujiang.transform.parent = Instance.transform;
         SUIIntroWujiang.transform.localScale = Vector3.one;
         SUIIntroWujiang.Show(str, pawnHead, pawnName, pawnHeadBg, pawnLv);
@@ -627,7 +629,7 @@ public class SUIMessageBox : SGMonoBehaviour
         {
             SUIIntroItem = (Instantiate(PreSUIIntroItem) as GameObject).GetComponent<SUIIntroItem>();
         }
-        UIMusicManager.PlaySound(SUIMusicDef.SUIMusicDef_Tip);
+        UIMusicManager.PlaySound(SUIMusicDef.TipWrong02);
         SUIIntroItem.transform.parent = Instance.transform;
         SUIIntroItem.transform.localScale = Vector3.one;
         SUIIntroItem.Show(message, iconAtlas, itemIcon, itemBG, itemName, hasItemCount, isSuipian, suipianAtlas, suipianSpriteName, isShowHasCount);
@@ -647,7 +649,7 @@ public class SUIMessageBox : SGMonoBehaviour
         goGetform.transform.localScale = Vector3.one;
         SUIItemGetFrom = goGetform.GetComponent<SUIItemGetFrom>();
         SUIItemGetFrom.ShowDaoju(item);
-        UIMusicManager.PlaySound(SUIMusicDef.SUIMusicDef_Tip);
+        UIMusicManager.PlaySound(SUIMusicDef.TipWrong02);
     }
 
     public static void ShowHuobiGetFrom(ItemDaojuConfig daoju)
@@ -661,7 +663,7 @@ public class SUIMessageBox : SGMonoBehaviour
         goGetform.transform.localScale = Vector3.one;
         SUIItemGetFrom = goGetform.GetComponent<SUIItemGetFrom>();
         SUIItemGetFrom.ShowHuobi(daoju);
-        UIMusicManager.PlaySound(SUIMusicDef.SUIMusicDef_Tip);
+        UIMusicManager.PlaySound(SUIMusicDef.TipWrong02);
     }
 
     public static void ShowLiezhuanJuqing(string wujiangDesc, string guankaName)

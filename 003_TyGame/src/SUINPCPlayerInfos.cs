@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Ty;
 using UnityEngine;
+using TyGame;
 
 /// <summary>
 /// Pop-up listing nearby NPCs and other players. Its state is static, so one panel is shared, and

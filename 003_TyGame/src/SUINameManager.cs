@@ -49,9 +49,9 @@ class SUINameManager : MonoBehaviour
         // Events are subscribed only while the manager is enabled.
         SUINameManager.Instance = this;
 
-        EventManager.Subscribe(SCEvent.ACTORMODEL_ATTACHED, OnActorModelAttached);
-        EventManager.Subscribe(SCEvent.CharacterNameEvent, OnUserNameChanged);
-        EventManager.Subscribe(SCEvent.EquipChanged, OnUserNameChanged);
+        EventManager.Subscribe(SCEvent.Pawn_ModelAttached, OnActorModelAttached);
+        EventManager.Subscribe(SCEvent.User_Name, OnUserNameChanged);
+        EventManager.Subscribe(SCEvent.Equip_Change, OnUserNameChanged);
     }
 
     /// <summary>
@@ -142,7 +142,7 @@ class SUINameManager : MonoBehaviour
     void OnDisable()
     {
         SUINameManager.Instance = null;
-        EventManager.UnSubscribe(SCEvent.ACTORMODEL_ATTACHED, OnActorModelAttached);
+        EventManager.UnSubscribe(SCEvent.Pawn_ModelAttached, OnActorModelAttached);
     }
 
     /// <summary>

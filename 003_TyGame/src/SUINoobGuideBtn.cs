@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using TyGame;
 
 public class SUINoobGuideBtn : SGMonoBehaviour
 {

@@ -1,4 +1,5 @@
 using UnityEngine;
+using TyGame;
 
 public class SUINoobGuideBtnEmpty : SGMonoBehaviour
 {

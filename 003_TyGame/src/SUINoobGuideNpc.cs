@@ -1,6 +1,7 @@
 using System;
 using ixtador;
 using UnityEngine;
+using TyGame;
 
 /// <summary>
 /// Walk-to-NPC hint. Player input stays disabled from Show until the player reaches the NPC.

@@ -1,6 +1,7 @@
 using UnityEngine;
 using ixtador;
 using Ty;
+using TyGame;
 
 /// <summary>
 /// Unlock announcement. Only one tip exists at a time, and later checks reuse it and overwrite its

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using TyGame;
 
 /// <summary>
 /// Leaderboard row for one guild, filled from an mw.GuildRank passed to InitWidget.

@@ -1,5 +1,6 @@
 using UnityEngine;
 using Ty;
+using TyGame;
 
 /// <summary>
 /// Player leaderboard row. A click passes this item to the callback given to InitYingXiongBangItem,

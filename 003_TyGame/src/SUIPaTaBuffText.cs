@@ -3,7 +3,8 @@ using UnityEngine;
 using System.Collections.Generic;
 using Ty;
 using ixtador;
-using mw.Enums;
+using static ixtador.Enums;
+using TyGame;
 
 /// <summary>
 /// Shows one buff bonus as "name+value". obj must be a KeyValuePair&lt;EffectType, float&gt;, or

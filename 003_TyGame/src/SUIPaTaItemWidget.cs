@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using Ty;
 using ixtador;
+using TyGame;
 
 /// <summary>
 /// Tower-climb stage button: placed at one of three fixed spots, showing the boss head, the stage

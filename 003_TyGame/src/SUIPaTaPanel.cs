@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
-using Rennolia.Game;
 using ixtador;
-using mw.Enums;
+using static ixtador.Enums;
 using Ty;
 using UnityEngine;
+using TyGame;
 
 [Panel("UITa")]
 public partial class SUIPaTaPanel : SUIPanelMobile
@@ -68,7 +68,7 @@ public partial class SUIPaTaPanel : SUIPanelMobile
 
 
         // Fights started from this panel are tagged as ladder fights.
-        PawnManager.MainPlayer.m_FightType = EFightType.Ladder;
+        PawnManager.MainPlayer.m_FightType = EFightType.ShiLian;
     }
 
 
@@ -150,13 +150,13 @@ public partial class SUIPaTaPanel : SUIPanelMobile
 
     private void UIButton_BtnShangDian_Clicked(GameObject go)
     {
-        SUIShangrenPanel.ShowShangrenType = ixtador.ShopType.LjdcShop;
+        SUIShangrenPanel.ShowShangrenType = ixtador.ShopType.ShiLian;
         SUIManager.Instance.ShowUIPanel<SUIShangrenPanel>();
     }
 
     private void UIButton_BtnPHB_Clicked(GameObject go)
     {
-        SUIPaiHangBangPanel.ShowPaiHangBang(this, Paihangbang.LjdcPaihang);
+        SUIPaiHangBangPanel.ShowPaiHangBang(this, Paihangbang.LadderFuben);
     }
 
     private void UIButton_BtnSaoDang_Clicked(GameObject go)
@@ -289,7 +289,7 @@ public partial class SUIPaTaPanel : SUIPanelMobile
     {
         base.Start();
         // A rank of 0 shows the fallback text instead of a number.
-        UserPaiming user = SUIPaiHangBangPanel.GetUserPaiMing(Paihangbang.LjdcPaihang);
+        UserPaiming user = SUIPaiHangBangPanel.GetUserPaiMing(Paihangbang.LadderFuben);
         if (user.ZuoriPaiming == 0)
         {
             UILabel_best.text = NameManager.FindNameById(100001110);

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
+using TyGame;
 
 [PanelAttribute("UIPaiHangBang")]
 public class SUIPaiHangBangPanel : SUIPanelMobile
@@ -716,7 +717,7 @@ public class SUIPaiHangBangPanel : SUIPanelMobile
             // The hour is formatted as "H:00" with no zero padding; for example, config value 5
             // gives "5:00".
             UILabel_shuaxintip.text = string.Format(NameManager.FindNameById(10000350),
-                (int) ConfigHelper.GetCommonConfigValue(CommonConfig.PaiHangBangCalcTime) + ":00");
+                (int) ConfigHelper.GetCommonConfigValue(CommonConfig.PaihangbangJiesuanTime) + ":00");
             // A value of 0 in ZuoriPaiming or PaimingValue is shown as a fixed text instead of the
             // number.
             if (userMing.ZuoriPaiming == 0)
@@ -830,7 +831,7 @@ public class SUIPaiHangBangPanel : SUIPanelMobile
     public static int GetPaiHangHour(Paihangbang pbh)
     {
         //全服载入时要求一样的时间。
-        return (int) ConfigHelper.GetCommonConfigValue(CommonConfig.PaiHangBangCalcTime);
+        return (int) ConfigHelper.GetCommonConfigValue(CommonConfig.PaihangbangJiesuanTime);
 
     }
 

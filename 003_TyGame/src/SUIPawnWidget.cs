@@ -5,7 +5,8 @@ using System.Collections.Generic;
 
 using Ty;
 using ixtador;
-using mw.Enums;
+using static ixtador.Enums;
+using TyGame;
 
 
 /// <summary>

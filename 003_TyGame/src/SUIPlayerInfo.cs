@@ -5,6 +5,7 @@ using System;
 using System.Linq;
 using Ty;
 using UnityEngine;
+using TyGame;
 
 #endregion 
 
@@ -76,7 +77,7 @@ public class SUIPlayerInfo : SGMonoBehaviour
         UIButton_BtnMail.Clicked += this.UIButton_BtnMail_Clicked;
         UIButton_BtnMail.isEnabled = false;
         LueduoFindTarget_S2C.Received += this.LueduoFindTarget_S2C_Received;
-        EventManager.Subscribe(SCEvent.REFRESH_OTHER_USERINFO_REQ_FRIEND, CheckCurPlayerAddFriend);
+        EventManager.Subscribe(SCEvent.FriendRequested_ShenQing, CheckCurPlayerAddFriend);
     }
 
 
@@ -107,7 +108,7 @@ public class SUIPlayerInfo : SGMonoBehaviour
     {
         // Compares the main player's rank ID with the configured minimum. Below it, a tooltip
         // shows the required value between two name strings.
-        int JueWeiLimit = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.FRIEND_OPEN_NEED_JUEWEI);
+        int JueWeiLimit = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.HaoyouKaiqiDengji);
         if (PawnManager.MainPlayer.Juewei.ID < JueWeiLimit)
         {
             SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(23001) + JueWeiLimit + NameManager.FindNameById(10000131), 
@@ -127,7 +128,7 @@ public class SUIPlayerInfo : SGMonoBehaviour
         {
             // Rights and member count are read again here, because they were last read at refresh
             // time.
-            bool bPosRight = GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.GuildPostionRight_ManageMember);
+            bool bPosRight = GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.KickOut);
             bool bReachLimit = GuildManager.IsGuildMemberCountReachLimit();
             if (bPosRight == false || bReachLimit == true)
             {
@@ -234,7 +235,7 @@ public class SUIPlayerInfo : SGMonoBehaviour
         UIButton_BtnMail.Clicked -= UIButton_BtnMail_Clicked;
         // Also closes the fight target panel that this panel may have opened.
         SUIFightTarget.CloseLueDuoTarget();
-        EventManager.UnSubscribe(SCEvent.REFRESH_OTHER_USERINFO_REQ_FRIEND, CheckCurPlayerAddFriend);
+        EventManager.UnSubscribe(SCEvent.FriendRequested_ShenQing, CheckCurPlayerAddFriend);
     }
 
     /// <summary>
@@ -351,7 +352,7 @@ public class SUIPlayerInfo : SGMonoBehaviour
         UIButton_BtnFriend.SetActiveByNGUITools(!PawnManager.MainPlayer.FriendManager.Friends.Any(item =>
             item.UserInfo.UserInfo.Name == CurPlayer.UserInfo.UserInfo.Name));
 
-        bool bPosRight = GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.GuildPostionRight_ManageMember);
+        bool bPosRight = GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.KickOut);
         bool bReachLimit = GuildManager.IsGuildMemberCountReachLimit();
         // The invite button is offered only when the viewer may manage members, the guild is not
         // full, and the target has an empty guild name.

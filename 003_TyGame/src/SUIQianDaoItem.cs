@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System;
 using UnityEngine;
 using ProtoBuf;
+using TyGame;
 
 /// <summary>
 /// One row of the rewards list. An Init method sets the row's kind and fills up to four reward
@@ -697,7 +698,7 @@ public class SUIQianDaoItem : SGMonoBehaviour
 
         switch (iType)
         {
-            case HuodongType.LEIJI_QIANDAO:
+            case HuodongType.LeijiQindao:
                 LeijiQiandao leijiQiandaoItem = HuodongManager.GetLeiJiQianDaoItem(m_HuodongID, m_Index);
                 if (leijiQiandaoItem != null)
                 {
@@ -709,7 +710,7 @@ public class SUIQianDaoItem : SGMonoBehaviour
                 }
                 break;
 
-            case HuodongType.DENGJI_LIBAO:
+            case HuodongType.DengjiLibao:
 
                 DengjiLibao dengjiLibaoItem = HuodongManager.GetDengjilibaoItem(m_HuodongID, m_Index);
                 if (dengjiLibaoItem != null)
@@ -720,7 +721,7 @@ public class SUIQianDaoItem : SGMonoBehaviour
                 }
                 break;
 
-            case HuodongType.LEIJI_CHONGZHI:
+            case HuodongType.LeijiChongzhi:
 
                 Chongzhi leijiChongzhiItem = HuodongManager.GetLeiJiChongZhiItem(m_HuodongID, m_Index);
                 if (leijiChongzhiItem != null)
@@ -734,7 +735,7 @@ public class SUIQianDaoItem : SGMonoBehaviour
                 }
                 break;
 
-            case HuodongType.CHONGZHI_FANLI:
+            case HuodongType.ChongzhiFanli:
 
                 ChongzhiFanli chongzhiFanliItem = HuodongManager.GetChongZhiFanLiItem(m_HuodongID, m_Index);
                 if (chongzhiFanliItem != null)
@@ -787,7 +788,7 @@ public class SUIQianDaoItem : SGMonoBehaviour
                 }
                 break;
 
-            case HuodongType.LEIJI_XIAOHAO:
+            case HuodongType.LeijiXiaohao:
 
                 LeijiXiaohao leijixiaohaoItem = HuodongManager.GetLeiJiXiaoHaoItem(m_HuodongID, m_Index);
                 if (leijixiaohaoItem != null)
@@ -798,8 +799,8 @@ public class SUIQianDaoItem : SGMonoBehaviour
                 }
                 break;
 
-            case HuodongType.HUODONG_PAIHANGBANG_ONE:
-                ixtador.UserPaihangbang paihangData = SUIPaiHangBangPanel.GetUserPaihangbangData((ixtador.Paihangbang)145, m_Index); //获取排行榜数据
+            case HuodongType.LeijiChongzhiPaihangbang:
+                ixtador.UserPaihangbang paihangData = SUIPaiHangBangPanel.GetUserPaihangbangData((Paihangbang)145, m_Index); //获取排行榜数据
                 if (paihangData != null)
                 {
                     if (huodongData.PaihangbangDatas != null && huodongData.PaihangbangDatas.Count > 0)
@@ -824,8 +825,8 @@ public class SUIQianDaoItem : SGMonoBehaviour
                     }
                 }
                 break;
-            case HuodongType.HUODONG_PAIHANGBANG_THREE:
-            case HuodongType.HUODONG_PAIHANGBANG_FIVE:
+            case HuodongType.XiaohaoPaihangbang:
+            case HuodongType.LeijiChongzhiPaihangbang2:
                 UILabel_LblLingQu.GetComponent<SUILocalize>().Disable = true;
                 // LabelVIP is captured only the first time, so OnDestroy restores the text from
                 // before any ranking row overwrote it.
@@ -836,11 +837,11 @@ public class SUIQianDaoItem : SGMonoBehaviour
                 List<ixtador.UserPaihangbang> userPaihangbangs = null;
                 switch ((HuodongType)huodongData.Type)
                 {
-                    case HuodongType.HUODONG_PAIHANGBANG_THREE:
-                        userPaihangbangs = SUIPaiHangBangPanel.GetUserPaihangbang((ixtador.Paihangbang)147);
+                    case HuodongType.XiaohaoPaihangbang:
+                        userPaihangbangs = SUIPaiHangBangPanel.GetUserPaihangbang((Paihangbang)147);
                         break;
-                    case HuodongType.HUODONG_PAIHANGBANG_FIVE:
-                        userPaihangbangs = SUIPaiHangBangPanel.GetUserPaihangbang((ixtador.Paihangbang)148);
+                    case HuodongType.LeijiChongzhiPaihangbang2:
+                        userPaihangbangs = SUIPaiHangBangPanel.GetUserPaihangbang((Paihangbang)148);
                         break;
                 }
                 UILabel_VIP.text = string.Empty;
@@ -1031,7 +1032,7 @@ public class SUIQianDaoItem : SGMonoBehaviour
         // Slot 0 of the activity data is compared with row indexes, and slot 1 holds the ticks of
         // the previous claim. Zero ticks gives DateTime.MinValue.
         DoState state = HuodongDefine.CheckDoState(new DateTime(iPrevGetTime), 0, 1);
-        if (state == DoState.ALREADY_DO)
+        if (state == DoState.DoToday)
         {
             // In the ALREADY_DO state only row 0 shows the button, and no row shows the claimed
             // mark.
@@ -1067,13 +1068,13 @@ public class SUIQianDaoItem : SGMonoBehaviour
             else
             {
                 // Any other state leaves this row's visibility as it was.
-                if (state == DoState.NONE)
+                if (state == DoState.DoOutOfTime)
                 {
                     UILabel_NextDay.SetActiveByNGUITools(false);
                     UIButton_BtnLingQu.SetActiveByNGUITools(false);
                     UISprite_Get.SetActiveByNGUITools(false);
                 }
-                else if (state == DoState.CAN_DO)
+                else if (state == DoState.DoBeforeToday)
                 {
                     UILabel_NextDay.SetActiveByNGUITools(false);
                     UIButton_BtnLingQu.SetActiveByNGUITools(true);
@@ -1401,7 +1402,7 @@ public class SUIQianDaoItem : SGMonoBehaviour
             return false;
         }
         int xingdong = (int)huodongConfig.ShuZhi;
-        int Upper = (int)ConfigHelper.GetCommonConfigValue((ixtador.CommonConfig)98);
+        int Upper = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.DangQianXingDongLiShangXian);
         int now = PawnManager.MainPlayer.UserInfo2.Xingdongli;
         // Example: 90 held plus 50 granted against a limit of 120 gives 140, so the claim is
         // refused with a tip. A missing config refuses without a tip.
@@ -1444,14 +1445,14 @@ public class SUIQianDaoItem : SGMonoBehaviour
         HuodongType activeHuodongType = (HuodongType)huodongData.Type;
         switch (activeHuodongType)
         {
-            case HuodongType.HUODONG_PAIHANGBANG_FIVE:
-                tempPaiming = SUIPaiHangBangPanel.GetUserPaiMing((ixtador.Paihangbang)148).JinriPaiming;
+            case HuodongType.LeijiChongzhiPaihangbang2:
+                tempPaiming = SUIPaiHangBangPanel.GetUserPaiMing((Paihangbang)148).JinriPaiming;
                 // For this type only top-ups between StartTime and the phase switch count, so
                 // top-ups made in the last three days do not change the value.
                 userValueTemp = HuodongManager.GetLeiJiChongZhiByShiJianDuan(huodongData.StartTime, middletime.Ticks);
                 break;
-            case HuodongType.HUODONG_PAIHANGBANG_THREE:
-                tempPaiming = SUIPaiHangBangPanel.GetUserPaiMing((ixtador.Paihangbang)147).JinriPaiming;
+            case HuodongType.XiaohaoPaihangbang:
+                tempPaiming = SUIPaiHangBangPanel.GetUserPaiMing((Paihangbang)147).JinriPaiming;
                 // For this type the value is slot 0 of the player's data for this activity.
                 userValueTemp = PawnManager.MainPlayer.GetHuodongUserData(m_HuodongID, 0);
                 break;

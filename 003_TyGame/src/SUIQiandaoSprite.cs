@@ -4,6 +4,7 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using ixtador;
+using TyGame;
 
 
 /// <summary>
@@ -86,9 +87,9 @@ public class SUIQiandaoSprite : SGMonoBehaviour
         _btnblack.Clicked += BtnQueren;
         // Any of these success events refreshes the rows and shows the last claim's rewards. They
         // are unsubscribed in OnDestroy.
-        EventManager.Subscribe(SCEvent.UI_BUY_STAMINA_SUCC, HandleUpdateLianxudenglu);
+        EventManager.Subscribe(SCEvent.User_BuyXingdongliNumToday, HandleUpdateLianxudenglu);
         EventManager.Subscribe(SCEvent.UI_LOTTERY_BIG_SUCC, HandleUpdateLianxudenglu);
-        EventManager.Subscribe(SCEvent.UI_LOTTERY_FREE_SUCC, HandleUpdateLianxudenglu);
+        EventManager.Subscribe(SCEvent.UI_LOTTERY_BIG_SUCC, HandleUpdateLianxudenglu);
 
         // Created in Awake because CreateQianDaoItems appends to it. It must exist before Start or
         // InitQianDaoItems(SUIHuoDongMingItem) runs.
@@ -104,23 +105,23 @@ public class SUIQiandaoSprite : SGMonoBehaviour
         // keep the previous selection's values.
         switch (curSelectItem.HuoDong.HuoDongType)
         {
-            case HuodongType.VIP:
+            case HuodongType.VipMeiRi:
                 ShowJiangli = JiangliType.VipMeiriLibao;
                 HuoDongID = 90004;
                 break;
-            case HuodongType.Newer:
+            case HuodongType.XinRen:
                 ShowJiangli = JiangliType.Xinren;
                 HuoDongID = 90005;
                 break;
-            case HuodongType.Show:
+            case HuodongType.ZaiXian:
                 ShowJiangli = JiangliType.ZaiXian;
                 HuoDongID = 90003;
                 break;
-            case HuodongType.QianDao:
+            case HuodongType.ChengZhangJiJin:
                 ShowJiangli = JiangliType.ChengZhangJiJin;
                 HuoDongID = 7010001;
                 break;
-            case HuodongType.LeijiQiandao:
+            case HuodongType.LeijiQindao:
                 ShowJiangli = JiangliType.LeijiQindao;
                 HuoDongID = 10001;
                 break;
@@ -128,7 +129,7 @@ public class SUIQiandaoSprite : SGMonoBehaviour
                 ShowJiangli = JiangliType.DengjiLibao;
                 HuoDongID = 10002;
                 break;
-            case HuodongType.DailiAwards:
+            case HuodongType.XingDongLiLingQu:
                 ShowJiangli = JiangliType.XingDongLiLingQu;
                 HuoDongID = 10003;
                 break;
@@ -192,21 +193,21 @@ public class SUIQiandaoSprite : SGMonoBehaviour
 
                 if (HuoDongID == 10008)
                 {
-                    if (SUIPaiHangBangPanel.GetUserPaiMing(Paihangbang.Chongzhi) != null)
+                    if (SUIPaiHangBangPanel.GetUserPaiMing(Paihangbang.LeijiChongzhi) != null)
                     {
-                        _lblTitle.text += "\n" + NameManager.FindNameById(100000185) + SUIPaiHangBangPanel.GetUserPaiMing(Paihangbang.Chongzhi).JinriPaiming;
+                        _lblTitle.text += "\n" + NameManager.FindNameById(100000185) + SUIPaiHangBangPanel.GetUserPaiMing(Paihangbang.LeijiChongzhi).JinriPaiming;
                     }
                 }
             }
-            else if (CurSelectItem.HuoDong.HuoDongType == HuodongType.VIP)
+            else if (CurSelectItem.HuoDong.HuoDongType == HuodongType.VipMeiRi)
             {
                 _lblTitle.text = NameManager.FindNameById(100000835);
             }
-            else if (CurSelectItem.HuoDong.HuoDongType == HuodongType.Show)
+            else if (CurSelectItem.HuoDong.HuoDongType == HuodongType.ZaiXian)
             {
                 _lblTitle.text = NameManager.FindNameById(100000836);
             }
-            else if (CurSelectItem.HuoDong.HuoDongType == HuodongType.Newer)
+            else if (CurSelectItem.HuoDong.HuoDongType == HuodongType.XinRen)
             {
                 _lblTitle.text = NameManager.FindNameById(100000837);
             }
@@ -256,9 +257,9 @@ public class SUIQiandaoSprite : SGMonoBehaviour
 
                 if (ShowJiangli == JiangliType.LeijiChongzhiPaihangbang)
                 {
-                    if (SUIPaiHangBangPanel.GetUserPaiMing(Paihangbang.Chongzhi) != null)
+                    if (SUIPaiHangBangPanel.GetUserPaiMing(Paihangbang.LeijiChongzhi) != null)
                     {
-                        _lblTitle.text += "\n" + NameManager.FindNameById(100000185) + SUIPaiHangBangPanel.GetUserPaiMing(Paihangbang.Chongzhi).JinriPaiming;
+                        _lblTitle.text += "\n" + NameManager.FindNameById(100000185) + SUIPaiHangBangPanel.GetUserPaiMing(Paihangbang.LeijiChongzhi).JinriPaiming;
                     }
                 }
             }
@@ -267,15 +268,15 @@ public class SUIQiandaoSprite : SGMonoBehaviour
         {
             if (CurSelectItem != null)
             {
-                if (CurSelectItem.HuoDong.HuoDongType == HuodongType.VIP)
+                if (CurSelectItem.HuoDong.HuoDongType == HuodongType.VipMeiRi)
                 {
                     _lblTitle.text = NameManager.FindNameById(100000835);
                 }
-                else if (CurSelectItem.HuoDong.HuoDongType == HuodongType.Show)
+                else if (CurSelectItem.HuoDong.HuoDongType == HuodongType.ZaiXian)
                 {
                     _lblTitle.text = NameManager.FindNameById(100000836);
                 }
-                else if (CurSelectItem.HuoDong.HuoDongType == HuodongType.Newer)
+                else if (CurSelectItem.HuoDong.HuoDongType == HuodongType.XinRen)
                 {
                     _lblTitle.text = NameManager.FindNameById(100000837);
                 }
@@ -333,7 +334,7 @@ public class SUIQiandaoSprite : SGMonoBehaviour
             case JiangliType.LeijiChongzhiPaihangbang:
                 ShowCount = 0;
 
-                List<UserPaihangbang> listUserPaihangbang = SUIPaiHangBangPanel.GetUserPaihangbang(Paihangbang.Chongzhi);
+                List<UserPaihangbang> listUserPaihangbang = SUIPaiHangBangPanel.GetUserPaihangbang(Paihangbang.LeijiChongzhi);
 
                 HuodongDefine huodongDefine = HuodongManager.GetHuodongData(CurSelectItem.HuoDong.HuoDongID);
                 if (huodongDefine != null && listUserPaihangbang != null && listUserPaihangbang.Count > 0)
@@ -574,9 +575,9 @@ public class SUIQiandaoSprite : SGMonoBehaviour
         _btnblack.Clicked -= BtnQueren;
         Instance = null;
 
-        EventManager.UnSubscribe(SCEvent.UI_BUY_STAMINA_SUCC, HandleUpdateLianxudenglu);
+        EventManager.UnSubscribe(SCEvent.User_BuyXingdongliNumToday, HandleUpdateLianxudenglu);
         EventManager.UnSubscribe(SCEvent.UI_LOTTERY_BIG_SUCC, HandleUpdateLianxudenglu);
-        EventManager.UnSubscribe(SCEvent.UI_LOTTERY_FREE_SUCC, HandleUpdateLianxudenglu);
+        EventManager.UnSubscribe(SCEvent.UI_LOTTERY_BIG_SUCC, HandleUpdateLianxudenglu);
 
 
         _preUIItemWidget = null;
@@ -863,7 +864,7 @@ public class SUIQiandaoSprite : SGMonoBehaviour
                     // the panel reads them when it opens.
                     if (item.NeedShangCheng)
                     {
-                        SUIShangrenPanel.ShowShangrenType = ShopType.Slive;
+                        SUIShangrenPanel.ShowShangrenType = ShopType.Shangcheng;
                         SUIShangrenPanel.UpdatePanelDepth = true;
                         SUIManager.Instance.ShowUIPanel(typeof(SUIShangrenPanel));
                     }

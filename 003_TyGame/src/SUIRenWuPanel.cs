@@ -70,7 +70,7 @@ public class SUIRenWuPanel : SUIPanelMobile
         TyGetComponents();
         Instance = this;
         AssistGuiTweenScale.TweenBegin(transform.Find("BG").gameObject);
-        EventManager.Subscribe(SCEvent.ON_HANDLE_TASK_CHANGEINFO, HandleTaksChange);
+        EventManager.Subscribe(SCEvent.Task_Change, HandleTaksChange);
         _prefabRenwu = BundleManager.Instance.LoadResource("Pre_Fuben", "pre_RenWu", false, typeof(GameObject)) as GameObject;
         _preUIItemWidget = BundleManager.Instance.LoadResource("Pre_Fuben", "pre_item_vs", false, typeof(GameObject)) as GameObject;
         UIButton_QueRen.Clicked += BtnCloseHuode;
@@ -100,7 +100,7 @@ public class SUIRenWuPanel : SUIPanelMobile
         }
         else
         {
-            SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(23001) + (int)ConfigHelper.GetCommonConfigValue(CommonConfig.GUILD_OPEN_LEVEL) + NameManager.FindNameById(10000131), SUIAnchorType.Center);
+            SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(23001) + (int)ConfigHelper.GetCommonConfigValue(CommonConfig.GuildOpenNeedLevel) + NameManager.FindNameById(10000131), SUIAnchorType.Center);
         }
     }
     protected override void Start()
@@ -120,7 +120,7 @@ public class SUIRenWuPanel : SUIPanelMobile
         UIButton_BtnClose.Clicked -= BtnCloseClick;
         UIButton_Buttonblack.Clicked -= BtnCloseHuode;
         UIButton_BtnGuild.Clicked -= UIButton_BtnGuild_Clicked;
-        EventManager.UnSubscribe(SCEvent.ON_HANDLE_TASK_CHANGEINFO, HandleTaksChange);
+        EventManager.UnSubscribe(SCEvent.Task_Change, HandleTaksChange);
         _prefabRenwu = null;
         _preUIItemWidget = null;
         Instance = null;
@@ -360,10 +360,10 @@ public class SUIRenWuPanel : SUIPanelMobile
     }
     private void UIButton_BtnRiChang_Clicked(GameObject go)
     {
-        if (PawnManager.MainPlayer.Juewei.ID < (int)ConfigHelper.GetCommonConfigValue(CommonConfig.DAILY_TASK_OPEN_LEVEL))
+        if (PawnManager.MainPlayer.Juewei.ID < (int)ConfigHelper.GetCommonConfigValue(CommonConfig.RichangKaiqiDengji))
         {
             SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(23001) + NameManager.FindNameById(10000039), SUIAnchorType.Center);
-            SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(23001) + (int)ConfigHelper.GetCommonConfigValue(CommonConfig.DAILY_TASK_OPEN_LEVEL) + NameManager.FindNameById(10000039), SUIAnchorType.Center);
+            SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(23001) + (int)ConfigHelper.GetCommonConfigValue(CommonConfig.RichangKaiqiDengji) + NameManager.FindNameById(10000039), SUIAnchorType.Center);
             // Selects the achievement toggle, as the daily list is not opened.
             UIToggle_BtnChengjiu.value = true;
             return;
@@ -830,7 +830,7 @@ public class SUIRenWuPanel : SUIPanelMobile
         // The tab only switches by itself once daily tasks are open. a is read before any switch.
         // After a switch to Chengjiu the second test fails, because Chengjiu was just found to
         // have a newly done task, so the tab does not flip back in the same call.
-        if (PawnManager.MainPlayer.Juewei.ID >= (int)ConfigHelper.GetCommonConfigValue(CommonConfig.DAILY_TASK_OPEN_LEVEL))
+        if (PawnManager.MainPlayer.Juewei.ID >= (int)ConfigHelper.GetCommonConfigValue(CommonConfig.RichangKaiqiDengji))
         {
             bool a = RenwuManager.IsTaskHasNewDone(TaskType.Meiri);
             if ((SUIRenWuPanel.ShowTaskType == TaskType.Meiri) && (!a))

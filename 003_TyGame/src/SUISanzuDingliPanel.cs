@@ -5,7 +5,7 @@ using ixtador;
 using System;
 using System.Linq;
 using Ty;
-using SGameGZip;
+using TyGame;
 
 [PanelAttribute("UISanzuDingli")]
 public class SUISanzuDingliPanel : SUIPanelMobile
@@ -81,7 +81,7 @@ public class SUISanzuDingliPanel : SUIPanelMobile
 
         _prefabGuanka = BundleManager.Instance.LoadResource("Pre_Fuben", "pre_guanka_sanzu", false, typeof(GameObject)) as GameObject;
         // The config value is truncated to a whole number of attempts.
-        _sanzudingliPerDayMaxCount = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.V_SanzudingliPerDayMaxCount);
+        _sanzudingliPerDayMaxCount = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.SanzudingliNum);
 
         for (int i = 0; i < _panelZhangjie.Length; i++)
         {
@@ -132,7 +132,7 @@ public class SUISanzuDingliPanel : SUIPanelMobile
         }
 
         // Set before any stage is chosen, because the fight-pawn lists are kept per fight type.
-        PawnManager.MainPlayer.m_FightType = EFightType.EFT_SanzuDingli;
+        PawnManager.MainPlayer.m_FightType = EFightType.SanzuDingli;
         SetZhangjieData();
     }
 

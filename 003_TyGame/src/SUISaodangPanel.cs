@@ -1,6 +1,5 @@
 using UnityEngine;
 using Ty;
-using ty;
 using ixtador;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Ty;
-using ty;
 using ixtador;
 
 /// <summary>
@@ -105,7 +104,7 @@ public class SUISelectBodyPanel : SUIPanelMobile
         bool isMini = false;
         // If the name is invalid, isMini tells too short from too long. Every other failure is
         // reported as too long.
-        if (!UserManager.IsNameValid(StrValidType.USER_NAME, UIInput_NameInput.value, ref isMini))
+        if (!UserManager.IsNameValid(StrValidType.UserName, UIInput_NameInput.value, ref isMini))
         {
             if (isMini)
             {
@@ -126,11 +125,11 @@ public class SUISelectBodyPanel : SUIPanelMobile
         if (_isSelectXingxiangNan)
         {
             // Convert.ToInt32 throws if the config value isn't numeric.
-            UserChangeHead_C2S.Send(System.Convert.ToInt32(ConfigHelper.GetCommonConfigValue(CommonConfig.CreateRole_Head_Model_M)), System.Convert.ToInt32(ConfigHelper.GetCommonConfigValue(CommonConfig.CreateRole_Head_ID_M)));
+            UserChangeHead_C2S.Send(System.Convert.ToInt32(ConfigHelper.GetCommonConfigValue(CommonConfig.XingxiangDefaultNanShanE)), System.Convert.ToInt32(ConfigHelper.GetCommonConfigValue(CommonConfig.XingxiangDefaultNan)));
         }
         else
         {
-            UserChangeHead_C2S.Send(System.Convert.ToInt32(ConfigHelper.GetCommonConfigValue(CommonConfig.CreateRole_Head_Model_W)), System.Convert.ToInt32(ConfigHelper.GetCommonConfigValue(CommonConfig.CreateRole_Head_ID_W)));
+            UserChangeHead_C2S.Send(System.Convert.ToInt32(ConfigHelper.GetCommonConfigValue(CommonConfig.XingxiangDefaultNvShanE)), System.Convert.ToInt32(ConfigHelper.GetCommonConfigValue(CommonConfig.XingxiangDefaultNv)));
         }
         UserChangeName_C2S.Send(UIInput_NameInput.value);
     }
@@ -152,7 +151,7 @@ public class SUISelectBodyPanel : SUIPanelMobile
             _isSelectXingxiangNan = true;
             // The toggle is set in code so its visual state matches the stored choice.
             UIToggle_ToggleNan.value = true;
-            UIMusicManager.PlaySound(SUIMusicDef.COMMON_UICLICK);
+            UIMusicManager.PlaySound(SUIMusicDef.ClickButton);
         }
     }
     //选择女头像按钮事件
@@ -162,7 +161,7 @@ public class SUISelectBodyPanel : SUIPanelMobile
         {
             _isSelectXingxiangNan = false;
             UIToggle_ToggleNv.value = true;
-            UIMusicManager.PlaySound(SUIMusicDef.COMMON_UICLICK);
+            UIMusicManager.PlaySound(SUIMusicDef.ClickButton);
         }
     }
 
@@ -178,7 +177,7 @@ public class SUISelectBodyPanel : SUIPanelMobile
     void RandomNewUserName()
     {
         UIInput_NameInput.value = NameManager.GetRandPlayerName();
-        UIMusicManager.PlaySound(SUIMusicDef.COMMON_UIRANDOM);
+        UIMusicManager.PlaySound(SUIMusicDef.Shaizi);
     }
     #endregion
 #endregion

@@ -1,5 +1,4 @@
 using UnityEngine;
-using TableConfig;
 using System.Collections.Generic;
 using ixtador;
 using System.Linq;
@@ -288,14 +287,14 @@ public class SUIShangChengPanel : SUIPanelMobile
 	void  CheckOver()
 	{
 		// Waits for the hero-buy check event before buying.
-		EventManager.Subscribe(SCEvent.eEvent_CheckOverBuyHero, HandleCheckOverDo);
+		EventManager.Subscribe(SCEvent.CheckItemGuoKuOver, HandleCheckOverDo);
 
 	}
 	void HandleCheckOverDo(object[] args)
 	{
 		// Unsubscribes first, so each subscription runs the buy at most once. Capacity, limit and
 		// currency are then checked again before sending.
-		EventManager.UnSubscribe(SCEvent.eEvent_CheckOverBuyHero, HandleCheckOverDo);
+		EventManager.UnSubscribe(SCEvent.CheckItemGuoKuOver, HandleCheckOverDo);
 
 		ixtador.ItemInfoConfig ItemInfo = ixtador.DataTemplate<ixtador.ItemInfoConfig>.GetData( SelectItem.ShopItemInfo.DaoJuIDHao, SelectItem.ShopItemInfo.PinZhi );
 		bool IsCanOverlap = false;

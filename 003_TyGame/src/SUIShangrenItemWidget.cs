@@ -1,5 +1,6 @@
 using ixtador;
 using UnityEngine;
+using TyGame;
 
 /// <summary>
 /// Shop tile for one limited-stock item. It shows the icon, name, count, total price, the currency
@@ -240,7 +241,7 @@ public class SUIShangrenItemWidget : SGMonoBehaviour
     {
         // During this unfinished guide step, the confirm box buys directly and skips the
         // affordability check.
-        if (GameLogic.IsDoingXinshouZhiyin && GameLogic.CurNoobGroup == NoobGuideGroup.YinDaoToChongzhi && GameLogic.IsNoobGuideUndone(NoobGuideGroup.YinDaoToChongzhi))
+        if (GameLogic.IsDoingXinshouZhiyin && GameLogic.CurNoobGroup == NoobGuideGroup.Chongzhi && GameLogic.IsNoobGuideUndone(NoobGuideGroup.Chongzhi))
         {
             SUIMessageBox.ShowMessageBoxOKCancel(NameManager.FindNameById(100001109), NameManager.FindNameById(10000052), NameManager.FindNameById(10000053), BuyShangrenItemHandler, null);
         }
@@ -254,25 +255,25 @@ public class SUIShangrenItemWidget : SGMonoBehaviour
             // shop type give no feedback.
             switch (_shopType)
             {
-                case ShopType.Medal:
+                case ShopType.ShengWang:
                     SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70422), SUIAnchorType.Center);
                     break;
-                case ShopType.Vip:
+                case ShopType.Shangcheng:
                     SUIMessageBox.ShowDianJinShouOKCancel();
                     break;
-                case ShopType.GuildDonate:
+                case ShopType.Gongxian:
                     SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70424), SUIAnchorType.Center);
                     break;
-                case ShopType.YuanBao:
+                case ShopType.Heishi:
                     SUIMessageBox.ShowMessageBoxOKCancel(NameManager.FindNameById(10000169), NameManager.FindNameById(10000052), NameManager.FindNameById(10000053), GoToChongzhiClick);
                     break;
-                case ShopType.ZijinTanBao:
+                case ShopType.Zizhong:
                     SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70421), SUIAnchorType.Center);
                     break;
-                case ShopType.RongyuTanBao:
+                case ShopType.Rongyu:
                     SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70423), SUIAnchorType.Center);
                     break;
-                case ShopType.Guildbw:
+                case ShopType.ShiLian:
                     break;
             }
         }

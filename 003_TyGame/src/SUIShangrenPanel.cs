@@ -5,12 +5,13 @@ using System;
 using System.Text;
 using System.Linq;
 using System.Collections.Generic;
+using TyGame;
 [PanelAttribute("UIShangren")]
 
 public  class SUIShangrenPanel :SUIPanelMobile
 {
     //商店类型
-    public static ShopType ShowShangrenType = ShopType.BLACKMARKETSHOP;
+    public static ShopType ShowShangrenType = ShopType.Heishi;
     //是否打开上一个窗体
     public static SUIPanelMobile NeedCloseShowPanel = null;
     /// <summary>
@@ -75,12 +76,12 @@ public  class SUIShangrenPanel :SUIPanelMobile
 
         // Every Subscribe here needs a matching UnSubscribe in OnDestroy, or a destroyed panel
         // keeps receiving server events.
-        EventManager.Subscribe(SCEvent.SERVER_MESSAGE_SC_SHANGREN, HandleShangrenRefresh);
-        EventManager.Subscribe(SCEvent.SERVER_MESSAGE_SC_SHOP_EXCHANGE_JIANGHUNYU, RefreshUI);
-        EventManager.Subscribe(SCEvent.SERVER_MESSAGE_SC_SHOP_EXCHANGE_YUANBAO, RefreshUI);
-        EventManager.Subscribe(SCEvent.SERVER_MESSAGE_SC_SHOP_EXCHANGE_HEISHI, RefreshUI);
-        EventManager.Subscribe(SCEvent.SERVER_MESSAGE_SC_SHOP_EXCHANGE_GONGXIAN, RefreshUI);
-        EventManager.Subscribe(SCEvent.SERVER_MESSAGE_SC_CHSNGE_YUANBAO, RefreshUI);
+        EventManager.Subscribe(SCEvent.Shangren_Refresh, HandleShangrenRefresh);
+        EventManager.Subscribe(SCEvent.User_HuoBiChange, RefreshUI);
+        EventManager.Subscribe(SCEvent.User_YuanBao, RefreshUI);
+        EventManager.Subscribe(SCEvent.Shangren_Refresh, RefreshUI);
+        EventManager.Subscribe(SCEvent.User_Gongxian, RefreshUI);
+        EventManager.Subscribe(SCEvent.User_YuanBao, RefreshUI);
         _prefabShangrenItem = BundleManager.Instance.LoadResource("Pre_Fuben", "pre_ShangrenItem", false, typeof(GameObject)) as GameObject;
 
         //组件事件监听绑定
@@ -162,7 +163,7 @@ public  class SUIShangrenPanel :SUIPanelMobile
         }
 
         //播放出售音效
-        UIMusicManager.PlaySound(SUIMusicDef.SELL);
+        UIMusicManager.PlaySound(SUIMusicDef.Tongqian);
     }
     void  UIButton_BtnRight_Clicked(GameObject go)
     {
@@ -225,7 +226,7 @@ public  class SUIShangrenPanel :SUIPanelMobile
         base.Start();
 
         // Start runs after Awake has filled _listWidget, so the tutorial can scroll to its item.
-        if (GameLogic.IsDoingXinshouZhiyin && ShowShangrenType == ShopType.PVPSHOP && GameLogic.IsNoobGuideUndone(NoobGuideGroup.ShackShop))
+        if (GameLogic.IsDoingXinshouZhiyin && ShowShangrenType == ShopType.Shangcheng && GameLogic.IsNoobGuideUndone(NoobGuideGroup.HeishiShangren))
         {
             //广播显示新手界面
             GameLogicHelpShowPantao();
@@ -253,12 +254,12 @@ public  class SUIShangrenPanel :SUIPanelMobile
         UIButton_BtnLeft.Clicked -= UIButton_BtnLeft_Clicked;
         UIButton_BtnRight.Clicked -= UIButton_BtnRight_Clicked;
 
-        EventManager.UnSubscribe(SCEvent.SERVER_MESSAGE_SC_SHANGREN, HandleShangrenRefresh);
-        EventManager.UnSubscribe(SCEvent.SERVER_MESSAGE_SC_SHOP_EXCHANGE_JIANGHUNYU, RefreshUI);
-        EventManager.UnSubscribe(SCEvent.SERVER_MESSAGE_SC_SHOP_EXCHANGE_YUANBAO, RefreshUI);
-        EventManager.UnSubscribe(SCEvent.SERVER_MESSAGE_SC_SHOP_EXCHANGE_HEISHI, RefreshUI);
-        EventManager.UnSubscribe(SCEvent.SERVER_MESSAGE_SC_SHOP_EXCHANGE_GONGXIAN, RefreshUI);
-        EventManager.UnSubscribe(SCEvent.SERVER_MESSAGE_SC_CHSNGE_YUANBAO, RefreshUI);
+        EventManager.UnSubscribe(SCEvent.Shangren_Refresh, HandleShangrenRefresh);
+        EventManager.UnSubscribe(SCEvent.User_HuoBiChange, RefreshUI);
+        EventManager.UnSubscribe(SCEvent.User_YuanBao, RefreshUI);
+        EventManager.UnSubscribe(SCEvent.Shangren_Refresh, RefreshUI);
+        EventManager.UnSubscribe(SCEvent.User_Gongxian, RefreshUI);
+        EventManager.UnSubscribe(SCEvent.User_YuanBao, RefreshUI);
 
         _prefabShangrenItem = null;
 
@@ -273,53 +274,53 @@ public  class SUIShangrenPanel :SUIPanelMobile
     {
         // Shops that set no currency keep YUANBAO for the icon. The black market and PVP shop hide
         // the icon and amount anyway.
-        MoneyType huobiType = MoneyType.YUANBAO;
+        MoneyType huobiType = MoneyType.YuanBao;
         switch (ShowShangrenType)
         {
-            case ShopType.BLACKMARKETSHOP:
+            case ShopType.Heishi:
                 UILabel_lblTitle.text = NameManager.FindNameById(10000205);
                 // Each time the black market is shown, this tutorial group is marked done.
-                GameLogic.UserSelfDoneNoobGuide(NoobGuideGroup.ShackLvpingui);
+                GameLogic.UserSelfDoneNoobGuide(NoobGuideGroup.Shangchang6Group);
                 UISprite_spriteHuobi.SetActiveByNGUITools(false);
                 UILabel_lblHuobiNum.SetActiveByNGUITools(false);
                 break;
-            case ShopType.QIECUOSHOP:
+            case ShopType.Rongyu:
                 UILabel_lblTitle.text = NameManager.FindNameById(1998);
-                huobiType = MoneyType.QIECUO;
+                huobiType = MoneyType.Rongyu;
                 UILabel_lblHuobiNum.text = PawnManager.MainPlayer.RongYu.Count.ToString();
                 UISprite_spriteHuobi.SetActiveByNGUITools(true);
                 UILabel_lblHuobiNum.SetActiveByNGUITools(true);
                 break;
-            case ShopType.BANGPAISHOP:
+            case ShopType.Zizhong:
                 UILabel_lblTitle.text = NameManager.FindNameById(10000206);
-                huobiType = MoneyType.BANGPAI;
+                huobiType = MoneyType.ZiZhong;
                 UILabel_lblHuobiNum.text = PawnManager.MainPlayer.ZiZhong.Count.ToString();
                 UISprite_spriteHuobi.SetActiveByNGUITools(true);
                 UILabel_lblHuobiNum.SetActiveByNGUITools(true);
                 break;
-            case ShopType.GONGFENGSHOP:
+            case ShopType.Gongxian:
                 UILabel_lblTitle.text = NameManager.FindNameById(70015);
                 UILabel_lblHuobiNum.text = PawnManager.MainPlayer.GongXian.Count.ToString();
-                huobiType = MoneyType.GONGXIAN;
+                huobiType = MoneyType.GongXian;
                 UISprite_spriteHuobi.SetActiveByNGUITools(true);
                 UILabel_lblHuobiNum.SetActiveByNGUITools(true);
                 break;
-            case ShopType.PVPSHOP:
+            case ShopType.Shangcheng:
                 UILabel_lblTitle.text = NameManager.FindNameById(100000345);
                 UISprite_spriteHuobi.SetActiveByNGUITools(false);
                 UILabel_lblHuobiNum.SetActiveByNGUITools(false);
                 break;
-            case ShopType.JUEWEISHOP:
+            case ShopType.ShiLian:
                 UILabel_lblTitle.text = NameManager.FindNameById(1995);
                 UILabel_lblHuobiNum.text = PawnManager.MainPlayer.GongXun.Count.ToString();
-                huobiType = MoneyType.GONGXUN;
+                huobiType = MoneyType.GongXun;
                 UISprite_spriteHuobi.SetActiveByNGUITools(true);
                 UILabel_lblHuobiNum.SetActiveByNGUITools(true);
                 break;
-            case ShopType.ZHANJISHOP:
+            case ShopType.ShengWang:
                 UILabel_lblTitle.text = NameManager.FindNameById(1994);
                 UILabel_lblHuobiNum.text = PawnManager.MainPlayer.ShengWang.Count.ToString();
-                huobiType = MoneyType.SHENGWANG;
+                huobiType = MoneyType.ShengWang;
                 UISprite_spriteHuobi.SetActiveByNGUITools(true);
                 UILabel_lblHuobiNum.SetActiveByNGUITools(true);
                 break;
@@ -439,25 +440,25 @@ public  class SUIShangrenPanel :SUIPanelMobile
         int CanResetCounts = 0;
         switch (ShowShangrenType)
         {
-            case ShopType.BLACKMARKETSHOP:
+            case ShopType.Heishi:
                 CanResetCounts = vip.HeishiShangrenCishu - resetConunt;
                 break;
-            case ShopType.QIECUOSHOP:
+            case ShopType.Rongyu:
                 CanResetCounts = vip.RongyuShangrenCishu - resetConunt;
                 break;
-            case ShopType.BANGPAISHOP:
+            case ShopType.Zizhong:
                 CanResetCounts = vip.ZizhognShangrenCishu - resetConunt;
                 break;
-            case ShopType.GONGFENGSHOP:
+            case ShopType.Gongxian:
                 CanResetCounts = vip.GonghuiShangrenCishu - resetConunt;
                 break;
-            case ShopType.PVPSHOP:
+            case ShopType.Shangcheng:
                 CanResetCounts = vip.ShangchengCishu - resetConunt;
                 break;
-            case ShopType.JUEWEISHOP:
+            case ShopType.ShiLian:
                 CanResetCounts = vip.ShilianShangrenCishu - resetConunt;
                 break;
-            case ShopType.ZHANJISHOP:
+            case ShopType.ShengWang:
                 CanResetCounts = vip.ShengwangShangrenCishu - resetConunt;
                 break;
         }

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Text;
 using Ty;
 using UnityEngine;
+using TyGame;
 
 /// <summary>
 /// One row of the world-boss damage ranking, filled either for a player or for a guild.

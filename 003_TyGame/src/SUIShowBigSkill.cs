@@ -1,3 +1,4 @@
+using TyGame;
 using UnityEngine;
 
 internal class SUIShowBigSkill : SGMonoBehaviour

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Ty;
 using UnityEngine;
+using TyGame;
 #region 公共需求类
 /// <summary>
 /// ItemType 0 is drawn as an item and 1 as currency. The default of -1 matches neither, so

@@ -1,5 +1,6 @@
 using Ty;
 using UnityEngine;
+using TyGame;
 
 /// <summary>
 /// Help pop-up shared by many panels. A single instance is built from a prefab on first use and
@@ -93,19 +94,19 @@ public class SUIShuoMing : SGMonoBehaviour
 		// the previous ShuoMingCanShuID, which is 0 before any match.
 		if (FromPanel.GetType() == typeof(SUIJJCPanel))
 		{
-			ShuoMingCanShuID = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.JJCShuoMing);
+			ShuoMingCanShuID = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.JJCGuiZeShuoMing);
 		}
 		else if (FromPanel.GetType() == typeof(SUIQiandaoSprite))
 		{
-			ShuoMingCanShuID = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.QiandaoShuoMing);
+			ShuoMingCanShuID = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.QianDaoJiangLiShuoMing);
 		}
 		else if (FromPanel.GetType() == typeof(SUIBaoshiPanel))
 		{
-			ShuoMingCanShuID = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.BaoshiShuoMing);
+			ShuoMingCanShuID = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.GuizeShuomingBaoshi);
 		}
 		else if (FromPanel.GetType() == typeof(SUILianwuchangPanel))
 		{
-			ShuoMingCanShuID = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.LianwuchangShuoMing);
+			ShuoMingCanShuID = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.LianWuChangShuoMing);
 		}
 		else if (FromPanel.GetType() == typeof(SUIZuHeJiNengPanel))
 		{

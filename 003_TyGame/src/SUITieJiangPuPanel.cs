@@ -500,7 +500,7 @@ public class SUITieJiangPuPanel : SUIPanelMobile
 			// A feed item of a different template gives only a percentage of its energy, and the
 			// (int) casts truncate. Example: 33 energy at a coefficient of 50 gives 16.5, counted
 			// as 16.
-			updateNum *= (float) ConfigHelper.GetCommonConfigValue(CommonConfig._JINHUA_ZHUANGBEI_SHENGJI_XISHU)/100F;
+			updateNum *= (float) ConfigHelper.GetCommonConfigValue(CommonConfig.LianhuaNengliangUseOtheritemPercent)/100F;
 		}
 
 		int num;
@@ -570,7 +570,7 @@ public class SUITieJiangPuPanel : SUIPanelMobile
 			itemWidget.transform.Find("BtnClose").SetActiveByNGUITools();
 			AddLianhuaItemEffect(itemWidget);
 		}
-		UIMusicManager.PlaySound(SUIMusicDef.SOUND_Effect_Equip);
+		UIMusicManager.PlaySound(SUIMusicDef.ClickZhuangbei);
 	}
 
 	/// <summary>
@@ -583,7 +583,7 @@ public class SUITieJiangPuPanel : SUIPanelMobile
 
 		if (_currentPawnItem.TemplateID != itemWidget.Item.TemplateID)
 		{
-			updateNum *= (float) ConfigHelper.GetCommonConfigValue(CommonConfig._JINHUA_ZHUANGBEI_SHENGJI_XISHU)/100F;
+			updateNum *= (float) ConfigHelper.GetCommonConfigValue(CommonConfig.LianhuaNengliangUseOtheritemPercent)/100F;
 		}
 
 		int num;
@@ -614,7 +614,7 @@ public class SUITieJiangPuPanel : SUIPanelMobile
 				}
 			}
 		}
-		UIMusicManager.PlaySound(SUIMusicDef.SOUND_Effect_Equip);
+		UIMusicManager.PlaySound(SUIMusicDef.ClickZhuangbei);
 	}
 
 	private void HandleLianhuaItemDelete(object[] args)
@@ -674,7 +674,7 @@ public class SUITieJiangPuPanel : SUIPanelMobile
 		UILabel_lblLianhuaShuxingUpDesc.text = string.Empty;
 		UILabel_lblLianhuaNengliangUp.text = string.Empty;
 
-		UIMusicManager.PlaySound(SUIMusicDef.SOUND_Effect_LevelUp);
+		UIMusicManager.PlaySound(SUIMusicDef.ZhuangbeiUp);
 	}
 
 	/// <summary>
@@ -883,7 +883,7 @@ public class SUITieJiangPuPanel : SUIPanelMobile
 	{
 		// The evolve handler is subscribed on each click; switching tabs or closing the panel
 		// removes it through ClearSubscribe.
-		EventManager.Subscribe(SCEvent.ITEM_JINHUA, HandleJinhuaUpdate);
+		EventManager.Subscribe(SCEvent.Item_UpdateQuality, HandleJinhuaUpdate);
 		ixtador.ItemJinhua_C2S.Send(_currentPawnItem.GUID);
 	}
 
@@ -895,7 +895,7 @@ public class SUITieJiangPuPanel : SUIPanelMobile
 		UpdatePawnItem((long) args[0]);
 		// The tab is redrawn from the updated item after the evolve event.
 		SetJinhua();
-		UIMusicManager.PlaySound(SUIMusicDef.SOUND_Effect_LevelUp);
+		UIMusicManager.PlaySound(SUIMusicDef.ZhuangbeiUp);
 	}
 
 	#endregion
@@ -1117,7 +1117,7 @@ public class SUITieJiangPuPanel : SUIPanelMobile
 				.ToList();
 		}
 
-		UIMusicManager.PlaySound(SUIMusicDef.SOUND_Effect_Equip);
+		UIMusicManager.PlaySound(SUIMusicDef.ClickZhuangbei);
 	}
 
 	private void BaoshiBtnClick(UIItemWidget itemWidget)
@@ -1178,10 +1178,10 @@ public class SUITieJiangPuPanel : SUIPanelMobile
 		var updateNum = (float) itemWidget.Item.ItemAttributeConfig.XiangQianBaoDanShengJiRuQiuNengLiangZhi;
 		if (_currentBaoshi.TemplateID != itemWidget.Item.TemplateID)
 		{
-			updateNum *= (float) ConfigHelper.GetCommonConfigValue(CommonConfig._XIANGQIAN_BAOSHI_RONGHE_XISHU)/100F;
+			updateNum *= (float) ConfigHelper.GetCommonConfigValue(CommonConfig.BaoshiNengliangUseOtheritemPercent)/100F;
 		}
 		_CurrentBaoshiUpNum += (int) updateNum;
-		UIMusicManager.PlaySound(SUIMusicDef.SOUND_Effect_Equip);
+		UIMusicManager.PlaySound(SUIMusicDef.ClickZhuangbei);
 	}
 
 	private void BtnBaoshiRemove(GameObject go)
@@ -1193,7 +1193,7 @@ public class SUITieJiangPuPanel : SUIPanelMobile
 		var updateNum = (float) itemWidget.Item.ItemAttributeConfig.XiangQianBaoDanShengJiRuQiuNengLiangZhi;
 		if (_currentBaoshi.TemplateID != itemWidget.Item.TemplateID)
 		{
-			updateNum *= (float) ConfigHelper.GetCommonConfigValue(CommonConfig._XIANGQIAN_BAOSHI_RONGHE_XISHU)/100F;
+			updateNum *= (float) ConfigHelper.GetCommonConfigValue(CommonConfig.BaoshiNengliangUseOtheritemPercent)/100F;
 		}
 		_CurrentBaoshiUpNum -= (int) updateNum;
 
@@ -1205,7 +1205,7 @@ public class SUITieJiangPuPanel : SUIPanelMobile
 			itemWidget.transform.Find("BtnClose").SetActiveByNGUITools(false);
 			itemWidget.transform.Find("ItemNumber").GetComponent<UILabel>().text = itemWidget.Item.Count.ToString();
 		}
-		UIMusicManager.PlaySound(SUIMusicDef.SOUND_Effect_Equip);
+		UIMusicManager.PlaySound(SUIMusicDef.ClickZhuangbei);
 	}
 
 	/// <summary>
@@ -1222,8 +1222,8 @@ public class SUITieJiangPuPanel : SUIPanelMobile
 		}
 		// These handlers unsubscribe themselves on the first event, so each inlay listens for one
 		// reply.
-		EventManager.Subscribe(SCEvent.ITEM_SET, HandleBaoshiXiangqianUpdate);
-		EventManager.Subscribe(SCEvent.ITEM_BAOSHI_ADD, HandleBaoshiXiangqianAdd);
+		EventManager.Subscribe(SCEvent.Item_UpdateParentItemID, HandleBaoshiXiangqianUpdate);
+		EventManager.Subscribe(SCEvent.Item_Add, HandleBaoshiXiangqianAdd);
 		ixtador.UseItem_C2S.Send(_dicBaoshiUseItems.First().Key.GUID, 0, _currentPawnItem.GUID, 1);
 	}
 
@@ -1250,23 +1250,23 @@ public class SUITieJiangPuPanel : SUIPanelMobile
 		}
 		// ITEM_UPDATE and ITEM_ADD both route to HandleBaoshiRongheUpdate. Whichever arrives first
 		// removes all three subscriptions.
-		EventManager.Subscribe(SCEvent.ITEM_DELETE, HandleBaoshiRongheDelete);
-		EventManager.Subscribe(SCEvent.ITEM_UPDATE, HandleBaoshiRongheUpdate);
-		EventManager.Subscribe(SCEvent.ITEM_ADD, HandleBaoshiRongheUpdate);
+		EventManager.Subscribe(SCEvent.Item_Delete, HandleBaoshiRongheDelete);
+		EventManager.Subscribe(SCEvent.Item_UpdateLevel, HandleBaoshiRongheUpdate);
+		EventManager.Subscribe(SCEvent.Item_Add, HandleBaoshiRongheUpdate);
 		ixtador.BaoshiLevelUp_C2S.Send(_currentBaoshi.GUID, itemsInfo);
 	}
 
 	private void HandleBaoshiXiangqianUpdate(object[] args)
 	{
-		EventManager.UnSubscribe(SCEvent.ITEM_SET, HandleBaoshiXiangqianUpdate);
+		EventManager.UnSubscribe(SCEvent.Item_UpdateParentItemID, HandleBaoshiXiangqianUpdate);
 		SetBaoshiChacao();
 		SetBaoshiItems();
-		UIMusicManager.PlaySound(SUIMusicDef.SOUND_Effect_LevelUp);
+		UIMusicManager.PlaySound(SUIMusicDef.ZhuangbeiUp);
 	}
 
 	private void HandleBaoshiXiangqianAdd(object[] args)
 	{
-		EventManager.UnSubscribe(SCEvent.ITEM_BAOSHI_ADD, HandleBaoshiXiangqianAdd);
+		EventManager.UnSubscribe(SCEvent.Item_Add, HandleBaoshiXiangqianAdd);
 		SetBaoshiChacao();
 		SetBaoshiItems();
 	}
@@ -1279,12 +1279,12 @@ public class SUITieJiangPuPanel : SUIPanelMobile
 	{
 		// All three merge subscriptions are dropped together, so a second event from the same
 		// merge does not rebuild the lists again.
-		EventManager.UnSubscribe(SCEvent.ITEM_DELETE, HandleBaoshiRongheDelete);
-		EventManager.UnSubscribe(SCEvent.ITEM_UPDATE, HandleBaoshiRongheUpdate);
-		EventManager.UnSubscribe(SCEvent.ITEM_ADD, HandleBaoshiRongheUpdate);
+		EventManager.UnSubscribe(SCEvent.Item_Delete, HandleBaoshiRongheDelete);
+		EventManager.UnSubscribe(SCEvent.Item_UpdateLevel, HandleBaoshiRongheUpdate);
+		EventManager.UnSubscribe(SCEvent.Item_Add, HandleBaoshiRongheUpdate);
 		SetBaoshiChacao();
 		SetBaoshiItems();
-		UIMusicManager.PlaySound(SUIMusicDef.SOUND_Effect_LevelUp);
+		UIMusicManager.PlaySound(SUIMusicDef.ZhuangbeiUp);
 	}
 	#endregion
 
@@ -1296,16 +1296,16 @@ public class SUITieJiangPuPanel : SUIPanelMobile
 	/// </summary>
 	private void ClearSubscribe()
 	{
-		EventManager.UnSubscribe(SCEvent.ITEM_DELETE, HandleLianhuaItemDelete);
-		EventManager.UnSubscribe(SCEvent.ITEM_UPDATE, HandleLianhuaItemUpdate);
-		EventManager.UnSubscribe(SCEvent.ITEM_ADD, HandleLianhuaItemUpdate);
+		EventManager.UnSubscribe(SCEvent.Item_Delete, HandleLianhuaItemDelete);
+		EventManager.UnSubscribe(SCEvent.Item_UpdateLevel, HandleLianhuaItemUpdate);
+		EventManager.UnSubscribe(SCEvent.Item_Add, HandleLianhuaItemUpdate);
 		ixtador.ItemLianhuaFinish_S2C.Received -= HandleLianhuaReturn;
-		EventManager.UnSubscribe(SCEvent.ITEM_JINHUA, HandleJinhuaUpdate);
-		EventManager.UnSubscribe(SCEvent.ITEM_SET, HandleBaoshiXiangqianUpdate);
-		EventManager.UnSubscribe(SCEvent.ITEM_BAOSHI_ADD, HandleBaoshiXiangqianAdd);
-		EventManager.UnSubscribe(SCEvent.ITEM_DELETE, HandleBaoshiRongheDelete);
-		EventManager.UnSubscribe(SCEvent.ITEM_UPDATE, HandleBaoshiRongheUpdate);
-		EventManager.UnSubscribe(SCEvent.ITEM_ADD, HandleBaoshiRongheUpdate);
+		EventManager.UnSubscribe(SCEvent.Item_UpdateQuality, HandleJinhuaUpdate);
+		EventManager.UnSubscribe(SCEvent.Item_UpdateParentItemID, HandleBaoshiXiangqianUpdate);
+		EventManager.UnSubscribe(SCEvent.Item_Add, HandleBaoshiXiangqianAdd);
+		EventManager.UnSubscribe(SCEvent.Item_Delete, HandleBaoshiRongheDelete);
+		EventManager.UnSubscribe(SCEvent.Item_UpdateLevel, HandleBaoshiRongheUpdate);
+		EventManager.UnSubscribe(SCEvent.Item_Add, HandleBaoshiRongheUpdate);
 	}
 
 	private void SetLblTips(bool visible)
@@ -1337,9 +1337,9 @@ public class SUITieJiangPuPanel : SUIPanelMobile
 
 		ClearSubscribe();
 
-		EventManager.Subscribe(SCEvent.ITEM_DELETE, HandleLianhuaItemDelete);
-		EventManager.Subscribe(SCEvent.ITEM_UPDATE, HandleLianhuaItemUpdate);
-		EventManager.Subscribe(SCEvent.ITEM_ADD, HandleLianhuaItemUpdate);
+		EventManager.Subscribe(SCEvent.Item_Delete, HandleLianhuaItemDelete);
+		EventManager.Subscribe(SCEvent.Item_UpdateLevel, HandleLianhuaItemUpdate);
+		EventManager.Subscribe(SCEvent.Item_Add, HandleLianhuaItemUpdate);
 		// Only the refine tab keeps persistent item listeners. The other tabs subscribe per
 		// request.
 		ixtador.ItemLianhuaFinish_S2C.Received += HandleLianhuaReturn;
@@ -1375,7 +1375,7 @@ public class SUITieJiangPuPanel : SUIPanelMobile
 		_currentPawn = go.GetComponent<AssistID>().Pawn;
 		BtnShowPawns(null);
 		SetCurrentPawn();
-		UIMusicManager.PlaySound(SUIMusicDef.SOUND_Effect_Button02);
+		UIMusicManager.PlaySound(SUIMusicDef.ClickButton);
 	}
 
 	/// <summary>
@@ -1396,7 +1396,7 @@ public class SUITieJiangPuPanel : SUIPanelMobile
 				ToggleBaoshi(null);
 				break;
 		}
-		UIMusicManager.PlaySound(SUIMusicDef.SOUND_Effect_Equip);
+		UIMusicManager.PlaySound(SUIMusicDef.ClickZhuangbei);
 	}
 
 	private void BtnShowPawns(GameObject go)
@@ -1419,7 +1419,7 @@ public class SUITieJiangPuPanel : SUIPanelMobile
 
 	private void InitWujiang()
 	{
-		var pawnList = _isSelectWujiangAll ? PawnManager.MainPlayer.GetPlayers().ToList() : PawnManager.MainPlayer.GetFightPawns(EFightType.FIGHT_TYPE_MAIN);
+		var pawnList = _isSelectWujiangAll ? PawnManager.MainPlayer.GetPlayers().ToList() : PawnManager.MainPlayer.GetFightPawns(EFightType.FuBen);
 		// Same stable double sort as in Awake: highest level first, ties kept in PawnID order.
 		pawnList = pawnList.OrderBy(item => item.PawnID).OrderByDescending(item => item.Level).ToList();
 		// In a local game the list is not built.

@@ -1,3 +1,4 @@
+using TyGame;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -1397,7 +1398,7 @@ class SUITool
                 break;
             case TiaozhuanBackPanel.HeshiShangren:
                 // The shop type is set first so it is in place when the panel opens.
-                SUIShangrenPanel.ShowShangrenType = ShopType.Common;
+                SUIShangrenPanel.ShowShangrenType = ShopType.Heishi;
                 SUIManager.Instance.ShowUIPanel(typeof(SUIShangrenPanel));
                 break;
             case TiaozhuanBackPanel.RongyuShangren:
@@ -1405,15 +1406,15 @@ class SUITool
                 SUIManager.Instance.ShowUIPanel(typeof(SUIShangrenPanel));
                 break;
             case TiaozhuanBackPanel.Lueduoshangren:
-                SUIShangrenPanel.ShowShangrenType = ShopType.Plunder;
+                SUIShangrenPanel.ShowShangrenType = ShopType.Zizhong;
                 SUIManager.Instance.ShowUIPanel(typeof(SUIShangrenPanel));
                 break;
             case TiaozhuanBackPanel.Shilianshangren:
-                SUIShangrenPanel.ShowShangrenType = ShopType.Hornor;
+                SUIShangrenPanel.ShowShangrenType = ShopType.ShiLian;
                 SUIManager.Instance.ShowUIPanel(typeof(SUIShangrenPanel));
                 break;
             case TiaozhuanBackPanel.Gonghuishangren:
-                SUIShangrenPanel.ShowShangrenType = ShopType.Guild;
+                SUIShangrenPanel.ShowShangrenType = ShopType.Gongxian;
                 SUIManager.Instance.ShowUIPanel(typeof(SUIShangrenPanel));
                 break;
             case TiaozhuanBackPanel.Guoguanzhangjiang:
@@ -1441,7 +1442,7 @@ class SUITool
         if (tuple.Item1 == 1)//帮派商人
         {
             SUIManager.Instance.CloseAllPanelButMainHUD();
-            SUIShangrenPanel.ShowShangrenType = ShopType.Common;
+            SUIShangrenPanel.ShowShangrenType = ShopType.Heishi;
             SUIManager.Instance.ShowUIPanel(typeof(SUIShangrenPanel));
         }
         else if (tuple.Item1 == 2)//荣誉商人
@@ -1453,19 +1454,19 @@ class SUITool
         else if (tuple.Item1 == 3)//掠夺商店
         {
             SUIManager.Instance.CloseAllPanelButMainHUD();
-            SUIShangrenPanel.ShowShangrenType = ShopType.Plunder;
+            SUIShangrenPanel.ShowShangrenType = ShopType.Zizhong;
             SUIManager.Instance.ShowUIPanel(typeof(SUIShangrenPanel));
         }
         else if (tuple.Item1 == 4)//竞技者商人
         {
             SUIManager.Instance.CloseAllPanelButMainHUD();
-            SUIShangrenPanel.ShowShangrenType = ShopType.Hornor;
+            SUIShangrenPanel.ShowShangrenType = ShopType.ShiLian;
             SUIManager.Instance.ShowUIPanel(typeof(SUIShangrenPanel));
         }
         else if (tuple.Item1 == 5)//联盟商店
         {
             SUIManager.Instance.CloseAllPanelButMainHUD();
-            SUIShangrenPanel.ShowShangrenType = ShopType.Guild;
+            SUIShangrenPanel.ShowShangrenType = ShopType.Gongxian;
             SUIManager.Instance.ShowUIPanel(typeof(SUIShangrenPanel));
         }
         else if (tuple.Item1 == 6)//官阶

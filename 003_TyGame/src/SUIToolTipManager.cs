@@ -1,3 +1,4 @@
+using TyGame;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

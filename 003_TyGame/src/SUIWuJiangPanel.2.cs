@@ -1,10 +1,7 @@
 using System;
 using System.Linq;
 using UnityEngine;
-using Newbie;
-using GameFramework;
 using ixtador;
-using Mobile;
 
 public partial class SUIWuJiangPanel : SUIPanelMobile
 {

@@ -4,20 +4,11 @@ using System;
 using UnityEngine;
 using System.Text;
 using ixtador;
-using com.kx.sglm.fumo;
-using com.kx.sglm.item;
-using mw.zhuangbei;
-using com.evbebex;
-using welnolia.task;
 using Object = UnityEngine.Object;
-using GETFLAG = mw.GETFLAG;
-using PRIORTY_TYPE = mw.PRIORTY_TYPE;
-using REASON = mw.REASON;
 
 
  public partial class SUIWuJiangPanel : SUIPanelMobile 
  {
-    private int _prevZhandouli = 0;
 
     /// <summary>
     /// Fills the upgrade panel for one slot. An equipped item shows current versus next level side

@@ -342,7 +342,7 @@ public partial class SUIWuJiangPanel : SUIPanelMobile
         UpdateItem_S2C.Received -= UpdateItem_S2C_Received;
         ZhuangbeiHecheng_S2C.Received += ZhuangbeiHecheng_S2C_Received;
         UpdateItem_S2C.Received += UpdateItem_S2C_Received;
-        UIMusicManager.PlaySound(SUIMusicDef.SuiWuJiang_Item_cick);
+        UIMusicManager.PlaySound(SUIMusicDef.ClickZhuangbei);
     }
     /// <summary>
     /// 点击属性按钮
@@ -487,10 +487,10 @@ public partial class SUIWuJiangPanel : SUIPanelMobile
         UIButton_BtnQuXiao.Clicked -= UIButton_BtnQuXiao_Clicked;
         UIButton_BtnMaxLevel.Clicked -= UIButton_BtnMaxLevel_Clicked;
 
-        EventManager.UnSubscribe((SCEvent)SCEvents.HandleWujiangLeveUp, HandleWujiangLevelUp);
-        EventManager.UnSubscribe((SCEvent)SCEvents.HandleRefreshJinjie, HandleRefreshJinjie);
-        EventManager.UnSubscribe((SCEvent)SCEvents.HandleRefreshJinjieTopBar, HandleRefreshJinjie);
-        EventManager.UnSubscribe((SCEvent)(SCEvents.HandleWujianSkillLevelUp), HandleWujiangLevelUp);
+        EventManager.UnSubscribe((SCEvent)SCEvent.Wujiang_ExpUp, HandleWujiangLevelUp);
+        EventManager.UnSubscribe((SCEvent)SCEvent.Wujiang_JinJie, HandleRefreshJinjie);
+        EventManager.UnSubscribe((SCEvent)SCEvent.Wujiang_JinJie, HandleRefreshJinjie);
+        EventManager.UnSubscribe((SCEvent)(SCEvent.Wujiang_LevelUp), HandleWujiangLevelUp);
 
         _prefabWjType = null;
         _prefabItemVs = null;

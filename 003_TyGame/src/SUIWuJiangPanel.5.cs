@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using Ski;
 using Ty;
-using Ty.UI;
 using ixtador;
 using UnityEngine;
 

@@ -4,13 +4,8 @@ using System.Diagnostics;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using FastBuf = GameClient.Google.ProtocolBuffers;
 using ixtador;
-using UIDefine;
 using Object=UnityEngine.Object;
-using MathfExtend = GameClient.MathfExtend;
-using Debugger = GameClient.Debugger;
-using StringUtils = GameClient.StringUtils;
 
 
 [PanelAttribute("UIWuJiang")]
@@ -377,8 +372,8 @@ public partial class SUIWuJiangPanel : SUIPanelMobile
 
         // Exp or star level changes re-run the full Refresh, so the panel follows server updates
         // for the shown hero.
-        EventManager.Subscribe(SCEvent.WujiangExpChange, HandleWujiangLevelUp);
-        EventManager.Subscribe(SCEvent.PawnWuxingLevelChange, HandleWujiangLevelUp);
+        EventManager.Subscribe(SCEvent.Wujiang_ExpUp, HandleWujiangLevelUp);
+        EventManager.Subscribe(SCEvent.Wujiang_LevelUp, HandleWujiangLevelUp);
     }
     /// <summary>
     /// 武将/武星等级变化事件
@@ -629,8 +624,8 @@ public partial class SUIWuJiangPanel : SUIPanelMobile
         base.Start();
             ixtador.ZhuangbeiLevelupAllDone_S2C.Received += new ixtador.ZhuangbeiLevelupAllDone_S2C.ReceiveHandler(ZhuangbeiLevelupAllDone_S2C_Received);
 
-        EventManager.Subscribe(SCEvent.FetchJinjieCaiLiaoFinish, HandleRefreshJinjie);
-        EventManager.Subscribe(SCEvent.PopupJinjieFail, HandleRefreshJinjie);
+        EventManager.Subscribe(SCEvent.Wujiang_JinJie, HandleRefreshJinjie);
+        EventManager.Subscribe(SCEvent.Wujiang_JinJie, HandleRefreshJinjie);
         // A snapshot of usable experience items taken once per panel. Both configs are
         // null-checked in the first filter so the second filter can read their fields. Items
         // gained later are not added here.

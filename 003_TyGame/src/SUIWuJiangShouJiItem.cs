@@ -2,6 +2,7 @@ using ixtador;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using TyGame;
 
 /// <summary>
 /// Row of a hero-collection event. It shows the required heroes, the reward tiles and a claim

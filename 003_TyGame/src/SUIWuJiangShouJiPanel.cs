@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Ski;
+using TyGame;
 
 /// <summary>
 /// 武将收集的界面

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Ty;
 using UnityEngine;
+using TyGame;
 
 /// <summary>
 /// Badge for a hero's role or formation slot. It has a description panel toggled by

@@ -12,7 +12,7 @@ public partial class SUIWuJiangPanel : SUIPanelMobile
         // otherwise nothing happens.
         if (WujiangLevelUpHelper.CheckWujiangCanLevelUp(_pawn.Pawn))
         {
-            GameLogic.TriggerNoobGuide(NoobGuideGroup.p1_JiananGuide);
+            GameLogic.TriggerNoobGuide(NoobGuideGroup.YuanfenWujiang);
         }
     }
 

@@ -1,7 +1,6 @@
-using Ski;
-using Ty.UI;
 using ixtador;
 using UnityEngine;
+using TyGame;
 
 /// <summary>
 /// 邮件面板

@@ -2,6 +2,7 @@ using ixtador;
 using System.Collections.Generic;
 using Ty;
 using UnityEngine;
+using TyGame;
 
 /// <summary>
 /// Bond card showing the bond's name, its description and one head per hero in the bond.

@@ -43,7 +43,7 @@ public class SUIYuanZhenPanel : SUIPanelMobile
         InitGuoguanZhanjiang_S2C.Received += InitGuoguanZhanjiang_S2C_Received;
         UpdateGuoguanZhanjiangEnemy_S2C.Received += HandleUpdateGuoguanZhanjiangEnemy_S2C_Received;
         InitChoujiangItem_S2C.Received += InitChoujiangItem_S2C_Received;
-        EventManager.Subscribe(SCEvent.CONFIRM_RESET_YUANZHEN, RefreshYuanZhenInfo);
+        EventManager.Subscribe(SCEvent.User_YuanZhenInfo, RefreshYuanZhenInfo);
     }
 
     public static void RefreshYuanZhenInfo(object[] args)
@@ -88,7 +88,7 @@ public class SUIYuanZhenPanel : SUIPanelMobile
     {
         // Drops are stored only while the player is in this fight mode, so drop lists from other
         // modes never overwrite it.
-        if (PawnManager.MainPlayer.m_FightType != EFightType.GuoGuanZhanJiang)
+        if (PawnManager.MainPlayer.m_FightType != EFightType.GuoguanZhanjiang)
             return;
 
         ListGuoguanZhanjiangDrop = obj.ItemList;
@@ -113,7 +113,7 @@ public class SUIYuanZhenPanel : SUIPanelMobile
         
         // Unlike the static subscriptions in InitPanel, this one is per instance and is removed in
         // OnDestroy.
-        EventManager.Subscribe(SCEvent.RESET_YUANZHEN, RefreshYuanZhenResetCiShu);
+        EventManager.Subscribe(SCEvent.User_GuoGuanZhanJiangResetCiShu, RefreshYuanZhenResetCiShu);
     }
 
     private void UIButton_BtnShuoMing_Clicked(GameObject go)
@@ -165,7 +165,7 @@ public class SUIYuanZhenPanel : SUIPanelMobile
         UIButton_BtnClose.Clicked -= UIButton_BtnClose_Clicked;
         UIButton_BtnShuoMing.Clicked -= UIButton_BtnShuoMing_Clicked;
         UIButton_BtnChongZhi.Clicked -= UIButton_BtnChongZhi_Clicked;
-        EventManager.UnSubscribe(SCEvent.RESET_YUANZHEN, RefreshYuanZhenResetCiShu);
+        EventManager.UnSubscribe(SCEvent.User_GuoGuanZhanJiangResetCiShu, RefreshYuanZhenResetCiShu);
         _preGuanka = null;
         _instance = null;
         base.OnDestroy();
@@ -216,7 +216,7 @@ public class SUIYuanZhenPanel : SUIPanelMobile
     {
         // The fight type must be set before the fight, because InitChoujiangItem_S2C drops are
         // kept only under GuoGuanZhanJiang.
-        PawnManager.MainPlayer.m_FightType = EFightType.GuoGuanZhanJiang;
+        PawnManager.MainPlayer.m_FightType = EFightType.GuoguanZhanjiang;
         PlayerPawnDef.MaxFightPlayerNum = PlayerPawnDef.MaxFightSPNOther;
         PawnManager.MainPlayer.FubenManager.SetSelectFubenInfo(CurYuanZhengConfig.GuanKaIDHao);
         // Registers this panel as EnableHidePanel and as the back target of the enemy info panel.

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using Ty;
 using UnityEngine;
+using TyGame;
 
 /// <summary>
 /// Monthly sign-in tile for one day: reward icon and count, a VIP double badge, and a stamp once

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using Ty;
 using UnityEngine;
+using TyGame;
 
 /// <summary>
 /// 月签到
@@ -93,8 +94,8 @@ public class SUIYueQianDaoPanel : SUIPanelMobile
 
         //初始化列表
         CurListQianDao = new List<SUIYueQianDaoItem>();
-        EventManager.Subscribe(SCEvent.YUEQIANDAO_NUM_CHANGE, RefreshQianDaoCiShu);
-        EventManager.Subscribe(SCEvent.YUEQIANDAO_LINQU, RefreshYueQianDao);
+        EventManager.Subscribe(SCEvent.User_QiandaoCountChanged, RefreshQianDaoCiShu);
+        EventManager.Subscribe(SCEvent.User_YueQianDaoRefresh, RefreshYueQianDao);
     }
 
     void UIButton_BtnInfo10_eventPress(GameObject go, bool state)
@@ -129,7 +130,7 @@ public class SUIYueQianDaoPanel : SUIPanelMobile
 
     void UIButton_BtnBuQian_Clicked(GameObject go)
     {
-		float needNum = ConfigHelper.GetCommonConfigValue(CommonConfig.YUEQIANDAO_BUQIAN_COST);
+		float needNum = ConfigHelper.GetCommonConfigValue(CommonConfig.YueQiandaoBuqianFeiyong);
 		// The cost comes from config and is checked on the client only to choose a dialog. The
 		// server handles the make-up, and the new counts arrive through YUEQIANDAO_NUM_CHANGE.
 		if (PawnManager.MainPlayer.YuanBao.Count < needNum) {
@@ -461,8 +462,8 @@ public class SUIYueQianDaoPanel : SUIPanelMobile
         _btnblack.Clicked -= BtnCloseHuode;
         // The subscriptions made in Awake are removed here, so events never reach a destroyed
         // panel.
-        EventManager.UnSubscribe(SCEvent.YUEQIANDAO_NUM_CHANGE, RefreshQianDaoCiShu);
-        EventManager.UnSubscribe(SCEvent.YUEQIANDAO_LINQU, RefreshYueQianDao);
+        EventManager.UnSubscribe(SCEvent.User_QiandaoCountChanged, RefreshQianDaoCiShu);
+        EventManager.UnSubscribe(SCEvent.User_YueQianDaoRefresh, RefreshYueQianDao);
 
         PreInfo = null;
         _preJiangLi = null;

@@ -1,6 +1,7 @@
 using ixtador;
 using System;
 using UnityEngine;
+using TyGame;
 
 /// <summary>
 /// Rank-up popup comparing the previous rank with the current one across level, stamina, hero level

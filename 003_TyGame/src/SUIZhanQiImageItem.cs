@@ -2,6 +2,7 @@ using System;
 using UnityEngine;
 using Ty;
 using ixtador;
+using TyGame;
 
 /// <summary>
 /// Suis the zhan qi image item.

@@ -3,6 +3,7 @@ using UnityEngine;
 using System.Linq;
 using Ty;
 using ixtador;
+using TyGame;
 
 public class SUIZhanQiItemWidget : SUIWidget
 {
@@ -116,13 +117,13 @@ public class SUIZhanQiItemWidget : SUIWidget
         UILabel_level.text = wujiang.Level.ToString();
         AssistInfoConfig assistInfo = null;
         // If AssistType is neither of these, assistInfo stays null and the fallback below runs.
-        if (SUIZhanQiPanel.AssistType == AssistPawnType.AssistZhenQi)
+        if (SUIZhanQiPanel.AssistType == AssistPawnType.ZhanQi)
         {
             // The indexer throws when this hero ID has no entry; the first row whose SkillLevel
             // equals the owned level wins.
             assistInfo = AssistManager.DicZhanqiAssistInfo[PawnInfo.ID].Where(item => item.SkillLevel == wujiang.Level).FirstOrDefault();
         }
-        else if (SUIZhanQiPanel.AssistType == AssistPawnType.AssistZhanGu)
+        else if (SUIZhanQiPanel.AssistType == AssistPawnType.ZhanGu)
         {
             assistInfo = AssistManager.DicZhanguAssistInfo[PawnInfo.ID].Where(item => item.SkillLevel == wujiang.Level).FirstOrDefault();
         }

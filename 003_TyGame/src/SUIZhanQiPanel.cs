@@ -4,6 +4,7 @@ using System.Linq;
 using UnityEngine;
 using ixtador;
 using Ty;
+using TyGame;
 
 [PanelAttribute("UIZhanQi")]
 public class SUIZhanQiPanel : SUIPanelMobile
@@ -86,11 +87,11 @@ public class SUIZhanQiPanel : SUIPanelMobile
 
         switch (AssistType)
         {
-            case AssistPawnType.YuanAssist:
+            case AssistPawnType.ZhanGu:
                 UILabel_Title.text = NameManager.FindNameById(70083);
-                if (AssistManager.DicAssistWujiang.ContainsKey(AssistPawnType.YuanAssist))
+                if (AssistManager.DicAssistWujiang.ContainsKey(AssistPawnType.ZhanGu))
                 {
-                    listWujiang = AssistManager.DicAssistWujiang[AssistPawnType.YuanAssist].OrderByDescending(item => item.Level).ToList();
+                    listWujiang = AssistManager.DicAssistWujiang[AssistPawnType.ZhanGu].OrderByDescending(item => item.Level).ToList();
                 }
 
                 listZhanqiID = AssistManager.DicZhanguInfo.Values.Select(item => item.ID).ToList();
@@ -107,11 +108,11 @@ public class SUIZhanQiPanel : SUIPanelMobile
                     listPawnInfo.Add(DataTemplate<PawnInfoConfig>.GetData(listZhanqiID[i]));
                 }
                 break;
-            case AssistPawnType.ZhanQiAssist:
+            case AssistPawnType.ZhanQi:
                 UILabel_Title.text = NameManager.FindNameById(70082);
-                if (AssistManager.DicAssistWujiang.ContainsKey(AssistPawnType.ZhanQiAssist))
+                if (AssistManager.DicAssistWujiang.ContainsKey(AssistPawnType.ZhanQi))
                 {
-                    listWujiang = AssistManager.DicAssistWujiang[AssistPawnType.ZhanQiAssist].OrderByDescending(item => item.Level).ToList();
+                    listWujiang = AssistManager.DicAssistWujiang[AssistPawnType.ZhanQi].OrderByDescending(item => item.Level).ToList();
                 }
 
                 listZhanqiID = AssistManager.DicZhanqiInfo.Values.Select(item => item.ID).ToList();
@@ -275,7 +276,7 @@ public class SUIZhanQiPanel : SUIPanelMobile
         {
             return;
         }
-        if (AssistType == AssistPawnType.ZhanQiAssist)
+        if (AssistType == AssistPawnType.ZhanQi)
         {
             Instance.ItemId = 1001;
         }
@@ -305,7 +306,7 @@ public class SUIZhanQiPanel : SUIPanelMobile
         {
             return;
         }
-        if (AssistType == AssistPawnType.ZhanQiAssist)
+        if (AssistType == AssistPawnType.ZhanQi)
         {
             Instance.ItemId = 1001;
         }

@@ -3,6 +3,7 @@ using UnityEngine;
 using Ty;
 using System.Linq;
 using ixtador;
+using TyGame;
 
 /// <summary>
 /// Suis the zhan qi star item.

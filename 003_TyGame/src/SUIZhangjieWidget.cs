@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Linq;
 using System;
 using ixtador;
+using TyGame;
 
 public class SUIZhangjieWidget : SGMonoBehaviour
 {

@@ -8,7 +8,6 @@ using ixtador;
 
 using Ty;
 
-using DataTable;
 
 /// <summary>
 /// Recruit panel for the dungeon's recruitable general. Copper and gold are each bought up to

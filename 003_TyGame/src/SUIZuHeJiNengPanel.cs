@@ -126,8 +126,8 @@ public class SUIZuHeJiNengPanel : SUIPanelMobile
             {
                 // While FIGHT_SELECT is finished and SECOND_FIGHTSKILL is still pending, the label
                 // always shows text 100000512 and the stored choice is not adopted.
-                if(!GameLogic.IsNoobGuideUndone(NoobGuideGroup.FIGHT_SELECT)
-                    && GameLogic.IsNoobGuideUndone(NoobGuideGroup.SECOND_FIGHTSKILL))
+                if(!GameLogic.IsNoobGuideUndone(NoobGuideGroup.Zuhejineng)
+                    && GameLogic.IsNoobGuideUndone(NoobGuideGroup.ZhandouZuheji))
                 {
                     UILabel_Label.text = NameManager.FindNameById(100000512);
                     return;
@@ -513,7 +513,7 @@ public class SUIZuHeJiNengPanel : SUIPanelMobile
 
     private void UIButton_BtnJunShiYe_Clicked(GameObject go)
     {
-        int juewei = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.JUNSHI_OPEN_CONDITON);
+        int juewei = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.JunshiJinengKaiqiDengji);
         // Below the configured rank, a tooltip is shown with the required rank placed between two
         // texts.
         if (PawnManager.MainPlayer.Juewei.ID < juewei)

@@ -39,7 +39,7 @@ public class SceneManager : MonoBehaviour
         m_playable = false;
         m_firstLoad = false;
 
-        m_subSystemReset = EventManager.Subscribe(SCEvent.on_system_reset);
+        m_subSystemReset = EventManager.Subscribe(SCEvent.System_Reset);
         m_subSystemReset.Handler = OnSystemReset;
     }
 
@@ -72,7 +72,7 @@ public class SceneManager : MonoBehaviour
 
         SoundManager.PlayBGMBySceneName(name);
         yield return new WaitForSeconds(SceneManager.SCENE_LOADING_WAITTIME);
-        EventManager.Notify(SCEvent.on_enter_scene);
+        EventManager.Notify(SCEvent.Scene_Loaded);
         m_playable = true;
     }
 

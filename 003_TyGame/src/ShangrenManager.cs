@@ -123,7 +123,7 @@ public class ShangrenManager
         }
 
         // Raised once, after every slot in the message has been processed.
-        EventManager.Notify(SCEvent.SHANGREN_ITEM_INIT);
+        EventManager.Notify(SCEvent.Shangren_Refresh);
     }
 
     private static void HandleBuyXianliangShopItem_S2C_Received(BuyXianliangShopItem_S2C obj, object data)
@@ -141,8 +141,8 @@ public class ShangrenManager
                 {
                     // The flag key holds only the day of the month.
                     int Day = DateTime.Now.Day;
-                    if (obj.ShopType == ShopType.GX) PlayerPrefsEx.SetBool("IsGongXianToDay" + Day, true);
-                    if (obj.ShopType == ShopType.GD) PlayerPrefsEx.SetBool("IsGongXunToDay" + Day, true);
+                    if (obj.ShopType == ShopType.Gongxian) PlayerPrefsEx.SetBool("IsGongXianToDay" + Day, true);
+                    if (obj.ShopType == ShopType.ShiLian) PlayerPrefsEx.SetBool("IsGongXunToDay" + Day, true);
                 }
             }
         }

@@ -6,6 +6,9 @@ using ixtador;
 
 public class SkillManager
 {
+    // Kinds of skill release passed to PawnData.UseSkill: the big skill (slot 2) and the small auto skill (slot 1).
+    public const int ____BigSkill = 1;
+    public const int ____AutoSkill = 2;
     /// <summary>
     /// These are keyed by skill ID and filled from the server's hero skill messages.
     /// </summary>
@@ -54,7 +57,7 @@ public class SkillManager
         ixtador.InitSkill_S2C.Received += HandleInitSkillReceived;
         ixtador.UpdateSkillLevel_S2C.Received += HandleUpdateSkillLevelReceived;
         ixtador.YuanbaoResetSkillCD_S2C.Received += HandleYuanbaoResetSkillCDReceived;
-        EventManager.Subscribe(SCEvent.MAINPLAYER_JUNSHIJINENG_CHANGED, HandleUserJunshiJinengChanged);
+        EventManager.Subscribe(SCEvent.User_JunshiJinengChange, HandleUserJunshiJinengChanged);
         ixtador.InitJunshiJineng_S2C.Received += HandleInitJunshiJineng_S2C_Received;
         ixtador.JunshiJinengLevelUp_S2C.Received += HandleJunshiJinengLevelUp_S2C_Received;
     }
@@ -64,7 +67,7 @@ public class SkillManager
         ixtador.InitSkill_S2C.Received -= HandleInitSkillReceived;
         ixtador.UpdateSkillLevel_S2C.Received -= HandleUpdateSkillLevelReceived;
         ixtador.YuanbaoResetSkillCD_S2C.Received -= HandleYuanbaoResetSkillCDReceived;
-        EventManager.UnSubscribe(SCEvent.MAINPLAYER_JUNSHIJINENG_CHANGED, HandleUserJunshiJinengChanged);
+        EventManager.UnSubscribe(SCEvent.User_JunshiJinengChange, HandleUserJunshiJinengChanged);
         ixtador.InitJunshiJineng_S2C.Received -= HandleInitJunshiJineng_S2C_Received;
         ixtador.JunshiJinengLevelUp_S2C.Received -= HandleJunshiJinengLevelUp_S2C_Received;
     }
@@ -175,7 +178,7 @@ public class SkillManager
                 }
             }
         }
-        EventManager.Notify(SCEvent.SKILL_UPGRADE, new object[] { obj });
+        EventManager.Notify(SCEvent.Skill_Upgrade, new object[] { obj });
     }
 
     public void HandleYuanbaoResetSkillCDReceived(ixtador.YuanbaoResetSkillCD_S2C obj, object data)
@@ -193,7 +196,7 @@ public class SkillManager
     {
         // When the ID is unknown, TryGetValue sets the current commander skill to null.
         _dicJunshiJineng.TryGetValue(PawnManager.MainPlayer.UserInfo2.JunshiJinengId, out _curJunshiJineng);
-        EventManager.Notify(SCEvent.CUR_JUNSHIJINENG);
+        EventManager.Notify(SCEvent.User_JunshiJinengRefresh);
     }
 
     private void HandleInitJunshiJineng_S2C_Received(ixtador.InitJunshiJineng_S2C obj, object data)
@@ -221,7 +224,7 @@ public class SkillManager
         {
             ClientLog.Log(string.Format("InitJunshiJineng_S2C CurJunshiJineng.ID:{0} CurJunshiJineng.Level:{1}", CurJunshiJineng.ID, CurJunshiJineng.Level));
         }
-        EventManager.Notify(SCEvent.CUR_JUNSHIJINENG);
+        EventManager.Notify(SCEvent.User_JunshiJinengRefresh);
     }
 
     private void HandleJunshiJinengLevelUp_S2C_Received(ixtador.JunshiJinengLevelUp_S2C obj, object data)
@@ -251,7 +254,7 @@ public class SkillManager
             _dicJunshiJineng.Add(junshiji.ID, junshiji);
             ClientLog.Log(string.Format("JunshiJinengLevelUp_S2C item.ID:{0} item.Level:{1}", junshiji.ID, junshiji.Level));
         }
-        EventManager.Notify(SCEvent.CUR_JUNSHIJINENG);
+        EventManager.Notify(SCEvent.User_JunshiJinengRefresh);
     }
 
     public static List<Skill> FindSkillByPawnId(int wujiangId)
@@ -417,7 +420,7 @@ public class SkillManager
 
         switch (pawnSkill.BuffEffect1)
         {
-            case Enums.EffectType.E_T_HPMAX:
+            case Enums.EffectType.ET_HP:
                 if (pawnSkill.BuffDamType == Enums.BuffDamType.BUFF_DAM_PER)
                 {
                     // Convert.ToInt32 rounds halves to the even neighbour, so 2.5 becomes 2 and
@@ -429,7 +432,7 @@ public class SkillManager
                     attr.MaxHP += Convert.ToInt32(value);
                 }
                 break;
-            case Enums.EffectType.E_T_REHP:
+            case Enums.EffectType.ET_HPResume:
                 if (pawnSkill.BuffDamType == Enums.BuffDamType.BUFF_DAM_PER)
                 {
                     attr.HPReSpeed += Convert.ToInt32(attr.HPReSpeed * value * 0.01);
@@ -439,7 +442,7 @@ public class SkillManager
                     attr.HPReSpeed += Convert.ToInt32(value);
                 }
                 break;
-            case Enums.EffectType.E_T_STR:
+            case Enums.EffectType.ET_Str:
                 int addstr = 0;
                 if (pawnSkill.BuffDamType == Enums.BuffDamType.BUFF_DAM_PER)
                 {
@@ -454,7 +457,7 @@ public class SkillManager
                 // pawnData.WuJiang and its InfoConfig to be set.
                 GameFormula.RefreshPawnAttrib(attr, pawnData.WuJiang.InfoConfig.MainType, addstr, 0, 0, true);
                 break;
-            case Enums.EffectType.E_T_DEX:
+            case Enums.EffectType.ET_Dex:
                 int adddex = 0;
                 if (pawnSkill.BuffDamType == Enums.BuffDamType.BUFF_DAM_PER)
                 {
@@ -467,7 +470,7 @@ public class SkillManager
                 attr.Dex += adddex;
                 GameFormula.RefreshPawnAttrib(attr, pawnData.WuJiang.InfoConfig.MainType, 0, adddex, 0, true);
                 break;
-            case Enums.EffectType.E_T_INT:
+            case Enums.EffectType.ET_Int:
                 int addint = 0;
                 if (pawnSkill.BuffDamType == Enums.BuffDamType.BUFF_DAM_PER)
                 {
@@ -504,7 +507,7 @@ public class SkillManager
         }
 
         // Only a constant MP bonus reaches the callback. A percentage MP bonus is not reported.
-        if (pawnSkill.BuffEffect1 == Enums.EffectType.E_T_MP && pawnSkill.BuffDamType == Enums.BuffDamType.BUFF_DAM_CON)
+        if (pawnSkill.BuffEffect1 == Enums.EffectType.ET_MP && pawnSkill.BuffDamType == Enums.BuffDamType.BUFF_DAM_CON)
         {
             float value = pawnSkill.OnceDamage + pawnSkill.OnceDamageAdd * (junshiji.Level - 1);
             if (null != action)
@@ -593,7 +596,7 @@ public class SkillManager
         {
             // With bAdd set, PHYDEFENCE only affects SDT_PHY attacks and MAGDEFENCE only affects
             // SDT_TAC attacks, and the value is added.
-            if (effectType == Enums.EffectType.E_T_PHYDEFENCE && attackSkill.SkillDamageType == Enums.SkillDamageType.SDT_PHY)
+            if (effectType == Enums.EffectType.ET_PDamReduce && attackSkill.SkillDamageType == Enums.SkillDamageType.SDT_PHY)
             {
                 if (pawnSkill.BuffDamType == Enums.BuffDamType.BUFF_DAM_PER)
                 {
@@ -604,7 +607,7 @@ public class SkillManager
                     baseNum += Convert.ToInt32(value);
                 }
             }
-            else if (effectType == Enums.EffectType.E_T_MAGDEFENCE && attackSkill.SkillDamageType == Enums.SkillDamageType.SDT_TAC)
+            else if (effectType == Enums.EffectType.ET_MDamReduce && attackSkill.SkillDamageType == Enums.SkillDamageType.SDT_TAC)
             {
                 if (pawnSkill.BuffDamType == Enums.BuffDamType.BUFF_DAM_PER)
                 {
@@ -620,7 +623,7 @@ public class SkillManager
         {
             // With bAdd clear, PHYDAMAGE and MAGDAMAGE subtract the value instead, with the same
             // pairing of damage types.
-            if (effectType == Enums.EffectType.E_T_PHYDAMAGE && attackSkill.SkillDamageType == Enums.SkillDamageType.SDT_PHY)
+            if (effectType == Enums.EffectType.ET_PDam && attackSkill.SkillDamageType == Enums.SkillDamageType.SDT_PHY)
             {
                 if (pawnSkill.BuffDamType == Enums.BuffDamType.BUFF_DAM_PER)
                 {
@@ -631,7 +634,7 @@ public class SkillManager
                     baseNum += Convert.ToInt32(-value);
                 }
             }
-            else if (effectType == Enums.EffectType.E_T_MAGDAMAGE && attackSkill.SkillDamageType == Enums.SkillDamageType.SDT_TAC)
+            else if (effectType == Enums.EffectType.ET_MDam && attackSkill.SkillDamageType == Enums.SkillDamageType.SDT_TAC)
             {
                 if (pawnSkill.BuffDamType == Enums.BuffDamType.BUFF_DAM_PER)
                 {

@@ -2,6 +2,7 @@ using UnityEngine;
 using System;
 using System.Linq;
 using ixtador;
+using TyGame;
 
 /// <summary>
 /// One reward cell of a lottery result: an item, a hero or a currency, plus intro tweens.

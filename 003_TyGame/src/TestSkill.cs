@@ -1,4 +1,5 @@
 using UnityEngine;
+using ixtador;
 
 internal class TestSkill : MonoBehaviour
 {
@@ -47,7 +48,7 @@ internal class TestSkill : MonoBehaviour
     void InitPawnObj()
     {
         PawnObj = new PawnObj();
-        PawnObj.InitPawn(101);
+        PawnObj.InitPawn(101, null);
         PlayerData = BattleManager.CreatePawnData();
         PlayerData.InitPawnData(PawnObj.Pawn, PawnObj.RealPawnAttrib, PlayerType.PT_Player, MonsterSubType.PT_Normal, false);
         PlayerData.InitPawnDataSkill(PawnObj.PawnInfo, false, null, 1);
@@ -107,7 +108,7 @@ internal class TestSkill : MonoBehaviour
         // also runs after a swap.
         if (Player == null)
         {
-            PawnObj.InitPawn(PlayerID);
+            PawnObj.InitPawn(PlayerID, null);
             // IDs above 100 load as a player pawn with arena attributes; 100 and below spawn a
             // level-1 monster instead.
             if (PlayerID > 100)

@@ -289,3 +289,11 @@ public class Tuple<T1, T2, T3> : IStructuralEquatable, IStructuralComparable, IC
         return Comparer<object>.Default.Compare(m_Item1, tuple.Item1) == 0 && Comparer<object>.Default.Compare(m_Item2, tuple.Item2) == 0 && Comparer<object>.Default.Compare(m_Item3, tuple.Item3) == 0;
     }
 }
+
+// Hash combination shared by the tuple classes above.
+public static class Tuple
+{
+    internal static int CombineHashCodes(int h1, int h2) { return ((h1 << 5) + h1) ^ h2; }
+
+    internal static int CombineHashCodes(int h1, int h2, int h3) { return CombineHashCodes(CombineHashCodes(h1, h2), h3); }
+}

@@ -3,6 +3,7 @@ using System.Linq;
 using ixtador;
 using Ty;
 using UnityEngine;
+using TyGame;
 
 /// <summary>
 /// Panel for the daily world boss. It has two views: a preparation view with the last round's
@@ -98,9 +99,9 @@ public class UIShiJieBossPanel : SUIPanelMobile
 
         _pre_ShiJieBossPHB = BundleManager.Instance.LoadResource<GameObject>("Pre_Fuben", "pre_ShiJieBossPHB");
 
-        EventManager.Subscribe(SCEvent.EVENT_SHIJIE_BOSS_HP_CHANGE, HandleWorldBoss_HPChange);
-        EventManager.Subscribe(SCEvent.EVENT_SHIJIE_BOSS_PHB_CHANGE, HandleWorldBoss_PHBChange);
-        EventManager.Subscribe(SCEvent.EVENT_SHIJIE_BOSS_UI_REFRSH, HandleWorldBoss_UIRefresh);
+        EventManager.Subscribe(SCEvent.WorldBoss_HPChange, HandleWorldBoss_HPChange);
+        EventManager.Subscribe(SCEvent.WorldBoss_PHBChange, HandleWorldBoss_PHBChange);
+        EventManager.Subscribe(SCEvent.WorldBoss_UIRefresh, HandleWorldBoss_UIRefresh);
 
         // Cancelling first keeps a second Awake from stacking another repeating request. The first
         // call runs at once, then every 30 seconds, in both views.
@@ -108,10 +109,10 @@ public class UIShiJieBossPanel : SUIPanelMobile
         InvokeRepeating("RequestData", 0.0f, 30.0f);
 
         // The start time is a whole hour. Minutes are always 0.
-        _paramOpenHour = ((int)ConfigHelper.GetCommonConfigValue(CommonConfig.WORLD_BOSS_START_TIME));
+        _paramOpenHour = ((int)ConfigHelper.GetCommonConfigValue(CommonConfig.WorldBossOpenHour));
         // The close time is stored as hour.minutes, with the fraction read as minutes. For
         // example, 21.30 becomes 2130, which splits into hour 21 and minute 30.
-        float paramClose = ConfigHelper.GetCommonConfigValue(CommonConfig.WORLD_BOSS_CLOSE_TIME)*100;
+        float paramClose = ConfigHelper.GetCommonConfigValue(CommonConfig.WorldBossCloseHour)*100;
         var intParam = (int)paramClose;
         _paramCloseHour = intParam/100;
         _paramCloseMin = intParam%100;
@@ -164,9 +165,9 @@ public class UIShiJieBossPanel : SUIPanelMobile
 
         CancelInvoke("RequestData");
 
-        EventManager.UnSubscribe(SCEvent.EVENT_SHIJIE_BOSS_HP_CHANGE, HandleWorldBoss_HPChange);
-        EventManager.UnSubscribe(SCEvent.EVENT_SHIJIE_BOSS_PHB_CHANGE, HandleWorldBoss_PHBChange);
-        EventManager.UnSubscribe(SCEvent.EVENT_SHIJIE_BOSS_UI_REFRSH, HandleWorldBoss_UIRefresh);
+        EventManager.UnSubscribe(SCEvent.WorldBoss_HPChange, HandleWorldBoss_HPChange);
+        EventManager.UnSubscribe(SCEvent.WorldBoss_PHBChange, HandleWorldBoss_PHBChange);
+        EventManager.UnSubscribe(SCEvent.WorldBoss_UIRefresh, HandleWorldBoss_UIRefresh);
 
         // Sent once as the panel goes away, with false. RequestData always sends true.
         ShijieBossRequestHPData_C2S.Send(false);
@@ -302,9 +303,9 @@ public class UIShiJieBossPanel : SUIPanelMobile
             var guildbuffCishu = (guildInfo == null) ? 0 : guildInfo.BuyBuffCiSHu;
 
             // These are read as seconds, because they are compared with TotalSeconds below.
-            var personalBuffRemainTime = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.WORLD_BOSS_SELF_BUFF_DELAY);
-            var guildBuffRemainTime = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.WORLD_BOSS_GUILD_BUFF_DELAY);
-            var challengeCDRemainTime = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.WORLD_BOSS_LEFT_TIME);
+            var personalBuffRemainTime = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.WorldBossPersonalBuffDamageBuyCD);
+            var guildBuffRemainTime = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.WorldBossGuildBuffDamageBuyCD);
+            var challengeCDRemainTime = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.WorldBossChanllengeCD);
 
             // Each bonus is the number of buys times the per-buy percent. For example, 2 buys at 5
             // shows "10%".
@@ -336,7 +337,7 @@ public class UIShiJieBossPanel : SUIPanelMobile
 
                 UILabel_lblGuildBuffRemainTime.SetActiveByNGUITools(_buyGuildBuffRemainSecond > 0);
 
-                UILabel_lblGuildBuffYuanbao.text = ((int) ConfigHelper.GetCommonConfigValue(CommonConfig.WORLD_BOSS_GUILD_BUFF_COST)).ToString();
+                UILabel_lblGuildBuffYuanbao.text = ((int) ConfigHelper.GetCommonConfigValue(CommonConfig.WorldBossBuyGuildBuffCostYuanbao)).ToString();
             }
             else
             {
@@ -356,7 +357,7 @@ public class UIShiJieBossPanel : SUIPanelMobile
 
             UILabel_lblPersonalBuffRemainTime.SetActiveByNGUITools(_buyPersonalBuffRemainSecond > 0);
 
-            UILabel_lblPersonalBuffYuanbao.text = ((int) ConfigHelper.GetCommonConfigValue(CommonConfig.WORLD_BOSS_SELF_BUFF_COST)).ToString();
+            UILabel_lblPersonalBuffYuanbao.text = ((int) ConfigHelper.GetCommonConfigValue(CommonConfig.WorldBossBuyPersonalBuffCostYuanbao)).ToString();
 
             if (userInfo != null && userInfo.LastTiaoZhanTime > 0)
             {
@@ -593,7 +594,7 @@ public class UIShiJieBossPanel : SUIPanelMobile
         {
             // The fight type and the fighter limits must be set before the selection panel opens,
             // because it reads them. BackClickPanel makes Back return to this panel.
-            PawnManager.MainPlayer.m_FightType = EFightType.FightWorldShijieBoss;
+            PawnManager.MainPlayer.m_FightType = EFightType.WorldBoss;
             PlayerPawnDef.MaxFightPlayerNum = PlayerPawnDef.MaxFightFubenPlayerNum;
             SUIFightSelectPanel.MaxSelectPawnNumer = PlayerPawnDef.MaxFightPlayerNum;
             SUIFightSelectPanel.BackClickPanel = this;
@@ -618,7 +619,7 @@ public class UIShiJieBossPanel : SUIPanelMobile
         }
 
         // Uses the same confirmation text id as the guild buff, with the personal cost filled in.
-        var yuanbao = ((int)ConfigHelper.GetCommonConfigValue(CommonConfig.WORLD_BOSS_SELF_BUFF_COST));
+        var yuanbao = ((int)ConfigHelper.GetCommonConfigValue(CommonConfig.WorldBossBuyPersonalBuffCostYuanbao));
 
         SUIMessageBox.ShowMessageBoxOKCancel(string.Format(NameManager.FindNameById(70374), yuanbao), NameManager.FindNameById(10000052), NameManager.FindNameById(10000053),
              () =>
@@ -646,7 +647,7 @@ public class UIShiJieBossPanel : SUIPanelMobile
             return;
         }
 
-        var yuanbao = ((int)ConfigHelper.GetCommonConfigValue(CommonConfig.WORLD_BOSS_GUILD_BUFF_COST));
+        var yuanbao = ((int)ConfigHelper.GetCommonConfigValue(CommonConfig.WorldBossBuyGuildBuffCostYuanbao));
 
         SUIMessageBox.ShowMessageBoxOKCancel(string.Format(NameManager.FindNameById(70374), yuanbao), NameManager.FindNameById(10000052), NameManager.FindNameById(10000053),
            () =>

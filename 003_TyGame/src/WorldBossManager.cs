@@ -160,8 +160,8 @@ public class WorldBossManager
 
         // TotalDamageAdd picks these values up only when it is next recomputed, which happens on a
         // personal or guild boss info message.
-        percentPersonalBuff = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.BUY_PersonalBossCiShuAddValue);
-        percentGuildBuff = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.BUY_GuildBossCiShuAddValue);
+        percentPersonalBuff = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.WorldBossPersonalBuffDamageAddPercent);
+        percentGuildBuff = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.WorldBossGuildBuffDamageAddPercent);
     }
     /// <summary>
     /// 初始化BOSS信息
@@ -207,7 +207,7 @@ public class WorldBossManager
         {
             boss.BossCurHP = obj.BossCurHP;
         }
-        EventManager.Notify(SCEvent.UpdateShiJieBossCurHP, obj);
+        EventManager.Notify(SCEvent.WorldBoss_HPChange, obj);
     }
     /// <summary>
     /// 初始化个人世界BOSS
@@ -222,7 +222,7 @@ public class WorldBossManager
         }
         _personalWorldBossInfo = obj.UserShiJieBoss;
         RefreshTotalDamageAddFactor();
-        EventManager.Notify(SCEvent.WorldBossInfoChanged);
+        EventManager.Notify(SCEvent.WorldBoss_UIRefresh);
     }
     
     public static float TotalDamageAdd = 0;
@@ -249,7 +249,7 @@ public class WorldBossManager
         }
         _guildWorldBossInfo = obj.GuildShiJieBoss;
         RefreshTotalDamageAddFactor();
-        EventManager.Notify(SCEvent.WorldBossInfoChanged);
+        EventManager.Notify(SCEvent.WorldBoss_UIRefresh);
     }
     /// <summary>
     /// 刷新仙盟世界BOSS排名
@@ -263,7 +263,7 @@ public class WorldBossManager
             return;
         }
         _guildPaiming = obj.GuildPaiming;
-        EventManager.Notify(SCEvent.WorldBossInfoChanged);
+        EventManager.Notify(SCEvent.WorldBoss_UIRefresh);
     }
     /// <summary>
     /// 刷新个人世界BOSS排名
@@ -277,7 +277,7 @@ public class WorldBossManager
             return;
         }
         _personalPaiming = obj.UserPaiming;
-        EventManager.Notify(SCEvent.WorldBossInfoChanged);
+        EventManager.Notify(SCEvent.WorldBoss_UIRefresh);
     }
     /// <summary>
     /// 初始化仙盟世界BOSS伤害排行
@@ -294,7 +294,7 @@ public class WorldBossManager
         // stale data. The highest damage comes first, and ties keep the server's order. A null
         // list keeps the previous ranking.
         _listGuildPHBDamage = obj.ListGHPHB.OrderByDescending(ele => ele.Damage).ToList();
-        EventManager.Notify(SCEvent.WorldBossDamageHBInfoChanged);
+        EventManager.Notify(SCEvent.WorldBoss_PHBChange);
     }
     /// <summary>
     /// 初始化个人世界BOSS伤害排行
@@ -310,7 +310,7 @@ public class WorldBossManager
         // The same replace-and-sort rule as the guild ranking applies: highest damage first, and a
         // null list keeps the previous one.
         _listPersonalPHBDamage = obj.ListPHB.OrderByDescending(ele => ele.Damage).ToList();
-        EventManager.Notify(SCEvent.WorldBossDamageHBInfoChanged);
+        EventManager.Notify(SCEvent.WorldBoss_PHBChange);
     }
     /// <summary>
     /// 初始化上一次击杀伤害，不一定是本人
@@ -325,7 +325,7 @@ public class WorldBossManager
         }
         // A message without DamInfo leaves the previous killer in place.
         _lastPlayerDamage = obj.DamInfo;
-        EventManager.Notify(SCEvent.WorldBossInfoChanged);
+        EventManager.Notify(SCEvent.WorldBoss_UIRefresh);
     }
     /// <summary>
     /// 初始化上一次世界BOSS三个人伤害
@@ -340,7 +340,7 @@ public class WorldBossManager
         }
         // The list is sorted by ascending LastPaiMing, so index 0 holds the smallest rank value.
         _listThreePlayerDamage = obj.DamInfo.OrderBy(item => item.LastPaiMing).ToList();
-        EventManager.Notify(SCEvent.WorldBossInfoChanged);
+        EventManager.Notify(SCEvent.WorldBoss_UIRefresh);
     }
 
 
@@ -351,7 +351,7 @@ public class WorldBossManager
             return;
         }
         _lastPersonalDamage = obj.Damage;
-        EventManager.Notify(SCEvent.WorldBossInfoChanged);
+        EventManager.Notify(SCEvent.WorldBoss_UIRefresh);
     }
     /// <summary>
     /// 获得清除挑战时间所需元宝
@@ -359,7 +359,7 @@ public class WorldBossManager
     /// <returns></returns>
     public static int GetYuanbaoForClearChallengeTime()
     {
-        int maxBuyTime = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.MAX_FightCD);
+        int maxBuyTime = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.WorldBossClearChallengeCDMaxParam);
         // This prices the next reset, so it is the reset count plus one. It is clamped so any
         // reset past the maximum costs the last tier. For example, with a maximum of 5, a count of
         // 2 uses tier 3 and a count of 7 uses tier 5. Without personal info, tier 0 is looked up.

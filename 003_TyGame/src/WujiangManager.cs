@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using ixtador;
 using UnityEngine;
 using System.Linq;
-using mw.Enums;
-using Assets.Scripts.Talent;
-
+using static ixtador.Enums;
 public class WujiangManager
 {
     // key -- PawnObj.PawnID
@@ -108,22 +106,22 @@ public class WujiangManager
         if (obj.Property == 2)
         {
             player.Level = obj.Value;
-            EventManager.Notify(SCEvent.Wujiang_Data_Level, player);
+            EventManager.Notify(SCEvent.Wujiang_LevelUp, player);
         }
         else if (obj.Property == 3)
         {
             player.CurExp = obj.Value;
-            EventManager.Notify(SCEvent.Wujiang_Data_Exp, player);
+            EventManager.Notify(SCEvent.Wujiang_ExpUp, player);
         }
         else if (obj.Property == 4)
         {
             player.Quality = obj.Value;
-            EventManager.Notify(SCEvent.Wujiang_Data_JieJi);
+            EventManager.Notify(SCEvent.Wujiang_QualityUp);
         }
         else if (obj.Property == 5)
         {
             player.Jinjie = obj.Value;
-            EventManager.Notify(SCEvent.Wujiang_Data_JinJie);
+            EventManager.Notify(SCEvent.Wujiang_JinJie);
         }
         // Runs for any Property value, including codes that change nothing above.
         WujiangAssistRefresh(obj.ID);
@@ -138,7 +136,7 @@ public class WujiangManager
             m_TempPawn = CreatePlayerLocal(wujiang.ID, wujiang);
             AddPlayer(m_TempPawn);
         }
-        EventManager.Notify(SCEvent.Wujiang_Add_Refesh);
+        EventManager.Notify(SCEvent.Wujiang_Add);
 
         bool notifyRefresh = false;
         foreach (var item in obj.wujiang)
@@ -198,11 +196,11 @@ public class WujiangManager
 
         switch (assistPawnType)
         {
-            case AssistPawnType.kNone:
+            case AssistPawnType.None:
                 break;
-            case AssistPawnType.kAssistSelf:
+            case AssistPawnType.ZhanQi:
                 List<ixtador.Wujiang> pawnList1 ;
-                if (AssistManager.DicAssistWujiang.TryGetValue(AssistPawnType.kAssistSelf, out pawnList1))
+                if (AssistManager.DicAssistWujiang.TryGetValue(AssistPawnType.ZhanQi, out pawnList1))
                 {
                     if (!pawnList1.Any(item => item.ID == wujiang.ID) && wujiang.InfoConfig != null)
                     {
@@ -212,12 +210,12 @@ public class WujiangManager
                 else if (wujiang.InfoConfig != null)
                 {
                     
-                    AssistManager.DicAssistWujiang.Add(AssistPawnType.kAssistSelf, new List<Wujiang>() { wujiang });
+                    AssistManager.DicAssistWujiang.Add(AssistPawnType.ZhanQi, new List<Wujiang>() { wujiang });
                 }
                 break;
-            case AssistPawnType.kAssistOther:
+            case AssistPawnType.ZhanGu:
                 List<ixtador.Wujiang> pawnList2;
-                if (AssistManager.DicAssistWujiang.TryGetValue(AssistPawnType.kAssistOther, out pawnList2))
+                if (AssistManager.DicAssistWujiang.TryGetValue(AssistPawnType.ZhanGu, out pawnList2))
                 {
                     if (!pawnList2.Any(item => item.ID == wujiang.ID) && wujiang.InfoConfig != null)
                     {
@@ -227,13 +225,13 @@ public class WujiangManager
                 else if (wujiang.InfoConfig != null)
                 {
                    
-                    AssistManager.DicAssistWujiang.Add(AssistPawnType.kAssistOther, new List<Wujiang>() { wujiang });
+                    AssistManager.DicAssistWujiang.Add(AssistPawnType.ZhanGu, new List<Wujiang>() { wujiang });
                 }
                 break;
         }
 
         // Fires even for kNone and when nothing was added.
-        EventManager.Notify(SCEvent.Assist_Refesh);
+        EventManager.Notify(SCEvent.WujiangAssist_Refresh);
     }
     private void AddPlayer(PawnObj player)
     {
@@ -591,11 +589,11 @@ public class WujiangManager
             allMainPawns.AddRange(allWarriorPawns);
             allMainPawns.AddRange(allSorcerer);
             var randomList = allMainPawns.GetRandomList(5).ToArray();
-            ClearFightPawnObj(EFightType.EFight);
+            ClearFightPawnObj(EFightType.FuBen);
             for (int i = 0; i < randomList.Length; i++)
             {
                 // AddFightPawnObj ignores duplicates and stops adding at MaxFightSelectPlayerNum.
-                AddFightPawnObj(randomList[i].PawnID, EFightType.EFight);
+                AddFightPawnObj(randomList[i].PawnID, EFightType.FuBen);
             }
         }
     }
@@ -643,22 +641,22 @@ public class WujiangManager
         switch (lunhuiCopy)
         {
             case 0:
-                rateConfig = ConfigHelper.GetCommonConfigValue(CommonConfig.Zhe0);
+                rateConfig = ConfigHelper.GetCommonConfigValue(CommonConfig.YiyouWujiangZaiHuodeZhengWujiangHunposhiZhesuanXishu1Xing);
                 break;
             case 1:
-                rateConfig = ConfigHelper.GetCommonConfigValue(CommonConfig.Zhe1);
+                rateConfig = ConfigHelper.GetCommonConfigValue(CommonConfig.YiyouWujiangZaiHuodeZhengWujiangHunposhiZhesuanXishu2Xing);
                 break;
             case 2:
-                rateConfig = ConfigHelper.GetCommonConfigValue(CommonConfig.Zhe2);
+                rateConfig = ConfigHelper.GetCommonConfigValue(CommonConfig.YiyouWujiangZaiHuodeZhengWujiangHunposhiZhesuanXishu3Xing);
                 break;
             case 3:
-                rateConfig = ConfigHelper.GetCommonConfigValue(CommonConfig.Zhe3);
+                rateConfig = ConfigHelper.GetCommonConfigValue(CommonConfig.YiyouWujiangZaiHuodeZhengWujiangHunposhiZhesuanXishu4Xing);
                 break;
             case 4:
-                rateConfig = ConfigHelper.GetCommonConfigValue(CommonConfig.Zhe4);
+                rateConfig = ConfigHelper.GetCommonConfigValue(CommonConfig.YiyouWujiangZaiHuodeZhengWujiangHunposhiZhesuanXishu5Xing);
                 break;
             case 5:
-                rateConfig = ConfigHelper.GetCommonConfigValue(CommonConfig.Zhe5);
+                rateConfig = ConfigHelper.GetCommonConfigValue(CommonConfig.YiyouWujiangZaiHuodeZhengWujiangHunposhiZhesuanXishu6Xing);
                 break;
         }
         doneZhesuanHunpo = res * rateConfig;

@@ -116,6 +116,9 @@ namespace ixtador
 
         [global::ProtoBuf.ProtoEnum(Name = @"NameDuplicate", Value = 3)]
         NameDuplicate = 3,
+
+        [global::ProtoBuf.ProtoEnum(Name = @"MoneyNotEnough", Value = 4)]
+        MoneyNotEnough = 4,
     }
 
     [global::System.Serializable, ProtoContract(Name = @"GuildExpRewardType")]
@@ -166,6 +169,9 @@ namespace ixtador
 
         [global::ProtoBuf.ProtoEnum(Name = @"AlreadyJoinOther", Value = 4)]
         AlreadyJoinOther = 4,
+
+        [global::ProtoBuf.ProtoEnum(Name = @"GJV_GuildContributionNotEnough", Value = 5)]
+        GJV_GuildContributionNotEnough = 5,
     }
 
     [global::System.Serializable, ProtoContract(Name = @"InviteStatus")]

@@ -336,6 +336,14 @@ namespace ixtador
             ET_MissNum = 22,
             [global::ProtoBuf.ProtoEnum(Name=@"ET_HPStolen", Value=23)]
             ET_HPStolen = 23,
+            [global::ProtoBuf.ProtoEnum(Name=@"EffectTypeMealA", Value=101)]
+            EffectTypeMealA = 101,
+            [global::ProtoBuf.ProtoEnum(Name=@"EffectTypeMealH", Value=102)]
+            EffectTypeMealH = 102,
+            [global::ProtoBuf.ProtoEnum(Name=@"EffectTypeMPStole", Value=103)]
+            EffectTypeMPStole = 103,
+            [global::ProtoBuf.ProtoEnum(Name=@"EffectTypePStole", Value=104)]
+            EffectTypePStole = 104,
         }
         
         /// <summary>

@@ -719,13 +719,13 @@ public sealed partial class mw_proto_serializer0 : ProtoBuf.Meta.TypeModel
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         switch (value)
         {
-            case ixtador.GonggaoArgParseType.GonggaoArgParseType_MinuteTimer:
+            case ixtador.GonggaoArgParseType.None:
                 ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;
-            case ixtador.GonggaoArgParseType.GonggaoArgParseType_NormalRandomGap:
+            case ixtador.GonggaoArgParseType.NameID:
                 ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 break;
-            case ixtador.GonggaoArgParseType.GonggaoArgParseType_DoubleRandomGap:
+            case ixtador.GonggaoArgParseType.WujiangID:
                 ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                 break;
             default:
@@ -748,13 +748,13 @@ public sealed partial class mw_proto_serializer0 : ProtoBuf.Meta.TypeModel
         switch (num)
         {
             case 1:
-                result = ixtador.GonggaoArgParseType.GonggaoArgParseType_MinuteTimer;
+                result = ixtador.GonggaoArgParseType.None;
                 break;
             case 2:
-                result = ixtador.GonggaoArgParseType.GonggaoArgParseType_NormalRandomGap;
+                result = ixtador.GonggaoArgParseType.NameID;
                 break;
             case 3:
-                result = ixtador.GonggaoArgParseType.GonggaoArgParseType_DoubleRandomGap;
+                result = ixtador.GonggaoArgParseType.WujiangID;
                 break;
             default:
                 // An unknown code, such as 0 or 4 from a newer peer, is rejected here rather than

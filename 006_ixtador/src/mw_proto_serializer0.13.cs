@@ -156,13 +156,13 @@ public sealed partial class mw_proto_serializer0 : TypeModel
         // different reward.
         switch (rewardType)
         {
-            case ixtador.GuildExpRewardType.GUILD_EXP_RESTORE_COIN:
+            case ixtador.GuildExpRewardType.TwentyPercentReward:
                 ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;
-            case ixtador.GuildExpRewardType.GUILD_EXP_RESTORE_DIAMOND:
+            case ixtador.GuildExpRewardType.FiftyPercentReward:
                 ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 break;
-            case ixtador.GuildExpRewardType.GUILD_EXP_RESTORE_SAFEBOX:
+            case ixtador.GuildExpRewardType.HundredPercentReward:
                 ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                 break;
             default:
@@ -196,13 +196,13 @@ public sealed partial class mw_proto_serializer0 : TypeModel
                         switch (tmp2)
                         {
                             case 1:
-                                rewardType = ixtador.GuildExpRewardType.GUILD_EXP_RESTORE_COIN;
+                                rewardType = ixtador.GuildExpRewardType.TwentyPercentReward;
                                 break;
                             case 2:
-                                rewardType = ixtador.GuildExpRewardType.GUILD_EXP_RESTORE_DIAMOND;
+                                rewardType = ixtador.GuildExpRewardType.FiftyPercentReward;
                                 break;
                             case 3:
-                                rewardType = ixtador.GuildExpRewardType.GUILD_EXP_RESTORE_SAFEBOX;
+                                rewardType = ixtador.GuildExpRewardType.HundredPercentReward;
                                 break;
                             default:
                                 // Unknown wire numbers are rejected rather than stored as raw
@@ -278,13 +278,13 @@ public sealed partial class mw_proto_serializer0 : TypeModel
                     ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                     switch (reward)
                     {
-                        case ixtador.GuildExpRewardType.GUILD_EXP_RESTORE_COIN:
+                        case ixtador.GuildExpRewardType.TwentyPercentReward:
                             ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                             break;
-                        case ixtador.GuildExpRewardType.GUILD_EXP_RESTORE_DIAMOND:
+                        case ixtador.GuildExpRewardType.FiftyPercentReward:
                             ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                             break;
-                        case ixtador.GuildExpRewardType.GUILD_EXP_RESTORE_SAFEBOX:
+                        case ixtador.GuildExpRewardType.HundredPercentReward:
                             ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                             break;
                         default:
@@ -338,13 +338,13 @@ public sealed partial class mw_proto_serializer0 : TypeModel
                                 switch (tmp2)
                                 {
                                     case 1:
-                                        reward = ixtador.GuildExpRewardType.GUILD_EXP_RESTORE_COIN;
+                                        reward = ixtador.GuildExpRewardType.TwentyPercentReward;
                                         break;
                                     case 2:
-                                        reward = ixtador.GuildExpRewardType.GUILD_EXP_RESTORE_DIAMOND;
+                                        reward = ixtador.GuildExpRewardType.FiftyPercentReward;
                                         break;
                                     case 3:
-                                        reward = ixtador.GuildExpRewardType.GUILD_EXP_RESTORE_SAFEBOX;
+                                        reward = ixtador.GuildExpRewardType.HundredPercentReward;
                                         break;
                                     default:
                                         source.ThrowEnumException(typeof(ixtador.GuildExpRewardType), tmp2);
@@ -367,13 +367,13 @@ public sealed partial class mw_proto_serializer0 : TypeModel
                                 switch (tmp3)
                                 {
                                     case 1:
-                                        reward = ixtador.GuildExpRewardType.GUILD_EXP_RESTORE_COIN;
+                                        reward = ixtador.GuildExpRewardType.TwentyPercentReward;
                                         break;
                                     case 2:
-                                        reward = ixtador.GuildExpRewardType.GUILD_EXP_RESTORE_DIAMOND;
+                                        reward = ixtador.GuildExpRewardType.FiftyPercentReward;
                                         break;
                                     case 3:
-                                        reward = ixtador.GuildExpRewardType.GUILD_EXP_RESTORE_SAFEBOX;
+                                        reward = ixtador.GuildExpRewardType.HundredPercentReward;
                                         break;
                                     default:
                                         source.ThrowEnumException(typeof(ixtador.GuildExpRewardType), tmp3);
@@ -445,13 +445,13 @@ public sealed partial class mw_proto_serializer0 : TypeModel
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         switch (rewardType)
         {
-            case ixtador.GuildExpRewardType.GUILD_EXP_RESTORE_COIN:
+            case ixtador.GuildExpRewardType.TwentyPercentReward:
                 ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;
-            case ixtador.GuildExpRewardType.GUILD_EXP_RESTORE_DIAMOND:
+            case ixtador.GuildExpRewardType.FiftyPercentReward:
                 ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 break;
-            case ixtador.GuildExpRewardType.GUILD_EXP_RESTORE_SAFEBOX:
+            case ixtador.GuildExpRewardType.HundredPercentReward:
                 ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                 break;
             default:
@@ -481,13 +481,13 @@ public sealed partial class mw_proto_serializer0 : TypeModel
                         switch (tmp3)
                         {
                             case 1:
-                                rewardType = ixtador.GuildExpRewardType.GUILD_EXP_RESTORE_COIN;
+                                rewardType = ixtador.GuildExpRewardType.TwentyPercentReward;
                                 break;
                             case 2:
-                                rewardType = ixtador.GuildExpRewardType.GUILD_EXP_RESTORE_DIAMOND;
+                                rewardType = ixtador.GuildExpRewardType.FiftyPercentReward;
                                 break;
                             case 3:
-                                rewardType = ixtador.GuildExpRewardType.GUILD_EXP_RESTORE_SAFEBOX;
+                                rewardType = ixtador.GuildExpRewardType.HundredPercentReward;
                                 break;
                             default:
                                 source.ThrowEnumException(typeof(ixtador.GuildExpRewardType), tmp3);

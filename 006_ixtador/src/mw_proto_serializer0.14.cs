@@ -662,10 +662,10 @@ public sealed partial class mw_proto_serializer0 : TypeModel
         // rather than writing an unmapped number.
         switch (val__VerifyResult)
         {
-            case GuildJoinVerifyResultType.Pending: ProtoWriter.WriteInt32(1, dest); break;
-            case GuildJoinVerifyResultType.Approved: ProtoWriter.WriteInt32(2, dest); break;
-            case GuildJoinVerifyResultType.Rejected: ProtoWriter.WriteInt32(3, dest); break;
-            case GuildJoinVerifyResultType.Already: ProtoWriter.WriteInt32(4, dest); break;
+            case GuildJoinVerifyResultType.JoinVerified: ProtoWriter.WriteInt32(1, dest); break;
+            case GuildJoinVerifyResultType.JoinNotVerified: ProtoWriter.WriteInt32(2, dest); break;
+            case GuildJoinVerifyResultType.JoinFailInCd: ProtoWriter.WriteInt32(3, dest); break;
+            case GuildJoinVerifyResultType.AlreadyJoinOther: ProtoWriter.WriteInt32(4, dest); break;
             default: ProtoWriter.ThrowEnumException(dest, val__VerifyResult); break;
         }
 
@@ -699,10 +699,10 @@ public sealed partial class mw_proto_serializer0 : TypeModel
                     // unnamed enum value.
                     switch (val)
                     {
-                        case 1: newVal__VerifyResult = ixtador.GuildJoinVerifyResultType.Pending; break;
-                        case 2: newVal__VerifyResult = ixtador.GuildJoinVerifyResultType.Approved; break;
-                        case 3: newVal__VerifyResult = ixtador.GuildJoinVerifyResultType.Rejected; break;
-                        case 4: newVal__VerifyResult = ixtador.GuildJoinVerifyResultType.Already; break;
+                        case 1: newVal__VerifyResult = ixtador.GuildJoinVerifyResultType.JoinVerified; break;
+                        case 2: newVal__VerifyResult = ixtador.GuildJoinVerifyResultType.JoinNotVerified; break;
+                        case 3: newVal__VerifyResult = ixtador.GuildJoinVerifyResultType.JoinFailInCd; break;
+                        case 4: newVal__VerifyResult = ixtador.GuildJoinVerifyResultType.AlreadyJoinOther; break;
                         default: source.ThrowEnumException(typeof(ixtador.GuildJoinVerifyResultType), val); break;
                     }
                     obj.VerifyResult = newVal__VerifyResult;

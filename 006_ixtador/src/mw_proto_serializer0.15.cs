@@ -142,13 +142,13 @@ public sealed partial class mw_proto_serializer0 : TypeModel
         // the wire format, but adding a member without a case here makes Write throw.
         switch (changeType)
         {
-            case global::ixtador.ChangeType.AddMember:
+            case global::ixtador.ChangeType.Default:
                 ProtoWriter.WriteInt32(1, dest);
                 break;
-            case global::ixtador.ChangeType.RemoveMember:
+            case global::ixtador.ChangeType.NewMember:
                 ProtoWriter.WriteInt32(2, dest);
                 break;
-            case global::ixtador.ChangeType.UpdateInfo:
+            case global::ixtador.ChangeType.RemoveMember:
                 ProtoWriter.WriteInt32(3, dest);
                 break;
             default:
@@ -209,13 +209,13 @@ public sealed partial class mw_proto_serializer0 : TypeModel
                         switch (wireValue)
                         {
                             case 1:
-                                changeType = global::ixtador.ChangeType.AddMember;
+                                changeType = global::ixtador.ChangeType.Default;
                                 break;
                             case 2:
-                                changeType = global::ixtador.ChangeType.RemoveMember;
+                                changeType = global::ixtador.ChangeType.NewMember;
                                 break;
                             case 3:
-                                changeType = global::ixtador.ChangeType.UpdateInfo;
+                                changeType = global::ixtador.ChangeType.RemoveMember;
                                 break;
                             default:
                                 source.ThrowEnumException(typeof(global::ixtador.ChangeType), wireValue);

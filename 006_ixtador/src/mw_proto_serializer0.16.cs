@@ -1211,13 +1211,13 @@ public sealed partial class mw_proto_serializer0 : global::ProtoBuf.Meta.TypeMod
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch (value)
         {
-            case ixtador.GuildExpRewardType.WeekRankDailyExp:
+            case ixtador.GuildExpRewardType.TwentyPercentReward:
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;
-            case ixtador.GuildExpRewardType.WeekRankGetExp:
+            case ixtador.GuildExpRewardType.FiftyPercentReward:
                 global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 break;
-            case ixtador.GuildExpRewardType.KillMonsterExp:
+            case ixtador.GuildExpRewardType.HundredPercentReward:
                 global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                 break;
             // Any value other than these three members throws instead of being written. This

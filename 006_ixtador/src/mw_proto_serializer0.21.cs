@@ -122,17 +122,17 @@ public sealed partial class mw_proto_serializer0 : TypeModel
         ixtador.ClientType clientType = message.ClientType;
         // CT_STEAM is never written. A reader that sees no field 2 keeps whatever ClientType the
         // message was constructed with.
-        if (clientType != ixtador.ClientType.CT_STEAM)
+        if (clientType != ixtador.ClientType.Web)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             // Values outside the four listed members throw, rather than sending a number the
             // reader would reject.
             switch (clientType)
             {
-                case ixtador.ClientType.CT_STEAM:
-                case ixtador.ClientType.CT_WMF:
-                case ixtador.ClientType.CT_META:
-                case ixtador.ClientType.CT_WEBGL:
+                case ixtador.ClientType.Web:
+                case ixtador.ClientType.iOS:
+                case ixtador.ClientType.Android:
+                case ixtador.ClientType.PC:
                     ProtoWriter.WriteInt32((int)clientType, writer);
                     break;
                 default:
@@ -593,10 +593,10 @@ public sealed partial class mw_proto_serializer0 : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (value)
         {
-            case ixtador.ClientType.CT_STEAM:
-            case ixtador.ClientType.CT_WMF:
-            case ixtador.ClientType.CT_META:
-            case ixtador.ClientType.CT_WEBGL:
+            case ixtador.ClientType.Web:
+            case ixtador.ClientType.iOS:
+            case ixtador.ClientType.Android:
+            case ixtador.ClientType.PC:
                 ProtoWriter.WriteInt32((int)value, writer);
                 break;
             default:
@@ -616,16 +616,16 @@ public sealed partial class mw_proto_serializer0 : TypeModel
         switch (number)
         {
             case 1:
-                result = ixtador.ClientType.CT_STEAM;
+                result = ixtador.ClientType.Web;
                 break;
             case 2:
-                result = ixtador.ClientType.CT_WMF;
+                result = ixtador.ClientType.iOS;
                 break;
             case 3:
-                result = ixtador.ClientType.CT_META;
+                result = ixtador.ClientType.Android;
                 break;
             case 4:
-                result = ixtador.ClientType.CT_WEBGL;
+                result = ixtador.ClientType.PC;
                 break;
             default:
                 reader.ThrowEnumException(typeof(ixtador.ClientType), number);

@@ -21,22 +21,22 @@ public sealed partial class mw_proto_serializer0 : TypeModel
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		switch (chatType)
 		{
-			case ixtador.ChatType.CT_WORLD:
+			case ixtador.ChatType.None:
 				ProtoWriter.WriteInt32(1, b);
 				break;
-			case ixtador.ChatType.CT_PRIVACY:
+			case ixtador.ChatType.PrivateChat:
 				ProtoWriter.WriteInt32(2, b);
 				break;
-			case ixtador.ChatType.CT_FACTION:
+			case ixtador.ChatType.World:
 				ProtoWriter.WriteInt32(3, b);
 				break;
-			case ixtador.ChatType.CT_BROADCAST:
+			case ixtador.ChatType.City:
 				ProtoWriter.WriteInt32(4, b);
 				break;
-			case ixtador.ChatType.CT_LEAGUE:
+			case ixtador.ChatType.Anouncement:
 				ProtoWriter.WriteInt32(5, b);
 				break;
-			case ixtador.ChatType.CT_SYSTEM:
+			case ixtador.ChatType.Guild:
 				ProtoWriter.WriteInt32(6, b);
 				break;
 			default:
@@ -97,22 +97,22 @@ public sealed partial class mw_proto_serializer0 : TypeModel
 						switch (chatTypeValue)
 						{
 							case 1:
-								chatType = ixtador.ChatType.CT_WORLD;
+								chatType = ixtador.ChatType.None;
 								break;
 							case 2:
-								chatType = ixtador.ChatType.CT_PRIVACY;
+								chatType = ixtador.ChatType.PrivateChat;
 								break;
 							case 3:
-								chatType = ixtador.ChatType.CT_FACTION;
+								chatType = ixtador.ChatType.World;
 								break;
 							case 4:
-								chatType = ixtador.ChatType.CT_BROADCAST;
+								chatType = ixtador.ChatType.City;
 								break;
 							case 5:
-								chatType = ixtador.ChatType.CT_LEAGUE;
+								chatType = ixtador.ChatType.Anouncement;
 								break;
 							case 6:
-								chatType = ixtador.ChatType.CT_SYSTEM;
+								chatType = ixtador.ChatType.Guild;
 								break;
 							default:
 								b.ThrowEnumException(typeof(ixtador.ChatType), chatTypeValue);
@@ -241,22 +241,22 @@ public sealed partial class mw_proto_serializer0 : TypeModel
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		switch (chatType)
 		{
-			case ixtador.ChatType.CT_WORLD:
+			case ixtador.ChatType.None:
 				ProtoWriter.WriteInt32(1, b);
 				break;
-			case ixtador.ChatType.CT_PRIVACY:
+			case ixtador.ChatType.PrivateChat:
 				ProtoWriter.WriteInt32(2, b);
 				break;
-			case ixtador.ChatType.CT_FACTION:
+			case ixtador.ChatType.World:
 				ProtoWriter.WriteInt32(3, b);
 				break;
-			case ixtador.ChatType.CT_BROADCAST:
+			case ixtador.ChatType.City:
 				ProtoWriter.WriteInt32(4, b);
 				break;
-			case ixtador.ChatType.CT_LEAGUE:
+			case ixtador.ChatType.Anouncement:
 				ProtoWriter.WriteInt32(5, b);
 				break;
-			case ixtador.ChatType.CT_SYSTEM:
+			case ixtador.ChatType.Guild:
 				ProtoWriter.WriteInt32(6, b);
 				break;
 			default:
@@ -294,22 +294,22 @@ public sealed partial class mw_proto_serializer0 : TypeModel
 						switch (chatTypeValue)
 						{
 							case 1:
-								chatType = ixtador.ChatType.CT_WORLD;
+								chatType = ixtador.ChatType.None;
 								break;
 							case 2:
-								chatType = ixtador.ChatType.CT_PRIVACY;
+								chatType = ixtador.ChatType.PrivateChat;
 								break;
 							case 3:
-								chatType = ixtador.ChatType.CT_FACTION;
+								chatType = ixtador.ChatType.World;
 								break;
 							case 4:
-								chatType = ixtador.ChatType.CT_BROADCAST;
+								chatType = ixtador.ChatType.City;
 								break;
 							case 5:
-								chatType = ixtador.ChatType.CT_LEAGUE;
+								chatType = ixtador.ChatType.Anouncement;
 								break;
 							case 6:
-								chatType = ixtador.ChatType.CT_SYSTEM;
+								chatType = ixtador.ChatType.Guild;
 								break;
 							default:
 								b.ThrowEnumException(typeof(ixtador.ChatType), chatTypeValue);

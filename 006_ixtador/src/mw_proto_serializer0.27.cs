@@ -552,19 +552,19 @@ public sealed partial class mw_proto_serializer0 : TypeModel {
 		case ixtador.ChatType.None:
 			ProtoWriter.WriteInt32(1, dest);
 			break;
-		case ixtador.ChatType.Room:
+		case ixtador.ChatType.PrivateChat:
 			ProtoWriter.WriteInt32(2, dest);
 			break;
-		case ixtador.ChatType.Private:
+		case ixtador.ChatType.World:
 			ProtoWriter.WriteInt32(3, dest);
 			break;
-		case ixtador.ChatType.Gulid:
+		case ixtador.ChatType.City:
 			ProtoWriter.WriteInt32(4, dest);
 			break;
-		case ixtador.ChatType.Union:
+		case ixtador.ChatType.Anouncement:
 			ProtoWriter.WriteInt32(5, dest);
 			break;
-		case ixtador.ChatType.World:
+		case ixtador.ChatType.Guild:
 			ProtoWriter.WriteInt32(6, dest);
 			break;
 		default:
@@ -585,19 +585,19 @@ public sealed partial class mw_proto_serializer0 : TypeModel {
 			result = ixtador.ChatType.None;
 			break;
 		case 2:
-			result = ixtador.ChatType.Room;
+			result = ixtador.ChatType.PrivateChat;
 			break;
 		case 3:
-			result = ixtador.ChatType.Private;
+			result = ixtador.ChatType.World;
 			break;
 		case 4:
-			result = ixtador.ChatType.Gulid;
+			result = ixtador.ChatType.City;
 			break;
 		case 5:
-			result = ixtador.ChatType.Union;
+			result = ixtador.ChatType.Anouncement;
 			break;
 		case 6:
-			result = ixtador.ChatType.World;
+			result = ixtador.ChatType.Guild;
 			break;
 		// Any wire number outside 1..6, including 0, throws. The default result is therefore never
 		// returned for unknown input.

@@ -290,76 +290,76 @@ private static void Write(LadderBuffConfig obj, ProtoWriter writer)
     // whatever its numeric value in the enum.
     switch(tmp1)
     {
-        case ixtador.Enums.EffectType.None:
+        case ixtador.Enums.EffectType.ET_None:
             ProtoWriter.WriteInt32(0, writer);
             break;
-        case ixtador.Enums.EffectType.Str:
+        case ixtador.Enums.EffectType.ET_Str:
             ProtoWriter.WriteInt32(1, writer);
             break;
-        case ixtador.Enums.EffectType.Dex:
+        case ixtador.Enums.EffectType.ET_Dex:
             ProtoWriter.WriteInt32(2, writer);
             break;
-        case ixtador.Enums.EffectType.Int:
+        case ixtador.Enums.EffectType.ET_Int:
             ProtoWriter.WriteInt32(3, writer);
             break;
-        case ixtador.Enums.EffectType.Matk:
+        case ixtador.Enums.EffectType.ET_HP:
             ProtoWriter.WriteInt32(4, writer);
             break;
-        case ixtador.Enums.EffectType.Mdef:
+        case ixtador.Enums.EffectType.ET_PAtt:
             ProtoWriter.WriteInt32(5, writer);
             break;
-        case ixtador.Enums.EffectType.Patk:
+        case ixtador.Enums.EffectType.ET_PDef:
             ProtoWriter.WriteInt32(6, writer);
             break;
-        case ixtador.Enums.EffectType.Pdef:
+        case ixtador.Enums.EffectType.ET_MDef:
             ProtoWriter.WriteInt32(7, writer);
             break;
-        case ixtador.Enums.EffectType.PassiveSkill:
+        case ixtador.Enums.EffectType.ET_MFact:
             ProtoWriter.WriteInt32(8, writer);
             break;
-        case ixtador.Enums.EffectType.ConvertPatk:
+        case ixtador.Enums.EffectType.ET_HPResume:
             ProtoWriter.WriteInt32(9, writer);
             break;
-        case ixtador.Enums.EffectType.ConvertPdef:
+        case ixtador.Enums.EffectType.ET_MPResume:
             ProtoWriter.WriteInt32(10, writer);
             break;
-        case ixtador.Enums.EffectType.OnlyPromotion:
+        case ixtador.Enums.EffectType.ET_CritProp:
             ProtoWriter.WriteInt32(11, writer);
             break;
-        case ixtador.Enums.EffectType.Hit:
+        case ixtador.Enums.EffectType.ET_CritNum:
             ProtoWriter.WriteInt32(12, writer);
             break;
-        case ixtador.Enums.EffectType.Dodge:
+        case ixtador.Enums.EffectType.ET_MoveSpeed:
             ProtoWriter.WriteInt32(13, writer);
             break;
-        case ixtador.Enums.EffectType.Critical:
+        case ixtador.Enums.EffectType.ET_SkillNum:
             ProtoWriter.WriteInt32(14, writer);
             break;
-        case ixtador.Enums.EffectType.CriticalResistance:
+        case ixtador.Enums.EffectType.ET_MP:
             ProtoWriter.WriteInt32(15, writer);
             break;
-        case ixtador.Enums.EffectType.Recover:
+        case ixtador.Enums.EffectType.ET_PreMP:
             ProtoWriter.WriteInt32(16, writer);
             break;
-        case ixtador.Enums.EffectType.LifeStealPercent:
+        case ixtador.Enums.EffectType.ET_PDam:
             ProtoWriter.WriteInt32(17, writer);
             break;
-        case ixtador.Enums.EffectType.ShubiaoQiangzhuang:
+        case ixtador.Enums.EffectType.ET_MDam:
             ProtoWriter.WriteInt32(18, writer);
             break;
-        case ixtador.Enums.EffectType.ShubiaoJiehou:
+        case ixtador.Enums.EffectType.ET_PDamReduce:
             ProtoWriter.WriteInt32(19, writer);
             break;
-        case ixtador.Enums.EffectType.ShubiaoXianfeng:
+        case ixtador.Enums.EffectType.ET_MDamReduce:
             ProtoWriter.WriteInt32(20, writer);
             break;
-        case ixtador.Enums.EffectType.ShubiaoTeji:
+        case ixtador.Enums.EffectType.ET_HitNum:
             ProtoWriter.WriteInt32(21, writer);
             break;
-        case ixtador.Enums.EffectType.AddPDamagePercent:
+        case ixtador.Enums.EffectType.ET_MissNum:
             ProtoWriter.WriteInt32(22, writer);
             break;
-        case ixtador.Enums.EffectType.AddMDamagePercent:
+        case ixtador.Enums.EffectType.ET_HPStolen:
             ProtoWriter.WriteInt32(23, writer);
             break;
         default: ProtoWriter.ThrowEnumException(writer, tmp1); break;
@@ -376,13 +376,13 @@ private static void Write(LadderBuffConfig obj, ProtoWriter writer)
     ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
     switch(tmp3)
     {
-        case ixtador.Enums.BuffDamType.Point:
+        case ixtador.Enums.BuffDamType.BDT_None:
             ProtoWriter.WriteInt32(0, writer);
             break;
-        case ixtador.Enums.BuffDamType.Percent:
+        case ixtador.Enums.BuffDamType.BDT_Num:
             ProtoWriter.WriteInt32(1, writer);
             break;
-        case ixtador.Enums.BuffDamType.PercentOfType:
+        case ixtador.Enums.BuffDamType.BDT_Perc:
             ProtoWriter.WriteInt32(2, writer);
             break;
         default: ProtoWriter.ThrowEnumException(writer, tmp3); break;
@@ -425,30 +425,30 @@ private static LadderBuffConfig Read(LadderBuffConfig obj, ProtoReader reader)
             // side breaks configuration data that was written earlier.
             switch(tmp)
             {
-                case 0:  __typedObj0.BuffType = ixtador.Enums.EffectType.None; break;
-                case 1:  __typedObj0.BuffType = ixtador.Enums.EffectType.Str; break;
-                case 2:  __typedObj0.BuffType = ixtador.Enums.EffectType.Dex; break;
-                case 3:  __typedObj0.BuffType = ixtador.Enums.EffectType.Int; break;
-                case 4:  __typedObj0.BuffType = ixtador.Enums.EffectType.Matk; break;
-                case 5:  __typedObj0.BuffType = ixtador.Enums.EffectType.Mdef; break;
-                case 6:  __typedObj0.BuffType = ixtador.Enums.EffectType.Patk; break;
-                case 7:  __typedObj0.BuffType = ixtador.Enums.EffectType.Pdef; break;
-                case 8:  __typedObj0.BuffType = ixtador.Enums.EffectType.PassiveSkill; break;
-                case 9:  __typedObj0.BuffType = ixtador.Enums.EffectType.ConvertPatk; break;
-                case 10:  __typedObj0.BuffType = ixtador.Enums.EffectType.ConvertPdef; break;
-                case 11:  __typedObj0.BuffType = ixtador.Enums.EffectType.OnlyPromotion; break;
-                case 12:  __typedObj0.BuffType = ixtador.Enums.EffectType.Hit; break;
-                case 13:  __typedObj0.BuffType = ixtador.Enums.EffectType.Dodge; break;
-                case 14:  __typedObj0.BuffType = ixtador.Enums.EffectType.Critical; break;
-                case 15:  __typedObj0.BuffType = ixtador.Enums.EffectType.CriticalResistance; break;
-                case 16:  __typedObj0.BuffType = ixtador.Enums.EffectType.Recover; break;
-                case 17:  __typedObj0.BuffType = ixtador.Enums.EffectType.LifeStealPercent; break;
-                case 18:  __typedObj0.BuffType = ixtador.Enums.EffectType.ShubiaoQiangzhuang; break;
-                case 19:  __typedObj0.BuffType = ixtador.Enums.EffectType.ShubiaoJiehou; break;
-                case 20:  __typedObj0.BuffType = ixtador.Enums.EffectType.ShubiaoXianfeng; break;
-                case 21:  __typedObj0.BuffType = ixtador.Enums.EffectType.ShubiaoTeji; break;
-                case 22:  __typedObj0.BuffType = ixtador.Enums.EffectType.AddPDamagePercent; break;
-                case 23:  __typedObj0.BuffType = ixtador.Enums.EffectType.AddMDamagePercent; break;
+                case 0:  __typedObj0.BuffType = ixtador.Enums.EffectType.ET_None; break;
+                case 1:  __typedObj0.BuffType = ixtador.Enums.EffectType.ET_Str; break;
+                case 2:  __typedObj0.BuffType = ixtador.Enums.EffectType.ET_Dex; break;
+                case 3:  __typedObj0.BuffType = ixtador.Enums.EffectType.ET_Int; break;
+                case 4:  __typedObj0.BuffType = ixtador.Enums.EffectType.ET_HP; break;
+                case 5:  __typedObj0.BuffType = ixtador.Enums.EffectType.ET_PAtt; break;
+                case 6:  __typedObj0.BuffType = ixtador.Enums.EffectType.ET_PDef; break;
+                case 7:  __typedObj0.BuffType = ixtador.Enums.EffectType.ET_MDef; break;
+                case 8:  __typedObj0.BuffType = ixtador.Enums.EffectType.ET_MFact; break;
+                case 9:  __typedObj0.BuffType = ixtador.Enums.EffectType.ET_HPResume; break;
+                case 10:  __typedObj0.BuffType = ixtador.Enums.EffectType.ET_MPResume; break;
+                case 11:  __typedObj0.BuffType = ixtador.Enums.EffectType.ET_CritProp; break;
+                case 12:  __typedObj0.BuffType = ixtador.Enums.EffectType.ET_CritNum; break;
+                case 13:  __typedObj0.BuffType = ixtador.Enums.EffectType.ET_MoveSpeed; break;
+                case 14:  __typedObj0.BuffType = ixtador.Enums.EffectType.ET_SkillNum; break;
+                case 15:  __typedObj0.BuffType = ixtador.Enums.EffectType.ET_MP; break;
+                case 16:  __typedObj0.BuffType = ixtador.Enums.EffectType.ET_PreMP; break;
+                case 17:  __typedObj0.BuffType = ixtador.Enums.EffectType.ET_PDam; break;
+                case 18:  __typedObj0.BuffType = ixtador.Enums.EffectType.ET_MDam; break;
+                case 19:  __typedObj0.BuffType = ixtador.Enums.EffectType.ET_PDamReduce; break;
+                case 20:  __typedObj0.BuffType = ixtador.Enums.EffectType.ET_MDamReduce; break;
+                case 21:  __typedObj0.BuffType = ixtador.Enums.EffectType.ET_HitNum; break;
+                case 22:  __typedObj0.BuffType = ixtador.Enums.EffectType.ET_MissNum; break;
+                case 23:  __typedObj0.BuffType = ixtador.Enums.EffectType.ET_HPStolen; break;
                 // A throw here aborts the whole read. The record is not stored with a default
                 // effect.
                 default: reader.ThrowEnumException(typeof(ixtador.Enums.EffectType), tmp); break;
@@ -468,9 +468,9 @@ private static LadderBuffConfig Read(LadderBuffConfig obj, ProtoReader reader)
             // PercentOfType. Any other value throws, the same way it does when writing.
             switch(tmp)
             {
-                case 0:  __typedObj2.BuffValueType = ixtador.Enums.BuffDamType.Point; break;
-                case 1:  __typedObj2.BuffValueType = ixtador.Enums.BuffDamType.Percent; break;
-                case 2:  __typedObj2.BuffValueType = ixtador.Enums.BuffDamType.PercentOfType; break;
+                case 0:  __typedObj2.BuffValueType = ixtador.Enums.BuffDamType.BDT_None; break;
+                case 1:  __typedObj2.BuffValueType = ixtador.Enums.BuffDamType.BDT_Num; break;
+                case 2:  __typedObj2.BuffValueType = ixtador.Enums.BuffDamType.BDT_Perc; break;
                 default: reader.ThrowEnumException(typeof(ixtador.Enums.BuffDamType), tmp); break;
             }
             break;

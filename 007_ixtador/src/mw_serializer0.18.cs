@@ -548,20 +548,20 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
             default:
                 ProtoBuf.ProtoWriter.ThrowEnumException(writer, e0);
                 break;
-            case ixtador.Enums.IconAtlasType.TYPE_Primary:
+            case ixtador.Enums.IconAtlasType.IconAtlas_None:
                 // Each member is written as its own integer value. The reader maps 0 to 3 back in
                 // the order Primary, High, Medium, Low. Changing an enum member's value without
                 // updating the reader's table breaks round trips.
-                ProtoBuf.ProtoWriter.WriteInt32((int)ixtador.Enums.IconAtlasType.TYPE_Primary, writer);
+                ProtoBuf.ProtoWriter.WriteInt32((int)ixtador.Enums.IconAtlasType.IconAtlas_None, writer);
                 break;
-            case ixtador.Enums.IconAtlasType.TYPE_High:
-                ProtoBuf.ProtoWriter.WriteInt32((int)ixtador.Enums.IconAtlasType.TYPE_High, writer);
+            case ixtador.Enums.IconAtlasType.IconAtlas_Head:
+                ProtoBuf.ProtoWriter.WriteInt32((int)ixtador.Enums.IconAtlasType.IconAtlas_Head, writer);
                 break;
-            case ixtador.Enums.IconAtlasType.TYPE_Medium:
-                ProtoBuf.ProtoWriter.WriteInt32((int)ixtador.Enums.IconAtlasType.TYPE_Medium, writer);
+            case ixtador.Enums.IconAtlasType.IconAtlas_Fuben:
+                ProtoBuf.ProtoWriter.WriteInt32((int)ixtador.Enums.IconAtlasType.IconAtlas_Fuben, writer);
                 break;
-            case ixtador.Enums.IconAtlasType.TYPE_Low:
-                ProtoBuf.ProtoWriter.WriteInt32((int)ixtador.Enums.IconAtlasType.TYPE_Low, writer);
+            case ixtador.Enums.IconAtlasType.IconAtlas_Item:
+                ProtoBuf.ProtoWriter.WriteInt32((int)ixtador.Enums.IconAtlasType.IconAtlas_Item, writer);
                 break;
         }
         val = obj.Condition;
@@ -636,10 +636,10 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
                 int enumValue = reader.ReadInt32();
                 switch (enumValue)
                 {
-                    case 0: tmpEnum00 = ixtador.Enums.IconAtlasType.TYPE_Primary; break;
-                    case 1: tmpEnum00 = ixtador.Enums.IconAtlasType.TYPE_High; break;
-                    case 2: tmpEnum00 = ixtador.Enums.IconAtlasType.TYPE_Medium; break;
-                    case 3: tmpEnum00 = ixtador.Enums.IconAtlasType.TYPE_Low; break;
+                    case 0: tmpEnum00 = ixtador.Enums.IconAtlasType.IconAtlas_None; break;
+                    case 1: tmpEnum00 = ixtador.Enums.IconAtlasType.IconAtlas_Head; break;
+                    case 2: tmpEnum00 = ixtador.Enums.IconAtlasType.IconAtlas_Fuben; break;
+                    case 3: tmpEnum00 = ixtador.Enums.IconAtlasType.IconAtlas_Item; break;
                     default: reader.ThrowEnumException(typeof(ixtador.Enums.IconAtlasType), enumValue); break;
                 }
                 obj.AtlasNum = tmpEnum00;

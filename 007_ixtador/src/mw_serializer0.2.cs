@@ -149,31 +149,31 @@ public sealed partial class mw_serializer0 : TypeModel {
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         switch(val0)
         {
-        case global::ixtador.Enums.SkillDamageType.Undistorted:
+        case global::ixtador.Enums.SkillDamageType.SDT_None:
             {
         ProtoWriter.WriteInt32(0, dest);
             } break;
-        case global::ixtador.Enums.SkillDamageType.DF_None:
+        case global::ixtador.Enums.SkillDamageType.SDT_PAtt:
             {
         ProtoWriter.WriteInt32(1, dest);
             } break;
-        case global::ixtador.Enums.SkillDamageType.DF_Hurt:
+        case global::ixtador.Enums.SkillDamageType.SDT_MAtt:
             {
         ProtoWriter.WriteInt32(2, dest);
             } break;
-        case global::ixtador.Enums.SkillDamageType.DF_Recovery_Hp:
+        case global::ixtador.Enums.SkillDamageType.SDT_Ice:
             {
         ProtoWriter.WriteInt32(3, dest);
             } break;
-        case global::ixtador.Enums.SkillDamageType.DF_Recovery_Sp:
+        case global::ixtador.Enums.SkillDamageType.SDT_Fire:
             {
         ProtoWriter.WriteInt32(4, dest);
             } break;
-        case global::ixtador.Enums.SkillDamageType.DF_Hurt_Max_To_Zero:
+        case global::ixtador.Enums.SkillDamageType.SDT_Poison:
             {
         ProtoWriter.WriteInt32(5, dest);
             } break;
-        case global::ixtador.Enums.SkillDamageType.Special_attack:
+        case global::ixtador.Enums.SkillDamageType.SDT_Lightening:
             {
         ProtoWriter.WriteInt32(6, dest);
             } break;
@@ -186,35 +186,35 @@ public sealed partial class mw_serializer0 : TypeModel {
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         switch(val1)
         {
-        case global::ixtador.Enums.SkillDefineType.Define_wuli:
+        case global::ixtador.Enums.SkillDefineType.SDeT_None:
             {
         ProtoWriter.WriteInt32(0, dest);
             } break;
-        case global::ixtador.Enums.SkillDefineType.Define_minjie:
+        case global::ixtador.Enums.SkillDefineType.SDeT_Normal:
             {
         ProtoWriter.WriteInt32(1, dest);
             } break;
-        case global::ixtador.Enums.SkillDefineType.Define_zhili:
+        case global::ixtador.Enums.SkillDefineType.SDeT_PImmune:
             {
         ProtoWriter.WriteInt32(2, dest);
             } break;
-        case global::ixtador.Enums.SkillDefineType.Define_wuligongji:
+        case global::ixtador.Enums.SkillDefineType.SDeT_MImmune:
             {
         ProtoWriter.WriteInt32(3, dest);
             } break;
-        case global::ixtador.Enums.SkillDefineType.Define_fashugongji:
+        case global::ixtador.Enums.SkillDefineType.SDeT_Ice:
             {
         ProtoWriter.WriteInt32(4, dest);
             } break;
-        case global::ixtador.Enums.SkillDefineType.Define_wulifangyu:
+        case global::ixtador.Enums.SkillDefineType.SDeT_Fire:
             {
         ProtoWriter.WriteInt32(5, dest);
             } break;
-        case global::ixtador.Enums.SkillDefineType.Define_fashufangyu:
+        case global::ixtador.Enums.SkillDefineType.SDeT_Poison:
             {
         ProtoWriter.WriteInt32(6, dest);
             } break;
-        case global::ixtador.Enums.SkillDefineType.Define_shengmingzhi:
+        case global::ixtador.Enums.SkillDefineType.SDeT_Lightening:
             {
         ProtoWriter.WriteInt32(7, dest);
             } break;
@@ -245,25 +245,25 @@ public sealed partial class mw_serializer0 : TypeModel {
             switch(sw0)
             {
             case 0:
-                obj0.AttackType = global::ixtador.Enums.SkillDamageType.Undistorted;
+                obj0.AttackType = global::ixtador.Enums.SkillDamageType.SDT_None;
                 break;
             case 1:
-                obj0.AttackType = global::ixtador.Enums.SkillDamageType.DF_None;
+                obj0.AttackType = global::ixtador.Enums.SkillDamageType.SDT_PAtt;
                 break;
             case 2:
-                obj0.AttackType = global::ixtador.Enums.SkillDamageType.DF_Hurt;
+                obj0.AttackType = global::ixtador.Enums.SkillDamageType.SDT_MAtt;
                 break;
             case 3:
-                obj0.AttackType = global::ixtador.Enums.SkillDamageType.DF_Recovery_Hp;
+                obj0.AttackType = global::ixtador.Enums.SkillDamageType.SDT_Ice;
                 break;
             case 4:
-                obj0.AttackType = global::ixtador.Enums.SkillDamageType.DF_Recovery_Sp;
+                obj0.AttackType = global::ixtador.Enums.SkillDamageType.SDT_Fire;
                 break;
             case 5:
-                obj0.AttackType = global::ixtador.Enums.SkillDamageType.DF_Hurt_Max_To_Zero;
+                obj0.AttackType = global::ixtador.Enums.SkillDamageType.SDT_Poison;
                 break;
             case 6:
-                obj0.AttackType = global::ixtador.Enums.SkillDamageType.Special_attack;
+                obj0.AttackType = global::ixtador.Enums.SkillDamageType.SDT_Lightening;
                 break;
             default:
                 // ThrowEnumException reports the enum type and the raw number read, so the
@@ -280,28 +280,28 @@ public sealed partial class mw_serializer0 : TypeModel {
             switch(sw1)
             {
             case 0:
-                obj1.DefType = global::ixtador.Enums.SkillDefineType.Define_wuli;
+                obj1.DefType = global::ixtador.Enums.SkillDefineType.SDeT_None;
                 break;
             case 1:
-                obj1.DefType = global::ixtador.Enums.SkillDefineType.Define_minjie;
+                obj1.DefType = global::ixtador.Enums.SkillDefineType.SDeT_Normal;
                 break;
             case 2:
-                obj1.DefType = global::ixtador.Enums.SkillDefineType.Define_zhili;
+                obj1.DefType = global::ixtador.Enums.SkillDefineType.SDeT_PImmune;
                 break;
             case 3:
-                obj1.DefType = global::ixtador.Enums.SkillDefineType.Define_wuligongji;
+                obj1.DefType = global::ixtador.Enums.SkillDefineType.SDeT_MImmune;
                 break;
             case 4:
-                obj1.DefType = global::ixtador.Enums.SkillDefineType.Define_fashugongji;
+                obj1.DefType = global::ixtador.Enums.SkillDefineType.SDeT_Ice;
                 break;
             case 5:
-                obj1.DefType = global::ixtador.Enums.SkillDefineType.Define_wulifangyu;
+                obj1.DefType = global::ixtador.Enums.SkillDefineType.SDeT_Fire;
                 break;
             case 6:
-                obj1.DefType = global::ixtador.Enums.SkillDefineType.Define_fashufangyu;
+                obj1.DefType = global::ixtador.Enums.SkillDefineType.SDeT_Poison;
                 break;
             case 7:
-                obj1.DefType = global::ixtador.Enums.SkillDefineType.Define_shengmingzhi;
+                obj1.DefType = global::ixtador.Enums.SkillDefineType.SDeT_Lightening;
                 break;
             default:
                 source.ThrowEnumException(typeof(global::ixtador.Enums.SkillDefineType), sw1);

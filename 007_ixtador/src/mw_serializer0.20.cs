@@ -30,13 +30,13 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
 		// reused after that exception.
 		switch (releaseType)
 		{
-			case ixtador.Enums.SkillReleaseType.SELF:
-			case ixtador.Enums.SkillReleaseType.SYS_AOE:
-			case ixtador.Enums.SkillReleaseType.ROOT:
-			case ixtador.Enums.SkillReleaseType.SYS_APART:
-			case ixtador.Enums.SkillReleaseType.SYS_QUEUE:
-			case ixtador.Enums.SkillReleaseType.ONE01:
-			case ixtador.Enums.SkillReleaseType.ONE02:
+			case ixtador.Enums.SkillReleaseType.SRT_Attack:
+			case ixtador.Enums.SkillReleaseType.SRT_BigSkill:
+			case ixtador.Enums.SkillReleaseType.SRT_Rand:
+			case ixtador.Enums.SkillReleaseType.SRT_Passive:
+			case ixtador.Enums.SkillReleaseType.SRT_SmallSkill:
+			case ixtador.Enums.SkillReleaseType.SRT_Junshi:
+			case ixtador.Enums.SkillReleaseType.SRT_Zuhe:
 				// Only the listed members pass; a value produced by casting an arbitrary int to
 				// the enum reaches the default branch and aborts the whole record instead of being
 				// written as a raw number.
@@ -94,10 +94,10 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
 		ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
 		switch (effectPosType)
 		{
-			case ixtador.Enums.SkillEffectPosType.BODY:
-			case ixtador.Enums.SkillEffectPosType.LEFT_HAND:
-			case ixtador.Enums.SkillEffectPosType.RIGHT_HAND:
-			case ixtador.Enums.SkillEffectPosType.SCENE:
+			case ixtador.Enums.SkillEffectPosType.SEPT_Self:
+			case ixtador.Enums.SkillEffectPosType.SEPT_Left:
+			case ixtador.Enums.SkillEffectPosType.SEPT_Center:
+			case ixtador.Enums.SkillEffectPosType.SEPT_Line:
 				ProtoWriter.WriteInt32((int)effectPosType, writer);
 				break;
 			default:
@@ -123,16 +123,16 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
 		ProtoWriter.WriteFieldHeader(17, WireType.Variant, writer);
 		switch (targetType)
 		{
-			case ixtador.Enums.SkillTarget.SELF:
-			case ixtador.Enums.SkillTarget.ONE:
-			case ixtador.Enums.SkillTarget.TEAM:
-			case ixtador.Enums.SkillTarget.ALL:
-			case ixtador.Enums.SkillTarget.SCENE:
-			case ixtador.Enums.SkillTarget.TWO:
-			case ixtador.Enums.SkillTarget.THREE:
-			case ixtador.Enums.SkillTarget.BACKROW:
-			case ixtador.Enums.SkillTarget.FRONTROW:
-			case ixtador.Enums.SkillTarget.RANDOM:
+			case ixtador.Enums.SkillTarget.ST_None:
+			case ixtador.Enums.SkillTarget.Team:
+			case ixtador.Enums.SkillTarget.Other:
+			case ixtador.Enums.SkillTarget.Enemy:
+			case ixtador.Enums.SkillTarget.Self:
+			case ixtador.Enums.SkillTarget.EnemyFar:
+			case ixtador.Enums.SkillTarget.EnemyMinHP:
+			case ixtador.Enums.SkillTarget.TeamMinHP:
+			case ixtador.Enums.SkillTarget.Rand:
+			case ixtador.Enums.SkillTarget.RandTeam:
 				ProtoWriter.WriteInt32((int)targetType, writer);
 				break;
 			default:
@@ -146,11 +146,11 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
 		ProtoWriter.WriteFieldHeader(19, WireType.Variant, writer);
 		switch (skillEffectType)
 		{
-			case ixtador.Enums.SkillEffectType.DMG:
-			case ixtador.Enums.SkillEffectType.BUFF:
-			case ixtador.Enums.SkillEffectType.CALL:
-			case ixtador.Enums.SkillEffectType.CAMERA:
-			case ixtador.Enums.SkillEffectType.SUM:
+			case ixtador.Enums.SkillEffectType.SET_None:
+			case ixtador.Enums.SkillEffectType.Single:
+			case ixtador.Enums.SkillEffectType.Line:
+			case ixtador.Enums.SkillEffectType.All:
+			case ixtador.Enums.SkillEffectType.Explode:
 				ProtoWriter.WriteInt32((int)skillEffectType, writer);
 				break;
 			default:
@@ -161,13 +161,13 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
 		ProtoWriter.WriteFieldHeader(20, WireType.Variant, writer);
 		switch (skillDamageType)
 		{
-			case ixtador.Enums.SkillDamageType.NONE:
-			case ixtador.Enums.SkillDamageType.NORMAL_ATTACK:
-			case ixtador.Enums.SkillDamageType.SPELL_ATTACK:
-			case ixtador.Enums.SkillDamageType.SPELL_ASSISTANCE:
-			case ixtador.Enums.SkillDamageType.REBOUND:
-			case ixtador.Enums.SkillDamageType.SCENE:
-			case ixtador.Enums.SkillDamageType.FALLOW:
+			case ixtador.Enums.SkillDamageType.SDT_None:
+			case ixtador.Enums.SkillDamageType.SDT_PAtt:
+			case ixtador.Enums.SkillDamageType.SDT_MAtt:
+			case ixtador.Enums.SkillDamageType.SDT_Ice:
+			case ixtador.Enums.SkillDamageType.SDT_Fire:
+			case ixtador.Enums.SkillDamageType.SDT_Poison:
+			case ixtador.Enums.SkillDamageType.SDT_Lightening:
 				ProtoWriter.WriteInt32((int)skillDamageType, writer);
 				break;
 			default:
@@ -178,24 +178,24 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
 		ProtoWriter.WriteFieldHeader(21, WireType.Variant, writer);
 		switch (buffType)
 		{
-			case ixtador.Enums.BuffType.ATTACKDOWN:
-			case ixtador.Enums.BuffType.ATTACKONLY:
-			case ixtador.Enums.BuffType.ATTACKUP:
-			case ixtador.Enums.BuffType.DEFENDDOWN:
-			case ixtador.Enums.BuffType.DEFENDUP:
-			case ixtador.Enums.BuffType.MAGICDOWN:
-			case ixtador.Enums.BuffType.MAGICUP:
-			case ixtador.Enums.BuffType.UNBEATABLE:
-			case ixtador.Enums.BuffType.STAMINADOWN:
-			case ixtador.Enums.BuffType.STAMINAUP:
-			case ixtador.Enums.BuffType.SPEEDDOWN:
-			case ixtador.Enums.BuffType.SPEEDUP:
-			case ixtador.Enums.BuffType.MOVESPEEDDOWN:
-			case ixtador.Enums.BuffType.MOVESPEEDUP:
-			case ixtador.Enums.BuffType.DAMAGEDOWN:
-			case ixtador.Enums.BuffType.DAMAGEUP:
-			case ixtador.Enums.BuffType.DISABLED:
-			case ixtador.Enums.BuffType.GREENER:
+			case ixtador.Enums.BuffType.None:
+			case ixtador.Enums.BuffType.Excited:
+			case ixtador.Enums.BuffType.Encourage:
+			case ixtador.Enums.BuffType.Fear:
+			case ixtador.Enums.BuffType.Coma:
+			case ixtador.Enums.BuffType.Sleep:
+			case ixtador.Enums.BuffType.Fixed:
+			case ixtador.Enums.BuffType.Silence:
+			case ixtador.Enums.BuffType.Freeze:
+			case ixtador.Enums.BuffType.Poisoning:
+			case ixtador.Enums.BuffType.Injuries:
+			case ixtador.Enums.BuffType.Paralysis:
+			case ixtador.Enums.BuffType.SelfChange:
+			case ixtador.Enums.BuffType.PImmune:
+			case ixtador.Enums.BuffType.MImmune:
+			case ixtador.Enums.BuffType.OffsetDam:
+			case ixtador.Enums.BuffType.ChangeHP:
+			case ixtador.Enums.BuffType.ChangeMaxHP:
 				ProtoWriter.WriteInt32((int)buffType, writer);
 				break;
 			default:
@@ -233,30 +233,30 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
 		ProtoWriter.WriteFieldHeader(29, WireType.Variant, writer);
 		switch (buffEffect2)
 		{
-			case ixtador.Enums.EffectType.NONE:
-			case ixtador.Enums.EffectType.SPEED:
-			case ixtador.Enums.EffectType.ATTACK:
-			case ixtador.Enums.EffectType.ATTACKSPEED:
-			case ixtador.Enums.EffectType.DEFENSE:
-			case ixtador.Enums.EffectType.HPUPMAX:
-			case ixtador.Enums.EffectType.HPUPPERC:
-			case ixtador.Enums.EffectType.HPUP:
-			case ixtador.Enums.EffectType.STAMINAUP:
-			case ixtador.Enums.EffectType.STAMINAUPPERC:
-			case ixtador.Enums.EffectType.MPUPMAX:
-			case ixtador.Enums.EffectType.MPUPPERC:
-			case ixtador.Enums.EffectType.MPUP:
-			case ixtador.Enums.EffectType.HPDOWMAX:
-			case ixtador.Enums.EffectType.HPDOWNPERC:
-			case ixtador.Enums.EffectType.HPDOWN:
-			case ixtador.Enums.EffectType.STAMINADOWN:
-			case ixtador.Enums.EffectType.STAMINADOWNPERC:
-			case ixtador.Enums.EffectType.MPDOWMAX:
-			case ixtador.Enums.EffectType.MPDOWNPERC:
-			case ixtador.Enums.EffectType.MPDOWN:
-			case ixtador.Enums.EffectType.DISABLED:
-			case ixtador.Enums.EffectType.GROUPEFFECT:
-			case ixtador.Enums.EffectType.REVIVE:
+			case ixtador.Enums.EffectType.ET_None:
+			case ixtador.Enums.EffectType.ET_Str:
+			case ixtador.Enums.EffectType.ET_Dex:
+			case ixtador.Enums.EffectType.ET_Int:
+			case ixtador.Enums.EffectType.ET_HP:
+			case ixtador.Enums.EffectType.ET_PAtt:
+			case ixtador.Enums.EffectType.ET_PDef:
+			case ixtador.Enums.EffectType.ET_MDef:
+			case ixtador.Enums.EffectType.ET_MFact:
+			case ixtador.Enums.EffectType.ET_HPResume:
+			case ixtador.Enums.EffectType.ET_MPResume:
+			case ixtador.Enums.EffectType.ET_CritProp:
+			case ixtador.Enums.EffectType.ET_CritNum:
+			case ixtador.Enums.EffectType.ET_MoveSpeed:
+			case ixtador.Enums.EffectType.ET_SkillNum:
+			case ixtador.Enums.EffectType.ET_MP:
+			case ixtador.Enums.EffectType.ET_PreMP:
+			case ixtador.Enums.EffectType.ET_PDam:
+			case ixtador.Enums.EffectType.ET_MDam:
+			case ixtador.Enums.EffectType.ET_PDamReduce:
+			case ixtador.Enums.EffectType.ET_MDamReduce:
+			case ixtador.Enums.EffectType.ET_HitNum:
+			case ixtador.Enums.EffectType.ET_MissNum:
+			case ixtador.Enums.EffectType.ET_HPStolen:
 				ProtoWriter.WriteInt32((int)buffEffect2, writer);
 				break;
 			default:
@@ -267,30 +267,30 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
 		ProtoWriter.WriteFieldHeader(30, WireType.Variant, writer);
 		switch (buffEffect3)
 		{
-			case ixtador.Enums.EffectType.NONE:
-			case ixtador.Enums.EffectType.SPEED:
-			case ixtador.Enums.EffectType.ATTACK:
-			case ixtador.Enums.EffectType.ATTACKSPEED:
-			case ixtador.Enums.EffectType.DEFENSE:
-			case ixtador.Enums.EffectType.HPUPMAX:
-			case ixtador.Enums.EffectType.HPUPPERC:
-			case ixtador.Enums.EffectType.HPUP:
-			case ixtador.Enums.EffectType.STAMINAUP:
-			case ixtador.Enums.EffectType.STAMINAUPPERC:
-			case ixtador.Enums.EffectType.MPUPMAX:
-			case ixtador.Enums.EffectType.MPUPPERC:
-			case ixtador.Enums.EffectType.MPUP:
-			case ixtador.Enums.EffectType.HPDOWMAX:
-			case ixtador.Enums.EffectType.HPDOWNPERC:
-			case ixtador.Enums.EffectType.HPDOWN:
-			case ixtador.Enums.EffectType.STAMINADOWN:
-			case ixtador.Enums.EffectType.STAMINADOWNPERC:
-			case ixtador.Enums.EffectType.MPDOWMAX:
-			case ixtador.Enums.EffectType.MPDOWNPERC:
-			case ixtador.Enums.EffectType.MPDOWN:
-			case ixtador.Enums.EffectType.DISABLED:
-			case ixtador.Enums.EffectType.GROUPEFFECT:
-			case ixtador.Enums.EffectType.REVIVE:
+			case ixtador.Enums.EffectType.ET_None:
+			case ixtador.Enums.EffectType.ET_Str:
+			case ixtador.Enums.EffectType.ET_Dex:
+			case ixtador.Enums.EffectType.ET_Int:
+			case ixtador.Enums.EffectType.ET_HP:
+			case ixtador.Enums.EffectType.ET_PAtt:
+			case ixtador.Enums.EffectType.ET_PDef:
+			case ixtador.Enums.EffectType.ET_MDef:
+			case ixtador.Enums.EffectType.ET_MFact:
+			case ixtador.Enums.EffectType.ET_HPResume:
+			case ixtador.Enums.EffectType.ET_MPResume:
+			case ixtador.Enums.EffectType.ET_CritProp:
+			case ixtador.Enums.EffectType.ET_CritNum:
+			case ixtador.Enums.EffectType.ET_MoveSpeed:
+			case ixtador.Enums.EffectType.ET_SkillNum:
+			case ixtador.Enums.EffectType.ET_MP:
+			case ixtador.Enums.EffectType.ET_PreMP:
+			case ixtador.Enums.EffectType.ET_PDam:
+			case ixtador.Enums.EffectType.ET_MDam:
+			case ixtador.Enums.EffectType.ET_PDamReduce:
+			case ixtador.Enums.EffectType.ET_MDamReduce:
+			case ixtador.Enums.EffectType.ET_HitNum:
+			case ixtador.Enums.EffectType.ET_MissNum:
+			case ixtador.Enums.EffectType.ET_HPStolen:
 				ProtoWriter.WriteInt32((int)buffEffect3, writer);
 				break;
 			default:
@@ -303,9 +303,9 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
 		ProtoWriter.WriteFieldHeader(31, WireType.Variant, writer);
 		switch (damType)
 		{
-			case ixtador.Enums.DamageType.DAMAGESKILL:
-			case ixtador.Enums.DamageType.HPUPSKILL:
-			case ixtador.Enums.DamageType.MPUPSKILL:
+			case ixtador.Enums.DamageType.DT_None:
+			case ixtador.Enums.DamageType.DT_Damage:
+			case ixtador.Enums.DamageType.DT_Heal:
 				ProtoWriter.WriteInt32((int)damType, writer);
 				break;
 			default:
@@ -316,9 +316,9 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
 		ProtoWriter.WriteFieldHeader(32, WireType.Variant, writer);
 		switch (buffDamType)
 		{
-			case ixtador.Enums.BuffDamType.NONE:
-			case ixtador.Enums.BuffDamType.HPBUFFSKILL:
-			case ixtador.Enums.BuffDamType.MPBUFFSKILL:
+			case ixtador.Enums.BuffDamType.BDT_None:
+			case ixtador.Enums.BuffDamType.BDT_Num:
+			case ixtador.Enums.BuffDamType.BDT_Perc:
 				ProtoWriter.WriteInt32((int)buffDamType, writer);
 				break;
 			default:

@@ -177,11 +177,11 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
         // swap on a round trip.
         switch(tmp6)
         {
-            case global::ixtador.Enums.GuildPositionType.Chairman: ProtoWriter.WriteInt32(0, dest); break;
-            case global::ixtador.Enums.GuildPositionType.Elder: ProtoWriter.WriteInt32(1, dest); break;
-            case global::ixtador.Enums.GuildPositionType.Steward: ProtoWriter.WriteInt32(2, dest); break;
-            case global::ixtador.Enums.GuildPositionType.Director: ProtoWriter.WriteInt32(3, dest); break;
-            case global::ixtador.Enums.GuildPositionType.Member: ProtoWriter.WriteInt32(4, dest); break;
+            case global::ixtador.Enums.GuildPositionType.NoneGuildPosition: ProtoWriter.WriteInt32(0, dest); break;
+            case global::ixtador.Enums.GuildPositionType.Member: ProtoWriter.WriteInt32(1, dest); break;
+            case global::ixtador.Enums.GuildPositionType.Senior: ProtoWriter.WriteInt32(2, dest); break;
+            case global::ixtador.Enums.GuildPositionType.VicePresident: ProtoWriter.WriteInt32(3, dest); break;
+            case global::ixtador.Enums.GuildPositionType.President: ProtoWriter.WriteInt32(4, dest); break;
             // Any value outside the five named members throws here, so an undefined cast value
             // cannot reach the stream.
             default: ProtoWriter.ThrowEnumException(dest, tmp6); break;
@@ -258,11 +258,11 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
                 // value outside 0 to 4 throws, and does not store an undefined enum.
                 switch((int)tmp2)
                 {
-                    case 0: tmp2 = (int)global::ixtador.Enums.GuildPositionType.Chairman; break;
-                    case 1: tmp2 = (int)global::ixtador.Enums.GuildPositionType.Elder; break;
-                    case 2: tmp2 = (int)global::ixtador.Enums.GuildPositionType.Steward; break;
-                    case 3: tmp2 = (int)global::ixtador.Enums.GuildPositionType.Director; break;
-                    case 4: tmp2 = (int)global::ixtador.Enums.GuildPositionType.Member; break;
+                    case 0: tmp2 = (int)global::ixtador.Enums.GuildPositionType.NoneGuildPosition; break;
+                    case 1: tmp2 = (int)global::ixtador.Enums.GuildPositionType.Member; break;
+                    case 2: tmp2 = (int)global::ixtador.Enums.GuildPositionType.Senior; break;
+                    case 3: tmp2 = (int)global::ixtador.Enums.GuildPositionType.VicePresident; break;
+                    case 4: tmp2 = (int)global::ixtador.Enums.GuildPositionType.President; break;
                     // ThrowEnumException throws, so the unmapped value in tmp2 is never cast and
                     // assigned.
                     default: source.ThrowEnumException(typeof(global::ixtador.Enums.GuildPositionType), tmp2); break;

@@ -19,99 +19,99 @@ public sealed partial class mw_serializer0 : TypeModel
         // out before the value is matched.
         ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         // Undefined is wire 0, and each later member counts up by one, through RefreshHpUp at 23.
-        if (value == global::ixtador.Enums.EffectType.Undefined)
+        if (value == global::ixtador.Enums.EffectType.ET_None)
         {
             ProtoWriter.WriteInt32(0, writer);
         }
-        else if (value == global::ixtador.Enums.EffectType.ObjectHp)
+        else if (value == global::ixtador.Enums.EffectType.ET_Str)
         {
             ProtoWriter.WriteInt32(1, writer);
         }
-        else if (value == global::ixtador.Enums.EffectType.IncreaseTask)
+        else if (value == global::ixtador.Enums.EffectType.ET_Dex)
         {
             ProtoWriter.WriteInt32(2, writer);
         }
-        else if (value == global::ixtador.Enums.EffectType.FinishTask)
+        else if (value == global::ixtador.Enums.EffectType.ET_Int)
         {
             ProtoWriter.WriteInt32(3, writer);
         }
-        else if (value == global::ixtador.Enums.EffectType.FailTask)
+        else if (value == global::ixtador.Enums.EffectType.ET_HP)
         {
             ProtoWriter.WriteInt32(4, writer);
         }
-        else if (value == global::ixtador.Enums.EffectType.UnlockTask)
+        else if (value == global::ixtador.Enums.EffectType.ET_PAtt)
         {
             ProtoWriter.WriteInt32(5, writer);
         }
-        else if (value == global::ixtador.Enums.EffectType.IncreaseTaskProgress)
+        else if (value == global::ixtador.Enums.EffectType.ET_PDef)
         {
             ProtoWriter.WriteInt32(6, writer);
         }
-        else if (value == global::ixtador.Enums.EffectType.RefreshDamageUp)
+        else if (value == global::ixtador.Enums.EffectType.ET_MDef)
         {
             ProtoWriter.WriteInt32(7, writer);
         }
-        else if (value == global::ixtador.Enums.EffectType.RefreshDefenseUp)
+        else if (value == global::ixtador.Enums.EffectType.ET_MFact)
         {
             ProtoWriter.WriteInt32(8, writer);
         }
-        else if (value == global::ixtador.Enums.EffectType.RefreshSpeedUp)
+        else if (value == global::ixtador.Enums.EffectType.ET_HPResume)
         {
             ProtoWriter.WriteInt32(9, writer);
         }
-        else if (value == global::ixtador.Enums.EffectType.RefreshHitRateUp)
+        else if (value == global::ixtador.Enums.EffectType.ET_MPResume)
         {
             ProtoWriter.WriteInt32(10, writer);
         }
-        else if (value == global::ixtador.Enums.EffectType.RefreshDodgeUp)
+        else if (value == global::ixtador.Enums.EffectType.ET_CritProp)
         {
             ProtoWriter.WriteInt32(11, writer);
         }
-        else if (value == global::ixtador.Enums.EffectType.RefreshCriticalHitUp)
+        else if (value == global::ixtador.Enums.EffectType.ET_CritNum)
         {
             ProtoWriter.WriteInt32(12, writer);
         }
-        else if (value == global::ixtador.Enums.EffectType.RefreshCriticalHitResistUp)
+        else if (value == global::ixtador.Enums.EffectType.ET_MoveSpeed)
         {
             ProtoWriter.WriteInt32(13, writer);
         }
-        else if (value == global::ixtador.Enums.EffectType.RefreshCriticalHitDamageUp)
+        else if (value == global::ixtador.Enums.EffectType.ET_SkillNum)
         {
             ProtoWriter.WriteInt32(14, writer);
         }
-        else if (value == global::ixtador.Enums.EffectType.RefreshCriticalHitDamageResist)
+        else if (value == global::ixtador.Enums.EffectType.ET_MP)
         {
             ProtoWriter.WriteInt32(15, writer);
         }
-        else if (value == global::ixtador.Enums.EffectType.RefreshAttackSpeedUp)
+        else if (value == global::ixtador.Enums.EffectType.ET_PreMP)
         {
             ProtoWriter.WriteInt32(16, writer);
         }
-        else if (value == global::ixtador.Enums.EffectType.RefreshAttackSpeedPercentUP)
+        else if (value == global::ixtador.Enums.EffectType.ET_PDam)
         {
             ProtoWriter.WriteInt32(17, writer);
         }
-        else if (value == global::ixtador.Enums.EffectType.RefreshDamageUpPercentUp)
+        else if (value == global::ixtador.Enums.EffectType.ET_MDam)
         {
             ProtoWriter.WriteInt32(18, writer);
         }
-        else if (value == global::ixtador.Enums.EffectType.RefreshSkillAttackUp)
+        else if (value == global::ixtador.Enums.EffectType.ET_PDamReduce)
         {
             ProtoWriter.WriteInt32(19, writer);
         }
-        else if (value == global::ixtador.Enums.EffectType.RefreshSkillDefenseUp)
+        else if (value == global::ixtador.Enums.EffectType.ET_MDamReduce)
         {
             ProtoWriter.WriteInt32(20, writer);
         }
-        else if (value == global::ixtador.Enums.EffectType.RefreshSkillAttackUpPercent)
+        else if (value == global::ixtador.Enums.EffectType.ET_HitNum)
         {
             ProtoWriter.WriteInt32(21, writer);
         }
-        else if (value == global::ixtador.Enums.EffectType.RefreshSkillDefenseUpPercent)
+        else if (value == global::ixtador.Enums.EffectType.ET_MissNum)
         {
             ProtoWriter.WriteInt32(22, writer);
         }
-        else if (value == global::ixtador.Enums.EffectType.RefreshHpUp)
+        else if (value == global::ixtador.Enums.EffectType.ET_HPStolen)
         {
             // Example: RefreshHpUp is 23, which is below 128 and so fits in one varint byte. The
             // whole field is then the two bytes 0x08 0x17.
@@ -143,76 +143,76 @@ public sealed partial class mw_serializer0 : TypeModel
         switch (wireValue)
         {
             case 0:
-                EffectType = global::ixtador.Enums.EffectType.Undefined;
+                EffectType = global::ixtador.Enums.EffectType.ET_None;
                 break;
             case 1:
-                EffectType = global::ixtador.Enums.EffectType.ObjectHp;
+                EffectType = global::ixtador.Enums.EffectType.ET_Str;
                 break;
             case 2:
-                EffectType = global::ixtador.Enums.EffectType.IncreaseTask;
+                EffectType = global::ixtador.Enums.EffectType.ET_Dex;
                 break;
             case 3:
-                EffectType = global::ixtador.Enums.EffectType.FinishTask;
+                EffectType = global::ixtador.Enums.EffectType.ET_Int;
                 break;
             case 4:
-                EffectType = global::ixtador.Enums.EffectType.FailTask;
+                EffectType = global::ixtador.Enums.EffectType.ET_HP;
                 break;
             case 5:
-                EffectType = global::ixtador.Enums.EffectType.UnlockTask;
+                EffectType = global::ixtador.Enums.EffectType.ET_PAtt;
                 break;
             case 6:
-                EffectType = global::ixtador.Enums.EffectType.IncreaseTaskProgress;
+                EffectType = global::ixtador.Enums.EffectType.ET_PDef;
                 break;
             case 7:
-                EffectType = global::ixtador.Enums.EffectType.RefreshDamageUp;
+                EffectType = global::ixtador.Enums.EffectType.ET_MDef;
                 break;
             case 8:
-                EffectType = global::ixtador.Enums.EffectType.RefreshDefenseUp;
+                EffectType = global::ixtador.Enums.EffectType.ET_MFact;
                 break;
             case 9:
-                EffectType = global::ixtador.Enums.EffectType.RefreshSpeedUp;
+                EffectType = global::ixtador.Enums.EffectType.ET_HPResume;
                 break;
             case 10:
-                EffectType = global::ixtador.Enums.EffectType.RefreshHitRateUp;
+                EffectType = global::ixtador.Enums.EffectType.ET_MPResume;
                 break;
             case 11:
-                EffectType = global::ixtador.Enums.EffectType.RefreshDodgeUp;
+                EffectType = global::ixtador.Enums.EffectType.ET_CritProp;
                 break;
             case 12:
-                EffectType = global::ixtador.Enums.EffectType.RefreshCriticalHitUp;
+                EffectType = global::ixtador.Enums.EffectType.ET_CritNum;
                 break;
             case 13:
-                EffectType = global::ixtador.Enums.EffectType.RefreshCriticalHitResistUp;
+                EffectType = global::ixtador.Enums.EffectType.ET_MoveSpeed;
                 break;
             case 14:
-                EffectType = global::ixtador.Enums.EffectType.RefreshCriticalHitDamageUp;
+                EffectType = global::ixtador.Enums.EffectType.ET_SkillNum;
                 break;
             case 15:
-                EffectType = global::ixtador.Enums.EffectType.RefreshCriticalHitDamageResist;
+                EffectType = global::ixtador.Enums.EffectType.ET_MP;
                 break;
             case 16:
-                EffectType = global::ixtador.Enums.EffectType.RefreshAttackSpeedUp;
+                EffectType = global::ixtador.Enums.EffectType.ET_PreMP;
                 break;
             case 17:
-                EffectType = global::ixtador.Enums.EffectType.RefreshAttackSpeedPercentUP;
+                EffectType = global::ixtador.Enums.EffectType.ET_PDam;
                 break;
             case 18:
-                EffectType = global::ixtador.Enums.EffectType.RefreshDamageUpPercentUp;
+                EffectType = global::ixtador.Enums.EffectType.ET_MDam;
                 break;
             case 19:
-                EffectType = global::ixtador.Enums.EffectType.RefreshSkillAttackUp;
+                EffectType = global::ixtador.Enums.EffectType.ET_PDamReduce;
                 break;
             case 20:
-                EffectType = global::ixtador.Enums.EffectType.RefreshSkillDefenseUp;
+                EffectType = global::ixtador.Enums.EffectType.ET_MDamReduce;
                 break;
             case 21:
-                EffectType = global::ixtador.Enums.EffectType.RefreshSkillAttackUpPercent;
+                EffectType = global::ixtador.Enums.EffectType.ET_HitNum;
                 break;
             case 22:
-                EffectType = global::ixtador.Enums.EffectType.RefreshSkillDefenseUpPercent;
+                EffectType = global::ixtador.Enums.EffectType.ET_MissNum;
                 break;
             case 23:
-                EffectType = global::ixtador.Enums.EffectType.RefreshHpUp;
+                EffectType = global::ixtador.Enums.EffectType.ET_HPStolen;
                 break;
             // ThrowEnumException throws, so an unknown number never comes back as the
             // default-initialized local.
@@ -233,23 +233,23 @@ public sealed partial class mw_serializer0 : TypeModel
         ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         // MissionTag also uses the MT_ prefix, but its numbers are separate. Wire 1 is MT_SOLO
         // here and MT_RECOMMEND there.
-        if (value == global::ixtador.Enums.MissionType.MT_NA)
+        if (value == global::ixtador.Enums.MissionType.MIIISON_None)
         {
             ProtoWriter.WriteInt32(0, writer);
         }
-        else if (value == global::ixtador.Enums.MissionType.MT_SOLO)
+        else if (value == global::ixtador.Enums.MissionType.Richang)
         {
             ProtoWriter.WriteInt32(1, writer);
         }
-        else if (value == global::ixtador.Enums.MissionType.MT_PARTY)
+        else if (value == global::ixtador.Enums.MissionType.Chengjiu)
         {
             ProtoWriter.WriteInt32(2, writer);
         }
-        else if (value == global::ixtador.Enums.MissionType.MT_NPC)
+        else if (value == global::ixtador.Enums.MissionType.Guild)
         {
             ProtoWriter.WriteInt32(3, writer);
         }
-        else if (value == global::ixtador.Enums.MissionType.MT_MAINLINE)
+        else if (value == global::ixtador.Enums.MissionType.Carnival)
         {
             ProtoWriter.WriteInt32(4, writer);
         }
@@ -272,19 +272,19 @@ public sealed partial class mw_serializer0 : TypeModel
         switch (wireValue)
         {
             case 0:
-                EnumUnion = global::ixtador.Enums.MissionType.MT_NA;
+                EnumUnion = global::ixtador.Enums.MissionType.MIIISON_None;
                 break;
             case 1:
-                EnumUnion = global::ixtador.Enums.MissionType.MT_SOLO;
+                EnumUnion = global::ixtador.Enums.MissionType.Richang;
                 break;
             case 2:
-                EnumUnion = global::ixtador.Enums.MissionType.MT_PARTY;
+                EnumUnion = global::ixtador.Enums.MissionType.Chengjiu;
                 break;
             case 3:
-                EnumUnion = global::ixtador.Enums.MissionType.MT_NPC;
+                EnumUnion = global::ixtador.Enums.MissionType.Guild;
                 break;
             case 4:
-                EnumUnion = global::ixtador.Enums.MissionType.MT_MAINLINE;
+                EnumUnion = global::ixtador.Enums.MissionType.Carnival;
                 break;
             default:
                 // This throws for any other number, including negative ones, so the
@@ -303,15 +303,15 @@ public sealed partial class mw_serializer0 : TypeModel
     private static void Write(global::ixtador.Enums.MissionTag value, ProtoWriter writer)
     {
         ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        if (value == global::ixtador.Enums.MissionTag.MT_NONE)
+        if (value == global::ixtador.Enums.MissionTag.MISSION_TAG_None)
         {
             ProtoWriter.WriteInt32(0, writer);
         }
-        else if (value == global::ixtador.Enums.MissionTag.MT_RECOMMEND)
+        else if (value == global::ixtador.Enums.MissionTag.GuildFubenFinish)
         {
             ProtoWriter.WriteInt32(1, writer);
         }
-        else if (value == global::ixtador.Enums.MissionTag.MT_DAILY)
+        else if (value == global::ixtador.Enums.MissionTag.GuildFubenMvp)
         {
             ProtoWriter.WriteInt32(2, writer);
         }
@@ -333,13 +333,13 @@ public sealed partial class mw_serializer0 : TypeModel
         switch (wireValue)
         {
             case 0:
-                EnumUnion = global::ixtador.Enums.MissionTag.MT_NONE;
+                EnumUnion = global::ixtador.Enums.MissionTag.MISSION_TAG_None;
                 break;
             case 1:
-                EnumUnion = global::ixtador.Enums.MissionTag.MT_RECOMMEND;
+                EnumUnion = global::ixtador.Enums.MissionTag.GuildFubenFinish;
                 break;
             case 2:
-                EnumUnion = global::ixtador.Enums.MissionTag.MT_DAILY;
+                EnumUnion = global::ixtador.Enums.MissionTag.GuildFubenMvp;
                 break;
             default:
                 // Any other wire number throws here.
@@ -357,30 +357,30 @@ public sealed partial class mw_serializer0 : TypeModel
     private static void Write(global::ixtador.Enums.EquipType value, ProtoWriter writer)
     {
         ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        if (value == global::ixtador.Enums.EquipType.ET_NONE)
+        if (value == global::ixtador.Enums.EquipType.Weapon)
         {
             ProtoWriter.WriteInt32(0, writer);
         }
-        else if (value == global::ixtador.Enums.EquipType.ET_WEAPON)
+        else if (value == global::ixtador.Enums.EquipType.SecWea)
         {
             ProtoWriter.WriteInt32(1, writer);
         }
-        else if (value == global::ixtador.Enums.EquipType.ET_ARMOR)
+        else if (value == global::ixtador.Enums.EquipType.Head)
         {
             ProtoWriter.WriteInt32(2, writer);
         }
-        else if (value == global::ixtador.Enums.EquipType.ET_ACCESSORIES)
+        else if (value == global::ixtador.Enums.EquipType.Body)
         {
             ProtoWriter.WriteInt32(3, writer);
         }
-        else if (value == global::ixtador.Enums.EquipType.ET_MOUNT)
+        else if (value == global::ixtador.Enums.EquipType.Feet)
         {
             // ET_MOUNT is 4, while IT_MOUNT in ItemType is 7. Weapon, armor and accessories share
             // 1 to 3 in both enums, but the mount numbers differ, so the two enums cannot be
             // converted by wire number.
             ProtoWriter.WriteInt32(4, writer);
         }
-        else if (value == global::ixtador.Enums.EquipType.ET_MOUNT_DEFENSE)
+        else if (value == global::ixtador.Enums.EquipType.Neck)
         {
             ProtoWriter.WriteInt32(5, writer);
         }
@@ -403,22 +403,22 @@ public sealed partial class mw_serializer0 : TypeModel
         switch (wireValue)
         {
             case 0:
-                EnumUnion = global::ixtador.Enums.EquipType.ET_NONE;
+                EnumUnion = global::ixtador.Enums.EquipType.Weapon;
                 break;
             case 1:
-                EnumUnion = global::ixtador.Enums.EquipType.ET_WEAPON;
+                EnumUnion = global::ixtador.Enums.EquipType.SecWea;
                 break;
             case 2:
-                EnumUnion = global::ixtador.Enums.EquipType.ET_ARMOR;
+                EnumUnion = global::ixtador.Enums.EquipType.Head;
                 break;
             case 3:
-                EnumUnion = global::ixtador.Enums.EquipType.ET_ACCESSORIES;
+                EnumUnion = global::ixtador.Enums.EquipType.Body;
                 break;
             case 4:
-                EnumUnion = global::ixtador.Enums.EquipType.ET_MOUNT;
+                EnumUnion = global::ixtador.Enums.EquipType.Feet;
                 break;
             case 5:
-                EnumUnion = global::ixtador.Enums.EquipType.ET_MOUNT_DEFENSE;
+                EnumUnion = global::ixtador.Enums.EquipType.Neck;
                 break;
             default:
                 // Any other wire number throws.
@@ -437,87 +437,87 @@ public sealed partial class mw_serializer0 : TypeModel
     private static void Write(global::ixtador.Enums.CutSceneFunction value, ProtoWriter writer)
     {
         ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        if (value == global::ixtador.Enums.CutSceneFunction.CSF_NA)
+        if (value == global::ixtador.Enums.CutSceneFunction.CS_ChangeScene)
         {
             ProtoWriter.WriteInt32(0, writer);
         }
-        else if (value == global::ixtador.Enums.CutSceneFunction.CSF_BLACKFADE_SHOW_HIDE)
+        else if (value == global::ixtador.Enums.CutSceneFunction.CS_FadeOut)
         {
             ProtoWriter.WriteInt32(1, writer);
         }
-        else if (value == global::ixtador.Enums.CutSceneFunction.CSF_BLACKFADE_SHOW_HIDE_WITH_TEXT)
+        else if (value == global::ixtador.Enums.CutSceneFunction.CS_FadeIn)
         {
             ProtoWriter.WriteInt32(2, writer);
         }
-        else if (value == global::ixtador.Enums.CutSceneFunction.CSF_CAMERASTOP)
+        else if (value == global::ixtador.Enums.CutSceneFunction.CS_Wait)
         {
             ProtoWriter.WriteInt32(3, writer);
         }
-        else if (value == global::ixtador.Enums.CutSceneFunction.CSF_CHANGE_BG)
+        else if (value == global::ixtador.Enums.CutSceneFunction.CS_Talk)
         {
             ProtoWriter.WriteInt32(4, writer);
         }
-        else if (value == global::ixtador.Enums.CutSceneFunction.CSF_CUT_SCENE_START)
+        else if (value == global::ixtador.Enums.CutSceneFunction.CS_PlayAnimation)
         {
             ProtoWriter.WriteInt32(5, writer);
         }
-        else if (value == global::ixtador.Enums.CutSceneFunction.CSF_CUT_SCENE_END)
+        else if (value == global::ixtador.Enums.CutSceneFunction.CS_Move)
         {
             ProtoWriter.WriteInt32(6, writer);
         }
-        else if (value == global::ixtador.Enums.CutSceneFunction.CSF_DIALOG_SHOW)
+        else if (value == global::ixtador.Enums.CutSceneFunction.CS_FadeText)
         {
             ProtoWriter.WriteInt32(7, writer);
         }
-        else if (value == global::ixtador.Enums.CutSceneFunction.CSF_DIALOG_CLOSE)
+        else if (value == global::ixtador.Enums.CutSceneFunction.CS_SpawnNPC)
         {
             ProtoWriter.WriteInt32(8, writer);
         }
-        else if (value == global::ixtador.Enums.CutSceneFunction.CSF_DISSOLVE)
+        else if (value == global::ixtador.Enums.CutSceneFunction.CS_MoveCamera)
         {
             ProtoWriter.WriteInt32(9, writer);
         }
-        else if (value == global::ixtador.Enums.CutSceneFunction.CSF_DISSOLVE_WITH_TEXT)
+        else if (value == global::ixtador.Enums.CutSceneFunction.CS_RemoveNPC)
         {
             ProtoWriter.WriteInt32(10, writer);
         }
-        else if (value == global::ixtador.Enums.CutSceneFunction.CSF_SHAKE)
+        else if (value == global::ixtador.Enums.CutSceneFunction.CS_HideMonsters)
         {
             ProtoWriter.WriteInt32(11, writer);
         }
-        else if (value == global::ixtador.Enums.CutSceneFunction.CSF_MSGBOX)
+        else if (value == global::ixtador.Enums.CutSceneFunction.CS_CameraAnimation)
         {
             ProtoWriter.WriteInt32(12, writer);
         }
-        else if (value == global::ixtador.Enums.CutSceneFunction.CSF_PLAY_FX)
+        else if (value == global::ixtador.Enums.CutSceneFunction.CS_PlayBgm)
         {
             ProtoWriter.WriteInt32(13, writer);
         }
-        else if (value == global::ixtador.Enums.CutSceneFunction.CSF_KILL_FX)
+        else if (value == global::ixtador.Enums.CutSceneFunction.CS_StopBgm)
         {
             ProtoWriter.WriteInt32(14, writer);
         }
-        else if (value == global::ixtador.Enums.CutSceneFunction.CSF_SOUND_PLAY)
+        else if (value == global::ixtador.Enums.CutSceneFunction.CS_CameraShake)
         {
             ProtoWriter.WriteInt32(15, writer);
         }
-        else if (value == global::ixtador.Enums.CutSceneFunction.CSF_SOUND_STOP)
+        else if (value == global::ixtador.Enums.CutSceneFunction.CS_PlayEffect)
         {
             ProtoWriter.WriteInt32(16, writer);
         }
-        else if (value == global::ixtador.Enums.CutSceneFunction.CSF_SOUND_PAUSE)
+        else if (value == global::ixtador.Enums.CutSceneFunction.CS_PlaySkill)
         {
             ProtoWriter.WriteInt32(17, writer);
         }
-        else if (value == global::ixtador.Enums.CutSceneFunction.CSF_SOUND_FADE)
+        else if (value == global::ixtador.Enums.CutSceneFunction.CS_Teleport)
         {
             ProtoWriter.WriteInt32(18, writer);
         }
-        else if (value == global::ixtador.Enums.CutSceneFunction.CSF_SOUND_RESUME)
+        else if (value == global::ixtador.Enums.CutSceneFunction.CS_HidePet)
         {
             ProtoWriter.WriteInt32(19, writer);
         }
-        else if (value == global::ixtador.Enums.CutSceneFunction.CSF_SOUND_VOLUME)
+        else if (value == global::ixtador.Enums.CutSceneFunction.CS_ShowPet)
         {
             ProtoWriter.WriteInt32(20, writer);
         }
@@ -539,67 +539,67 @@ public sealed partial class mw_serializer0 : TypeModel
         switch (wireValue)
         {
             case 0:
-                EnumUnion = global::ixtador.Enums.CutSceneFunction.CSF_NA;
+                EnumUnion = global::ixtador.Enums.CutSceneFunction.CS_ChangeScene;
                 break;
             case 1:
-                EnumUnion = global::ixtador.Enums.CutSceneFunction.CSF_BLACKFADE_SHOW_HIDE;
+                EnumUnion = global::ixtador.Enums.CutSceneFunction.CS_FadeOut;
                 break;
             case 2:
-                EnumUnion = global::ixtador.Enums.CutSceneFunction.CSF_BLACKFADE_SHOW_HIDE_WITH_TEXT;
+                EnumUnion = global::ixtador.Enums.CutSceneFunction.CS_FadeIn;
                 break;
             case 3:
-                EnumUnion = global::ixtador.Enums.CutSceneFunction.CSF_CAMERASTOP;
+                EnumUnion = global::ixtador.Enums.CutSceneFunction.CS_Wait;
                 break;
             case 4:
-                EnumUnion = global::ixtador.Enums.CutSceneFunction.CSF_CHANGE_BG;
+                EnumUnion = global::ixtador.Enums.CutSceneFunction.CS_Talk;
                 break;
             case 5:
-                EnumUnion = global::ixtador.Enums.CutSceneFunction.CSF_CUT_SCENE_START;
+                EnumUnion = global::ixtador.Enums.CutSceneFunction.CS_PlayAnimation;
                 break;
             case 6:
-                EnumUnion = global::ixtador.Enums.CutSceneFunction.CSF_CUT_SCENE_END;
+                EnumUnion = global::ixtador.Enums.CutSceneFunction.CS_Move;
                 break;
             case 7:
-                EnumUnion = global::ixtador.Enums.CutSceneFunction.CSF_DIALOG_SHOW;
+                EnumUnion = global::ixtador.Enums.CutSceneFunction.CS_FadeText;
                 break;
             case 8:
-                EnumUnion = global::ixtador.Enums.CutSceneFunction.CSF_DIALOG_CLOSE;
+                EnumUnion = global::ixtador.Enums.CutSceneFunction.CS_SpawnNPC;
                 break;
             case 9:
-                EnumUnion = global::ixtador.Enums.CutSceneFunction.CSF_DISSOLVE;
+                EnumUnion = global::ixtador.Enums.CutSceneFunction.CS_MoveCamera;
                 break;
             case 10:
-                EnumUnion = global::ixtador.Enums.CutSceneFunction.CSF_DISSOLVE_WITH_TEXT;
+                EnumUnion = global::ixtador.Enums.CutSceneFunction.CS_RemoveNPC;
                 break;
             case 11:
-                EnumUnion = global::ixtador.Enums.CutSceneFunction.CSF_SHAKE;
+                EnumUnion = global::ixtador.Enums.CutSceneFunction.CS_HideMonsters;
                 break;
             case 12:
-                EnumUnion = global::ixtador.Enums.CutSceneFunction.CSF_MSGBOX;
+                EnumUnion = global::ixtador.Enums.CutSceneFunction.CS_CameraAnimation;
                 break;
             case 13:
-                EnumUnion = global::ixtador.Enums.CutSceneFunction.CSF_PLAY_FX;
+                EnumUnion = global::ixtador.Enums.CutSceneFunction.CS_PlayBgm;
                 break;
             case 14:
-                EnumUnion = global::ixtador.Enums.CutSceneFunction.CSF_KILL_FX;
+                EnumUnion = global::ixtador.Enums.CutSceneFunction.CS_StopBgm;
                 break;
             case 15:
-                EnumUnion = global::ixtador.Enums.CutSceneFunction.CSF_SOUND_PLAY;
+                EnumUnion = global::ixtador.Enums.CutSceneFunction.CS_CameraShake;
                 break;
             case 16:
-                EnumUnion = global::ixtador.Enums.CutSceneFunction.CSF_SOUND_STOP;
+                EnumUnion = global::ixtador.Enums.CutSceneFunction.CS_PlayEffect;
                 break;
             case 17:
-                EnumUnion = global::ixtador.Enums.CutSceneFunction.CSF_SOUND_PAUSE;
+                EnumUnion = global::ixtador.Enums.CutSceneFunction.CS_PlaySkill;
                 break;
             case 18:
-                EnumUnion = global::ixtador.Enums.CutSceneFunction.CSF_SOUND_FADE;
+                EnumUnion = global::ixtador.Enums.CutSceneFunction.CS_Teleport;
                 break;
             case 19:
-                EnumUnion = global::ixtador.Enums.CutSceneFunction.CSF_SOUND_RESUME;
+                EnumUnion = global::ixtador.Enums.CutSceneFunction.CS_HidePet;
                 break;
             case 20:
-                EnumUnion = global::ixtador.Enums.CutSceneFunction.CSF_SOUND_VOLUME;
+                EnumUnion = global::ixtador.Enums.CutSceneFunction.CS_ShowPet;
                 break;
             default:
                 // Any other wire number throws, so the default-initialized local is not returned
@@ -618,37 +618,37 @@ public sealed partial class mw_serializer0 : TypeModel
     private static void Write(global::ixtador.Enums.ItemType value, ProtoWriter writer)
     {
         ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        if (value == global::ixtador.Enums.ItemType.IT_NONE)
+        if (value == global::ixtador.Enums.ItemType.IT_Equip)
         {
             ProtoWriter.WriteInt32(0, writer);
         }
-        else if (value == global::ixtador.Enums.ItemType.IT_WEAPON)
+        else if (value == global::ixtador.Enums.ItemType.IT_Quest)
         {
             ProtoWriter.WriteInt32(1, writer);
         }
-        else if (value == global::ixtador.Enums.ItemType.IT_ARMOR)
+        else if (value == global::ixtador.Enums.ItemType.IT_Scroll)
         {
             ProtoWriter.WriteInt32(2, writer);
         }
-        else if (value == global::ixtador.Enums.ItemType.IT_ACCESSORIES)
+        else if (value == global::ixtador.Enums.ItemType.IT_Treasure)
         {
             ProtoWriter.WriteInt32(3, writer);
         }
-        else if (value == global::ixtador.Enums.ItemType.IT_GIFTPACK)
+        else if (value == global::ixtador.Enums.ItemType.IT_Medal)
         {
             ProtoWriter.WriteInt32(4, writer);
         }
-        else if (value == global::ixtador.Enums.ItemType.IT_CONSUMABLE)
+        else if (value == global::ixtador.Enums.ItemType.IT_Cost)
         {
             ProtoWriter.WriteInt32(5, writer);
         }
-        else if (value == global::ixtador.Enums.ItemType.IT_ITEM)
+        else if (value == global::ixtador.Enums.ItemType.IT_Comm)
         {
             // IT_ITEM is 6 and IT_MOUNT is 7. These numbers have no counterpart in EquipType,
             // whose highest value is 5.
             ProtoWriter.WriteInt32(6, writer);
         }
-        else if (value == global::ixtador.Enums.ItemType.IT_MOUNT)
+        else if (value == global::ixtador.Enums.ItemType.IT_Drug)
         {
             ProtoWriter.WriteInt32(7, writer);
         }
@@ -670,28 +670,28 @@ public sealed partial class mw_serializer0 : TypeModel
         switch (wireValue)
         {
             case 0:
-                EnumUnion = global::ixtador.Enums.ItemType.IT_NONE;
+                EnumUnion = global::ixtador.Enums.ItemType.IT_Equip;
                 break;
             case 1:
-                EnumUnion = global::ixtador.Enums.ItemType.IT_WEAPON;
+                EnumUnion = global::ixtador.Enums.ItemType.IT_Quest;
                 break;
             case 2:
-                EnumUnion = global::ixtador.Enums.ItemType.IT_ARMOR;
+                EnumUnion = global::ixtador.Enums.ItemType.IT_Scroll;
                 break;
             case 3:
-                EnumUnion = global::ixtador.Enums.ItemType.IT_ACCESSORIES;
+                EnumUnion = global::ixtador.Enums.ItemType.IT_Treasure;
                 break;
             case 4:
-                EnumUnion = global::ixtador.Enums.ItemType.IT_GIFTPACK;
+                EnumUnion = global::ixtador.Enums.ItemType.IT_Medal;
                 break;
             case 5:
-                EnumUnion = global::ixtador.Enums.ItemType.IT_CONSUMABLE;
+                EnumUnion = global::ixtador.Enums.ItemType.IT_Cost;
                 break;
             case 6:
-                EnumUnion = global::ixtador.Enums.ItemType.IT_ITEM;
+                EnumUnion = global::ixtador.Enums.ItemType.IT_Comm;
                 break;
             case 7:
-                EnumUnion = global::ixtador.Enums.ItemType.IT_MOUNT;
+                EnumUnion = global::ixtador.Enums.ItemType.IT_Drug;
                 break;
             default:
                 // Any other wire number throws.
@@ -709,23 +709,23 @@ public sealed partial class mw_serializer0 : TypeModel
     private static void Write(global::ixtador.Enums.ItemQualityType value, ProtoWriter writer)
     {
         ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        if (value == global::ixtador.Enums.ItemQualityType.IQT_NA)
+        if (value == global::ixtador.Enums.ItemQualityType.IQT_Normal)
         {
             ProtoWriter.WriteInt32(0, writer);
         }
-        else if (value == global::ixtador.Enums.ItemQualityType.IQT_WHITE)
+        else if (value == global::ixtador.Enums.ItemQualityType.IQT_Good)
         {
             ProtoWriter.WriteInt32(1, writer);
         }
-        else if (value == global::ixtador.Enums.ItemQualityType.IQT_BLUE)
+        else if (value == global::ixtador.Enums.ItemQualityType.IQT_Perfect)
         {
             ProtoWriter.WriteInt32(2, writer);
         }
-        else if (value == global::ixtador.Enums.ItemQualityType.IQT_PURPLE)
+        else if (value == global::ixtador.Enums.ItemQualityType.IQT_Excellent)
         {
             ProtoWriter.WriteInt32(3, writer);
         }
-        else if (value == global::ixtador.Enums.ItemQualityType.IQT_ORANGE)
+        else if (value == global::ixtador.Enums.ItemQualityType.IQT_Legend)
         {
             ProtoWriter.WriteInt32(4, writer);
         }
@@ -747,19 +747,19 @@ public sealed partial class mw_serializer0 : TypeModel
         switch (wireValue)
         {
             case 0:
-                EnumUnion = global::ixtador.Enums.ItemQualityType.IQT_NA;
+                EnumUnion = global::ixtador.Enums.ItemQualityType.IQT_Normal;
                 break;
             case 1:
-                EnumUnion = global::ixtador.Enums.ItemQualityType.IQT_WHITE;
+                EnumUnion = global::ixtador.Enums.ItemQualityType.IQT_Good;
                 break;
             case 2:
-                EnumUnion = global::ixtador.Enums.ItemQualityType.IQT_BLUE;
+                EnumUnion = global::ixtador.Enums.ItemQualityType.IQT_Perfect;
                 break;
             case 3:
-                EnumUnion = global::ixtador.Enums.ItemQualityType.IQT_PURPLE;
+                EnumUnion = global::ixtador.Enums.ItemQualityType.IQT_Excellent;
                 break;
             case 4:
-                EnumUnion = global::ixtador.Enums.ItemQualityType.IQT_ORANGE;
+                EnumUnion = global::ixtador.Enums.ItemQualityType.IQT_Legend;
                 break;
             default:
                 // Any other wire number throws.
@@ -778,23 +778,23 @@ public sealed partial class mw_serializer0 : TypeModel
     private static void Write(global::ixtador.Enums.GuildPositionType value, ProtoWriter writer)
     {
         ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        if (value == global::ixtador.Enums.GuildPositionType.GPT_NONE)
+        if (value == global::ixtador.Enums.GuildPositionType.NoneGuildPosition)
         {
             ProtoWriter.WriteInt32(0, writer);
         }
-        else if (value == global::ixtador.Enums.GuildPositionType.GPT_MEMBER)
+        else if (value == global::ixtador.Enums.GuildPositionType.Member)
         {
             ProtoWriter.WriteInt32(1, writer);
         }
-        else if (value == global::ixtador.Enums.GuildPositionType.GPT_MANAGER)
+        else if (value == global::ixtador.Enums.GuildPositionType.Senior)
         {
             ProtoWriter.WriteInt32(2, writer);
         }
-        else if (value == global::ixtador.Enums.GuildPositionType.GPT_VICE_LEADER)
+        else if (value == global::ixtador.Enums.GuildPositionType.VicePresident)
         {
             ProtoWriter.WriteInt32(3, writer);
         }
-        else if (value == global::ixtador.Enums.GuildPositionType.GPT_LEADER)
+        else if (value == global::ixtador.Enums.GuildPositionType.President)
         {
             ProtoWriter.WriteInt32(4, writer);
         }
@@ -816,19 +816,19 @@ public sealed partial class mw_serializer0 : TypeModel
         switch (wireValue)
         {
             case 0:
-                EnumUnion = global::ixtador.Enums.GuildPositionType.GPT_NONE;
+                EnumUnion = global::ixtador.Enums.GuildPositionType.NoneGuildPosition;
                 break;
             case 1:
-                EnumUnion = global::ixtador.Enums.GuildPositionType.GPT_MEMBER;
+                EnumUnion = global::ixtador.Enums.GuildPositionType.Member;
                 break;
             case 2:
-                EnumUnion = global::ixtador.Enums.GuildPositionType.GPT_MANAGER;
+                EnumUnion = global::ixtador.Enums.GuildPositionType.Senior;
                 break;
             case 3:
-                EnumUnion = global::ixtador.Enums.GuildPositionType.GPT_VICE_LEADER;
+                EnumUnion = global::ixtador.Enums.GuildPositionType.VicePresident;
                 break;
             case 4:
-                EnumUnion = global::ixtador.Enums.GuildPositionType.GPT_LEADER;
+                EnumUnion = global::ixtador.Enums.GuildPositionType.President;
                 break;
             default:
                 // Any other wire number throws.
@@ -846,35 +846,35 @@ public sealed partial class mw_serializer0 : TypeModel
     private static void Write(global::ixtador.Enums.FailType value, ProtoWriter writer)
     {
         ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        if (value == global::ixtador.Enums.FailType.FT_NA)
+        if (value == global::ixtador.Enums.FailType.FAIL_QUEST)
         {
             ProtoWriter.WriteInt32(0, writer);
         }
-        else if (value == global::ixtador.Enums.FailType.FT_INVAILD_REQUEST)
+        else if (value == global::ixtador.Enums.FailType.FAIL_BAG)
         {
             ProtoWriter.WriteInt32(1, writer);
         }
-        else if (value == global::ixtador.Enums.FailType.FT_INVAILD_REQUEST_USER)
+        else if (value == global::ixtador.Enums.FailType.FAIL_EQUIP)
         {
             ProtoWriter.WriteInt32(2, writer);
         }
-        else if (value == global::ixtador.Enums.FailType.FT_INVAILD_REQUEST_OPERATION)
+        else if (value == global::ixtador.Enums.FailType.FAIL_ENHANCEEQUIP)
         {
             ProtoWriter.WriteInt32(3, writer);
         }
-        else if (value == global::ixtador.Enums.FailType.FT_NOT_EXIST_USER)
+        else if (value == global::ixtador.Enums.FailType.FAIL_SKILLPLATE)
         {
             ProtoWriter.WriteInt32(4, writer);
         }
-        else if (value == global::ixtador.Enums.FailType.FT_NOT_EXIST_LAYER)
+        else if (value == global::ixtador.Enums.FailType.FAIL_PET)
         {
             ProtoWriter.WriteInt32(5, writer);
         }
-        else if (value == global::ixtador.Enums.FailType.FT_NOT_INITIALIZED)
+        else if (value == global::ixtador.Enums.FailType.FAIL_PVPRANK)
         {
             ProtoWriter.WriteInt32(6, writer);
         }
-        else if (value == global::ixtador.Enums.FailType.FT_INVAILD_DATA)
+        else if (value == global::ixtador.Enums.FailType.FAIL_COMM)
         {
             ProtoWriter.WriteInt32(7, writer);
         }
@@ -897,28 +897,28 @@ public sealed partial class mw_serializer0 : TypeModel
         switch (wireValue)
         {
             case 0:
-                EnumUnion = global::ixtador.Enums.FailType.FT_NA;
+                EnumUnion = global::ixtador.Enums.FailType.FAIL_QUEST;
                 break;
             case 1:
-                EnumUnion = global::ixtador.Enums.FailType.FT_INVAILD_REQUEST;
+                EnumUnion = global::ixtador.Enums.FailType.FAIL_BAG;
                 break;
             case 2:
-                EnumUnion = global::ixtador.Enums.FailType.FT_INVAILD_REQUEST_USER;
+                EnumUnion = global::ixtador.Enums.FailType.FAIL_EQUIP;
                 break;
             case 3:
-                EnumUnion = global::ixtador.Enums.FailType.FT_INVAILD_REQUEST_OPERATION;
+                EnumUnion = global::ixtador.Enums.FailType.FAIL_ENHANCEEQUIP;
                 break;
             case 4:
-                EnumUnion = global::ixtador.Enums.FailType.FT_NOT_EXIST_USER;
+                EnumUnion = global::ixtador.Enums.FailType.FAIL_SKILLPLATE;
                 break;
             case 5:
-                EnumUnion = global::ixtador.Enums.FailType.FT_NOT_EXIST_LAYER;
+                EnumUnion = global::ixtador.Enums.FailType.FAIL_PET;
                 break;
             case 6:
-                EnumUnion = global::ixtador.Enums.FailType.FT_NOT_INITIALIZED;
+                EnumUnion = global::ixtador.Enums.FailType.FAIL_PVPRANK;
                 break;
             case 7:
-                EnumUnion = global::ixtador.Enums.FailType.FT_INVAILD_DATA;
+                EnumUnion = global::ixtador.Enums.FailType.FAIL_COMM;
                 break;
             default:
                 // Any other wire number throws.
@@ -936,43 +936,43 @@ public sealed partial class mw_serializer0 : TypeModel
     private static void Write(global::ixtador.Enums.NPCFuncType value, ProtoWriter writer)
     {
         ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        if (value == global::ixtador.Enums.NPCFuncType.NPCFunc_NA)
+        if (value == global::ixtador.Enums.NPCFuncType.NPCFUNC_NONE)
         {
             ProtoWriter.WriteInt32(0, writer);
         }
-        else if (value == global::ixtador.Enums.NPCFuncType.NPCFunc_Store)
+        else if (value == global::ixtador.Enums.NPCFuncType.NPCFUNC_PET)
         {
             ProtoWriter.WriteInt32(1, writer);
         }
-        else if (value == global::ixtador.Enums.NPCFuncType.NPCFunc_Power)
+        else if (value == global::ixtador.Enums.NPCFuncType.NPCFUNC_ITEM)
         {
             ProtoWriter.WriteInt32(2, writer);
         }
-        else if (value == global::ixtador.Enums.NPCFuncType.NPCFunc_Mission)
+        else if (value == global::ixtador.Enums.NPCFuncType.NPCFUNC_EQUIP)
         {
             ProtoWriter.WriteInt32(3, writer);
         }
-        else if (value == global::ixtador.Enums.NPCFuncType.NPCFunc_Map)
+        else if (value == global::ixtador.Enums.NPCFuncType.NPCFUNC_SECRET)
         {
             ProtoWriter.WriteInt32(4, writer);
         }
-        else if (value == global::ixtador.Enums.NPCFuncType.NPCFunc_Enhance)
+        else if (value == global::ixtador.Enums.NPCFuncType.NPCFUNC_SKILL)
         {
             ProtoWriter.WriteInt32(5, writer);
         }
-        else if (value == global::ixtador.Enums.NPCFuncType.NPCFunc_Exchange)
+        else if (value == global::ixtador.Enums.NPCFuncType.NPCFUNC_BADGE)
         {
             ProtoWriter.WriteInt32(6, writer);
         }
-        else if (value == global::ixtador.Enums.NPCFuncType.NPCFunc_Gacha)
+        else if (value == global::ixtador.Enums.NPCFuncType.NPCFUNC_STORAGE)
         {
             ProtoWriter.WriteInt32(7, writer);
         }
-        else if (value == global::ixtador.Enums.NPCFuncType.NPCFunc_Guild)
+        else if (value == global::ixtador.Enums.NPCFuncType.NPCFUNC_MEDAL)
         {
             ProtoWriter.WriteInt32(8, writer);
         }
-        else if (value == global::ixtador.Enums.NPCFuncType.NPCFunc_Repair)
+        else if (value == global::ixtador.Enums.NPCFuncType.NPCFUNC_ACTIVATION_CODE)
         {
             ProtoWriter.WriteInt32(9, writer);
         }

@@ -18,25 +18,25 @@ public sealed partial class mw_serializer0 : TypeModel
         switch (num)
         {
         case 0:
-            return ixtador.Enums.NPCFuncType.NPCFUNC_QUEST;
+            return ixtador.Enums.NPCFuncType.NPCFUNC_NONE;
         case 1:
-            return ixtador.Enums.NPCFuncType.NPCFUNC_SHOP;
+            return ixtador.Enums.NPCFuncType.NPCFUNC_PET;
         case 2:
-            return ixtador.Enums.NPCFuncType.NPCFUNC_JUNGONG;
+            return ixtador.Enums.NPCFuncType.NPCFUNC_ITEM;
         case 3:
-            return ixtador.Enums.NPCFuncType.NPCFUNC_TRAIN;
+            return ixtador.Enums.NPCFuncType.NPCFUNC_EQUIP;
         case 4:
-            return ixtador.Enums.NPCFuncType.NPCFUNC_TALK;
+            return ixtador.Enums.NPCFuncType.NPCFUNC_SECRET;
         case 5:
-            return ixtador.Enums.NPCFuncType.NPCFUNC_FANGKU;
+            return ixtador.Enums.NPCFuncType.NPCFUNC_SKILL;
         case 6:
-            return ixtador.Enums.NPCFuncType.NPCFUNC_STUDYS;
+            return ixtador.Enums.NPCFuncType.NPCFUNC_BADGE;
         case 7:
-            return ixtador.Enums.NPCFuncType.NPCFUNC_KITCHEN_ARTS;
+            return ixtador.Enums.NPCFuncType.NPCFUNC_STORAGE;
         case 8:
-            return ixtador.Enums.NPCFuncType.NPCFUNC_FITNESS;
+            return ixtador.Enums.NPCFuncType.NPCFUNC_MEDAL;
         case 9:
-            return ixtador.Enums.NPCFuncType.NPCFUNC_REMARK;
+            return ixtador.Enums.NPCFuncType.NPCFUNC_ACTIVATION_CODE;
         }
         // Any integer outside the cases ends up here, including negative numbers and values past
         // the last case. The return below exists so every path returns a value; no decoded enum
@@ -56,82 +56,82 @@ public sealed partial class mw_serializer0 : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         switch (value)
         {
-        case ixtador.Enums.UILockType.UILockType_Default:
+        case ixtador.Enums.UILockType.UI_NULL:
             ProtoWriter.WriteInt32((int)0, dest);
             break;
-        case ixtador.Enums.UILockType.UILockType_MainView:
+        case ixtador.Enums.UILockType.UI_TIANFU:
             ProtoWriter.WriteInt32((int)1, dest);
             break;
-        case ixtador.Enums.UILockType.UILockType_CampView:
+        case ixtador.Enums.UILockType.UI_HUANSHENZHAOHUAN:
             ProtoWriter.WriteInt32((int)2, dest);
             break;
-        case ixtador.Enums.UILockType.UILockType_EmptyView:
+        case ixtador.Enums.UILockType.UI_QIANGHUA:
             ProtoWriter.WriteInt32((int)3, dest);
             break;
-        case ixtador.Enums.UILockType.UILockType_MapView:
+        case ixtador.Enums.UILockType.UI_JUNTUAN:
             ProtoWriter.WriteInt32((int)4, dest);
             break;
-        case ixtador.Enums.UILockType.UILockType_TopHudsView:
+        case ixtador.Enums.UILockType.UI_SHEJIAO:
             ProtoWriter.WriteInt32((int)5, dest);
             break;
-        case ixtador.Enums.UILockType.UILockType_TopEntranceView:
+        case ixtador.Enums.UILockType.UI_GUAJI:
             ProtoWriter.WriteInt32((int)6, dest);
             break;
-        case ixtador.Enums.UILockType.UILockType_InfoView:
+        case ixtador.Enums.UILockType.UI_JINJI:
             ProtoWriter.WriteInt32((int)7, dest);
             break;
-        case ixtador.Enums.UILockType.UILockType_MenuView:
+        case ixtador.Enums.UILockType.UI_PEIYANG:
             ProtoWriter.WriteInt32((int)8, dest);
             break;
-        case ixtador.Enums.UILockType.UILockType_InvView:
+        case ixtador.Enums.UILockType.UI_TILI:
             ProtoWriter.WriteInt32((int)9, dest);
             break;
-        case ixtador.Enums.UILockType.UILockType_CharacterView:
+        case ixtador.Enums.UILockType.UI_BUYYINBI:
             ProtoWriter.WriteInt32((int)10, dest);
             break;
-        case ixtador.Enums.UILockType.UILockType_ManufactureView:
+        case ixtador.Enums.UILockType.UI_HUANSHENCHUZHAN:
             ProtoWriter.WriteInt32((int)11, dest);
             break;
-        case ixtador.Enums.UILockType.UILockType_BuildView:
+        case ixtador.Enums.UILockType.UI_DUORENFUBEN:
             ProtoWriter.WriteInt32((int)12, dest);
             break;
-        case ixtador.Enums.UILockType.UILockType_DiaryView:
+        case ixtador.Enums.UILockType.UI_RICHANGRENWU:
             ProtoWriter.WriteInt32((int)13, dest);
             break;
-        case ixtador.Enums.UILockType.UILockType_TaskView:
+        case ixtador.Enums.UILockType.UI_SAODANG:
             ProtoWriter.WriteInt32((int)14, dest);
             break;
-        case ixtador.Enums.UILockType.UILockType_TaskProcessView:
+        case ixtador.Enums.UILockType.UI_BOSSFUBEN:
             ProtoWriter.WriteInt32((int)15, dest);
             break;
-        case ixtador.Enums.UILockType.UILockType_NPCQuestItemView:
+        case ixtador.Enums.UILockType.UI_BAOSHI:
             ProtoWriter.WriteInt32((int)16, dest);
             break;
-        case ixtador.Enums.UILockType.UILockType_MarketView:
+        case ixtador.Enums.UILockType.UI_JINENGXUANZE:
             ProtoWriter.WriteInt32((int)17, dest);
             break;
-        case ixtador.Enums.UILockType.UILockType_MessageBox:
+        case ixtador.Enums.UILockType.UI_PAIMINGJIANGLI:
             ProtoWriter.WriteInt32((int)18, dest);
             break;
-        case ixtador.Enums.UILockType.UILockType_GlobalHuds:
+        case ixtador.Enums.UILockType.UI_DAILYREWARD:
             ProtoWriter.WriteInt32((int)19, dest);
             break;
-        case ixtador.Enums.UILockType.UILockType_OptionsView:
+        case ixtador.Enums.UILockType.UI_JINENGXUEXI:
             ProtoWriter.WriteInt32((int)20, dest);
             break;
-        case ixtador.Enums.UILockType.UILockType_CookExpView:
+        case ixtador.Enums.UILockType.UI_KEYIN:
             ProtoWriter.WriteInt32((int)21, dest);
             break;
-        case ixtador.Enums.UILockType.UILockType_Cooking:
+        case ixtador.Enums.UILockType.UI_MOYAO:
             ProtoWriter.WriteInt32((int)22, dest);
             break;
-        case ixtador.Enums.UILockType.UILockType_Pullulation:
+        case ixtador.Enums.UILockType.UI_JINGYING:
             ProtoWriter.WriteInt32((int)23, dest);
             break;
-        case ixtador.Enums.UILockType.UILockType_BanpaiBaxianView:
+        case ixtador.Enums.UILockType.UI_MAOXIANDAO:
             ProtoWriter.WriteInt32((int)24, dest);
             break;
-        case ixtador.Enums.UILockType.UILockType_NightView:
+        case ixtador.Enums.UILockType.UI_DANCE:
             ProtoWriter.WriteInt32((int)25, dest);
             break;
         default:
@@ -151,57 +151,57 @@ public sealed partial class mw_serializer0 : TypeModel
         switch (num)
         {
         case 0:
-            return ixtador.Enums.UILockType.UILockType_Default;
+            return ixtador.Enums.UILockType.UI_NULL;
         case 1:
-            return ixtador.Enums.UILockType.UILockType_MainView;
+            return ixtador.Enums.UILockType.UI_TIANFU;
         case 2:
-            return ixtador.Enums.UILockType.UILockType_CampView;
+            return ixtador.Enums.UILockType.UI_HUANSHENZHAOHUAN;
         case 3:
-            return ixtador.Enums.UILockType.UILockType_EmptyView;
+            return ixtador.Enums.UILockType.UI_QIANGHUA;
         case 4:
-            return ixtador.Enums.UILockType.UILockType_MapView;
+            return ixtador.Enums.UILockType.UI_JUNTUAN;
         case 5:
-            return ixtador.Enums.UILockType.UILockType_TopHudsView;
+            return ixtador.Enums.UILockType.UI_SHEJIAO;
         case 6:
-            return ixtador.Enums.UILockType.UILockType_TopEntranceView;
+            return ixtador.Enums.UILockType.UI_GUAJI;
         case 7:
-            return ixtador.Enums.UILockType.UILockType_InfoView;
+            return ixtador.Enums.UILockType.UI_JINJI;
         case 8:
-            return ixtador.Enums.UILockType.UILockType_MenuView;
+            return ixtador.Enums.UILockType.UI_PEIYANG;
         case 9:
-            return ixtador.Enums.UILockType.UILockType_InvView;
+            return ixtador.Enums.UILockType.UI_TILI;
         case 10:
-            return ixtador.Enums.UILockType.UILockType_CharacterView;
+            return ixtador.Enums.UILockType.UI_BUYYINBI;
         case 11:
-            return ixtador.Enums.UILockType.UILockType_ManufactureView;
+            return ixtador.Enums.UILockType.UI_HUANSHENCHUZHAN;
         case 12:
-            return ixtador.Enums.UILockType.UILockType_BuildView;
+            return ixtador.Enums.UILockType.UI_DUORENFUBEN;
         case 13:
-            return ixtador.Enums.UILockType.UILockType_DiaryView;
+            return ixtador.Enums.UILockType.UI_RICHANGRENWU;
         case 14:
-            return ixtador.Enums.UILockType.UILockType_TaskView;
+            return ixtador.Enums.UILockType.UI_SAODANG;
         case 15:
-            return ixtador.Enums.UILockType.UILockType_TaskProcessView;
+            return ixtador.Enums.UILockType.UI_BOSSFUBEN;
         case 16:
-            return ixtador.Enums.UILockType.UILockType_NPCQuestItemView;
+            return ixtador.Enums.UILockType.UI_BAOSHI;
         case 17:
-            return ixtador.Enums.UILockType.UILockType_MarketView;
+            return ixtador.Enums.UILockType.UI_JINENGXUANZE;
         case 18:
-            return ixtador.Enums.UILockType.UILockType_MessageBox;
+            return ixtador.Enums.UILockType.UI_PAIMINGJIANGLI;
         case 19:
-            return ixtador.Enums.UILockType.UILockType_GlobalHuds;
+            return ixtador.Enums.UILockType.UI_DAILYREWARD;
         case 20:
-            return ixtador.Enums.UILockType.UILockType_OptionsView;
+            return ixtador.Enums.UILockType.UI_JINENGXUEXI;
         case 21:
-            return ixtador.Enums.UILockType.UILockType_CookExpView;
+            return ixtador.Enums.UILockType.UI_KEYIN;
         case 22:
-            return ixtador.Enums.UILockType.UILockType_Cooking;
+            return ixtador.Enums.UILockType.UI_MOYAO;
         case 23:
-            return ixtador.Enums.UILockType.UILockType_Pullulation;
+            return ixtador.Enums.UILockType.UI_JINGYING;
         case 24:
-            return ixtador.Enums.UILockType.UILockType_BanpaiBaxianView;
+            return ixtador.Enums.UILockType.UI_MAOXIANDAO;
         case 25:
-            return ixtador.Enums.UILockType.UILockType_NightView;
+            return ixtador.Enums.UILockType.UI_DANCE;
         }
         // Unknown numbers, including 26 and above, are rejected, so newer lock screens from a peer
         // fail to decode.
@@ -218,34 +218,34 @@ public sealed partial class mw_serializer0 : TypeModel
         switch (value)
         {
         // This first member goes out as 500, so even the first lesson type never writes a zero.
-        case ixtador.Enums.LessonType.LESSON_SPACE:
+        case ixtador.Enums.LessonType.LESSON_XUNLU:
             ProtoWriter.WriteInt32((int)500, dest);
             break;
-        case ixtador.Enums.LessonType.LESSON_STUDY:
+        case ixtador.Enums.LessonType.LESSON_QIANGHUA:
             ProtoWriter.WriteInt32((int)501, dest);
             break;
-        case ixtador.Enums.LessonType.LESSON_RUNENTER:
+        case ixtador.Enums.LessonType.LESSON_HUANSHEN:
             ProtoWriter.WriteInt32((int)502, dest);
             break;
-        case ixtador.Enums.LessonType.LESSON_RUNEXIT:
+        case ixtador.Enums.LessonType.LESSON_PEIYANG:
             ProtoWriter.WriteInt32((int)503, dest);
             break;
-        case ixtador.Enums.LessonType.LESSON_COOK:
+        case ixtador.Enums.LessonType.LESSON_JINENG:
             ProtoWriter.WriteInt32((int)504, dest);
             break;
-        case ixtador.Enums.LessonType.LESSON_EXPORDINARY:
+        case ixtador.Enums.LessonType.LESSON_TIANFU:
             ProtoWriter.WriteInt32((int)505, dest);
             break;
-        case ixtador.Enums.LessonType.LESSON_COOK_EXP:
+        case ixtador.Enums.LessonType.LESSON_BAOSHI:
             ProtoWriter.WriteInt32((int)506, dest);
             break;
-        case ixtador.Enums.LessonType.LESSON_VIGOR:
+        case ixtador.Enums.LessonType.LESSON_KEYIN:
             ProtoWriter.WriteInt32((int)507, dest);
             break;
-        case ixtador.Enums.LessonType.LESSON_CALENDAR:
+        case ixtador.Enums.LessonType.LESSON_LIBAO:
             ProtoWriter.WriteInt32((int)508, dest);
             break;
-        case ixtador.Enums.LessonType.LESSON_AUTOMATION:
+        case ixtador.Enums.LessonType.LESSON_MOYAO:
             ProtoWriter.WriteInt32((int)509, dest);
             break;
         default:
@@ -263,25 +263,25 @@ public sealed partial class mw_serializer0 : TypeModel
         switch (num)
         {
         case 500:
-            return ixtador.Enums.LessonType.LESSON_SPACE;
+            return ixtador.Enums.LessonType.LESSON_XUNLU;
         case 501:
-            return ixtador.Enums.LessonType.LESSON_STUDY;
+            return ixtador.Enums.LessonType.LESSON_QIANGHUA;
         case 502:
-            return ixtador.Enums.LessonType.LESSON_RUNENTER;
+            return ixtador.Enums.LessonType.LESSON_HUANSHEN;
         case 503:
-            return ixtador.Enums.LessonType.LESSON_RUNEXIT;
+            return ixtador.Enums.LessonType.LESSON_PEIYANG;
         case 504:
-            return ixtador.Enums.LessonType.LESSON_COOK;
+            return ixtador.Enums.LessonType.LESSON_JINENG;
         case 505:
-            return ixtador.Enums.LessonType.LESSON_EXPORDINARY;
+            return ixtador.Enums.LessonType.LESSON_TIANFU;
         case 506:
-            return ixtador.Enums.LessonType.LESSON_COOK_EXP;
+            return ixtador.Enums.LessonType.LESSON_BAOSHI;
         case 507:
-            return ixtador.Enums.LessonType.LESSON_VIGOR;
+            return ixtador.Enums.LessonType.LESSON_KEYIN;
         case 508:
-            return ixtador.Enums.LessonType.LESSON_CALENDAR;
+            return ixtador.Enums.LessonType.LESSON_LIBAO;
         case 509:
-            return ixtador.Enums.LessonType.LESSON_AUTOMATION;
+            return ixtador.Enums.LessonType.LESSON_MOYAO;
         }
         // Everything outside 500 to 509 reaches this rejection.
         source.ThrowEnumException(typeof(ixtador.Enums.LessonType), num);
@@ -295,13 +295,13 @@ public sealed partial class mw_serializer0 : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         switch (value)
         {
-        case ixtador.Enums.TalentType.TALENTTYPE_NATURAL:
+        case ixtador.Enums.TalentType.TALENT_ATTACK:
             ProtoWriter.WriteInt32((int)1, dest);
             break;
-        case ixtador.Enums.TalentType.TALENTTYPE_BACKSTORY:
+        case ixtador.Enums.TalentType.TALENT_DEFEND:
             ProtoWriter.WriteInt32((int)2, dest);
             break;
-        case ixtador.Enums.TalentType.TALENTTYPE_SOCIALCLASS:
+        case ixtador.Enums.TalentType.TALENT_COMMON:
             ProtoWriter.WriteInt32((int)3, dest);
             break;
         default:
@@ -319,11 +319,11 @@ public sealed partial class mw_serializer0 : TypeModel
         {
         // The accepted range is 1 to 3. The Write above must keep the same three pairs.
         case 1:
-            return ixtador.Enums.TalentType.TALENTTYPE_NATURAL;
+            return ixtador.Enums.TalentType.TALENT_ATTACK;
         case 2:
-            return ixtador.Enums.TalentType.TALENTTYPE_BACKSTORY;
+            return ixtador.Enums.TalentType.TALENT_DEFEND;
         case 3:
-            return ixtador.Enums.TalentType.TALENTTYPE_SOCIALCLASS;
+            return ixtador.Enums.TalentType.TALENT_COMMON;
         }
         source.ThrowEnumException(typeof(ixtador.Enums.TalentType), num);
         return default(ixtador.Enums.TalentType);
@@ -339,95 +339,95 @@ public sealed partial class mw_serializer0 : TypeModel
         {
         // EATTACK goes out as -1. An Int32 varint sign-extends negatives to 64 bits, so this one
         // value takes ten bytes on the wire, while 0 to 27 and 32 each take one.
-        case ixtador.Enums.AttrType.EATTACK:
+        case ixtador.Enums.AttrType.EXTATTR_NONE:
             ProtoWriter.WriteInt32((int)-1, dest);
             break;
-        case ixtador.Enums.AttrType.PMS:
+        case ixtador.Enums.AttrType.EXTATTR_STR:
             ProtoWriter.WriteInt32((int)0, dest);
             break;
-        case ixtador.Enums.AttrType.STR:
+        case ixtador.Enums.AttrType.EXTATTR_DEX:
             ProtoWriter.WriteInt32((int)1, dest);
             break;
-        case ixtador.Enums.AttrType.INT:
+        case ixtador.Enums.AttrType.EXTATTR_INT:
             ProtoWriter.WriteInt32((int)2, dest);
             break;
-        case ixtador.Enums.AttrType.POINT:
+        case ixtador.Enums.AttrType.EXTATTR_HP:
             ProtoWriter.WriteInt32((int)3, dest);
             break;
-        case ixtador.Enums.AttrType.HP:
+        case ixtador.Enums.AttrType.EXTATTR_PATK:
             ProtoWriter.WriteInt32((int)4, dest);
             break;
-        case ixtador.Enums.AttrType.MAX_HP:
+        case ixtador.Enums.AttrType.EXTATTR_MATK:
             ProtoWriter.WriteInt32((int)5, dest);
             break;
-        case ixtador.Enums.AttrType.MP:
+        case ixtador.Enums.AttrType.EXTATTR_PDEF:
             ProtoWriter.WriteInt32((int)6, dest);
             break;
-        case ixtador.Enums.AttrType.MAX_MP:
+        case ixtador.Enums.AttrType.EXTATTR_MDEF:
             ProtoWriter.WriteInt32((int)7, dest);
             break;
-        case ixtador.Enums.AttrType.NH:
+        case ixtador.Enums.AttrType.EXTATTR_HIT:
             ProtoWriter.WriteInt32((int)8, dest);
             break;
-        case ixtador.Enums.AttrType.MAX_NH:
+        case ixtador.Enums.AttrType.EXTATTR_CRI:
             ProtoWriter.WriteInt32((int)9, dest);
             break;
-        case ixtador.Enums.AttrType.NQ:
+        case ixtador.Enums.AttrType.EXTATTR_PAR:
             ProtoWriter.WriteInt32((int)10, dest);
             break;
-        case ixtador.Enums.AttrType.MAX_NQ:
+        case ixtador.Enums.AttrType.EXTATTR_DOD:
             ProtoWriter.WriteInt32((int)11, dest);
             break;
-        case ixtador.Enums.AttrType.QI:
+        case ixtador.Enums.AttrType.EXTATTR_RES:
             ProtoWriter.WriteInt32((int)12, dest);
             break;
-        case ixtador.Enums.AttrType.MAX_QI:
+        case ixtador.Enums.AttrType.EXTATTR_PEN:
             ProtoWriter.WriteInt32((int)13, dest);
             break;
-        case ixtador.Enums.AttrType.NEWS:
+        case ixtador.Enums.AttrType.EXTATTR_CRIX:
             ProtoWriter.WriteInt32((int)14, dest);
             break;
-        case ixtador.Enums.AttrType.JINGSHEN:
+        case ixtador.Enums.AttrType.EXTATTR_PARX:
             ProtoWriter.WriteInt32((int)15, dest);
             break;
-        case ixtador.Enums.AttrType.WEIWANG:
+        case ixtador.Enums.AttrType.EXTATTR_SPEED:
             ProtoWriter.WriteInt32((int)16, dest);
             break;
-        case ixtador.Enums.AttrType.TILI:
+        case ixtador.Enums.AttrType.EXTATTR_CATK:
             ProtoWriter.WriteInt32((int)17, dest);
             break;
-        case ixtador.Enums.AttrType.MAX_TILI:
+        case ixtador.Enums.AttrType.EXTATTR_DAMREVISE:
             ProtoWriter.WriteInt32((int)18, dest);
             break;
-        case ixtador.Enums.AttrType.SPEED:
+        case ixtador.Enums.AttrType.EXTATTR_DAMANTI:
             ProtoWriter.WriteInt32((int)19, dest);
             break;
-        case ixtador.Enums.AttrType.ATK:
+        case ixtador.Enums.AttrType.PERATTR_STR:
             ProtoWriter.WriteInt32((int)20, dest);
             break;
-        case ixtador.Enums.AttrType.ATKC:
+        case ixtador.Enums.AttrType.PERATTR_DEX:
             ProtoWriter.WriteInt32((int)21, dest);
             break;
-        case ixtador.Enums.AttrType.MGATK:
+        case ixtador.Enums.AttrType.PERATTR_INT:
             ProtoWriter.WriteInt32((int)22, dest);
             break;
-        case ixtador.Enums.AttrType.MGATKC:
+        case ixtador.Enums.AttrType.PERATTR_HP:
             ProtoWriter.WriteInt32((int)23, dest);
             break;
-        case ixtador.Enums.AttrType.DEF:
+        case ixtador.Enums.AttrType.PERATTR_PATK:
             ProtoWriter.WriteInt32((int)24, dest);
             break;
-        case ixtador.Enums.AttrType.MGDEF:
+        case ixtador.Enums.AttrType.PERATTR_MATK:
             ProtoWriter.WriteInt32((int)25, dest);
             break;
-        case ixtador.Enums.AttrType.HIT:
+        case ixtador.Enums.AttrType.PERATTR_PDEF:
             ProtoWriter.WriteInt32((int)26, dest);
             break;
-        case ixtador.Enums.AttrType.DODGE:
+        case ixtador.Enums.AttrType.PERATTR_MDEF:
             ProtoWriter.WriteInt32((int)27, dest);
             break;
         // JUNGONG is 32, not 28. Both the Write and the Read must keep that gap.
-        case ixtador.Enums.AttrType.JUNGONG:
+        case ixtador.Enums.AttrType.EXTATTR_BLOOD:
             ProtoWriter.WriteInt32((int)32, dest);
             break;
         default:
@@ -447,66 +447,66 @@ public sealed partial class mw_serializer0 : TypeModel
         // This case needs ReadInt32 to sign-extend the ten-byte varint back to -1. Reading it as
         // an unsigned value would not match this case.
         case -1:
-            return ixtador.Enums.AttrType.EATTACK;
+            return ixtador.Enums.AttrType.EXTATTR_NONE;
         case 0:
-            return ixtador.Enums.AttrType.PMS;
+            return ixtador.Enums.AttrType.EXTATTR_STR;
         case 1:
-            return ixtador.Enums.AttrType.STR;
+            return ixtador.Enums.AttrType.EXTATTR_DEX;
         case 2:
-            return ixtador.Enums.AttrType.INT;
+            return ixtador.Enums.AttrType.EXTATTR_INT;
         case 3:
-            return ixtador.Enums.AttrType.POINT;
+            return ixtador.Enums.AttrType.EXTATTR_HP;
         case 4:
-            return ixtador.Enums.AttrType.HP;
+            return ixtador.Enums.AttrType.EXTATTR_PATK;
         case 5:
-            return ixtador.Enums.AttrType.MAX_HP;
+            return ixtador.Enums.AttrType.EXTATTR_MATK;
         case 6:
-            return ixtador.Enums.AttrType.MP;
+            return ixtador.Enums.AttrType.EXTATTR_PDEF;
         case 7:
-            return ixtador.Enums.AttrType.MAX_MP;
+            return ixtador.Enums.AttrType.EXTATTR_MDEF;
         case 8:
-            return ixtador.Enums.AttrType.NH;
+            return ixtador.Enums.AttrType.EXTATTR_HIT;
         case 9:
-            return ixtador.Enums.AttrType.MAX_NH;
+            return ixtador.Enums.AttrType.EXTATTR_CRI;
         case 10:
-            return ixtador.Enums.AttrType.NQ;
+            return ixtador.Enums.AttrType.EXTATTR_PAR;
         case 11:
-            return ixtador.Enums.AttrType.MAX_NQ;
+            return ixtador.Enums.AttrType.EXTATTR_DOD;
         case 12:
-            return ixtador.Enums.AttrType.QI;
+            return ixtador.Enums.AttrType.EXTATTR_RES;
         case 13:
-            return ixtador.Enums.AttrType.MAX_QI;
+            return ixtador.Enums.AttrType.EXTATTR_PEN;
         case 14:
-            return ixtador.Enums.AttrType.NEWS;
+            return ixtador.Enums.AttrType.EXTATTR_CRIX;
         case 15:
-            return ixtador.Enums.AttrType.JINGSHEN;
+            return ixtador.Enums.AttrType.EXTATTR_PARX;
         case 16:
-            return ixtador.Enums.AttrType.WEIWANG;
+            return ixtador.Enums.AttrType.EXTATTR_SPEED;
         case 17:
-            return ixtador.Enums.AttrType.TILI;
+            return ixtador.Enums.AttrType.EXTATTR_CATK;
         case 18:
-            return ixtador.Enums.AttrType.MAX_TILI;
+            return ixtador.Enums.AttrType.EXTATTR_DAMREVISE;
         case 19:
-            return ixtador.Enums.AttrType.SPEED;
+            return ixtador.Enums.AttrType.EXTATTR_DAMANTI;
         case 20:
-            return ixtador.Enums.AttrType.ATK;
+            return ixtador.Enums.AttrType.PERATTR_STR;
         case 21:
-            return ixtador.Enums.AttrType.ATKC;
+            return ixtador.Enums.AttrType.PERATTR_DEX;
         case 22:
-            return ixtador.Enums.AttrType.MGATK;
+            return ixtador.Enums.AttrType.PERATTR_INT;
         case 23:
-            return ixtador.Enums.AttrType.MGATKC;
+            return ixtador.Enums.AttrType.PERATTR_HP;
         case 24:
-            return ixtador.Enums.AttrType.DEF;
+            return ixtador.Enums.AttrType.PERATTR_PATK;
         case 25:
-            return ixtador.Enums.AttrType.MGDEF;
+            return ixtador.Enums.AttrType.PERATTR_MATK;
         case 26:
-            return ixtador.Enums.AttrType.HIT;
+            return ixtador.Enums.AttrType.PERATTR_PDEF;
         case 27:
-            return ixtador.Enums.AttrType.DODGE;
+            return ixtador.Enums.AttrType.PERATTR_MDEF;
         // Reading 32 yields JUNGONG. Reading 28 to 31 falls through to the rejection below.
         case 32:
-            return ixtador.Enums.AttrType.JUNGONG;
+            return ixtador.Enums.AttrType.EXTATTR_BLOOD;
         }
         source.ThrowEnumException(typeof(ixtador.Enums.AttrType), num);
         return default(ixtador.Enums.AttrType);
@@ -519,48 +519,48 @@ public sealed partial class mw_serializer0 : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         switch (value)
         {
-        case ixtador.Enums.PawnAttribType.PAWN_ATTRIB_ATK:
+        case ixtador.Enums.PawnAttribType.PAT_None:
             ProtoWriter.WriteInt32((int)0, dest);
             break;
-        case ixtador.Enums.PawnAttribType.PAWN_ATTRIB_ATKC:
+        case ixtador.Enums.PawnAttribType.PAT_Str:
             ProtoWriter.WriteInt32((int)1, dest);
             break;
-        case ixtador.Enums.PawnAttribType.PAWN_ATTRIB_MGATK:
+        case ixtador.Enums.PawnAttribType.PAT_Dex:
             ProtoWriter.WriteInt32((int)2, dest);
             break;
-        case ixtador.Enums.PawnAttribType.PAWN_ATTRIB_MGATKC:
+        case ixtador.Enums.PawnAttribType.PAT_Int:
             ProtoWriter.WriteInt32((int)3, dest);
             break;
-        case ixtador.Enums.PawnAttribType.PAWN_ATTRIB_DEF:
+        case ixtador.Enums.PawnAttribType.PAT_PAtt:
             ProtoWriter.WriteInt32((int)4, dest);
             break;
-        case ixtador.Enums.PawnAttribType.PAWN_ATTRIB_MGDEF:
+        case ixtador.Enums.PawnAttribType.PAT_PDef:
             ProtoWriter.WriteInt32((int)5, dest);
             break;
-        case ixtador.Enums.PawnAttribType.PAWN_ATTRIB_SPEED:
+        case ixtador.Enums.PawnAttribType.PAT_MAtt:
             ProtoWriter.WriteInt32((int)6, dest);
             break;
-        case ixtador.Enums.PawnAttribType.PAWN_ATTRIB_HIT:
+        case ixtador.Enums.PawnAttribType.PAT_MDef:
             ProtoWriter.WriteInt32((int)7, dest);
             break;
-        case ixtador.Enums.PawnAttribType.PAWN_ATTRIB_DODGE:
+        case ixtador.Enums.PawnAttribType.PAT_HP:
             ProtoWriter.WriteInt32((int)8, dest);
             break;
-        case ixtador.Enums.PawnAttribType.PAWN_ATTRIB_HP:
+        case ixtador.Enums.PawnAttribType.PAT_MP:
             ProtoWriter.WriteInt32((int)9, dest);
             break;
-        case ixtador.Enums.PawnAttribType.PAWN_ATTRIB_MAX_HP:
+        case ixtador.Enums.PawnAttribType.PAT_HPRe:
             ProtoWriter.WriteInt32((int)10, dest);
             break;
-        case ixtador.Enums.PawnAttribType.PAWN_ATTRIB_MP:
+        case ixtador.Enums.PawnAttribType.PAT_MPRe:
             ProtoWriter.WriteInt32((int)11, dest);
             break;
-        case ixtador.Enums.PawnAttribType.PAWN_ATTRIB_MAX_MP:
+        case ixtador.Enums.PawnAttribType.PAT_CritPro:
             ProtoWriter.WriteInt32((int)12, dest);
             break;
         // MAXNUM is written like any other member. It is a valid wire value, not a bound the
         // serializer checks.
-        case ixtador.Enums.PawnAttribType.PAWN_ATTRIB_MAXNUM:
+        case ixtador.Enums.PawnAttribType.PAT_CritNum:
             ProtoWriter.WriteInt32((int)13, dest);
             break;
         default:
@@ -577,35 +577,35 @@ public sealed partial class mw_serializer0 : TypeModel
         switch (num)
         {
         case 0:
-            return ixtador.Enums.PawnAttribType.PAWN_ATTRIB_ATK;
+            return ixtador.Enums.PawnAttribType.PAT_None;
         case 1:
-            return ixtador.Enums.PawnAttribType.PAWN_ATTRIB_ATKC;
+            return ixtador.Enums.PawnAttribType.PAT_Str;
         case 2:
-            return ixtador.Enums.PawnAttribType.PAWN_ATTRIB_MGATK;
+            return ixtador.Enums.PawnAttribType.PAT_Dex;
         case 3:
-            return ixtador.Enums.PawnAttribType.PAWN_ATTRIB_MGATKC;
+            return ixtador.Enums.PawnAttribType.PAT_Int;
         case 4:
-            return ixtador.Enums.PawnAttribType.PAWN_ATTRIB_DEF;
+            return ixtador.Enums.PawnAttribType.PAT_PAtt;
         case 5:
-            return ixtador.Enums.PawnAttribType.PAWN_ATTRIB_MGDEF;
+            return ixtador.Enums.PawnAttribType.PAT_PDef;
         case 6:
-            return ixtador.Enums.PawnAttribType.PAWN_ATTRIB_SPEED;
+            return ixtador.Enums.PawnAttribType.PAT_MAtt;
         case 7:
-            return ixtador.Enums.PawnAttribType.PAWN_ATTRIB_HIT;
+            return ixtador.Enums.PawnAttribType.PAT_MDef;
         case 8:
-            return ixtador.Enums.PawnAttribType.PAWN_ATTRIB_DODGE;
+            return ixtador.Enums.PawnAttribType.PAT_HP;
         case 9:
-            return ixtador.Enums.PawnAttribType.PAWN_ATTRIB_HP;
+            return ixtador.Enums.PawnAttribType.PAT_MP;
         case 10:
-            return ixtador.Enums.PawnAttribType.PAWN_ATTRIB_MAX_HP;
+            return ixtador.Enums.PawnAttribType.PAT_HPRe;
         case 11:
-            return ixtador.Enums.PawnAttribType.PAWN_ATTRIB_MP;
+            return ixtador.Enums.PawnAttribType.PAT_MPRe;
         case 12:
-            return ixtador.Enums.PawnAttribType.PAWN_ATTRIB_MAX_MP;
+            return ixtador.Enums.PawnAttribType.PAT_CritPro;
         // Because 13 is accepted, MAXNUM round-trips. Only 14 and above, or negatives, are
         // rejected.
         case 13:
-            return ixtador.Enums.PawnAttribType.PAWN_ATTRIB_MAXNUM;
+            return ixtador.Enums.PawnAttribType.PAT_CritNum;
         }
         source.ThrowEnumException(typeof(ixtador.Enums.PawnAttribType), num);
         return default(ixtador.Enums.PawnAttribType);
@@ -619,22 +619,22 @@ public sealed partial class mw_serializer0 : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         switch (value)
         {
-        case ixtador.Enums.SlotGuanghuanArea.DEFAULT_AREA:
+        case ixtador.Enums.SlotGuanghuanArea.Area_None:
             ProtoWriter.WriteInt32((int)0, dest);
             break;
-        case ixtador.Enums.SlotGuanghuanArea.SELECT_AREA:
+        case ixtador.Enums.SlotGuanghuanArea.Area_Self:
             ProtoWriter.WriteInt32((int)1, dest);
             break;
-        case ixtador.Enums.SlotGuanghuanArea.BAG_AREA:
+        case ixtador.Enums.SlotGuanghuanArea.Area_Str:
             ProtoWriter.WriteInt32((int)2, dest);
             break;
-        case ixtador.Enums.SlotGuanghuanArea.SHOP_AREA:
+        case ixtador.Enums.SlotGuanghuanArea.Area_Dex:
             ProtoWriter.WriteInt32((int)3, dest);
             break;
-        case ixtador.Enums.SlotGuanghuanArea.TRADE_STOCK_AREA:
+        case ixtador.Enums.SlotGuanghuanArea.Area_Int:
             ProtoWriter.WriteInt32((int)4, dest);
             break;
-        case ixtador.Enums.SlotGuanghuanArea.TRADE_BAG_AREA:
+        case ixtador.Enums.SlotGuanghuanArea.Area_All:
             ProtoWriter.WriteInt32((int)5, dest);
             break;
         default:
@@ -651,17 +651,17 @@ public sealed partial class mw_serializer0 : TypeModel
         switch (num)
         {
         case 0:
-            return ixtador.Enums.SlotGuanghuanArea.DEFAULT_AREA;
+            return ixtador.Enums.SlotGuanghuanArea.Area_None;
         case 1:
-            return ixtador.Enums.SlotGuanghuanArea.SELECT_AREA;
+            return ixtador.Enums.SlotGuanghuanArea.Area_Self;
         case 2:
-            return ixtador.Enums.SlotGuanghuanArea.BAG_AREA;
+            return ixtador.Enums.SlotGuanghuanArea.Area_Str;
         case 3:
-            return ixtador.Enums.SlotGuanghuanArea.SHOP_AREA;
+            return ixtador.Enums.SlotGuanghuanArea.Area_Dex;
         case 4:
-            return ixtador.Enums.SlotGuanghuanArea.TRADE_STOCK_AREA;
+            return ixtador.Enums.SlotGuanghuanArea.Area_Int;
         case 5:
-            return ixtador.Enums.SlotGuanghuanArea.TRADE_BAG_AREA;
+            return ixtador.Enums.SlotGuanghuanArea.Area_All;
         }
         source.ThrowEnumException(typeof(ixtador.Enums.SlotGuanghuanArea), num);
         return default(ixtador.Enums.SlotGuanghuanArea);
@@ -675,13 +675,13 @@ public sealed partial class mw_serializer0 : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         switch (value)
         {
-        case ixtador.Enums.NumAddType.VALUE_INCREASE:
+        case ixtador.Enums.NumAddType.NAT_None:
             ProtoWriter.WriteInt32((int)0, dest);
             break;
-        case ixtador.Enums.NumAddType.PERCENT_INCREASE:
+        case ixtador.Enums.NumAddType.NAT_Num:
             ProtoWriter.WriteInt32((int)1, dest);
             break;
-        case ixtador.Enums.NumAddType.PERCENT_DECREASE:
+        case ixtador.Enums.NumAddType.NAT_Perc:
             ProtoWriter.WriteInt32((int)2, dest);
             break;
         default:
@@ -699,11 +699,11 @@ public sealed partial class mw_serializer0 : TypeModel
         switch (num)
         {
         case 0:
-            return ixtador.Enums.NumAddType.VALUE_INCREASE;
+            return ixtador.Enums.NumAddType.NAT_None;
         case 1:
-            return ixtador.Enums.NumAddType.PERCENT_INCREASE;
+            return ixtador.Enums.NumAddType.NAT_Num;
         case 2:
-            return ixtador.Enums.NumAddType.PERCENT_DECREASE;
+            return ixtador.Enums.NumAddType.NAT_Perc;
         }
         source.ThrowEnumException(typeof(ixtador.Enums.NumAddType), num);
         return default(ixtador.Enums.NumAddType);
@@ -717,16 +717,16 @@ public sealed partial class mw_serializer0 : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         switch (value)
         {
-        case ixtador.Enums.IconAtlasType.ICONATLAS_COMMON:
+        case ixtador.Enums.IconAtlasType.IconAtlas_None:
             ProtoWriter.WriteInt32((int)0, dest);
             break;
-        case ixtador.Enums.IconAtlasType.ICONATLAS_EQUIP:
+        case ixtador.Enums.IconAtlasType.IconAtlas_Head:
             ProtoWriter.WriteInt32((int)1, dest);
             break;
-        case ixtador.Enums.IconAtlasType.ICONATLAS_ITEM:
+        case ixtador.Enums.IconAtlasType.IconAtlas_Fuben:
             ProtoWriter.WriteInt32((int)2, dest);
             break;
-        case ixtador.Enums.IconAtlasType.ICONATLAS_RES:
+        case ixtador.Enums.IconAtlasType.IconAtlas_Item:
             ProtoWriter.WriteInt32((int)3, dest);
             break;
         default:

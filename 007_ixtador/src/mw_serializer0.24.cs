@@ -18,10 +18,10 @@ public sealed partial class mw_serializer0 : TypeModel
         int value = source.ReadInt32();
         switch(value)
         {
-            case 0: return global::ixtador.Enums.IconAtlasType.None;
-            case 1: return global::ixtador.Enums.IconAtlasType.Head;
-            case 2: return global::ixtador.Enums.IconAtlasType.Skill;
-            case 3: return global::ixtador.Enums.IconAtlasType.Item;
+            case 0: return global::ixtador.Enums.IconAtlasType.IconAtlas_None;
+            case 1: return global::ixtador.Enums.IconAtlasType.IconAtlas_Head;
+            case 2: return global::ixtador.Enums.IconAtlasType.IconAtlas_Fuben;
+            case 3: return global::ixtador.Enums.IconAtlasType.IconAtlas_Item;
         }
         source.ThrowEnumException(typeof(global::ixtador.Enums.IconAtlasType), value);
         // This line is only there so every code path returns a value.
@@ -248,13 +248,13 @@ public sealed partial class mw_serializer0 : TypeModel
                         int value = source.ReadInt32();
                         switch(value)
                         {
-                            case 0: instance.gameBehaviorType = global::ixtador.GameBehaviorType.GBT_PLAYER; break;
-                            case 1: instance.gameBehaviorType = global::ixtador.GameBehaviorType.GBT_MONSTER; break;
-                            case 2: instance.gameBehaviorType = global::ixtador.GameBehaviorType.GBT_TASK; break;
-                            case 3: instance.gameBehaviorType = global::ixtador.GameBehaviorType.GBT_EQUIP; break;
-                            case 4: instance.gameBehaviorType = global::ixtador.GameBehaviorType.GBT_ITEM; break;
-                            case 5: instance.gameBehaviorType = global::ixtador.GameBehaviorType.GBT_SKELETON; break;
-                            case 6: instance.gameBehaviorType = global::ixtador.GameBehaviorType.GBT_SCENE; break;
+                            case 0: instance.gameBehaviorType = global::ixtador.GameBehaviorType.GBT_None; break;
+                            case 1: instance.gameBehaviorType = global::ixtador.GameBehaviorType.GBT_Start; break;
+                            case 2: instance.gameBehaviorType = global::ixtador.GameBehaviorType.GBT_GUI; break;
+                            case 3: instance.gameBehaviorType = global::ixtador.GameBehaviorType.GBT_CustomLog; break;
+                            case 4: instance.gameBehaviorType = global::ixtador.GameBehaviorType.GBT_GameState; break;
+                            case 5: instance.gameBehaviorType = global::ixtador.GameBehaviorType.GBT_Quest; break;
+                            case 6: instance.gameBehaviorType = global::ixtador.GameBehaviorType.GBT_Lesson; break;
                             default: source.ThrowEnumException(typeof(global::ixtador.GameBehaviorType), value); break;
                         }
                     }
@@ -266,10 +266,10 @@ public sealed partial class mw_serializer0 : TypeModel
                         int value = source.ReadInt32();
                         switch(value)
                         {
-                            case 0: instance.playerBehaviorType = global::ixtador.PlayerBehaviorType.PMT_USER_LEVEL; break;
-                            case 1: instance.playerBehaviorType = global::ixtador.PlayerBehaviorType.PMT_NAME; break;
-                            case 2: instance.playerBehaviorType = global::ixtador.PlayerBehaviorType.PMT_PWD; break;
-                            case 3: instance.playerBehaviorType = global::ixtador.PlayerBehaviorType.PMT_PROFESSION; break;
+                            case 0: instance.playerBehaviorType = global::ixtador.PlayerBehaviorType.PBT_None; break;
+                            case 1: instance.playerBehaviorType = global::ixtador.PlayerBehaviorType.PBT_Click; break;
+                            case 2: instance.playerBehaviorType = global::ixtador.PlayerBehaviorType.PBT_DoubleClick; break;
+                            case 3: instance.playerBehaviorType = global::ixtador.PlayerBehaviorType.PBT_Keyboard; break;
                             default: source.ThrowEnumException(typeof(global::ixtador.PlayerBehaviorType), value); break;
                         }
                     }
@@ -281,13 +281,13 @@ public sealed partial class mw_serializer0 : TypeModel
                         int value = source.ReadInt32();
                         switch(value)
                         {
-                            case 0: instance.platform = global::ixtador.PlatformType.PAT_NONE; break;
-                            case 1: instance.platform = global::ixtador.PlatformType.PAT_JS; break;
-                            case 2: instance.platform = global::ixtador.PlatformType.PAT_QQ; break;
-                            case 3: instance.platform = global::ixtador.PlatformType.PAT_YY; break;
-                            case 4: instance.platform = global::ixtador.PlatformType.PAT_XS; break;
-                            case 5: instance.platform = global::ixtador.PlatformType.PAT_PC; break;
-                            case 6: instance.platform = global::ixtador.PlatformType.PAT_TEST_01; break;
+                            case 0: instance.platform = global::ixtador.PlatformType.PLATFORM_Unknown; break;
+                            case 1: instance.platform = global::ixtador.PlatformType.PLATFORM_WindowsWebPlayer; break;
+                            case 2: instance.platform = global::ixtador.PlatformType.PLATFORM_WindowsEditor; break;
+                            case 3: instance.platform = global::ixtador.PlatformType.PLATFORM_OSXWebPlayer; break;
+                            case 4: instance.platform = global::ixtador.PlatformType.PLATFORM_OSXEditor; break;
+                            case 5: instance.platform = global::ixtador.PlatformType.PLATFORM_IOS; break;
+                            case 6: instance.platform = global::ixtador.PlatformType.PLATFORM_ANDROID; break;
                             default: source.ThrowEnumException(typeof(global::ixtador.PlatformType), value); break;
                         }
                     }
@@ -502,13 +502,13 @@ public sealed partial class mw_serializer0 : TypeModel
                         int value = source.ReadInt32();
                         switch(value)
                         {
-                            case 0: instance.platform = global::ixtador.PlatformType.PAT_NONE; break;
-                            case 1: instance.platform = global::ixtador.PlatformType.PAT_JS; break;
-                            case 2: instance.platform = global::ixtador.PlatformType.PAT_QQ; break;
-                            case 3: instance.platform = global::ixtador.PlatformType.PAT_YY; break;
-                            case 4: instance.platform = global::ixtador.PlatformType.PAT_XS; break;
-                            case 5: instance.platform = global::ixtador.PlatformType.PAT_PC; break;
-                            case 6: instance.platform = global::ixtador.PlatformType.PAT_TEST_01; break;
+                            case 0: instance.platform = global::ixtador.PlatformType.PLATFORM_Unknown; break;
+                            case 1: instance.platform = global::ixtador.PlatformType.PLATFORM_WindowsWebPlayer; break;
+                            case 2: instance.platform = global::ixtador.PlatformType.PLATFORM_WindowsEditor; break;
+                            case 3: instance.platform = global::ixtador.PlatformType.PLATFORM_OSXWebPlayer; break;
+                            case 4: instance.platform = global::ixtador.PlatformType.PLATFORM_OSXEditor; break;
+                            case 5: instance.platform = global::ixtador.PlatformType.PLATFORM_IOS; break;
+                            case 6: instance.platform = global::ixtador.PlatformType.PLATFORM_ANDROID; break;
                             default: source.ThrowEnumException(typeof(global::ixtador.PlatformType), value); break;
                         }
                     }

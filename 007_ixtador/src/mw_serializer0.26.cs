@@ -61,76 +61,76 @@ public sealed partial class mw_serializer0 : global::ProtoBuf.Meta.TypeModel
         // identical in all four.
         switch (tmp8)
         {
-            case global::ixtador.Enums.EffectType.IntroduceAttack:
+            case global::ixtador.Enums.EffectType.ET_None:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
                 break;
-            case global::ixtador.Enums.EffectType.IntroduceDefend:
+            case global::ixtador.Enums.EffectType.ET_Str:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
                 break;
-            case global::ixtador.Enums.EffectType.IntroduceLife:
+            case global::ixtador.Enums.EffectType.ET_Dex:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
                 break;
-            case global::ixtador.Enums.EffectType.IntroduceDodge:
+            case global::ixtador.Enums.EffectType.ET_Int:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
                 break;
-            case global::ixtador.Enums.EffectType.IntroduceBlock:
+            case global::ixtador.Enums.EffectType.ET_HP:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
                 break;
-            case global::ixtador.Enums.EffectType.IntroduceTenacity:
+            case global::ixtador.Enums.EffectType.ET_PAtt:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest);
                 break;
-            case global::ixtador.Enums.EffectType.IntroducePenetrate:
+            case global::ixtador.Enums.EffectType.ET_PDef:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)6, dest);
                 break;
-            case global::ixtador.Enums.EffectType.IntroduceCrit:
+            case global::ixtador.Enums.EffectType.ET_MDef:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)7, dest);
                 break;
-            case global::ixtador.Enums.EffectType.IntroduceDetach:
+            case global::ixtador.Enums.EffectType.ET_MFact:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)8, dest);
                 break;
-            case global::ixtador.Enums.EffectType.AssessWhetherSuccess:
+            case global::ixtador.Enums.EffectType.ET_HPResume:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)9, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskSilence:
+            case global::ixtador.Enums.EffectType.ET_MPResume:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)10, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskSlingTing:
+            case global::ixtador.Enums.EffectType.ET_CritProp:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)11, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskHealth:
+            case global::ixtador.Enums.EffectType.ET_CritNum:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)12, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskEatPills:
+            case global::ixtador.Enums.EffectType.ET_MoveSpeed:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)13, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskConfusion:
+            case global::ixtador.Enums.EffectType.ET_SkillNum:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)14, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskBingFengFire:
+            case global::ixtador.Enums.EffectType.ET_MP:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)15, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskFlyingArrowRain:
+            case global::ixtador.Enums.EffectType.ET_PreMP:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)16, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskManyAttack:
+            case global::ixtador.Enums.EffectType.ET_PDam:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)17, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskProhibitionFight:
+            case global::ixtador.Enums.EffectType.ET_MDam:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)18, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskInflictDamage:
+            case global::ixtador.Enums.EffectType.ET_PDamReduce:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)19, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskInflictRecover:
+            case global::ixtador.Enums.EffectType.ET_MDamReduce:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)20, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskInflictRecoverAtOnce:
+            case global::ixtador.Enums.EffectType.ET_HitNum:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)21, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskInflictFall:
+            case global::ixtador.Enums.EffectType.ET_MissNum:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)22, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskMySelfInflictDead:
+            case global::ixtador.Enums.EffectType.ET_HPStolen:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)23, dest);
                 break;
             default:
@@ -156,76 +156,76 @@ public sealed partial class mw_serializer0 : global::ProtoBuf.Meta.TypeModel
         // Same mapping as the first link's switch, and it must stay identical to it.
         switch (tmp12)
         {
-            case global::ixtador.Enums.EffectType.IntroduceAttack:
+            case global::ixtador.Enums.EffectType.ET_None:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
                 break;
-            case global::ixtador.Enums.EffectType.IntroduceDefend:
+            case global::ixtador.Enums.EffectType.ET_Str:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
                 break;
-            case global::ixtador.Enums.EffectType.IntroduceLife:
+            case global::ixtador.Enums.EffectType.ET_Dex:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
                 break;
-            case global::ixtador.Enums.EffectType.IntroduceDodge:
+            case global::ixtador.Enums.EffectType.ET_Int:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
                 break;
-            case global::ixtador.Enums.EffectType.IntroduceBlock:
+            case global::ixtador.Enums.EffectType.ET_HP:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
                 break;
-            case global::ixtador.Enums.EffectType.IntroduceTenacity:
+            case global::ixtador.Enums.EffectType.ET_PAtt:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest);
                 break;
-            case global::ixtador.Enums.EffectType.IntroducePenetrate:
+            case global::ixtador.Enums.EffectType.ET_PDef:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)6, dest);
                 break;
-            case global::ixtador.Enums.EffectType.IntroduceCrit:
+            case global::ixtador.Enums.EffectType.ET_MDef:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)7, dest);
                 break;
-            case global::ixtador.Enums.EffectType.IntroduceDetach:
+            case global::ixtador.Enums.EffectType.ET_MFact:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)8, dest);
                 break;
-            case global::ixtador.Enums.EffectType.AssessWhetherSuccess:
+            case global::ixtador.Enums.EffectType.ET_HPResume:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)9, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskSilence:
+            case global::ixtador.Enums.EffectType.ET_MPResume:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)10, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskSlingTing:
+            case global::ixtador.Enums.EffectType.ET_CritProp:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)11, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskHealth:
+            case global::ixtador.Enums.EffectType.ET_CritNum:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)12, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskEatPills:
+            case global::ixtador.Enums.EffectType.ET_MoveSpeed:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)13, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskConfusion:
+            case global::ixtador.Enums.EffectType.ET_SkillNum:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)14, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskBingFengFire:
+            case global::ixtador.Enums.EffectType.ET_MP:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)15, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskFlyingArrowRain:
+            case global::ixtador.Enums.EffectType.ET_PreMP:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)16, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskManyAttack:
+            case global::ixtador.Enums.EffectType.ET_PDam:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)17, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskProhibitionFight:
+            case global::ixtador.Enums.EffectType.ET_MDam:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)18, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskInflictDamage:
+            case global::ixtador.Enums.EffectType.ET_PDamReduce:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)19, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskInflictRecover:
+            case global::ixtador.Enums.EffectType.ET_MDamReduce:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)20, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskInflictRecoverAtOnce:
+            case global::ixtador.Enums.EffectType.ET_HitNum:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)21, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskInflictFall:
+            case global::ixtador.Enums.EffectType.ET_MissNum:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)22, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskMySelfInflictDead:
+            case global::ixtador.Enums.EffectType.ET_HPStolen:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)23, dest);
                 break;
             default:
@@ -247,76 +247,76 @@ public sealed partial class mw_serializer0 : global::ProtoBuf.Meta.TypeModel
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Variant, dest);
         switch (tmp16)
         {
-            case global::ixtador.Enums.EffectType.IntroduceAttack:
+            case global::ixtador.Enums.EffectType.ET_None:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
                 break;
-            case global::ixtador.Enums.EffectType.IntroduceDefend:
+            case global::ixtador.Enums.EffectType.ET_Str:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
                 break;
-            case global::ixtador.Enums.EffectType.IntroduceLife:
+            case global::ixtador.Enums.EffectType.ET_Dex:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
                 break;
-            case global::ixtador.Enums.EffectType.IntroduceDodge:
+            case global::ixtador.Enums.EffectType.ET_Int:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
                 break;
-            case global::ixtador.Enums.EffectType.IntroduceBlock:
+            case global::ixtador.Enums.EffectType.ET_HP:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
                 break;
-            case global::ixtador.Enums.EffectType.IntroduceTenacity:
+            case global::ixtador.Enums.EffectType.ET_PAtt:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest);
                 break;
-            case global::ixtador.Enums.EffectType.IntroducePenetrate:
+            case global::ixtador.Enums.EffectType.ET_PDef:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)6, dest);
                 break;
-            case global::ixtador.Enums.EffectType.IntroduceCrit:
+            case global::ixtador.Enums.EffectType.ET_MDef:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)7, dest);
                 break;
-            case global::ixtador.Enums.EffectType.IntroduceDetach:
+            case global::ixtador.Enums.EffectType.ET_MFact:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)8, dest);
                 break;
-            case global::ixtador.Enums.EffectType.AssessWhetherSuccess:
+            case global::ixtador.Enums.EffectType.ET_HPResume:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)9, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskSilence:
+            case global::ixtador.Enums.EffectType.ET_MPResume:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)10, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskSlingTing:
+            case global::ixtador.Enums.EffectType.ET_CritProp:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)11, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskHealth:
+            case global::ixtador.Enums.EffectType.ET_CritNum:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)12, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskEatPills:
+            case global::ixtador.Enums.EffectType.ET_MoveSpeed:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)13, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskConfusion:
+            case global::ixtador.Enums.EffectType.ET_SkillNum:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)14, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskBingFengFire:
+            case global::ixtador.Enums.EffectType.ET_MP:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)15, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskFlyingArrowRain:
+            case global::ixtador.Enums.EffectType.ET_PreMP:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)16, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskManyAttack:
+            case global::ixtador.Enums.EffectType.ET_PDam:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)17, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskProhibitionFight:
+            case global::ixtador.Enums.EffectType.ET_MDam:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)18, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskInflictDamage:
+            case global::ixtador.Enums.EffectType.ET_PDamReduce:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)19, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskInflictRecover:
+            case global::ixtador.Enums.EffectType.ET_MDamReduce:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)20, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskInflictRecoverAtOnce:
+            case global::ixtador.Enums.EffectType.ET_HitNum:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)21, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskInflictFall:
+            case global::ixtador.Enums.EffectType.ET_MissNum:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)22, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskMySelfInflictDead:
+            case global::ixtador.Enums.EffectType.ET_HPStolen:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)23, dest);
                 break;
             default:
@@ -336,76 +336,76 @@ public sealed partial class mw_serializer0 : global::ProtoBuf.Meta.TypeModel
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.Variant, dest);
         switch (tmp20)
         {
-            case global::ixtador.Enums.EffectType.IntroduceAttack:
+            case global::ixtador.Enums.EffectType.ET_None:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
                 break;
-            case global::ixtador.Enums.EffectType.IntroduceDefend:
+            case global::ixtador.Enums.EffectType.ET_Str:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
                 break;
-            case global::ixtador.Enums.EffectType.IntroduceLife:
+            case global::ixtador.Enums.EffectType.ET_Dex:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
                 break;
-            case global::ixtador.Enums.EffectType.IntroduceDodge:
+            case global::ixtador.Enums.EffectType.ET_Int:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
                 break;
-            case global::ixtador.Enums.EffectType.IntroduceBlock:
+            case global::ixtador.Enums.EffectType.ET_HP:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
                 break;
-            case global::ixtador.Enums.EffectType.IntroduceTenacity:
+            case global::ixtador.Enums.EffectType.ET_PAtt:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest);
                 break;
-            case global::ixtador.Enums.EffectType.IntroducePenetrate:
+            case global::ixtador.Enums.EffectType.ET_PDef:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)6, dest);
                 break;
-            case global::ixtador.Enums.EffectType.IntroduceCrit:
+            case global::ixtador.Enums.EffectType.ET_MDef:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)7, dest);
                 break;
-            case global::ixtador.Enums.EffectType.IntroduceDetach:
+            case global::ixtador.Enums.EffectType.ET_MFact:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)8, dest);
                 break;
-            case global::ixtador.Enums.EffectType.AssessWhetherSuccess:
+            case global::ixtador.Enums.EffectType.ET_HPResume:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)9, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskSilence:
+            case global::ixtador.Enums.EffectType.ET_MPResume:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)10, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskSlingTing:
+            case global::ixtador.Enums.EffectType.ET_CritProp:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)11, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskHealth:
+            case global::ixtador.Enums.EffectType.ET_CritNum:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)12, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskEatPills:
+            case global::ixtador.Enums.EffectType.ET_MoveSpeed:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)13, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskConfusion:
+            case global::ixtador.Enums.EffectType.ET_SkillNum:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)14, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskBingFengFire:
+            case global::ixtador.Enums.EffectType.ET_MP:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)15, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskFlyingArrowRain:
+            case global::ixtador.Enums.EffectType.ET_PreMP:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)16, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskManyAttack:
+            case global::ixtador.Enums.EffectType.ET_PDam:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)17, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskProhibitionFight:
+            case global::ixtador.Enums.EffectType.ET_MDam:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)18, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskInflictDamage:
+            case global::ixtador.Enums.EffectType.ET_PDamReduce:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)19, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskInflictRecover:
+            case global::ixtador.Enums.EffectType.ET_MDamReduce:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)20, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskInflictRecoverAtOnce:
+            case global::ixtador.Enums.EffectType.ET_HitNum:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)21, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskInflictFall:
+            case global::ixtador.Enums.EffectType.ET_MissNum:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)22, dest);
                 break;
-            case global::ixtador.Enums.EffectType.TaskMySelfInflictDead:
+            case global::ixtador.Enums.EffectType.ET_HPStolen:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)23, dest);
                 break;
             default:

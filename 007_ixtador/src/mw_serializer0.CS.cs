@@ -18,15 +18,15 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
         // Changing a literal here breaks data already stored and any peer still using the old
         // code. Every code added here also needs the matching branch in the Read for the same
         // type.
-        if(value == global::ixtador.Enums.PawnMainType.Player)
+        if(value == global::ixtador.Enums.PawnMainType.PMT_None)
             ProtoBuf.ProtoWriter.WriteInt32(0, writer);
-        else if(value == global::ixtador.Enums.PawnMainType.Npc)
+        else if(value == global::ixtador.Enums.PawnMainType.PMT_Str)
             ProtoBuf.ProtoWriter.WriteInt32(1, writer);
-        else if(value == global::ixtador.Enums.PawnMainType.Boss)
+        else if(value == global::ixtador.Enums.PawnMainType.PMT_Dex)
             ProtoBuf.ProtoWriter.WriteInt32(2, writer);
-        else if(value == global::ixtador.Enums.PawnMainType.Pet)
+        else if(value == global::ixtador.Enums.PawnMainType.PMT_Int)
             ProtoBuf.ProtoWriter.WriteInt32(3, writer);
-        else if(value == global::ixtador.Enums.PawnMainType.Robot)
+        else if(value == global::ixtador.Enums.PawnMainType.PMT_Assist)
             ProtoBuf.ProtoWriter.WriteInt32(4, writer);
         else 
             ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -47,15 +47,15 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
         // Example: a stored 4 decodes to Robot, and Robot is written as 4, so a round trip keeps
         // the member. Valid codes are 0 to 4.
         if(num == 0)
-            result = global::ixtador.Enums.PawnMainType.Player;
+            result = global::ixtador.Enums.PawnMainType.PMT_None;
         else if(num == 1)
-            result = global::ixtador.Enums.PawnMainType.Npc;
+            result = global::ixtador.Enums.PawnMainType.PMT_Str;
         else if(num == 2)
-            result = global::ixtador.Enums.PawnMainType.Boss;
+            result = global::ixtador.Enums.PawnMainType.PMT_Dex;
         else if(num == 3)
-            result = global::ixtador.Enums.PawnMainType.Pet;
+            result = global::ixtador.Enums.PawnMainType.PMT_Int;
         else if(num == 4)
-            result = global::ixtador.Enums.PawnMainType.Robot;
+            result = global::ixtador.Enums.PawnMainType.PMT_Assist;
         else
             reader.ThrowEnumException(typeof(global::ixtador.Enums.PawnMainType), num);
         // result holds a mapped member whenever a branch matched.
@@ -67,25 +67,25 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         // Ten targets map to codes 0 to 9. Each "BloodMin" variant takes the code right after its
         // base target, and these pairs have to stay aligned with Read.
-        if(value == global::ixtador.Enums.SkillTarget.None)
+        if(value == global::ixtador.Enums.SkillTarget.ST_None)
             ProtoBuf.ProtoWriter.WriteInt32(0, writer);
-        else if(value == global::ixtador.Enums.SkillTarget.Self)
+        else if(value == global::ixtador.Enums.SkillTarget.Team)
             ProtoBuf.ProtoWriter.WriteInt32(1, writer);
-        else if(value == global::ixtador.Enums.SkillTarget.SelfBloodMin)
-            ProtoBuf.ProtoWriter.WriteInt32(2, writer);
         else if(value == global::ixtador.Enums.SkillTarget.Other)
-            ProtoBuf.ProtoWriter.WriteInt32(3, writer);
-        else if(value == global::ixtador.Enums.SkillTarget.OtherBloodMin)
-            ProtoBuf.ProtoWriter.WriteInt32(4, writer);
-        else if(value == global::ixtador.Enums.SkillTarget.Ally)
-            ProtoBuf.ProtoWriter.WriteInt32(5, writer);
-        else if(value == global::ixtador.Enums.SkillTarget.AllyBloodMin)
-            ProtoBuf.ProtoWriter.WriteInt32(6, writer);
+            ProtoBuf.ProtoWriter.WriteInt32(2, writer);
         else if(value == global::ixtador.Enums.SkillTarget.Enemy)
+            ProtoBuf.ProtoWriter.WriteInt32(3, writer);
+        else if(value == global::ixtador.Enums.SkillTarget.Self)
+            ProtoBuf.ProtoWriter.WriteInt32(4, writer);
+        else if(value == global::ixtador.Enums.SkillTarget.EnemyFar)
+            ProtoBuf.ProtoWriter.WriteInt32(5, writer);
+        else if(value == global::ixtador.Enums.SkillTarget.EnemyMinHP)
+            ProtoBuf.ProtoWriter.WriteInt32(6, writer);
+        else if(value == global::ixtador.Enums.SkillTarget.TeamMinHP)
             ProtoBuf.ProtoWriter.WriteInt32(7, writer);
-        else if(value == global::ixtador.Enums.SkillTarget.EnemyBloodMin)
+        else if(value == global::ixtador.Enums.SkillTarget.Rand)
             ProtoBuf.ProtoWriter.WriteInt32(8, writer);
-        else if(value == global::ixtador.Enums.SkillTarget.All)
+        else if(value == global::ixtador.Enums.SkillTarget.RandTeam)
             ProtoBuf.ProtoWriter.WriteInt32(9, writer);
         else 
             ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -97,25 +97,25 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
         int num = reader.ReadInt32();
         // Codes 0 to 9 are accepted; 10 and above, or any negative number, are rejected.
         if(num == 0)
-            result = global::ixtador.Enums.SkillTarget.None;
+            result = global::ixtador.Enums.SkillTarget.ST_None;
         else if(num == 1)
-            result = global::ixtador.Enums.SkillTarget.Self;
+            result = global::ixtador.Enums.SkillTarget.Team;
         else if(num == 2)
-            result = global::ixtador.Enums.SkillTarget.SelfBloodMin;
-        else if(num == 3)
             result = global::ixtador.Enums.SkillTarget.Other;
-        else if(num == 4)
-            result = global::ixtador.Enums.SkillTarget.OtherBloodMin;
-        else if(num == 5)
-            result = global::ixtador.Enums.SkillTarget.Ally;
-        else if(num == 6)
-            result = global::ixtador.Enums.SkillTarget.AllyBloodMin;
-        else if(num == 7)
+        else if(num == 3)
             result = global::ixtador.Enums.SkillTarget.Enemy;
+        else if(num == 4)
+            result = global::ixtador.Enums.SkillTarget.Self;
+        else if(num == 5)
+            result = global::ixtador.Enums.SkillTarget.EnemyFar;
+        else if(num == 6)
+            result = global::ixtador.Enums.SkillTarget.EnemyMinHP;
+        else if(num == 7)
+            result = global::ixtador.Enums.SkillTarget.TeamMinHP;
         else if(num == 8)
-            result = global::ixtador.Enums.SkillTarget.EnemyBloodMin;
+            result = global::ixtador.Enums.SkillTarget.Rand;
         else if(num == 9)
-            result = global::ixtador.Enums.SkillTarget.All;
+            result = global::ixtador.Enums.SkillTarget.RandTeam;
         else
             reader.ThrowEnumException(typeof(global::ixtador.Enums.SkillTarget), num);
         return result;
@@ -126,11 +126,11 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         // No is a real member with code 0. Like every other code, it is written with its header,
         // so Write always emits the field even for zero.
-        if(value == global::ixtador.Enums.DamageType.No)
+        if(value == global::ixtador.Enums.DamageType.DT_None)
             ProtoBuf.ProtoWriter.WriteInt32(0, writer);
-        else if(value == global::ixtador.Enums.DamageType.Yes)
+        else if(value == global::ixtador.Enums.DamageType.DT_Damage)
             ProtoBuf.ProtoWriter.WriteInt32(1, writer);
-        else if(value == global::ixtador.Enums.DamageType.BreakYes)
+        else if(value == global::ixtador.Enums.DamageType.DT_Heal)
             ProtoBuf.ProtoWriter.WriteInt32(2, writer);
         else 
             ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -143,11 +143,11 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
         // Only 0, 1 and 2 are accepted, so a third-party value such as 3 is rejected, not mapped
         // to Yes.
         if(num == 0)
-            result = global::ixtador.Enums.DamageType.No;
+            result = global::ixtador.Enums.DamageType.DT_None;
         else if(num == 1)
-            result = global::ixtador.Enums.DamageType.Yes;
+            result = global::ixtador.Enums.DamageType.DT_Damage;
         else if(num == 2)
-            result = global::ixtador.Enums.DamageType.BreakYes;
+            result = global::ixtador.Enums.DamageType.DT_Heal;
         else
             reader.ThrowEnumException(typeof(global::ixtador.Enums.DamageType), num);
         return result;
@@ -157,19 +157,19 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
     {
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         // Seven kinds map to codes 0 to 6. SimpleSkill takes 0.
-        if(value == global::ixtador.Enums.SkillDamageType.SimpleSkill)
+        if(value == global::ixtador.Enums.SkillDamageType.SDT_None)
             ProtoBuf.ProtoWriter.WriteInt32(0, writer);
-        else if(value == global::ixtador.Enums.SkillDamageType.FeidaoRecall)
+        else if(value == global::ixtador.Enums.SkillDamageType.SDT_PAtt)
             ProtoBuf.ProtoWriter.WriteInt32(1, writer);
-        else if(value == global::ixtador.Enums.SkillDamageType.LianjiWithDelay)
+        else if(value == global::ixtador.Enums.SkillDamageType.SDT_MAtt)
             ProtoBuf.ProtoWriter.WriteInt32(2, writer);
-        else if(value == global::ixtador.Enums.SkillDamageType.ArrayWithDelay)
+        else if(value == global::ixtador.Enums.SkillDamageType.SDT_Ice)
             ProtoBuf.ProtoWriter.WriteInt32(3, writer);
-        else if(value == global::ixtador.Enums.SkillDamageType.FloatingUpSimpleSkill)
+        else if(value == global::ixtador.Enums.SkillDamageType.SDT_Fire)
             ProtoBuf.ProtoWriter.WriteInt32(4, writer);
-        else if(value == global::ixtador.Enums.SkillDamageType.NearTeleportSimpleSkill)
+        else if(value == global::ixtador.Enums.SkillDamageType.SDT_Poison)
             ProtoBuf.ProtoWriter.WriteInt32(5, writer);
-        else if(value == global::ixtador.Enums.SkillDamageType.HoodSimpleSkill)
+        else if(value == global::ixtador.Enums.SkillDamageType.SDT_Lightening)
             ProtoBuf.ProtoWriter.WriteInt32(6, writer);
         else 
             ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -181,19 +181,19 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
         int num = reader.ReadInt32();
         // Codes 0 to 6 are accepted; anything else is rejected.
         if(num == 0)
-            result = global::ixtador.Enums.SkillDamageType.SimpleSkill;
+            result = global::ixtador.Enums.SkillDamageType.SDT_None;
         else if(num == 1)
-            result = global::ixtador.Enums.SkillDamageType.FeidaoRecall;
+            result = global::ixtador.Enums.SkillDamageType.SDT_PAtt;
         else if(num == 2)
-            result = global::ixtador.Enums.SkillDamageType.LianjiWithDelay;
+            result = global::ixtador.Enums.SkillDamageType.SDT_MAtt;
         else if(num == 3)
-            result = global::ixtador.Enums.SkillDamageType.ArrayWithDelay;
+            result = global::ixtador.Enums.SkillDamageType.SDT_Ice;
         else if(num == 4)
-            result = global::ixtador.Enums.SkillDamageType.FloatingUpSimpleSkill;
+            result = global::ixtador.Enums.SkillDamageType.SDT_Fire;
         else if(num == 5)
-            result = global::ixtador.Enums.SkillDamageType.NearTeleportSimpleSkill;
+            result = global::ixtador.Enums.SkillDamageType.SDT_Poison;
         else if(num == 6)
-            result = global::ixtador.Enums.SkillDamageType.HoodSimpleSkill;
+            result = global::ixtador.Enums.SkillDamageType.SDT_Lightening;
         else
             reader.ThrowEnumException(typeof(global::ixtador.Enums.SkillDamageType), num);
         return result;
@@ -204,21 +204,21 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         // None takes 0 and the seven elements take 1 to 7. An element added later needs a new code
         // in both Write and Read.
-        if(value == global::ixtador.Enums.SkillDefineType.None)
+        if(value == global::ixtador.Enums.SkillDefineType.SDeT_None)
             ProtoBuf.ProtoWriter.WriteInt32(0, writer);
-        else if(value == global::ixtador.Enums.SkillDefineType.Fire)
+        else if(value == global::ixtador.Enums.SkillDefineType.SDeT_Normal)
             ProtoBuf.ProtoWriter.WriteInt32(1, writer);
-        else if(value == global::ixtador.Enums.SkillDefineType.Wind)
+        else if(value == global::ixtador.Enums.SkillDefineType.SDeT_PImmune)
             ProtoBuf.ProtoWriter.WriteInt32(2, writer);
-        else if(value == global::ixtador.Enums.SkillDefineType.Thunder)
+        else if(value == global::ixtador.Enums.SkillDefineType.SDeT_MImmune)
             ProtoBuf.ProtoWriter.WriteInt32(3, writer);
-        else if(value == global::ixtador.Enums.SkillDefineType.Earth)
+        else if(value == global::ixtador.Enums.SkillDefineType.SDeT_Ice)
             ProtoBuf.ProtoWriter.WriteInt32(4, writer);
-        else if(value == global::ixtador.Enums.SkillDefineType.Gold)
+        else if(value == global::ixtador.Enums.SkillDefineType.SDeT_Fire)
             ProtoBuf.ProtoWriter.WriteInt32(5, writer);
-        else if(value == global::ixtador.Enums.SkillDefineType.Water)
+        else if(value == global::ixtador.Enums.SkillDefineType.SDeT_Poison)
             ProtoBuf.ProtoWriter.WriteInt32(6, writer);
-        else if(value == global::ixtador.Enums.SkillDefineType.Wood)
+        else if(value == global::ixtador.Enums.SkillDefineType.SDeT_Lightening)
             ProtoBuf.ProtoWriter.WriteInt32(7, writer);
         else 
             ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -230,21 +230,21 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
         int num = reader.ReadInt32();
         // Codes 0 to 7 are accepted; anything else is rejected.
         if(num == 0)
-            result = global::ixtador.Enums.SkillDefineType.None;
+            result = global::ixtador.Enums.SkillDefineType.SDeT_None;
         else if(num == 1)
-            result = global::ixtador.Enums.SkillDefineType.Fire;
+            result = global::ixtador.Enums.SkillDefineType.SDeT_Normal;
         else if(num == 2)
-            result = global::ixtador.Enums.SkillDefineType.Wind;
+            result = global::ixtador.Enums.SkillDefineType.SDeT_PImmune;
         else if(num == 3)
-            result = global::ixtador.Enums.SkillDefineType.Thunder;
+            result = global::ixtador.Enums.SkillDefineType.SDeT_MImmune;
         else if(num == 4)
-            result = global::ixtador.Enums.SkillDefineType.Earth;
+            result = global::ixtador.Enums.SkillDefineType.SDeT_Ice;
         else if(num == 5)
-            result = global::ixtador.Enums.SkillDefineType.Gold;
+            result = global::ixtador.Enums.SkillDefineType.SDeT_Fire;
         else if(num == 6)
-            result = global::ixtador.Enums.SkillDefineType.Water;
+            result = global::ixtador.Enums.SkillDefineType.SDeT_Poison;
         else if(num == 7)
-            result = global::ixtador.Enums.SkillDefineType.Wood;
+            result = global::ixtador.Enums.SkillDefineType.SDeT_Lightening;
         else
             reader.ThrowEnumException(typeof(global::ixtador.Enums.SkillDefineType), num);
         return result;
@@ -254,15 +254,15 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
     {
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         // Five shapes map to codes 0 to 4. Area takes 0.
-        if(value == global::ixtador.Enums.SkillEffectType.Area)
+        if(value == global::ixtador.Enums.SkillEffectType.SET_None)
             ProtoBuf.ProtoWriter.WriteInt32(0, writer);
-        else if(value == global::ixtador.Enums.SkillEffectType.Array)
+        else if(value == global::ixtador.Enums.SkillEffectType.Single)
             ProtoBuf.ProtoWriter.WriteInt32(1, writer);
-        else if(value == global::ixtador.Enums.SkillEffectType.Back)
-            ProtoBuf.ProtoWriter.WriteInt32(2, writer);
-        else if(value == global::ixtador.Enums.SkillEffectType.Cone)
-            ProtoBuf.ProtoWriter.WriteInt32(3, writer);
         else if(value == global::ixtador.Enums.SkillEffectType.Line)
+            ProtoBuf.ProtoWriter.WriteInt32(2, writer);
+        else if(value == global::ixtador.Enums.SkillEffectType.All)
+            ProtoBuf.ProtoWriter.WriteInt32(3, writer);
+        else if(value == global::ixtador.Enums.SkillEffectType.Explode)
             ProtoBuf.ProtoWriter.WriteInt32(4, writer);
         else 
             ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -274,15 +274,15 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
         int num = reader.ReadInt32();
         // Codes 0 to 4 are accepted; anything else is rejected.
         if(num == 0)
-            result = global::ixtador.Enums.SkillEffectType.Area;
+            result = global::ixtador.Enums.SkillEffectType.SET_None;
         else if(num == 1)
-            result = global::ixtador.Enums.SkillEffectType.Array;
+            result = global::ixtador.Enums.SkillEffectType.Single;
         else if(num == 2)
-            result = global::ixtador.Enums.SkillEffectType.Back;
-        else if(num == 3)
-            result = global::ixtador.Enums.SkillEffectType.Cone;
-        else if(num == 4)
             result = global::ixtador.Enums.SkillEffectType.Line;
+        else if(num == 3)
+            result = global::ixtador.Enums.SkillEffectType.All;
+        else if(num == 4)
+            result = global::ixtador.Enums.SkillEffectType.Explode;
         else
             reader.ThrowEnumException(typeof(global::ixtador.Enums.SkillEffectType), num);
         return result;
@@ -292,13 +292,13 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
     {
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         // Four positions map to codes 0 to 3.
-        if(value == global::ixtador.Enums.SkillEffectPosType.Mid)
+        if(value == global::ixtador.Enums.SkillEffectPosType.SEPT_Self)
             ProtoBuf.ProtoWriter.WriteInt32(0, writer);
-        else if(value == global::ixtador.Enums.SkillEffectPosType.MidUp)
+        else if(value == global::ixtador.Enums.SkillEffectPosType.SEPT_Left)
             ProtoBuf.ProtoWriter.WriteInt32(1, writer);
-        else if(value == global::ixtador.Enums.SkillEffectPosType.MidDown)
+        else if(value == global::ixtador.Enums.SkillEffectPosType.SEPT_Center)
             ProtoBuf.ProtoWriter.WriteInt32(2, writer);
-        else if(value == global::ixtador.Enums.SkillEffectPosType.Skill)
+        else if(value == global::ixtador.Enums.SkillEffectPosType.SEPT_Line)
             ProtoBuf.ProtoWriter.WriteInt32(3, writer);
         else 
             ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -310,13 +310,13 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
         int num = reader.ReadInt32();
         // Codes 0 to 3 are accepted; anything else is rejected.
         if(num == 0)
-            result = global::ixtador.Enums.SkillEffectPosType.Mid;
+            result = global::ixtador.Enums.SkillEffectPosType.SEPT_Self;
         else if(num == 1)
-            result = global::ixtador.Enums.SkillEffectPosType.MidUp;
+            result = global::ixtador.Enums.SkillEffectPosType.SEPT_Left;
         else if(num == 2)
-            result = global::ixtador.Enums.SkillEffectPosType.MidDown;
+            result = global::ixtador.Enums.SkillEffectPosType.SEPT_Center;
         else if(num == 3)
-            result = global::ixtador.Enums.SkillEffectPosType.Skill;
+            result = global::ixtador.Enums.SkillEffectPosType.SEPT_Line;
         else
             reader.ThrowEnumException(typeof(global::ixtador.Enums.SkillEffectPosType), num);
         return result;
@@ -328,19 +328,19 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
         // Codes for release modes start at 1, so no member is ever written as 0. Read has no
         // branch for 0 and rejects it like any other unknown number; keep the two sides in step if
         // a zero member is ever added.
-        if(value == global::ixtador.Enums.SkillReleaseType.Immediately)
+        if(value == global::ixtador.Enums.SkillReleaseType.SRT_Attack)
             ProtoBuf.ProtoWriter.WriteInt32(1, writer);
-        else if(value == global::ixtador.Enums.SkillReleaseType.Cast)
+        else if(value == global::ixtador.Enums.SkillReleaseType.SRT_BigSkill)
             ProtoBuf.ProtoWriter.WriteInt32(2, writer);
-        else if(value == global::ixtador.Enums.SkillReleaseType.Channel)
+        else if(value == global::ixtador.Enums.SkillReleaseType.SRT_Rand)
             ProtoBuf.ProtoWriter.WriteInt32(3, writer);
-        else if(value == global::ixtador.Enums.SkillReleaseType.ReleaseChannel)
+        else if(value == global::ixtador.Enums.SkillReleaseType.SRT_Passive)
             ProtoBuf.ProtoWriter.WriteInt32(4, writer);
-        else if(value == global::ixtador.Enums.SkillReleaseType.CastDelay)
+        else if(value == global::ixtador.Enums.SkillReleaseType.SRT_SmallSkill)
             ProtoBuf.ProtoWriter.WriteInt32(5, writer);
-        else if(value == global::ixtador.Enums.SkillReleaseType.CastChant)
+        else if(value == global::ixtador.Enums.SkillReleaseType.SRT_Junshi)
             ProtoBuf.ProtoWriter.WriteInt32(6, writer);
-        else if(value == global::ixtador.Enums.SkillReleaseType.CancelChant)
+        else if(value == global::ixtador.Enums.SkillReleaseType.SRT_Zuhe)
             ProtoBuf.ProtoWriter.WriteInt32(7, writer);
         else 
             ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -353,19 +353,19 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
         // A 0 on the wire falls through to the rejecting branch, even though 0 is the default the
         // result starts from. No number decodes to a "no release mode" value.
         if(num == 1)
-            result = global::ixtador.Enums.SkillReleaseType.Immediately;
+            result = global::ixtador.Enums.SkillReleaseType.SRT_Attack;
         else if(num == 2)
-            result = global::ixtador.Enums.SkillReleaseType.Cast;
+            result = global::ixtador.Enums.SkillReleaseType.SRT_BigSkill;
         else if(num == 3)
-            result = global::ixtador.Enums.SkillReleaseType.Channel;
+            result = global::ixtador.Enums.SkillReleaseType.SRT_Rand;
         else if(num == 4)
-            result = global::ixtador.Enums.SkillReleaseType.ReleaseChannel;
+            result = global::ixtador.Enums.SkillReleaseType.SRT_Passive;
         else if(num == 5)
-            result = global::ixtador.Enums.SkillReleaseType.CastDelay;
+            result = global::ixtador.Enums.SkillReleaseType.SRT_SmallSkill;
         else if(num == 6)
-            result = global::ixtador.Enums.SkillReleaseType.CastChant;
+            result = global::ixtador.Enums.SkillReleaseType.SRT_Junshi;
         else if(num == 7)
-            result = global::ixtador.Enums.SkillReleaseType.CancelChant;
+            result = global::ixtador.Enums.SkillReleaseType.SRT_Zuhe;
         else
             reader.ThrowEnumException(typeof(global::ixtador.Enums.SkillReleaseType), num);
         return result;
@@ -375,17 +375,17 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
     {
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         // As with release modes, codes start at 1 and 0 is never written. Valid codes are 1 to 6.
-        if(value == global::ixtador.Enums.SkillPrevType.Skill)
+        if(value == global::ixtador.Enums.SkillPrevType.SPT_Kill)
             ProtoBuf.ProtoWriter.WriteInt32(1, writer);
-        else if(value == global::ixtador.Enums.SkillPrevType.Summon)
+        else if(value == global::ixtador.Enums.SkillPrevType.SPT_FriendDie)
             ProtoBuf.ProtoWriter.WriteInt32(2, writer);
-        else if(value == global::ixtador.Enums.SkillPrevType.StateAndArea)
+        else if(value == global::ixtador.Enums.SkillPrevType.SPT_HPLower)
             ProtoBuf.ProtoWriter.WriteInt32(3, writer);
-        else if(value == global::ixtador.Enums.SkillPrevType.StateAndTarget)
+        else if(value == global::ixtador.Enums.SkillPrevType.SPT_Attack)
             ProtoBuf.ProtoWriter.WriteInt32(4, writer);
-        else if(value == global::ixtador.Enums.SkillPrevType.TriggerSummon)
+        else if(value == global::ixtador.Enums.SkillPrevType.SPT_PDamage)
             ProtoBuf.ProtoWriter.WriteInt32(5, writer);
-        else if(value == global::ixtador.Enums.SkillPrevType.TriggerChangeSummon)
+        else if(value == global::ixtador.Enums.SkillPrevType.SPT_MDamage)
             ProtoBuf.ProtoWriter.WriteInt32(6, writer);
         else 
             ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -397,17 +397,17 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
         int num = reader.ReadInt32();
         // 0 is rejected here, matching Write, which never produces it.
         if(num == 1)
-            result = global::ixtador.Enums.SkillPrevType.Skill;
+            result = global::ixtador.Enums.SkillPrevType.SPT_Kill;
         else if(num == 2)
-            result = global::ixtador.Enums.SkillPrevType.Summon;
+            result = global::ixtador.Enums.SkillPrevType.SPT_FriendDie;
         else if(num == 3)
-            result = global::ixtador.Enums.SkillPrevType.StateAndArea;
+            result = global::ixtador.Enums.SkillPrevType.SPT_HPLower;
         else if(num == 4)
-            result = global::ixtador.Enums.SkillPrevType.StateAndTarget;
+            result = global::ixtador.Enums.SkillPrevType.SPT_Attack;
         else if(num == 5)
-            result = global::ixtador.Enums.SkillPrevType.TriggerSummon;
+            result = global::ixtador.Enums.SkillPrevType.SPT_PDamage;
         else if(num == 6)
-            result = global::ixtador.Enums.SkillPrevType.TriggerChangeSummon;
+            result = global::ixtador.Enums.SkillPrevType.SPT_MDamage;
         else
             reader.ThrowEnumException(typeof(global::ixtador.Enums.SkillPrevType), num);
         return result;
@@ -418,41 +418,41 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         // False is a real member with code 0. It is written and read like any other buff and is
         // not treated as an absent value.
-        if(value == global::ixtador.Enums.BuffType.False)
+        if(value == global::ixtador.Enums.BuffType.None)
             ProtoBuf.ProtoWriter.WriteInt32(0, writer);
-        else if(value == global::ixtador.Enums.BuffType.GlobalSeal)
+        else if(value == global::ixtador.Enums.BuffType.Excited)
             ProtoBuf.ProtoWriter.WriteInt32(1, writer);
-        else if(value == global::ixtador.Enums.BuffType.Seal)
+        else if(value == global::ixtador.Enums.BuffType.Encourage)
             ProtoBuf.ProtoWriter.WriteInt32(2, writer);
-        else if(value == global::ixtador.Enums.BuffType.Dizzy)
+        else if(value == global::ixtador.Enums.BuffType.Fear)
             ProtoBuf.ProtoWriter.WriteInt32(3, writer);
-        else if(value == global::ixtador.Enums.BuffType.Invincible)
+        else if(value == global::ixtador.Enums.BuffType.Coma)
             ProtoBuf.ProtoWriter.WriteInt32(4, writer);
-        else if(value == global::ixtador.Enums.BuffType.Immune)
+        else if(value == global::ixtador.Enums.BuffType.Sleep)
             ProtoBuf.ProtoWriter.WriteInt32(5, writer);
-        else if(value == global::ixtador.Enums.BuffType.IgnoreBack)
+        else if(value == global::ixtador.Enums.BuffType.Fixed)
             ProtoBuf.ProtoWriter.WriteInt32(6, writer);
-        else if(value == global::ixtador.Enums.BuffType.AbnormalImmune)
+        else if(value == global::ixtador.Enums.BuffType.Silence)
             ProtoBuf.ProtoWriter.WriteInt32(7, writer);
-        else if(value == global::ixtador.Enums.BuffType.DotMp)
+        else if(value == global::ixtador.Enums.BuffType.Freeze)
             ProtoBuf.ProtoWriter.WriteInt32(8, writer);
-        else if(value == global::ixtador.Enums.BuffType.SkillHurtLimitHpPer)
+        else if(value == global::ixtador.Enums.BuffType.Poisoning)
             ProtoBuf.ProtoWriter.WriteInt32(9, writer);
-        else if(value == global::ixtador.Enums.BuffType.Stun)
+        else if(value == global::ixtador.Enums.BuffType.Injuries)
             ProtoBuf.ProtoWriter.WriteInt32(10, writer);
-        else if(value == global::ixtador.Enums.BuffType.Immobility)
+        else if(value == global::ixtador.Enums.BuffType.Paralysis)
             ProtoBuf.ProtoWriter.WriteInt32(11, writer);
-        else if(value == global::ixtador.Enums.BuffType.Chaos)
+        else if(value == global::ixtador.Enums.BuffType.SelfChange)
             ProtoBuf.ProtoWriter.WriteInt32(12, writer);
-        else if(value == global::ixtador.Enums.BuffType.Brand)
+        else if(value == global::ixtador.Enums.BuffType.PImmune)
             ProtoBuf.ProtoWriter.WriteInt32(13, writer);
-        else if(value == global::ixtador.Enums.BuffType.Appearance)
+        else if(value == global::ixtador.Enums.BuffType.MImmune)
             ProtoBuf.ProtoWriter.WriteInt32(14, writer);
-        else if(value == global::ixtador.Enums.BuffType.ElementalSuppress)
+        else if(value == global::ixtador.Enums.BuffType.OffsetDam)
             ProtoBuf.ProtoWriter.WriteInt32(15, writer);
-        else if(value == global::ixtador.Enums.BuffType.Airborne)
+        else if(value == global::ixtador.Enums.BuffType.ChangeHP)
             ProtoBuf.ProtoWriter.WriteInt32(16, writer);
-        else if(value == global::ixtador.Enums.BuffType.Dizziness)
+        else if(value == global::ixtador.Enums.BuffType.ChangeMaxHP)
             ProtoBuf.ProtoWriter.WriteInt32(17, writer);
         else 
             ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -466,41 +466,41 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
         // and each decodes only to its own member. Merging any of them would need both Write and
         // Read changed, and any stored data keeps its old code.
         if(num == 0)
-            result = global::ixtador.Enums.BuffType.False;
+            result = global::ixtador.Enums.BuffType.None;
         else if(num == 1)
-            result = global::ixtador.Enums.BuffType.GlobalSeal;
+            result = global::ixtador.Enums.BuffType.Excited;
         else if(num == 2)
-            result = global::ixtador.Enums.BuffType.Seal;
+            result = global::ixtador.Enums.BuffType.Encourage;
         else if(num == 3)
-            result = global::ixtador.Enums.BuffType.Dizzy;
+            result = global::ixtador.Enums.BuffType.Fear;
         else if(num == 4)
-            result = global::ixtador.Enums.BuffType.Invincible;
+            result = global::ixtador.Enums.BuffType.Coma;
         else if(num == 5)
-            result = global::ixtador.Enums.BuffType.Immune;
+            result = global::ixtador.Enums.BuffType.Sleep;
         else if(num == 6)
-            result = global::ixtador.Enums.BuffType.IgnoreBack;
+            result = global::ixtador.Enums.BuffType.Fixed;
         else if(num == 7)
-            result = global::ixtador.Enums.BuffType.AbnormalImmune;
+            result = global::ixtador.Enums.BuffType.Silence;
         else if(num == 8)
-            result = global::ixtador.Enums.BuffType.DotMp;
+            result = global::ixtador.Enums.BuffType.Freeze;
         else if(num == 9)
-            result = global::ixtador.Enums.BuffType.SkillHurtLimitHpPer;
+            result = global::ixtador.Enums.BuffType.Poisoning;
         else if(num == 10)
-            result = global::ixtador.Enums.BuffType.Stun;
+            result = global::ixtador.Enums.BuffType.Injuries;
         else if(num == 11)
-            result = global::ixtador.Enums.BuffType.Immobility;
+            result = global::ixtador.Enums.BuffType.Paralysis;
         else if(num == 12)
-            result = global::ixtador.Enums.BuffType.Chaos;
+            result = global::ixtador.Enums.BuffType.SelfChange;
         else if(num == 13)
-            result = global::ixtador.Enums.BuffType.Brand;
+            result = global::ixtador.Enums.BuffType.PImmune;
         else if(num == 14)
-            result = global::ixtador.Enums.BuffType.Appearance;
+            result = global::ixtador.Enums.BuffType.MImmune;
         else if(num == 15)
-            result = global::ixtador.Enums.BuffType.ElementalSuppress;
+            result = global::ixtador.Enums.BuffType.OffsetDam;
         else if(num == 16)
-            result = global::ixtador.Enums.BuffType.Airborne;
+            result = global::ixtador.Enums.BuffType.ChangeHP;
         else if(num == 17)
-            result = global::ixtador.Enums.BuffType.Dizziness;
+            result = global::ixtador.Enums.BuffType.ChangeMaxHP;
         else
             reader.ThrowEnumException(typeof(global::ixtador.Enums.BuffType), num);
         return result;
@@ -510,11 +510,11 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
     {
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         // Three kinds map to codes 0 to 2. Physical takes 0.
-        if(value == global::ixtador.Enums.BuffDamType.Physical)
+        if(value == global::ixtador.Enums.BuffDamType.BDT_None)
             ProtoBuf.ProtoWriter.WriteInt32(0, writer);
-        else if(value == global::ixtador.Enums.BuffDamType.Magic)
+        else if(value == global::ixtador.Enums.BuffDamType.BDT_Num)
             ProtoBuf.ProtoWriter.WriteInt32(1, writer);
-        else if(value == global::ixtador.Enums.BuffDamType.Yin)
+        else if(value == global::ixtador.Enums.BuffDamType.BDT_Perc)
             ProtoBuf.ProtoWriter.WriteInt32(2, writer);
         else 
             ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -526,11 +526,11 @@ public sealed partial class mw_serializer0 : ProtoBuf.Meta.TypeModel
         int num = reader.ReadInt32();
         // Codes 0 to 2 are accepted; anything else is rejected.
         if(num == 0)
-            result = global::ixtador.Enums.BuffDamType.Physical;
+            result = global::ixtador.Enums.BuffDamType.BDT_None;
         else if(num == 1)
-            result = global::ixtador.Enums.BuffDamType.Magic;
+            result = global::ixtador.Enums.BuffDamType.BDT_Num;
         else if(num == 2)
-            result = global::ixtador.Enums.BuffDamType.Yin;
+            result = global::ixtador.Enums.BuffDamType.BDT_Perc;
         else
             reader.ThrowEnumException(typeof(global::ixtador.Enums.BuffDamType), num);
         return result;

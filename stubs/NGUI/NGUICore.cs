@@ -131,26 +131,8 @@ public class BetterList<T> : IEnumerable<T>
 
 public static class RealTime
 {
-    static int mFrame = -1;
-    static float mLast, mDelta;
-
     public static float time => Time.realtimeSinceStartup;
-
-    public static float deltaTime
-    {
-        get
-        {
-            if (mFrame != Time.frameCount)
-            {
-                mFrame = Time.frameCount;
-                float now = Time.realtimeSinceStartup;
-                mDelta = Mathf.Clamp(now - mLast, 0f, 1f);
-                mLast = now;
-                if (mDelta <= 0f) mDelta = Time.timeScale > 0f ? Time.deltaTime / Time.timeScale : Time.deltaTime;
-            }
-            return mDelta;
-        }
-    }
+    public static float deltaTime => Time.unscaledDeltaTime;
 }
 
 public static class NGUIText
@@ -219,7 +201,6 @@ public class UIEventListener : MonoBehaviour, UICamera.IHandler
 {
     public delegate void VoidDelegate(GameObject go);
     public delegate void BoolDelegate(GameObject go, bool state);
-    public delegate void FloatDelegate(GameObject go, float delta);
     public delegate void VectorDelegate(GameObject go, Vector2 delta);
     public delegate void ObjectDelegate(GameObject go, GameObject obj);
 

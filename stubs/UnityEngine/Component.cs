@@ -11,7 +11,7 @@ namespace UnityEngine
         internal bool awoken, started;
         public GameObject gameObject => go;
         public Transform transform => go?.tr;
-        public override string name { get => go != null ? go.name : base.name; set { if (go != null) go.name = value; else base.name = value; } }
+        public override string name { get => (object)go != null ? go.name : base.name; set { if ((object)go != null) go.name = value; else base.name = value; } }
         public string tag { get => go.tag; set => go.tag = value; }
         public bool CompareTag(string t) => go.tag == t;
         public Collider collider => go.GetComp(typeof(Collider)) as Collider;
@@ -54,11 +54,11 @@ namespace UnityEngine
             {
                 if (m_Enabled == value) return;
                 m_Enabled = value;
-                if (go == null || !go.Live || !awoken) return;
+                if ((object)go == null || !go.Live || !awoken) return;
                 Engine.Message(this, value ? "OnEnable" : "OnDisable");
             }
         }
-        public bool isActiveAndEnabled => m_Enabled && go != null && go.activeInHierarchy;
+        public bool isActiveAndEnabled => m_Enabled && (object)go != null && go.activeInHierarchy;
     }
 
     public class MonoBehaviour : Behaviour
@@ -85,7 +85,7 @@ namespace UnityEngine
         Coroutine Start(IEnumerator r, string m)
         {
             if (r == null) throw new NullReferenceException("routine is null");
-            if (go == null || !go.Live)
+            if ((object)go == null || !go.Live)
             {
                 Debug.LogError("Coroutine couldn't be started because the game object '" + name + "' is inactive!");
                 return null;

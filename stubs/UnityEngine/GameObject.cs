@@ -34,7 +34,7 @@ namespace UnityEngine
         public GameObject gameObject => this;
         public Transform transform => tr;
         public bool activeSelf => selfActive;
-        public bool activeInHierarchy => selfActive && (tr.parentT == null || tr.parentT.gameObject.activeInHierarchy);
+        public bool activeInHierarchy => selfActive && ((object)tr.parentT == null || tr.parentT.gameObject.activeInHierarchy);
         public bool active { get => activeInHierarchy; set => SetActive(value); }
         internal bool Live => !destroyed && !isAsset && activeInHierarchy;
         public void SetActive(bool v)
@@ -146,14 +146,14 @@ namespace UnityEngine
             string first = i < 0 ? p : p.Substring(0, i);
             foreach (var g in Engine.objects.ToArray())
             {
-                if (g.destroyed || !g.activeInHierarchy || g.name != first || (i >= 0 && g.tr.parentT != null)) continue;
+                if (g.destroyed || !g.activeInHierarchy || g.name != first || (i >= 0 && (object)g.tr.parentT != null)) continue;
                 if (i < 0) return g;
                 var t = g.tr.Find(p.Substring(i + 1));
                 if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
             }
             if (Engine.placeholderScene && Engine.madeOnce.Add(p))
             {
-                GameObject r = Engine.objects.FirstOrDefault(g => !g.destroyed && g.activeInHierarchy && g.name == first && g.tr.parentT == null) ?? Engine.MakeRoot(first, false);
+                GameObject r = Engine.objects.FirstOrDefault(g => !g.destroyed && g.activeInHierarchy && g.name == first && (object)g.tr.parentT == null) ?? Engine.MakeRoot(first, false);
                 if (i >= 0) return r.tr.Find(p.Substring(i + 1))?.gameObject;
                 return r;
             }

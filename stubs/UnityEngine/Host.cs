@@ -44,13 +44,12 @@ namespace UnityEngine
         public static void SetTouches(params Touch[] touches) => Input.touchList = touches.ToList();
         public static void PressKey(KeyCode k) => Input.down.Add(k);
         public static void SetAxis(string axis, float v) => Input.axes[axis] = v;
-        internal static void RaiseFrame() => OnFrame?.Invoke();
+        internal static void RaiseFrame() { try { OnFrame?.Invoke(); } catch (Exception e) { Engine.Report(e); } }
         public static void Reset()
         {
-            foreach (var g in Engine.objects.ToArray()) if (g.tr.parentT == null) Engine.DestroyNow(g);
+            foreach (var g in Engine.objects.ToArray()) if ((object)g.tr.parentT == null) Engine.DestroyNow(g);
             Engine.ResetState();
             Errors.Clear();
-            OnFrame = null;
         }
     }
 
@@ -127,7 +126,7 @@ namespace UnityEngine
             var m = Lookup(b.GetType(), name, withArg);
             if (m == null) return false;
             object r = Invoke(b, m, arg);
-            if (r is IEnumerator e && b.go != null && b.go.Live) b.StartCoroutine(e);
+            if (r is IEnumerator e && (object)b.go != null && b.go.Live) b.StartCoroutine(e);
             return true;
         }
 
@@ -263,7 +262,7 @@ namespace UnityEngine
         static void LoadLevelNow()
         {
             string name = pendingLevel; pendingLevel = null;
-            foreach (var g in objects.ToArray()) if (g.tr.parentT == null && !g.keep && !g.destroyed) DestroyNow(g);
+            foreach (var g in objects.ToArray()) if ((object)g.tr.parentT == null && !g.keep && !g.destroyed) DestroyNow(g);
             levelName = name; levelIndex++; levelLoadTime = time;
             madeOnce.Clear();
             scenes.TryGetValue(name, out var builder);

@@ -107,7 +107,7 @@ namespace UnityEngine
                 var l = new List<FieldInfo>();
                 for (Type x = t; x != null && x != typeof(Object) && x != typeof(Component) && x != typeof(Transform) && x != typeof(object); x = x.BaseType)
                     foreach (var f in x.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                        if (!f.IsInitOnly && !f.IsDefined(typeof(NonSerializedAttribute)) && (f.IsPublic || f.IsDefined(typeof(SerializeField))) && Serializable(f.FieldType))
+                        if (!f.IsInitOnly && !f.IsDefined(typeof(NonSerializedAttribute)) && (f.IsPublic || f.IsDefined(typeof(SerializeField)) || x.Assembly.GetName().Name == "NGUI") && Serializable(f.FieldType))
                             l.Add(f);
                 return serFields[t] = l.ToArray();
             }

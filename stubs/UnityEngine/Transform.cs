@@ -17,30 +17,30 @@ namespace UnityEngine
         public Vector3 localEulerAngles { get => lr.eulerAngles; set => lr = Quaternion.Euler(value); }
         public Vector3 position
         {
-            get => parentT == null ? lp : parentT.TransformPoint(lp);
-            set => lp = parentT == null ? value : parentT.InverseTransformPoint(value);
+            get => (object)parentT == null ? lp : parentT.TransformPoint(lp);
+            set => lp = (object)parentT == null ? value : parentT.InverseTransformPoint(value);
         }
         public Quaternion rotation
         {
-            get => parentT == null ? lr : parentT.rotation * lr;
-            set => lr = parentT == null ? value : Quaternion.Inverse(parentT.rotation) * value;
+            get => (object)parentT == null ? lr : parentT.rotation * lr;
+            set => lr = (object)parentT == null ? value : Quaternion.Inverse(parentT.rotation) * value;
         }
         public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
-        public Vector3 lossyScale => parentT == null ? ls : Vector3.Scale(parentT.lossyScale, ls);
+        public Vector3 lossyScale => (object)parentT == null ? ls : Vector3.Scale(parentT.lossyScale, ls);
         public Vector3 forward { get => rotation * Vector3.forward; set => rotation = Quaternion.LookRotation(value); }
         public Vector3 right => rotation * Vector3.right;
         public Vector3 up => rotation * Vector3.up;
-        public Matrix4x4 localToWorldMatrix => parentT == null ? Matrix4x4.TRS(lp, lr, ls) : parentT.localToWorldMatrix * Matrix4x4.TRS(lp, lr, ls);
+        public Matrix4x4 localToWorldMatrix => (object)parentT == null ? Matrix4x4.TRS(lp, lr, ls) : parentT.localToWorldMatrix * Matrix4x4.TRS(lp, lr, ls);
         public Matrix4x4 worldToLocalMatrix => localToWorldMatrix.inverse;
 
         public Vector3 TransformPoint(Vector3 p)
         {
             p = lr * Vector3.Scale(ls, p) + lp;
-            return parentT == null ? p : parentT.TransformPoint(p);
+            return (object)parentT == null ? p : parentT.TransformPoint(p);
         }
         public Vector3 InverseTransformPoint(Vector3 p)
         {
-            if (parentT != null) p = parentT.InverseTransformPoint(p);
+            if ((object)parentT != null) p = parentT.InverseTransformPoint(p);
             p = Quaternion.Inverse(lr) * (p - lp);
             return new Vector3(Div(p.x, ls.x), Div(p.y, ls.y), Div(p.z, ls.z));
         }
@@ -60,6 +60,7 @@ namespace UnityEngine
             if (s == Space.Self) lr = lr * q; else rotation = q * rotation;
         }
         public void Rotate(float x, float y, float z) => Rotate(new Vector3(x, y, z));
+        public void Rotate(float x, float y, float z, Space s) => Rotate(new Vector3(x, y, z), s);
         public void Rotate(Vector3 axis, float angle) => lr = lr * Quaternion.AngleAxis(angle, axis);
         public void RotateAround(Vector3 point, Vector3 axis, float angle)
         {
@@ -72,12 +73,12 @@ namespace UnityEngine
         public void LookAt(Vector3 p, Vector3 up) { if ((p - position).sqrMagnitude > 1e-10f) rotation = Quaternion.LookRotation(p - position, up); }
 
         public Transform parent { get => parentT; set => SetParent(value, true); }
-        public Transform root { get { var t = this; while (t.parentT != null) t = t.parentT; return t; } }
+        public Transform root { get { var t = this; while ((object)t.parentT != null) t = t.parentT; return t; } }
         public int childCount => children.Count;
         public Transform GetChild(int i) => children[i];
         public IEnumerator GetEnumerator() => children.ToArray().GetEnumerator();
-        public int GetSiblingIndex() => parentT == null ? 0 : parentT.children.IndexOf(this);
-        public void SetSiblingIndex(int i) { if (parentT == null) return; var c = parentT.children; c.Remove(this); c.Insert(System.Math.Max(0, System.Math.Min(i, c.Count)), this); }
+        public int GetSiblingIndex() => (object)parentT == null ? 0 : parentT.children.IndexOf(this);
+        public void SetSiblingIndex(int i) { if ((object)parentT == null) return; var c = parentT.children; c.Remove(this); c.Insert(System.Math.Max(0, System.Math.Min(i, c.Count)), this); }
         public void SetAsFirstSibling() => SetSiblingIndex(0);
         public void SetAsLastSibling() => SetSiblingIndex(int.MaxValue);
         public bool IsChildOf(Transform p) { for (var t = this; t != null; t = t.parentT) if (t == (object)p) return true; return false; }
@@ -100,7 +101,7 @@ namespace UnityEngine
             p?.children.Add(this);
             if (!stays) return;
             position = wp; rotation = wr;
-            if (p != null) { var s = p.lossyScale; ls = new Vector3(Div(ws.x, s.x), Div(ws.y, s.y), Div(ws.z, s.z)); } else ls = ws;
+            if ((object)p != null) { var s = p.lossyScale; ls = new Vector3(Div(ws.x, s.x), Div(ws.y, s.y), Div(ws.z, s.z)); } else ls = ws;
         }
 
         public Transform Find(string path)

@@ -232,7 +232,7 @@ namespace ixtador
             battleMonsterHpInfo.MonsterId = index;
             // Health is the computed MaxHP for the enemy id at the dungeon's level, with Lunhui
             // and Jinjie set to 0.
-            battleMonsterHpInfo.MonsterHp = UserManager.GetArenaRealAttribConfig(new Wujiang() { ID = monsterID, Level = level, Lunhui = 0, Jinjie = 0 }, null, null).MaxHP;
+            battleMonsterHpInfo.MonsterHp = UserManager.GetArenaRealAttribConfig(new Wujiang() { ID = monsterID, Level = level, Lunhui = 0, Jinjie = 0 }, (List<Item>)null, (Skill)null).MaxHP;
             return battleMonsterHpInfo;
         }
 
@@ -434,7 +434,7 @@ namespace ixtador
             PawnAttribConfig tmpPawnAttribConfig;
             foreach (var monsterId in lstMonstersID)
             {
-                tmpPawnAttribConfig = UserManager.GetArenaRealAttribConfig(new Wujiang() { ID = monsterId, Level = config.Level, Lunhui = 0, Jinjie = 0 }, null, null);
+                tmpPawnAttribConfig = UserManager.GetArenaRealAttribConfig(new Wujiang() { ID = monsterId, Level = config.Level, Lunhui = 0, Jinjie = 0 }, (List<Item>)null, (Skill)null);
                 totalHP += tmpPawnAttribConfig.MaxHP;
             }
 
@@ -483,11 +483,11 @@ namespace ixtador
 
                 switch (item.ChangeType)
                 {
-                    case ChangeType.Add:
-                    case ChangeType.Modify:
+                    case ChangeType.NewMember:
+                    case ChangeType.Default:
                         DicGuildMember[item.UserId] = item;
                         break;
-                    case ChangeType.Delete:
+                    case ChangeType.RemoveMember:
                         DicGuildMember.Remove(item.UserId);
                         if (item.UserId == CurrentUserId)
                         {
@@ -694,7 +694,7 @@ namespace ixtador
             {
                 for (int i = 0; i < obj.RecTimes.Count; i++)
                 {
-                    if (obj.RecTimes[i].TimeType == (int)RecyleTimeType.LastLeaveGuildTime)
+                    if (obj.RecTimes[i].TimeType == (int)RecTimeType.GuildLeaveTime)
                         CurrentGuildLeaveTime = new DateTime(obj.RecTimes[i].Time);
                 }
             }

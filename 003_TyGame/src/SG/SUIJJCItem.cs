@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using UnityEngine;
-using mytools;
+using TyGame;
 
 namespace SG
 {

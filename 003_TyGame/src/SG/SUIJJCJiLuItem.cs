@@ -1,6 +1,6 @@
 using System;
 using UnityEngine;
-using mytools;
+using TyGame;
 
 namespace SG
 {

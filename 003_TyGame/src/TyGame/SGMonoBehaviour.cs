@@ -1,5 +1,4 @@
 using UnityEngine;
-using TinyServerToClient;
 using TyGame;
 
 namespace TyGame

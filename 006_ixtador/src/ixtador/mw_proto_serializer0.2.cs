@@ -616,13 +616,13 @@
             // members throws instead of being written.
             switch (__value)
             {
-                case global::ixtador.GonggaoArgParseType.GAPT_STRING:
+                case global::ixtador.GonggaoArgParseType.None:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
-                case global::ixtador.GonggaoArgParseType.GAPT_ITEM_TMPL:
+                case global::ixtador.GonggaoArgParseType.NameID:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     break;
-                case global::ixtador.GonggaoArgParseType.GAPT_NPC:
+                case global::ixtador.GonggaoArgParseType.WujiangID:
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                     break;
                 default:
@@ -663,13 +663,13 @@
                         switch (__rawParseType)
                         {
                             case 1:
-                                __parseType = global::ixtador.GonggaoArgParseType.GAPT_STRING;
+                                __parseType = global::ixtador.GonggaoArgParseType.None;
                                 break;
                             case 2:
-                                __parseType = global::ixtador.GonggaoArgParseType.GAPT_ITEM_TMPL;
+                                __parseType = global::ixtador.GonggaoArgParseType.NameID;
                                 break;
                             case 3:
-                                __parseType = global::ixtador.GonggaoArgParseType.GAPT_NPC;
+                                __parseType = global::ixtador.GonggaoArgParseType.WujiangID;
                                 break;
                             default:
                                 source.ThrowEnumException(typeof(global::ixtador.GonggaoArgParseType), __rawParseType);

@@ -17,15 +17,15 @@ using ProtoBuf.Meta;
             int num = source.ReadInt32();
             if (num == 1)
             {
-                result = ixtador.GuildExpRewardType.GuildTimes;
+                result = ixtador.GuildExpRewardType.TwentyPercentReward;
             }
             else if (num == 2)
             {
-                result = ixtador.GuildExpRewardType.ServerTimes;
+                result = ixtador.GuildExpRewardType.FiftyPercentReward;
             }
             else if (num == 3)
             {
-                result = ixtador.GuildExpRewardType.PersonalTimes;
+                result = ixtador.GuildExpRewardType.HundredPercentReward;
             }
             else
             {
@@ -44,9 +44,9 @@ using ProtoBuf.Meta;
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             if (val != ixtador.GuildCreateResult.Success)
             {
-                if (val != ixtador.GuildCreateResult.HasGuild)
+                if (val != ixtador.GuildCreateResult.NameNotValid)
                 {
-                    if (val != ixtador.GuildCreateResult.LvNotEnough)
+                    if (val != ixtador.GuildCreateResult.NameDuplicate)
                     {
                         ProtoWriter.ThrowEnumException(dest, val);
                         return;
@@ -75,11 +75,11 @@ using ProtoBuf.Meta;
             }
             else if (num == 2)
             {
-                result = ixtador.GuildCreateResult.HasGuild;
+                result = ixtador.GuildCreateResult.NameNotValid;
             }
             else if (num == 3)
             {
-                result = ixtador.GuildCreateResult.LvNotEnough;
+                result = ixtador.GuildCreateResult.NameDuplicate;
             }
             else
             {
@@ -96,17 +96,17 @@ using ProtoBuf.Meta;
         private static void Write(ixtador.InviteStatus val, ProtoWriter dest)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-            if (val != ixtador.InviteStatus.Success)
+            if (val != ixtador.InviteStatus.Done)
             {
-                if (val != ixtador.InviteStatus.EnemiesNotExist)
+                if (val != ixtador.InviteStatus.NameNotExist)
                 {
-                    if (val != ixtador.InviteStatus.EnemiesOfflineOrInGuild)
+                    if (val != ixtador.InviteStatus.AlreadyJoinGuild)
                     {
-                        if (val != ixtador.InviteStatus.GuildNotExist)
+                        if (val != ixtador.InviteStatus.LevelInvalid)
                         {
-                            if (val != ixtador.InviteStatus.GuildNotOpen)
+                            if (val != ixtador.InviteStatus.InCd)
                             {
-                                if (val != ixtador.InviteStatus.GuildMemberLimit)
+                                if (val != ixtador.InviteStatus.AuthInvalid)
                                 {
                                     ProtoWriter.ThrowEnumException(dest, val);
                                     return;
@@ -139,27 +139,27 @@ using ProtoBuf.Meta;
             int num = source.ReadInt32();
             if (num == 1)
             {
-                result = ixtador.InviteStatus.Success;
+                result = ixtador.InviteStatus.Done;
             }
             else if (num == 2)
             {
-                result = ixtador.InviteStatus.EnemiesNotExist;
+                result = ixtador.InviteStatus.NameNotExist;
             }
             else if (num == 3)
             {
-                result = ixtador.InviteStatus.EnemiesOfflineOrInGuild;
+                result = ixtador.InviteStatus.AlreadyJoinGuild;
             }
             else if (num == 4)
             {
-                result = ixtador.InviteStatus.GuildNotExist;
+                result = ixtador.InviteStatus.LevelInvalid;
             }
             else if (num == 5)
             {
-                result = ixtador.InviteStatus.GuildNotOpen;
+                result = ixtador.InviteStatus.InCd;
             }
             else if (num == 6)
             {
-                result = ixtador.InviteStatus.GuildMemberLimit;
+                result = ixtador.InviteStatus.AuthInvalid;
             }
             else
             {
@@ -175,7 +175,7 @@ using ProtoBuf.Meta;
         private static void Write(ixtador.GuildInviteVerifyResultStatus val, ProtoWriter dest)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-            if (val != ixtador.GuildInviteVerifyResultStatus.Success)
+            if (val != ixtador.GuildInviteVerifyResultStatus.None)
             {
                 ProtoWriter.ThrowEnumException(dest, val);
                 return;
@@ -193,7 +193,7 @@ using ProtoBuf.Meta;
             int num = source.ReadInt32();
             if (num == 1)
             {
-                result = ixtador.GuildInviteVerifyResultStatus.Success;
+                result = ixtador.GuildInviteVerifyResultStatus.None;
             }
             else
             {
@@ -209,13 +209,13 @@ using ProtoBuf.Meta;
         private static void Write(ixtador.GuildJoinVerifyResultType val, ProtoWriter dest)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-            if (val != ixtador.GuildJoinVerifyResultType.Agreed)
+            if (val != ixtador.GuildJoinVerifyResultType.JoinVerified)
             {
-                if (val != ixtador.GuildJoinVerifyResultType.NotAgreed)
+                if (val != ixtador.GuildJoinVerifyResultType.JoinNotVerified)
                 {
-                    if (val != ixtador.GuildJoinVerifyResultType.Ignored)
+                    if (val != ixtador.GuildJoinVerifyResultType.JoinFailInCd)
                     {
-                        if (val != ixtador.GuildJoinVerifyResultType.Full)
+                        if (val != ixtador.GuildJoinVerifyResultType.AlreadyJoinOther)
                         {
                             ProtoWriter.ThrowEnumException(dest, val);
                             return;
@@ -239,19 +239,19 @@ using ProtoBuf.Meta;
             int num = source.ReadInt32();
             if (num == 1)
             {
-                result = ixtador.GuildJoinVerifyResultType.Agreed;
+                result = ixtador.GuildJoinVerifyResultType.JoinVerified;
             }
             else if (num == 2)
             {
-                result = ixtador.GuildJoinVerifyResultType.NotAgreed;
+                result = ixtador.GuildJoinVerifyResultType.JoinNotVerified;
             }
             else if (num == 3)
             {
-                result = ixtador.GuildJoinVerifyResultType.Ignored;
+                result = ixtador.GuildJoinVerifyResultType.JoinFailInCd;
             }
             else if (num == 4)
             {
-                result = ixtador.GuildJoinVerifyResultType.Full;
+                result = ixtador.GuildJoinVerifyResultType.AlreadyJoinOther;
             }
             else
             {
@@ -266,11 +266,11 @@ using ProtoBuf.Meta;
         private static void Write(ixtador.ChangeType val, ProtoWriter dest)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-            if (val != ixtador.ChangeType.Add)
+            if (val != ixtador.ChangeType.Default)
             {
-                if (val != ixtador.ChangeType.Remove)
+                if (val != ixtador.ChangeType.NewMember)
                 {
-                    if (val != ixtador.ChangeType.Update)
+                    if (val != ixtador.ChangeType.RemoveMember)
                     {
                         ProtoWriter.ThrowEnumException(dest, val);
                         return;
@@ -291,15 +291,15 @@ using ProtoBuf.Meta;
             int num = source.ReadInt32();
             if (num == 1)
             {
-                result = ixtador.ChangeType.Add;
+                result = ixtador.ChangeType.Default;
             }
             else if (num == 2)
             {
-                result = ixtador.ChangeType.Remove;
+                result = ixtador.ChangeType.NewMember;
             }
             else if (num == 3)
             {
-                result = ixtador.ChangeType.Update;
+                result = ixtador.ChangeType.RemoveMember;
             }
             else
             {
@@ -314,13 +314,13 @@ using ProtoBuf.Meta;
         private static void Write(ixtador.GuildChangeParmType val, ProtoWriter dest)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-            if (val != ixtador.GuildChangeParmType.Level)
+            if (val != ixtador.GuildChangeParmType.Anouncement)
             {
-                if (val != ixtador.GuildChangeParmType.Exp)
+                if (val != ixtador.GuildChangeParmType.Location)
                 {
-                    if (val != ixtador.GuildChangeParmType.Notification)
+                    if (val != ixtador.GuildChangeParmType.Icon)
                     {
-                        if (val != ixtador.GuildChangeParmType.AutoJoin)
+                        if (val != ixtador.GuildChangeParmType.Name)
                         {
                             ProtoWriter.ThrowEnumException(dest, val);
                             return;
@@ -347,19 +347,19 @@ using ProtoBuf.Meta;
             int num = source.ReadInt32();
             if (num == 1)
             {
-                result = ixtador.GuildChangeParmType.Level;
+                result = ixtador.GuildChangeParmType.Anouncement;
             }
             else if (num == 2)
             {
-                result = ixtador.GuildChangeParmType.Exp;
+                result = ixtador.GuildChangeParmType.Location;
             }
             else if (num == 3)
             {
-                result = ixtador.GuildChangeParmType.Notification;
+                result = ixtador.GuildChangeParmType.Icon;
             }
             else if (num == 4)
             {
-                result = ixtador.GuildChangeParmType.AutoJoin;
+                result = ixtador.GuildChangeParmType.Name;
             }
             else
             {

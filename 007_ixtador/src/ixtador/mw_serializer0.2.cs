@@ -27,20 +27,20 @@
             // fails here instead of producing data that Read would reject.
             switch (val_RenwuType)
             {
-                case global::ixtador.Enums.MissionType.None:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.MissionType.None, writer);
+                case global::ixtador.Enums.MissionType.MIIISON_None:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.MissionType.MIIISON_None, writer);
                     break;
-                case global::ixtador.Enums.MissionType.NoneActivited:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.MissionType.NoneActivited, writer);
+                case global::ixtador.Enums.MissionType.Richang:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.MissionType.Richang, writer);
                     break;
-                case global::ixtador.Enums.MissionType.RegularCommonMission:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.MissionType.RegularCommonMission, writer);
+                case global::ixtador.Enums.MissionType.Chengjiu:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.MissionType.Chengjiu, writer);
                     break;
-                case global::ixtador.Enums.MissionType.NotDayCommonMission:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.MissionType.NotDayCommonMission, writer);
+                case global::ixtador.Enums.MissionType.Guild:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.MissionType.Guild, writer);
                     break;
-                case global::ixtador.Enums.MissionType.NotDayActivityMission:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.MissionType.NotDayActivityMission, writer);
+                case global::ixtador.Enums.MissionType.Carnival:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.MissionType.Carnival, writer);
                     break;
                 // The field header is already in the stream when this throws, so the writer's
                 // output after a failure is incomplete and must not be kept.
@@ -53,14 +53,14 @@
             // Same rule as field 3: only None, Basic and Advanced may be written.
             switch (val_RenwuTag)
             {
-                case global::ixtador.Enums.MissionTag.None:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.MissionTag.None, writer);
+                case global::ixtador.Enums.MissionTag.MISSION_TAG_None:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.MissionTag.MISSION_TAG_None, writer);
                     break;
-                case global::ixtador.Enums.MissionTag.Basic:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.MissionTag.Basic, writer);
+                case global::ixtador.Enums.MissionTag.GuildFubenFinish:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.MissionTag.GuildFubenFinish, writer);
                     break;
-                case global::ixtador.Enums.MissionTag.Advanced:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.MissionTag.Advanced, writer);
+                case global::ixtador.Enums.MissionTag.GuildFubenMvp:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.MissionTag.GuildFubenMvp, writer);
                     break;
                 default:
                     global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, val_RenwuTag);
@@ -78,17 +78,17 @@
             // is out.
             switch (val_AtlasNum)
             {
-                case global::ixtador.Enums.IconAtlasType.None:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.IconAtlasType.None, writer);
+                case global::ixtador.Enums.IconAtlasType.IconAtlas_None:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.IconAtlasType.IconAtlas_None, writer);
                     break;
-                case global::ixtador.Enums.IconAtlasType.Icon_JiangLi:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.IconAtlasType.Icon_JiangLi, writer);
+                case global::ixtador.Enums.IconAtlasType.IconAtlas_Head:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.IconAtlasType.IconAtlas_Head, writer);
                     break;
-                case global::ixtador.Enums.IconAtlasType.Icon_PingTaiHuoDong:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.IconAtlasType.Icon_PingTaiHuoDong, writer);
+                case global::ixtador.Enums.IconAtlasType.IconAtlas_Fuben:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.IconAtlasType.IconAtlas_Fuben, writer);
                     break;
-                case global::ixtador.Enums.IconAtlasType.Icon_ZhuCheng:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.IconAtlasType.Icon_ZhuCheng, writer);
+                case global::ixtador.Enums.IconAtlasType.IconAtlas_Item:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.IconAtlasType.IconAtlas_Item, writer);
                     break;
                 default:
                     global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, val_AtlasNum);
@@ -173,20 +173,20 @@
                         int renwuTypeValue = reader.ReadInt32();
                         switch (renwuTypeValue)
                         {
-                            case (int)global::ixtador.Enums.MissionType.None:
-                                renwuType = global::ixtador.Enums.MissionType.None;
+                            case (int)global::ixtador.Enums.MissionType.MIIISON_None:
+                                renwuType = global::ixtador.Enums.MissionType.MIIISON_None;
                                 break;
-                            case (int)global::ixtador.Enums.MissionType.NoneActivited:
-                                renwuType = global::ixtador.Enums.MissionType.NoneActivited;
+                            case (int)global::ixtador.Enums.MissionType.Richang:
+                                renwuType = global::ixtador.Enums.MissionType.Richang;
                                 break;
-                            case (int)global::ixtador.Enums.MissionType.RegularCommonMission:
-                                renwuType = global::ixtador.Enums.MissionType.RegularCommonMission;
+                            case (int)global::ixtador.Enums.MissionType.Chengjiu:
+                                renwuType = global::ixtador.Enums.MissionType.Chengjiu;
                                 break;
-                            case (int)global::ixtador.Enums.MissionType.NotDayCommonMission:
-                                renwuType = global::ixtador.Enums.MissionType.NotDayCommonMission;
+                            case (int)global::ixtador.Enums.MissionType.Guild:
+                                renwuType = global::ixtador.Enums.MissionType.Guild;
                                 break;
-                            case (int)global::ixtador.Enums.MissionType.NotDayActivityMission:
-                                renwuType = global::ixtador.Enums.MissionType.NotDayActivityMission;
+                            case (int)global::ixtador.Enums.MissionType.Carnival:
+                                renwuType = global::ixtador.Enums.MissionType.Carnival;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::ixtador.Enums.MissionType), renwuTypeValue);
@@ -203,14 +203,14 @@
                         int renwuTagValue = reader.ReadInt32();
                         switch (renwuTagValue)
                         {
-                            case (int)global::ixtador.Enums.MissionTag.None:
-                                renwuTag = global::ixtador.Enums.MissionTag.None;
+                            case (int)global::ixtador.Enums.MissionTag.MISSION_TAG_None:
+                                renwuTag = global::ixtador.Enums.MissionTag.MISSION_TAG_None;
                                 break;
-                            case (int)global::ixtador.Enums.MissionTag.Basic:
-                                renwuTag = global::ixtador.Enums.MissionTag.Basic;
+                            case (int)global::ixtador.Enums.MissionTag.GuildFubenFinish:
+                                renwuTag = global::ixtador.Enums.MissionTag.GuildFubenFinish;
                                 break;
-                            case (int)global::ixtador.Enums.MissionTag.Advanced:
-                                renwuTag = global::ixtador.Enums.MissionTag.Advanced;
+                            case (int)global::ixtador.Enums.MissionTag.GuildFubenMvp:
+                                renwuTag = global::ixtador.Enums.MissionTag.GuildFubenMvp;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::ixtador.Enums.MissionTag), renwuTagValue);
@@ -233,17 +233,17 @@
                         int atlasNumValue = reader.ReadInt32();
                         switch (atlasNumValue)
                         {
-                            case (int)global::ixtador.Enums.IconAtlasType.None:
-                                atlasNum = global::ixtador.Enums.IconAtlasType.None;
+                            case (int)global::ixtador.Enums.IconAtlasType.IconAtlas_None:
+                                atlasNum = global::ixtador.Enums.IconAtlasType.IconAtlas_None;
                                 break;
-                            case (int)global::ixtador.Enums.IconAtlasType.Icon_JiangLi:
-                                atlasNum = global::ixtador.Enums.IconAtlasType.Icon_JiangLi;
+                            case (int)global::ixtador.Enums.IconAtlasType.IconAtlas_Head:
+                                atlasNum = global::ixtador.Enums.IconAtlasType.IconAtlas_Head;
                                 break;
-                            case (int)global::ixtador.Enums.IconAtlasType.Icon_PingTaiHuoDong:
-                                atlasNum = global::ixtador.Enums.IconAtlasType.Icon_PingTaiHuoDong;
+                            case (int)global::ixtador.Enums.IconAtlasType.IconAtlas_Fuben:
+                                atlasNum = global::ixtador.Enums.IconAtlasType.IconAtlas_Fuben;
                                 break;
-                            case (int)global::ixtador.Enums.IconAtlasType.Icon_ZhuCheng:
-                                atlasNum = global::ixtador.Enums.IconAtlasType.Icon_ZhuCheng;
+                            case (int)global::ixtador.Enums.IconAtlasType.IconAtlas_Item:
+                                atlasNum = global::ixtador.Enums.IconAtlasType.IconAtlas_Item;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::ixtador.Enums.IconAtlasType), atlasNumValue);
@@ -533,20 +533,20 @@
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             switch (value)
             {
-                case global::ixtador.Enums.TaskType.NotStarted:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.TaskType.NotStarted, writer);
+                case global::ixtador.Enums.TaskType.Kill:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.TaskType.Kill, writer);
                     break;
-                case global::ixtador.Enums.TaskType.Received:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.TaskType.Received, writer);
+                case global::ixtador.Enums.TaskType.Scene:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.TaskType.Scene, writer);
                     break;
-                case global::ixtador.Enums.TaskType.Ongoing:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.TaskType.Ongoing, writer);
+                case global::ixtador.Enums.TaskType.Talk:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.TaskType.Talk, writer);
                     break;
-                case global::ixtador.Enums.TaskType.RewardAvailable:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.TaskType.RewardAvailable, writer);
+                case global::ixtador.Enums.TaskType.GetItem:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.TaskType.GetItem, writer);
                     break;
-                case global::ixtador.Enums.TaskType.Finished:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.TaskType.Finished, writer);
+                case global::ixtador.Enums.TaskType.Lesson:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.TaskType.Lesson, writer);
                     break;
                 default:
                     // Undeclared values throw after the header has been written.
@@ -563,11 +563,11 @@
             int enumValue = reader.ReadInt32();
             switch (enumValue)
             {
-                case (int)global::ixtador.Enums.TaskType.NotStarted: return global::ixtador.Enums.TaskType.NotStarted;
-                case (int)global::ixtador.Enums.TaskType.Received: return global::ixtador.Enums.TaskType.Received;
-                case (int)global::ixtador.Enums.TaskType.Ongoing: return global::ixtador.Enums.TaskType.Ongoing;
-                case (int)global::ixtador.Enums.TaskType.RewardAvailable: return global::ixtador.Enums.TaskType.RewardAvailable;
-                case (int)global::ixtador.Enums.TaskType.Finished: return global::ixtador.Enums.TaskType.Finished;
+                case (int)global::ixtador.Enums.TaskType.Kill: return global::ixtador.Enums.TaskType.Kill;
+                case (int)global::ixtador.Enums.TaskType.Scene: return global::ixtador.Enums.TaskType.Scene;
+                case (int)global::ixtador.Enums.TaskType.Talk: return global::ixtador.Enums.TaskType.Talk;
+                case (int)global::ixtador.Enums.TaskType.GetItem: return global::ixtador.Enums.TaskType.GetItem;
+                case (int)global::ixtador.Enums.TaskType.Lesson: return global::ixtador.Enums.TaskType.Lesson;
                 // ThrowEnumException throws for values outside the five members. The return exists
                 // only so the method compiles.
                 default: reader.ThrowEnumException(typeof(global::ixtador.Enums.TaskType), enumValue); return default(global::ixtador.Enums.TaskType);
@@ -581,23 +581,23 @@
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             switch (value)
             {
-                case global::ixtador.Enums.BattlePos.Positive:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.BattlePos.Positive, writer);
+                case global::ixtador.Enums.BattlePos.FL:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.BattlePos.FL, writer);
                     break;
-                case global::ixtador.Enums.BattlePos.Negative:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.BattlePos.Negative, writer);
+                case global::ixtador.Enums.BattlePos.FM:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.BattlePos.FM, writer);
                     break;
-                case global::ixtador.Enums.BattlePos.Front:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.BattlePos.Front, writer);
+                case global::ixtador.Enums.BattlePos.FR:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.BattlePos.FR, writer);
                     break;
-                case global::ixtador.Enums.BattlePos.Back:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.BattlePos.Back, writer);
+                case global::ixtador.Enums.BattlePos.BL:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.BattlePos.BL, writer);
                     break;
-                case global::ixtador.Enums.BattlePos.Left:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.BattlePos.Left, writer);
+                case global::ixtador.Enums.BattlePos.BM:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.BattlePos.BM, writer);
                     break;
-                case global::ixtador.Enums.BattlePos.Right:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.BattlePos.Right, writer);
+                case global::ixtador.Enums.BattlePos.BR:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.BattlePos.BR, writer);
                     break;
                 default:
                     global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -613,12 +613,12 @@
             int enumValue = reader.ReadInt32();
             switch (enumValue)
             {
-                case (int)global::ixtador.Enums.BattlePos.Positive: return global::ixtador.Enums.BattlePos.Positive;
-                case (int)global::ixtador.Enums.BattlePos.Negative: return global::ixtador.Enums.BattlePos.Negative;
-                case (int)global::ixtador.Enums.BattlePos.Front: return global::ixtador.Enums.BattlePos.Front;
-                case (int)global::ixtador.Enums.BattlePos.Back: return global::ixtador.Enums.BattlePos.Back;
-                case (int)global::ixtador.Enums.BattlePos.Left: return global::ixtador.Enums.BattlePos.Left;
-                case (int)global::ixtador.Enums.BattlePos.Right: return global::ixtador.Enums.BattlePos.Right;
+                case (int)global::ixtador.Enums.BattlePos.FL: return global::ixtador.Enums.BattlePos.FL;
+                case (int)global::ixtador.Enums.BattlePos.FM: return global::ixtador.Enums.BattlePos.FM;
+                case (int)global::ixtador.Enums.BattlePos.FR: return global::ixtador.Enums.BattlePos.FR;
+                case (int)global::ixtador.Enums.BattlePos.BL: return global::ixtador.Enums.BattlePos.BL;
+                case (int)global::ixtador.Enums.BattlePos.BM: return global::ixtador.Enums.BattlePos.BM;
+                case (int)global::ixtador.Enums.BattlePos.BR: return global::ixtador.Enums.BattlePos.BR;
                 default: reader.ThrowEnumException(typeof(global::ixtador.Enums.BattlePos), enumValue); return default(global::ixtador.Enums.BattlePos);
             }
         }
@@ -630,11 +630,11 @@
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             switch (value)
             {
-                case global::ixtador.Enums.AttackRangeType.Single:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.AttackRangeType.Single, writer);
+                case global::ixtador.Enums.AttackRangeType.Near:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.AttackRangeType.Near, writer);
                     break;
-                case global::ixtador.Enums.AttackRangeType.All:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.AttackRangeType.All, writer);
+                case global::ixtador.Enums.AttackRangeType.Far:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.Enums.AttackRangeType.Far, writer);
                     break;
                 default:
                     global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -649,8 +649,8 @@
             int enumValue = reader.ReadInt32();
             switch (enumValue)
             {
-                case (int)global::ixtador.Enums.AttackRangeType.Single: return global::ixtador.Enums.AttackRangeType.Single;
-                case (int)global::ixtador.Enums.AttackRangeType.All: return global::ixtador.Enums.AttackRangeType.All;
+                case (int)global::ixtador.Enums.AttackRangeType.Near: return global::ixtador.Enums.AttackRangeType.Near;
+                case (int)global::ixtador.Enums.AttackRangeType.Far: return global::ixtador.Enums.AttackRangeType.Far;
                 // The return after the throw only satisfies the compiler. A default
                 // AttackRangeType is never produced from bad input.
                 default: reader.ThrowEnumException(typeof(global::ixtador.Enums.AttackRangeType), enumValue); return default(global::ixtador.Enums.AttackRangeType);

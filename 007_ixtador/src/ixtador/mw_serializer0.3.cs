@@ -44,16 +44,16 @@
                         // value of 0 is not accepted.
                         switch (typeValue)
                         {
-                            case 1: oneof_type__1 = global::ixtador.ServerBehaviorType.Guanka; break;
-                            case 2: oneof_type__1 = global::ixtador.ServerBehaviorType.Evolution; break;
-                            case 3: oneof_type__1 = global::ixtador.ServerBehaviorType.Challenge; break;
-                            case 4: oneof_type__1 = global::ixtador.ServerBehaviorType.Libao; break;
-                            case 5: oneof_type__1 = global::ixtador.ServerBehaviorType.ChongZhi; break;
-                            case 100: oneof_type__1 = global::ixtador.ServerBehaviorType.TongQian; break;
-                            case 101: oneof_type__1 = global::ixtador.ServerBehaviorType.XingDongLi; break;
-                            case 102: oneof_type__1 = global::ixtador.ServerBehaviorType.JunXian; break;
-                            case 103: oneof_type__1 = global::ixtador.ServerBehaviorType.Juewei; break;
-                            case 200: oneof_type__1 = global::ixtador.ServerBehaviorType.Item; break;
+                            case 1: oneof_type__1 = global::ixtador.ServerBehaviorType.REGISTER; break;
+                            case 2: oneof_type__1 = global::ixtador.ServerBehaviorType.LOGIN; break;
+                            case 3: oneof_type__1 = global::ixtador.ServerBehaviorType.LOGOUT; break;
+                            case 4: oneof_type__1 = global::ixtador.ServerBehaviorType.CREATE_CHARACTER; break;
+                            case 5: oneof_type__1 = global::ixtador.ServerBehaviorType.ONLINE_COUNT; break;
+                            case 100: oneof_type__1 = global::ixtador.ServerBehaviorType.CONSUME_RMB; break;
+                            case 101: oneof_type__1 = global::ixtador.ServerBehaviorType.CONSUME_MONEY; break;
+                            case 102: oneof_type__1 = global::ixtador.ServerBehaviorType.PAY; break;
+                            case 103: oneof_type__1 = global::ixtador.ServerBehaviorType.CONSUME_HONOR; break;
+                            case 200: oneof_type__1 = global::ixtador.ServerBehaviorType.RECEIVE_CMD; break;
                             // Any unlisted number, such as 6 or 104, throws rather than storing an
                             // undefined enum value. A sender whose enum has extra members cannot
                             // be read here.
@@ -116,13 +116,13 @@
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, destination);
             switch (obj)
             {
-                case global::ixtador.GameBehaviorType.UIClickBtn: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.GameBehaviorType.UIClickBtn, destination); break;
-                case global::ixtador.GameBehaviorType.UIStepOut: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.GameBehaviorType.UIStepOut, destination); break;
-                case global::ixtador.GameBehaviorType.UIShow: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.GameBehaviorType.UIShow, destination); break;
-                case global::ixtador.GameBehaviorType.OutLine: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.GameBehaviorType.OutLine, destination); break;
-                case global::ixtador.GameBehaviorType.Crash: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.GameBehaviorType.Crash, destination); break;
-                case global::ixtador.GameBehaviorType.Freeze: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.GameBehaviorType.Freeze, destination); break;
-                case global::ixtador.GameBehaviorType.UI: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.GameBehaviorType.UI, destination); break;
+                case global::ixtador.GameBehaviorType.GBT_None: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.GameBehaviorType.GBT_None, destination); break;
+                case global::ixtador.GameBehaviorType.GBT_Start: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.GameBehaviorType.GBT_Start, destination); break;
+                case global::ixtador.GameBehaviorType.GBT_GUI: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.GameBehaviorType.GBT_GUI, destination); break;
+                case global::ixtador.GameBehaviorType.GBT_CustomLog: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.GameBehaviorType.GBT_CustomLog, destination); break;
+                case global::ixtador.GameBehaviorType.GBT_GameState: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.GameBehaviorType.GBT_GameState, destination); break;
+                case global::ixtador.GameBehaviorType.GBT_Quest: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.GameBehaviorType.GBT_Quest, destination); break;
+                case global::ixtador.GameBehaviorType.GBT_Lesson: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.GameBehaviorType.GBT_Lesson, destination); break;
                 default: global::ProtoBuf.ProtoWriter.ThrowEnumException(destination, obj); break;
             }
 
@@ -139,13 +139,13 @@
             int value = source.ReadInt32();
             switch (value)
             {
-                case 0: result = global::ixtador.GameBehaviorType.UIClickBtn; break;
-                case 1: result = global::ixtador.GameBehaviorType.UIStepOut; break;
-                case 2: result = global::ixtador.GameBehaviorType.UIShow; break;
-                case 3: result = global::ixtador.GameBehaviorType.OutLine; break;
-                case 4: result = global::ixtador.GameBehaviorType.Crash; break;
-                case 5: result = global::ixtador.GameBehaviorType.Freeze; break;
-                case 6: result = global::ixtador.GameBehaviorType.UI; break;
+                case 0: result = global::ixtador.GameBehaviorType.GBT_None; break;
+                case 1: result = global::ixtador.GameBehaviorType.GBT_Start; break;
+                case 2: result = global::ixtador.GameBehaviorType.GBT_GUI; break;
+                case 3: result = global::ixtador.GameBehaviorType.GBT_CustomLog; break;
+                case 4: result = global::ixtador.GameBehaviorType.GBT_GameState; break;
+                case 5: result = global::ixtador.GameBehaviorType.GBT_Quest; break;
+                case 6: result = global::ixtador.GameBehaviorType.GBT_Lesson; break;
                 default: source.ThrowEnumException(typeof(global::ixtador.GameBehaviorType), value); break;
             }
             return result;
@@ -160,10 +160,10 @@
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, destination);
             switch (obj)
             {
-                case global::ixtador.PlayerBehaviorType.TongQian: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.PlayerBehaviorType.TongQian, destination); break;
-                case global::ixtador.PlayerBehaviorType.XingDongLi: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.PlayerBehaviorType.XingDongLi, destination); break;
-                case global::ixtador.PlayerBehaviorType.JunXian: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.PlayerBehaviorType.JunXian, destination); break;
-                case global::ixtador.PlayerBehaviorType.HuodechenghaoID: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.PlayerBehaviorType.HuodechenghaoID, destination); break;
+                case global::ixtador.PlayerBehaviorType.PBT_None: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.PlayerBehaviorType.PBT_None, destination); break;
+                case global::ixtador.PlayerBehaviorType.PBT_Click: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.PlayerBehaviorType.PBT_Click, destination); break;
+                case global::ixtador.PlayerBehaviorType.PBT_DoubleClick: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.PlayerBehaviorType.PBT_DoubleClick, destination); break;
+                case global::ixtador.PlayerBehaviorType.PBT_Keyboard: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.PlayerBehaviorType.PBT_Keyboard, destination); break;
                 default: global::ProtoBuf.ProtoWriter.ThrowEnumException(destination, obj); break;
             }
 
@@ -179,10 +179,10 @@
             int value = source.ReadInt32();
             switch (value)
             {
-                case 0: result = global::ixtador.PlayerBehaviorType.TongQian; break;
-                case 1: result = global::ixtador.PlayerBehaviorType.XingDongLi; break;
-                case 2: result = global::ixtador.PlayerBehaviorType.JunXian; break;
-                case 3: result = global::ixtador.PlayerBehaviorType.HuodechenghaoID; break;
+                case 0: result = global::ixtador.PlayerBehaviorType.PBT_None; break;
+                case 1: result = global::ixtador.PlayerBehaviorType.PBT_Click; break;
+                case 2: result = global::ixtador.PlayerBehaviorType.PBT_DoubleClick; break;
+                case 3: result = global::ixtador.PlayerBehaviorType.PBT_Keyboard; break;
                 default: source.ThrowEnumException(typeof(global::ixtador.PlayerBehaviorType), value); break;
             }
             return result;
@@ -197,13 +197,13 @@
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, destination);
             switch (obj)
             {
-                case global::ixtador.PlatformType.None: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.PlatformType.None, destination); break;
-                case global::ixtador.PlatformType.PC: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.PlatformType.PC, destination); break;
-                case global::ixtador.PlatformType.Mac: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.PlatformType.Mac, destination); break;
-                case global::ixtador.PlatformType.Linux: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.PlatformType.Linux, destination); break;
-                case global::ixtador.PlatformType.IOS: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.PlatformType.IOS, destination); break;
-                case global::ixtador.PlatformType.Android: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.PlatformType.Android, destination); break;
-                case global::ixtador.PlatformType.TablePC: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.PlatformType.TablePC, destination); break;
+                case global::ixtador.PlatformType.PLATFORM_Unknown: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.PlatformType.PLATFORM_Unknown, destination); break;
+                case global::ixtador.PlatformType.PLATFORM_WindowsWebPlayer: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.PlatformType.PLATFORM_WindowsWebPlayer, destination); break;
+                case global::ixtador.PlatformType.PLATFORM_WindowsEditor: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.PlatformType.PLATFORM_WindowsEditor, destination); break;
+                case global::ixtador.PlatformType.PLATFORM_OSXWebPlayer: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.PlatformType.PLATFORM_OSXWebPlayer, destination); break;
+                case global::ixtador.PlatformType.PLATFORM_OSXEditor: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.PlatformType.PLATFORM_OSXEditor, destination); break;
+                case global::ixtador.PlatformType.PLATFORM_IOS: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.PlatformType.PLATFORM_IOS, destination); break;
+                case global::ixtador.PlatformType.PLATFORM_ANDROID: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.PlatformType.PLATFORM_ANDROID, destination); break;
                 default: global::ProtoBuf.ProtoWriter.ThrowEnumException(destination, obj); break;
             }
 
@@ -219,13 +219,13 @@
             int value = source.ReadInt32();
             switch (value)
             {
-                case 0: result = global::ixtador.PlatformType.None; break;
-                case 1: result = global::ixtador.PlatformType.PC; break;
-                case 2: result = global::ixtador.PlatformType.Mac; break;
-                case 3: result = global::ixtador.PlatformType.Linux; break;
-                case 4: result = global::ixtador.PlatformType.IOS; break;
-                case 5: result = global::ixtador.PlatformType.Android; break;
-                case 6: result = global::ixtador.PlatformType.TablePC; break;
+                case 0: result = global::ixtador.PlatformType.PLATFORM_Unknown; break;
+                case 1: result = global::ixtador.PlatformType.PLATFORM_WindowsWebPlayer; break;
+                case 2: result = global::ixtador.PlatformType.PLATFORM_WindowsEditor; break;
+                case 3: result = global::ixtador.PlatformType.PLATFORM_OSXWebPlayer; break;
+                case 4: result = global::ixtador.PlatformType.PLATFORM_OSXEditor; break;
+                case 5: result = global::ixtador.PlatformType.PLATFORM_IOS; break;
+                case 6: result = global::ixtador.PlatformType.PLATFORM_ANDROID; break;
                 default: source.ThrowEnumException(typeof(global::ixtador.PlatformType), value); break;
             }
             return result;
@@ -240,16 +240,16 @@
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, destination);
             switch (obj)
             {
-                case global::ixtador.ServerBehaviorType.Guanka: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.ServerBehaviorType.Guanka, destination); break;
-                case global::ixtador.ServerBehaviorType.Evolution: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.ServerBehaviorType.Evolution, destination); break;
-                case global::ixtador.ServerBehaviorType.Challenge: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.ServerBehaviorType.Challenge, destination); break;
-                case global::ixtador.ServerBehaviorType.Libao: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.ServerBehaviorType.Libao, destination); break;
-                case global::ixtador.ServerBehaviorType.ChongZhi: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.ServerBehaviorType.ChongZhi, destination); break;
-                case global::ixtador.ServerBehaviorType.TongQian: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.ServerBehaviorType.TongQian, destination); break;
-                case global::ixtador.ServerBehaviorType.XingDongLi: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.ServerBehaviorType.XingDongLi, destination); break;
-                case global::ixtador.ServerBehaviorType.JunXian: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.ServerBehaviorType.JunXian, destination); break;
-                case global::ixtador.ServerBehaviorType.Juewei: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.ServerBehaviorType.Juewei, destination); break;
-                case global::ixtador.ServerBehaviorType.Item: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.ServerBehaviorType.Item, destination); break;
+                case global::ixtador.ServerBehaviorType.REGISTER: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.ServerBehaviorType.REGISTER, destination); break;
+                case global::ixtador.ServerBehaviorType.LOGIN: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.ServerBehaviorType.LOGIN, destination); break;
+                case global::ixtador.ServerBehaviorType.LOGOUT: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.ServerBehaviorType.LOGOUT, destination); break;
+                case global::ixtador.ServerBehaviorType.CREATE_CHARACTER: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.ServerBehaviorType.CREATE_CHARACTER, destination); break;
+                case global::ixtador.ServerBehaviorType.ONLINE_COUNT: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.ServerBehaviorType.ONLINE_COUNT, destination); break;
+                case global::ixtador.ServerBehaviorType.CONSUME_RMB: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.ServerBehaviorType.CONSUME_RMB, destination); break;
+                case global::ixtador.ServerBehaviorType.CONSUME_MONEY: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.ServerBehaviorType.CONSUME_MONEY, destination); break;
+                case global::ixtador.ServerBehaviorType.PAY: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.ServerBehaviorType.PAY, destination); break;
+                case global::ixtador.ServerBehaviorType.CONSUME_HONOR: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.ServerBehaviorType.CONSUME_HONOR, destination); break;
+                case global::ixtador.ServerBehaviorType.RECEIVE_CMD: global::ProtoBuf.ProtoWriter.WriteInt32((int)global::ixtador.ServerBehaviorType.RECEIVE_CMD, destination); break;
                 default: global::ProtoBuf.ProtoWriter.ThrowEnumException(destination, obj); break;
             }
 
@@ -266,16 +266,16 @@
             int value = source.ReadInt32();
             switch (value)
             {
-                case 1: result = global::ixtador.ServerBehaviorType.Guanka; break;
-                case 2: result = global::ixtador.ServerBehaviorType.Evolution; break;
-                case 3: result = global::ixtador.ServerBehaviorType.Challenge; break;
-                case 4: result = global::ixtador.ServerBehaviorType.Libao; break;
-                case 5: result = global::ixtador.ServerBehaviorType.ChongZhi; break;
-                case 100: result = global::ixtador.ServerBehaviorType.TongQian; break;
-                case 101: result = global::ixtador.ServerBehaviorType.XingDongLi; break;
-                case 102: result = global::ixtador.ServerBehaviorType.JunXian; break;
-                case 103: result = global::ixtador.ServerBehaviorType.Juewei; break;
-                case 200: result = global::ixtador.ServerBehaviorType.Item; break;
+                case 1: result = global::ixtador.ServerBehaviorType.REGISTER; break;
+                case 2: result = global::ixtador.ServerBehaviorType.LOGIN; break;
+                case 3: result = global::ixtador.ServerBehaviorType.LOGOUT; break;
+                case 4: result = global::ixtador.ServerBehaviorType.CREATE_CHARACTER; break;
+                case 5: result = global::ixtador.ServerBehaviorType.ONLINE_COUNT; break;
+                case 100: result = global::ixtador.ServerBehaviorType.CONSUME_RMB; break;
+                case 101: result = global::ixtador.ServerBehaviorType.CONSUME_MONEY; break;
+                case 102: result = global::ixtador.ServerBehaviorType.PAY; break;
+                case 103: result = global::ixtador.ServerBehaviorType.CONSUME_HONOR; break;
+                case 200: result = global::ixtador.ServerBehaviorType.RECEIVE_CMD; break;
                 default: source.ThrowEnumException(typeof(global::ixtador.ServerBehaviorType), value); break;
             }
             return result;

@@ -158,10 +158,10 @@
                             switch (value)
                             {
                                 case 1:
-                                    obj.RangeType = global::ixtador.Enums.AttackRangeType.Melee;
+                                    obj.RangeType = global::ixtador.Enums.AttackRangeType.Near;
                                     break;
                                 case 2:
-                                    obj.RangeType = global::ixtador.Enums.AttackRangeType.Ranged;
+                                    obj.RangeType = global::ixtador.Enums.AttackRangeType.Far;
                                     break;
                                 default:
                                     // Only 1 and 2 are accepted here; 0 or any other number stops
@@ -179,19 +179,19 @@
                             switch (value)
                             {
                                 case 0:
-                                    obj.MainType = global::ixtador.Enums.PawnMainType.None;
+                                    obj.MainType = global::ixtador.Enums.PawnMainType.PMT_None;
                                     break;
                                 case 1:
-                                    obj.MainType = global::ixtador.Enums.PawnMainType.Warrior;
+                                    obj.MainType = global::ixtador.Enums.PawnMainType.PMT_Str;
                                     break;
                                 case 2:
-                                    obj.MainType = global::ixtador.Enums.PawnMainType.Tank;
+                                    obj.MainType = global::ixtador.Enums.PawnMainType.PMT_Dex;
                                     break;
                                 case 3:
-                                    obj.MainType = global::ixtador.Enums.PawnMainType.Archer;
+                                    obj.MainType = global::ixtador.Enums.PawnMainType.PMT_Int;
                                     break;
                                 case 4:
-                                    obj.MainType = global::ixtador.Enums.PawnMainType.Strategist;
+                                    obj.MainType = global::ixtador.Enums.PawnMainType.PMT_Assist;
                                     break;
                                 default:
                                     // Values 0 to 4 are accepted; anything else throws instead of
@@ -209,28 +209,28 @@
                             switch (value)
                             {
                                 case 0:
-                                    obj.DefType = global::ixtador.Enums.SkillDefineType.None;
+                                    obj.DefType = global::ixtador.Enums.SkillDefineType.SDeT_None;
                                     break;
                                 case 1:
-                                    obj.DefType = global::ixtador.Enums.SkillDefineType.Attack;
+                                    obj.DefType = global::ixtador.Enums.SkillDefineType.SDeT_Normal;
                                     break;
                                 case 2:
-                                    obj.DefType = global::ixtador.Enums.SkillDefineType.Defense;
+                                    obj.DefType = global::ixtador.Enums.SkillDefineType.SDeT_PImmune;
                                     break;
                                 case 3:
-                                    obj.DefType = global::ixtador.Enums.SkillDefineType.Heal;
+                                    obj.DefType = global::ixtador.Enums.SkillDefineType.SDeT_MImmune;
                                     break;
                                 case 4:
-                                    obj.DefType = global::ixtador.Enums.SkillDefineType.Buff;
+                                    obj.DefType = global::ixtador.Enums.SkillDefineType.SDeT_Ice;
                                     break;
                                 case 5:
-                                    obj.DefType = global::ixtador.Enums.SkillDefineType.Debuff;
+                                    obj.DefType = global::ixtador.Enums.SkillDefineType.SDeT_Fire;
                                     break;
                                 case 6:
-                                    obj.DefType = global::ixtador.Enums.SkillDefineType.Control;
+                                    obj.DefType = global::ixtador.Enums.SkillDefineType.SDeT_Poison;
                                     break;
                                 case 7:
-                                    obj.DefType = global::ixtador.Enums.SkillDefineType.Summon;
+                                    obj.DefType = global::ixtador.Enums.SkillDefineType.SDeT_Lightening;
                                     break;
                                 default:
                                     // Values 0 to 7 are accepted; an out-of-range value stops the

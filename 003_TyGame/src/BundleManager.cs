@@ -1,0 +1,47 @@
+// Loads assets by bundle and name. Bundles are folders of the asset folder (read through Resources);
+// an asset that is missing comes back as a blank placeholder from the engine.
+using System;
+using System.Collections;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+public class BundleManager
+{
+    private static BundleManager ms_instance;
+    public static BundleManager Instance
+    {
+        get { return ms_instance ?? (ms_instance = new BundleManager()); }
+    }
+
+    public Object LoadResource(string bundle, string name, bool unload = false, Type type = null)
+    {
+        if (string.IsNullOrEmpty(name))
+            return null;
+        return Resources.Load(bundle + "/" + name, type ?? typeof(Object));
+    }
+
+    public Object LoadResource(string bundle, string name, Type type)
+    {
+        return LoadResource(bundle, name, false, type);
+    }
+
+    public T LoadResource<T>(string bundle, string name, bool unload = false) where T : Object
+    {
+        return LoadResource(bundle, name, unload, typeof(T)) as T;
+    }
+
+    public Object LoadCharacter(string name) { return LoadResource("Pre_Character", name, false, typeof(GameObject)); }
+    public Object LoadOtherCharacter(string name) { return LoadResource("Pre_Character", name, false, typeof(GameObject)); }
+    public Object LoadMonster(string name) { return LoadResource("Pre_Monster", name, false, typeof(GameObject)); }
+    public Object LoadNPC(string name) { return LoadResource("Pre_NPC", name, false, typeof(GameObject)); }
+    public Object LoadWeapon(string name) { return LoadResource("Pre_Weapon", name, false, typeof(GameObject)); }
+
+    // Before the first level load: reports the loading phase and warms the shared UI bundle.
+    public IEnumerator DoPostInit(string sceneName)
+    {
+        EventManager.Notify(SCEvent.Loading_Phase, 0, 1);
+        LoadResource("Pre_Fuben", "pre_RotateTip", false, typeof(GameObject));
+        yield return null;
+        EventManager.Notify(SCEvent.Loading_Phase, 1, 1);
+    }
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// A recharge rebate: recharging the amount Dang gives Fan yuanbao back.
+/// </summary>
+public class ChongzhiFanli
+{
+    public int Batch;
+    public int Dang;
+    public int Fan;
+}

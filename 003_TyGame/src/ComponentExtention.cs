@@ -1,0 +1,40 @@
+// Extension helpers on components and game objects: NGUI-aware activation and child component lookup.
+using UnityEngine;
+
+public static class ComponentExtention
+{
+    // includeChildren: also (re)activates the children, as NGUITools does for whole widget trees.
+    public static void SetActiveByNGUITools(this GameObject go, bool active, bool includeChildren = false)
+    {
+        if (go == null)
+            return;
+        if (includeChildren && active)
+            foreach (Transform t in go.transform)
+                t.gameObject.SetActive(true);
+        NGUITools.SetActive(go, active);
+    }
+
+    public static void SetActiveByNGUITools(this Component c, bool active, bool includeChildren = false)
+    {
+        if (c != null)
+            c.gameObject.SetActiveByNGUITools(active, includeChildren);
+    }
+
+    public static T GetComp<T>(this Component c, string path) where T : Component
+    {
+        return c == null ? null : c.gameObject.GetComp<T>(path);
+    }
+
+    public static T GetComp<T>(this GameObject go, string path) where T : Component
+    {
+        if (go == null)
+            return null;
+        Transform t = string.IsNullOrEmpty(path) ? go.transform : go.transform.Find(path);
+        if (t == null)
+        {
+            ClientLog.LogError("Can't find Path = " + path);
+            return null;
+        }
+        return t.GetComponent<T>();
+    }
+}

@@ -1,0 +1,12 @@
+/// <summary>
+/// One activity notice of the notice panel: tab name, state (EGongGaoState) and texts.
+/// </summary>
+public class GongGaoData
+{
+    public string Name;
+    public int State;
+    public string BiaoTi;
+    public string HuoDongShiJian;
+    public string HuoDongNeiRong;
+    public string WenXinTiShi;
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// A notice picture and its version (a newer version is downloaded again).
+/// </summary>
+public class IconInfo
+{
+    public string Name;
+    public long Version;
+}

@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// A cumulative spending tier: the yuanbao to spend (Xiaohao) and its rewards.
+/// </summary>
+public class LeijiXiaohao
+{
+    public int Batch;
+    public int Xiaohao;
+    public List<RewardItem> RewardItems;
+    public List<RewardMoney> RewardMoneys;
+}

@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// One place band of an activity ranking (places MingciXiaxian..MingciShanxian) with its rewards.
+/// </summary>
+public class PaihangbangData
+{
+    public int MingciXiaxian;
+    public int MingciShanxian;
+    public List<RewardItem> RewardItems;
+    public List<RewardMoney> RewardMoneys;
+    public List<RewardWujiang> RewardWujiangs;
+}

@@ -1,0 +1,10 @@
+/// <summary>
+/// An item reward of an activity (JSON from HuodongData_S2C).
+/// </summary>
+public class RewardItem
+{
+    public int TemplateId;
+    public int Count;
+    public int Level;
+    public int Quality;
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// A hero reward of an activity: pawn id, level and advance (jinjie).
+/// </summary>
+public class RewardWujiang
+{
+    public int ID;
+    public int Level;
+    public int Jinjie;
+}

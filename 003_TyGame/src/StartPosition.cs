@@ -1,0 +1,6 @@
+using UnityEngine;
+
+// Marks where the main player enters a stage scene.
+public class StartPosition : MonoBehaviour
+{
+}

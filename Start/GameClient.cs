@@ -1,0 +1,63 @@
+// The engine's part of the start: builds the login scene that Unity would load from the scene file, and drives
+// the UI the way a person does (click, type, wait, read the screen). Used by Program and by the tests.
+using System;
+using System.IO;
+using UnityEngine;
+
+public static class GameClient
+{
+    public static string FindAssets()
+    {
+        for (var dir = new DirectoryInfo(AppContext.BaseDirectory); dir != null; dir = dir.Parent)
+            if (File.Exists(Path.Combine(dir.FullName, "Assets", "Configs.txt")))
+                return Path.Combine(dir.FullName, "Assets");
+        return Path.GetFullPath("Assets");
+    }
+
+    // The objects of the login scene, in the order Unity wakes them.
+    public static void BuildLoginScene()
+    {
+        UnityHost.CreatePlaceholder("StartGame").AddComponent<StartGame>();
+        UnityHost.CreatePlaceholder("UIRoot").AddComponent<SUIManager>();
+        UnityHost.CreatePlaceholder("UILoading").AddComponent<SUILoadingPanel>();
+        var globals = UnityHost.CreatePlaceholder("Globals");
+        globals.AddComponent<NetManager>();
+        globals.AddComponent<SceneManager>();
+        globals.AddComponent<Globals>();
+        var pawns = UnityHost.CreatePlaceholder("PawnManager");
+        var player = UnityHost.CreatePlaceholder("PlayerPawn");
+        player.transform.parent = pawns.transform;
+        player.AddComponent<PlayerPawn>();
+        pawns.AddComponent<PawnManager>();
+        UnityHost.CreatePlaceholder("GameLogic").AddComponent<GameLogic>();
+    }
+
+    public static Transform UIRoot { get { return SUIManager.Instance.transform; } }
+
+    public static string Screen() { return UIScreenPrinter.Print(UIRoot); }
+
+    public static bool Click(string path)
+    {
+        var go = UICamera.FindByPath(UIRoot, path);
+        return go != null && UICamera.Click(go);
+    }
+
+    public static bool Type(string path, string text)
+    {
+        var go = UICamera.FindByPath(UIRoot, path);
+        var input = go == null ? null : go.GetComponent<UIInput>();
+        if (input == null) return false;
+        input.value = text;
+        return true;
+    }
+
+    public static bool WaitFor(string text, float seconds)
+    {
+        return UnityHost.RunUntil(() => Screen().Contains(text), seconds);
+    }
+
+    public static void Wait(float seconds)
+    {
+        UnityHost.RunUntil(() => false, seconds);
+    }
+}
