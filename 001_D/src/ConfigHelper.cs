@@ -116,7 +116,7 @@ public sealed class ConfigHelper
     public static ItemAttribConfig GetItemAttributeConfig(Item item)
     {
         //不可附魔装备的属性基于配置的修改
-        if (!GameTool.CheckItemType(item.ItemInfoConfig, ItemType.EquipCanFumo))
+        if (!GameTool.CheckItemType(item.ItemInfoConfig, ITEM_TYPE.EQUIP))
         {
             return DataTemplate<ItemAttribConfig>.GetData(item.TemplateID, item.Level);
         }

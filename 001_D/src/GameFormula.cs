@@ -31,9 +31,9 @@ public class GameFormula
     {
         // Physical attack equals whichever primary stat matches the main type; Int is the fallback
         // for any type other than Str or Dex.
-        if (mainType == PawnMainType.Str)
+        if (mainType == PawnMainType.PMT_Str)
             return Str;
-        else if (mainType == PawnMainType.Dex)
+        else if (mainType == PawnMainType.PMT_Dex)
             return Dex;
         else
             return Int;
@@ -56,9 +56,9 @@ public class GameFormula
     {
         // A quarter of (main stat + 2 * Int), truncated toward zero. For an Int hero this is 0.75
         // * Int, e.g. Int 100 gives 75; Str 100 with Int 50 gives 50.
-        if (mainType == PawnMainType.Str)
+        if (mainType == PawnMainType.PMT_Str)
             return (int)((Str + Int * 2) * 0.25);
-        else if (mainType == PawnMainType.Dex)
+        else if (mainType == PawnMainType.PMT_Dex)
             return (int)((Dex + Int * 2) * 0.25);
         else
             return (int)((Int + Int * 2) * 0.25);
@@ -174,18 +174,18 @@ public class GameFormula
         PawnSkillConfig SkillConfig = Skill.PawnSkillConfig;
         // Value = OnceDamage + (Level - 1) * OnceDamageAdd, e.g. 20 + 2 * 5 = 30 at level 3. It is
         // positive for buffs, negative for debuffs, and truncated to int on return.
-        if (SkillConfig.DamType == DamageType.buff)
+        if (SkillConfig.DamType == DamageType.DT_Heal)
         {
-            if (SkillConfig.BuffDamType == BuffDamType.Add && !isPercent)  // 1: 加法
+            if (SkillConfig.BuffDamType == BuffDamType.BDT_Num && !isPercent)  // 1: 加法
                 result = result + SkillConfig.OnceDamage + (Skill.Level - 1) * SkillConfig.OnceDamageAdd;
-            else if (SkillConfig.BuffDamType == BuffDamType.Percent && isPercent)
+            else if (SkillConfig.BuffDamType == BuffDamType.BDT_Perc && isPercent)
                 result = result * (1 + (SkillConfig.OnceDamage + (Skill.Level - 1) * SkillConfig.OnceDamageAdd) * 0.01f);
         }
-        else if (SkillConfig.DamType == DamageType.deBuff)
+        else if (SkillConfig.DamType == DamageType.DT_Damage)
         {
-            if (SkillConfig.BuffDamType == BuffDamType.Add && !isPercent) // 1: 加法
+            if (SkillConfig.BuffDamType == BuffDamType.BDT_Num && !isPercent) // 1: 加法
                 result = result - (SkillConfig.OnceDamage + (Skill.Level - 1) * SkillConfig.OnceDamageAdd);
-            else if (SkillConfig.BuffDamType == BuffDamType.Percent && isPercent)
+            else if (SkillConfig.BuffDamType == BuffDamType.BDT_Perc && isPercent)
                 result = result * (1 + (SkillConfig.OnceDamage + (Skill.Level - 1) * SkillConfig.OnceDamageAdd) * 0.01f);
         }
         return (int)result;
@@ -208,9 +208,9 @@ public class GameFormula
     static int GetMPReSpeed(PawnMainType mainType, int Str, int Dex, int Int)
     {
         // 从配置表中的公式
-        if (mainType == PawnMainType.Str)   // 武力加成
+        if (mainType == PawnMainType.PMT_Str)   // 武力加成
             return (int)ConfigHelper.GetCommonConfigValue(CommonConfig.WuLiJiChuNengLiangHuiFu);
-        else if (mainType == PawnMainType.Dex)   // 民捷加成
+        else if (mainType == PawnMainType.PMT_Dex)   // 民捷加成
             return (int)ConfigHelper.GetCommonConfigValue(CommonConfig.MinJieJiChuNengLiangHuiFu);
         else
             return (int)ConfigHelper.GetCommonConfigValue(CommonConfig.ZhiLiJiChuNengLiangHuiFu);
@@ -318,7 +318,7 @@ public class GameFormula
             {
                 if (Skills[i] != null && Skills[i].PawnSkillConfig != null)
                 {
-                    if (Skills[i].PawnSkillConfig.ReleaseType != SkillReleaseType.Passive)
+                    if (Skills[i].PawnSkillConfig.ReleaseType != SkillReleaseType.SRT_Passive)
                         SkillNum += Skills[i].Level; // 主动技能才生效
                 }
             }

@@ -45,4 +45,6 @@ FuBenStar = 10010,
 /// 声望
 /// </summary>
 ShengWang = 10013,
+SuiPian = 10009,
+JingjichangCishu = 10011,
 	}

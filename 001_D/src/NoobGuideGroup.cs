@@ -93,5 +93,4 @@ public enum NoobGuideGroup:long
     /// </summary>
     Fumo = 2305843009213693952,
     NoobGuide0709 = long.MinValue,
-    NoobGuide0902 = 4611686018427387904,
 }

@@ -31,47 +31,47 @@ public class UserFightManager
             return;
         // Flat values are added as is and ignore AddFactor. Percent values scale the base and flip
         // sign on removal: base 200 at 15 percent adds 30, or subtracts 30 when Add is false.
-        bool isFlat = (guanghuan.ValueType1 == Enums.NumAddType.FLAT);
+        bool isFlat = (guanghuan.ValueType1 == Enums.NumAddType.NAT_Num);
         switch (guanghuan.AttribType1)
         {
-            case Enums.PawnAttribType.STRENGTH_POINT:
+            case Enums.PawnAttribType.PAT_Str:
                 // Integer stats are truncated toward zero after scaling; the two crit stats keep
                 // fractions.
                 tempAttrib.Str += (int)(isFlat ? guanghuan.Value1 : BaseAttrib.Str * guanghuan.Value1 * AddFactor / 100f);
                 break;
             // Intelligence points go to Dex here and agility points to Int; RefreshPawnAttrib
             // receives them in that order.
-            case Enums.PawnAttribType.INTELLIGENCE_POINT:
+            case Enums.PawnAttribType.PAT_Int:
                 tempAttrib.Dex += (int)(isFlat ? guanghuan.Value1 : BaseAttrib.Dex * guanghuan.Value1 * AddFactor / 100f);
                 break;
-            case Enums.PawnAttribType.AGILITY_POINT:
+            case Enums.PawnAttribType.PAT_Dex:
                 tempAttrib.Int += (int)(isFlat ? guanghuan.Value1 : BaseAttrib.Int * guanghuan.Value1 * AddFactor / 100f);
                 break;
-            case Enums.PawnAttribType.MAX_HP:
+            case Enums.PawnAttribType.PAT_HP:
                 tempAttrib.MaxHP += (int)(isFlat ? guanghuan.Value1 : BaseAttrib.MaxHP * guanghuan.Value1 * AddFactor / 100f);
                 break;
-            case Enums.PawnAttribType.PHYSICAL_ATTACK_POWER:
+            case Enums.PawnAttribType.PAT_PAtt:
                 tempAttrib.PAtt += (int)(isFlat ? guanghuan.Value1 : BaseAttrib.PAtt * guanghuan.Value1 * AddFactor / 100f);
                 break;
-            case Enums.PawnAttribType.PHYSICAL_DEFENSE_POINT:
+            case Enums.PawnAttribType.PAT_PDef:
                 tempAttrib.PDef += (int)(isFlat ? guanghuan.Value1 : BaseAttrib.PDef * guanghuan.Value1 * AddFactor / 100f);
                 break;
-            case Enums.PawnAttribType.MAGIC_ATTACK_POWER:
+            case Enums.PawnAttribType.PAT_MAtt:
                 tempAttrib.MFactor += (int)(isFlat ? guanghuan.Value1 : BaseAttrib.MFactor * guanghuan.Value1 * AddFactor / 100f);
                 break;
-            case Enums.PawnAttribType.MAGIC_DEFENSE_POINT:
+            case Enums.PawnAttribType.PAT_MDef:
                 tempAttrib.MDef += (int)(isFlat ? guanghuan.Value1 : BaseAttrib.MDef * guanghuan.Value1 * AddFactor / 100f);
                 break;
-            case Enums.PawnAttribType.MAX_HP_REGAIN_SPEED:
+            case Enums.PawnAttribType.PAT_HPRe:
                 tempAttrib.HPReSpeed += (int)(isFlat ? guanghuan.Value1 : BaseAttrib.HPReSpeed * guanghuan.Value1 * AddFactor / 100f);
                 break;
-            case Enums.PawnAttribType.MAX_MP_REGAIN_SPEED:
+            case Enums.PawnAttribType.PAT_MPRe:
                 tempAttrib.MPReSpeed += (int)(isFlat ? guanghuan.Value1 : BaseAttrib.MPReSpeed * guanghuan.Value1 * AddFactor / 100f);
                 break;
-            case Enums.PawnAttribType.CRIT_RATE:
+            case Enums.PawnAttribType.PAT_CritPro:
                 tempAttrib.CritProp += (isFlat ? guanghuan.Value1 : BaseAttrib.CritProp * guanghuan.Value1 * AddFactor / 100f);
                 break;
-            case Enums.PawnAttribType.CRIT_DAMAGE:
+            case Enums.PawnAttribType.PAT_CritNum:
                 tempAttrib.CritNum += (isFlat ? guanghuan.Value1 : BaseAttrib.CritNum * guanghuan.Value1 * AddFactor / 100f);
                 break;
             default:
@@ -90,10 +90,10 @@ public class UserFightManager
         string strValue = "";
         switch (type)
         {
-            case Enums.NumAddType.FLAT:
+            case Enums.NumAddType.NAT_Num:
                 strValue = value.ToString();
                 break;
-            case Enums.NumAddType.PERCENT:
+            case Enums.NumAddType.NAT_Perc:
                 strValue = value.ToString() + "%";
                 break;
         }

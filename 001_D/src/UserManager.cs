@@ -514,27 +514,27 @@ public class UserManager
     {
         PawnSkillConfig skillConfig = Skill.PawnSkillConfig;
         //正面技能
-        if (skillConfig.DamType == Enums.DamageType.Up)
+        if (skillConfig.DamType == Enums.DamageType.DT_Heal)
         {
-            if (skillConfig.BuffDamType == Enums.BuffDamType.PercentHurt && !isPercent)
+            if (skillConfig.BuffDamType == Enums.BuffDamType.BDT_Num && !isPercent)
             {
                 // Skill amount is OnceDamage plus OnceDamageAdd for each level above 1. With a
                 // flat amount, a Down skill subtracts it.
                 source += skillConfig.OnceDamage + (Skill.Level - 1) * skillConfig.OnceDamageAdd;
             }
-            else if (skillConfig.BuffDamType == Enums.BuffDamType.PercentBase && isPercent)
+            else if (skillConfig.BuffDamType == Enums.BuffDamType.BDT_Perc && isPercent)
             {
                 source *= 1 + (skillConfig.OnceDamage + (Skill.Level - 1) * skillConfig.OnceDamageAdd) * 0.01f;
             }
         }
         //负面技能
-        else if (skillConfig.DamType == Enums.DamageType.Down)
+        else if (skillConfig.DamType == Enums.DamageType.DT_Damage)
         {
-            if (skillConfig.BuffDamType == Enums.BuffDamType.PercentHurt && !isPercent)
+            if (skillConfig.BuffDamType == Enums.BuffDamType.BDT_Num && !isPercent)
             {
                 source -= skillConfig.OnceDamage + (Skill.Level - 1) * skillConfig.OnceDamageAdd;
             }
-            else if (skillConfig.BuffDamType == Enums.BuffDamType.PercentBase && isPercent)
+            else if (skillConfig.BuffDamType == Enums.BuffDamType.BDT_Perc && isPercent)
             {
                 // A Down skill multiplies the same way as an Up skill, so the sign has to come
                 // from the configured OnceDamage.

@@ -60,29 +60,29 @@ internal class BattleManager
     public static Vector3 PlayerDir { get { return Vector3.left; } }
     #endregion
 
-    public static List<PawnData> GetTeamsData(PawnData Src, SkillTarget SkillTarget = SkillTarget.ST_Friend)
+    public static List<PawnData> GetTeamsData(PawnData Src, SkillTarget SkillTarget = SkillTarget.Team)
     {
         if (Src.pawnType == PlayerType.PT_Monster)
         {
-            if (SkillTarget == SkillTarget.ST_Friend)
+            if (SkillTarget == SkillTarget.Team)
             {
                 return m_listMonster.Where(item => !item.Dead).ToList();
             }
-            else if (SkillTarget == SkillTarget.ST_OtherFriend)
+            else if (SkillTarget == SkillTarget.Other)
             {
                 return m_listMonster.Where(item => item != Src).ToList();
             }
         }
         else
         {
-            if (SkillTarget == SkillTarget.ST_Friend)
+            if (SkillTarget == SkillTarget.Team)
             {
                 // This returns the live m_listFightPlayer itself, not a copy, and dead pawns are
                 // not filtered out, unlike the monster branch. Any target other than ST_Friend or
                 // ST_OtherFriend falls through to null.
                 return m_listFightPlayer;
             }
-            else if (SkillTarget == SkillTarget.ST_OtherFriend)
+            else if (SkillTarget == SkillTarget.Other)
             {
                 return m_listFightPlayer.Where(item => item != Src).ToList();
             }
@@ -189,17 +189,17 @@ internal class BattleManager
                 m_listMonster.Add(pd);
                 BattleSlot slot = null;
                 //怪物数据的创建都是按照3个主类型区别对待，各个配置表均采取3个的模式
-                if (wujiang.InfoConfig.MainType == PawnMainType.PMT_Power)
+                if (wujiang.InfoConfig.MainType == PawnMainType.PMT_Str)
                 {
                     slot = IsAttack ? FightSceneManager.m_playerSlots[0, powerStart] : FightSceneManager.m_enemyFrom[0, powerStart];
                     ++powerStart;
                 }
-                else if (wujiang.InfoConfig.MainType == PawnMainType.PMT_Magic)
+                else if (wujiang.InfoConfig.MainType == PawnMainType.PMT_Int)
                 {
                     slot = IsAttack ? FightSceneManager.m_playerSlots[1, magicStart] : FightSceneManager.m_enemyFrom[1, magicStart];
                     ++magicStart;
                 }
-                else if (wujiang.InfoConfig.MainType == PawnMainType.PMT_Ai)
+                else if (wujiang.InfoConfig.MainType == PawnMainType.PMT_Dex)
                 {
                     slot = IsAttack ? FightSceneManager.m_playerSlots[2, aiStart] : FightSceneManager.m_enemyFrom[2, aiStart];
                     ++aiStart;
@@ -794,14 +794,14 @@ internal class BattleManager
         // A null Team just gives an empty result.
         List<PawnData> Actors = new List<PawnData>();
         List<PawnData> Team = null;
-        if (m_skillData.TargetType == SkillTarget.ST_Self)
+        if (m_skillData.TargetType == SkillTarget.Self)
         {
             Actors.Add(m_owner);
             return Actors;
         }
         // Locator skills hit only the explicit target if there is one. Otherwise SGameTool chooses
         // the target. They never reach the team or enemy lists below.
-        if (m_skillData.SkillEffectType == SkillEffectType.SET_Locator)
+        if (m_skillData.SkillEffectType == SkillEffectType.Explode)
         {
             if (m_Target != null)
             {
@@ -813,7 +813,7 @@ internal class BattleManager
             }
             return Actors;
         }
-        bool Friend = (m_skillData.TargetType == SkillTarget.ST_Friend || m_skillData.TargetType == SkillTarget.ST_OtherFriend);
+        bool Friend = (m_skillData.TargetType == SkillTarget.Team || m_skillData.TargetType == SkillTarget.Other);
         if (!Friend)
         {
             Team = GetEnemysData(m_owner);
@@ -1017,9 +1017,9 @@ internal class BattleManager
         // placing pawns, because every placement removes the column it used.
         _dicSlotIndex.Clear();
 
-        _dicSlotIndex.Add(PawnMainType.PMT_Ai, new List<int> { 0, 1, 2 });
-        _dicSlotIndex.Add(PawnMainType.PMT_Magic, new List<int> { 0, 1, 2 });
-        _dicSlotIndex.Add(PawnMainType.PMT_Power, new List<int> { 0, 1, 2 });
+        _dicSlotIndex.Add(PawnMainType.PMT_Dex, new List<int> { 0, 1, 2 });
+        _dicSlotIndex.Add(PawnMainType.PMT_Int, new List<int> { 0, 1, 2 });
+        _dicSlotIndex.Add(PawnMainType.PMT_Str, new List<int> { 0, 1, 2 });
 
         //优先为 武将出战 阶段的武将选择位置
         int hasFightBoshu = 0;
@@ -1091,9 +1091,9 @@ internal class BattleManager
     {
         FightSceneManager.Instance.RefreshSlotZhenFaData();
         _dicSlotIndex.Clear();
-        _dicSlotIndex.Add(PawnMainType.PMT_Ai, new List<int> { 0, 1, 2 });
-        _dicSlotIndex.Add(PawnMainType.PMT_Magic, new List<int> { 0, 1, 2 });
-        _dicSlotIndex.Add(PawnMainType.PMT_Power, new List<int> { 0, 1, 2 });
+        _dicSlotIndex.Add(PawnMainType.PMT_Dex, new List<int> { 0, 1, 2 });
+        _dicSlotIndex.Add(PawnMainType.PMT_Int, new List<int> { 0, 1, 2 });
+        _dicSlotIndex.Add(PawnMainType.PMT_Str, new List<int> { 0, 1, 2 });
         Dictionary<int, int> dicPawnIdSlotId = GetLocaldataZhenxing(PawnManager.MainPlayer.m_FightType);
         if (dicPawnIdSlotId == null || dicPawnIdSlotId.Count == 0)
         {
@@ -1197,17 +1197,17 @@ internal class BattleManager
         // never get a slot.
         switch (pawnData.WuJiang.InfoConfig.MainType)
         {
-            case PawnMainType.PMT_Default:
+            case PawnMainType.PMT_Assist:
                 return null;
-            case PawnMainType.PMT_Magic:
+            case PawnMainType.PMT_Int:
                 playerSlotX = 1;
                 break;
-            case PawnMainType.PMT_Ai:
+            case PawnMainType.PMT_Dex:
                 playerSlotX = 2;
                 break;
             case PawnMainType.PMT_None:
                 return null;
-            case PawnMainType.PMT_Power:
+            case PawnMainType.PMT_Str:
                 playerSlotX = 0;
                 break;
         }
@@ -1275,17 +1275,17 @@ internal class BattleManager
                 {
                     switch (pair.Key)
                     {
-                        case PawnMainType.PMT_Default:
+                        case PawnMainType.PMT_Assist:
                             return;
-                        case PawnMainType.PMT_Magic:
+                        case PawnMainType.PMT_Int:
                             playerSlotX = 1;
                             break;
-                        case PawnMainType.PMT_Ai:
+                        case PawnMainType.PMT_Dex:
                             playerSlotX = 2;
                             break;
                         case PawnMainType.PMT_None:
                             return;
-                        case PawnMainType.PMT_Power:
+                        case PawnMainType.PMT_Str:
                             playerSlotX = 0;
                             break;
                     }
@@ -1671,15 +1671,15 @@ internal class BattleManager
             // A joining hero always takes column 2 of the row for its main type, whatever already
             // sits there.
             BattleSlot slot = null;
-            if (pawnData.WuJiang.InfoConfig.MainType == PawnMainType.PMT_Power)
+            if (pawnData.WuJiang.InfoConfig.MainType == PawnMainType.PMT_Str)
             {
                 slot = FightSceneManager.DictPSlots[0][2];
             }
-            else if (pawnData.WuJiang.InfoConfig.MainType == PawnMainType.PMT_Magic)
+            else if (pawnData.WuJiang.InfoConfig.MainType == PawnMainType.PMT_Int)
             {
                 slot = FightSceneManager.DictPSlots[1][2];
             }
-            else if (pawnData.WuJiang.InfoConfig.MainType == PawnMainType.PMT_Ai)
+            else if (pawnData.WuJiang.InfoConfig.MainType == PawnMainType.PMT_Dex)
             {
                 slot = FightSceneManager.DictPSlots[2][2];
             }

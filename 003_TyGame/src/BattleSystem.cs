@@ -300,7 +300,7 @@ public class BattleSystem : MonoBehaviour {
     /// </summary>
     bool CheckSetPlayerPosition(BattleSlot Slot)
     {
-        if (m_CurSelect.PawnInfo.MainType == PawnMainType.yong)
+        if (m_CurSelect.PawnInfo.MainType == PawnMainType.PMT_Str)
         {
             if (Slot.ColIndex != (int)MonsterType.MT_YONG)
             {
@@ -308,7 +308,7 @@ public class BattleSystem : MonoBehaviour {
                 return false;
             }
         }
-        else if (m_CurSelect.PawnInfo.MainType == PawnMainType.fang)
+        else if (m_CurSelect.PawnInfo.MainType == PawnMainType.PMT_Dex)
         {
             if (Slot.ColIndex != (int)MonsterType.MT_FANG)
             {
@@ -316,7 +316,7 @@ public class BattleSystem : MonoBehaviour {
                 return false;
             }
         }
-        else if (m_CurSelect.PawnInfo.MainType == PawnMainType.shu)
+        else if (m_CurSelect.PawnInfo.MainType == PawnMainType.PMT_Int)
         {
             if (Slot.ColIndex != (int)MonsterType.MT_SHU)
             {
@@ -349,15 +349,15 @@ public class BattleSystem : MonoBehaviour {
     {
         if (m_CurSelect.PawnInfo.ID > 1000)
             return;
-        if (m_CurSelect.PawnInfo.MainType == PawnMainType.yong)
+        if (m_CurSelect.PawnInfo.MainType == PawnMainType.PMT_Str)
         {
             ShowAllCanStandSlotsByCol((int)MonsterType.MT_YONG, Show);
         }
-        else if (m_CurSelect.PawnInfo.MainType == PawnMainType.fang)
+        else if (m_CurSelect.PawnInfo.MainType == PawnMainType.PMT_Dex)
         {
             ShowAllCanStandSlotsByCol((int)MonsterType.MT_FANG, Show);
         }
-        else if (m_CurSelect.PawnInfo.MainType == PawnMainType.shu)
+        else if (m_CurSelect.PawnInfo.MainType == PawnMainType.PMT_Int)
         {
             ShowAllCanStandSlotsByCol((int)MonsterType.MT_SHU, Show);
         }
@@ -1153,7 +1153,7 @@ public class BattleSystem : MonoBehaviour {
         // A yong pawn may only hit the nearest occupied column, in the order yong, fang, shu. With
         // enemies only in the fang and shu columns, just the fang ones are kept. Enemies in other
         // columns are dropped.
-        if(m_CurSelect.PawnInfo.MainType == PawnMainType.yong)
+        if(m_CurSelect.PawnInfo.MainType == PawnMainType.PMT_Str)
         {
             List<PawnData> TempListNew1 = new List<PawnData>();
             List<PawnData> TempListNew2 = new List<PawnData>();
@@ -1207,7 +1207,7 @@ public class BattleSystem : MonoBehaviour {
         {
             foreach (var item in BattleManager.ListFightPlayer)
             {
-                if(item.OwnerPawn.PawnInfo.MainType != PawnMainType.yong)
+                if(item.OwnerPawn.PawnInfo.MainType != PawnMainType.PMT_Str)
                 {
                     if (GameBattle.GetPawnDistanceNoZ(item.Position, monster.transform.position) <= item.m_stateMachine.AttackDistance + 1f)
                     {

@@ -236,17 +236,17 @@ public class BattleTest
 
                 // Row 0 is the back row, 1 the middle and 2 the front. Each row fills its columns
                 // in arrival order. A fighter of any other main type keeps a null slot.
-                if (tempData.InfoConfig.MainType == PawnMainType.BackRow)
+                if (tempData.InfoConfig.MainType == PawnMainType.PMT_Str)
                 {
                     Slot = FightSceneManager.m_enemyFrom[0, nBackRow];
                     nBackRow++;
                 }
-                else if (tempData.InfoConfig.MainType == PawnMainType.MiddleRow)
+                else if (tempData.InfoConfig.MainType == PawnMainType.PMT_Int)
                 {
                     Slot = FightSceneManager.m_enemyFrom[1, nMiddleRow];
                     nMiddleRow++;
                 }
-                else if (tempData.InfoConfig.MainType == PawnMainType.ForeRow)
+                else if (tempData.InfoConfig.MainType == PawnMainType.PMT_Dex)
                 {
                     Slot = FightSceneManager.m_enemyFrom[2, nForeRow];
                     nForeRow++;

@@ -57,21 +57,21 @@ public class BuffInfo
     {
         switch( skill.BuffType )
         {
-            case ixtador.Enums.BuffType.BuffTypeBaoji:   return NameManager.FindNameById(10000013);// 暴击
-            case ixtador.Enums.BuffType.BuffTypeDodge:   return NameManager.FindNameById(10000014);//闪避
-            case ixtador.Enums.BuffType.BuffTypeFiring:  return NameManager.FindNameById(10000015);//引燃
-            case ixtador.Enums.BuffType.BuffTypeCold:    return NameManager.FindNameById(10000021);//冰冻
-            case ixtador.Enums.BuffType.BuffTypePoison:  return NameManager.FindNameById(10000022);//中毒
-            case ixtador.Enums.BuffType.BuffTypeStun:    return NameManager.FindNameById(10000016);//昏迷
-            case ixtador.Enums.BuffType.BuffTypeVertigo: return NameManager.FindNameById(10000017);//迷晕
-            case ixtador.Enums.BuffType.BuffTypeCraziness: return NameManager.FindNameById(10000018);//疯狂
-            case ixtador.Enums.BuffType.BuffTypeRepel:   return NameManager.FindNameById(10000019);//击退
-            case ixtador.Enums.BuffType.BuffTypeDrag:    return NameManager.FindNameById(10000020);//牵引
-            case ixtador.Enums.BuffType.BuffTypeGravity: return NameManager.FindNameById(10000023);//吸引
-            case ixtador.Enums.BuffType.BuffTypeNormal:  return GetAttribName( skill.BuffEffect1 ) + "\n" + GetAttribName( skill.BuffEffect2 );
-            case ixtador.Enums.BuffType.BuffTypePImmune:   return NameManager.FindNameById(38003);//物免
-            case ixtador.Enums.BuffType.BuffTypeMImmune:   return NameManager.FindNameById(38004);//术免
-            case ixtador.Enums.BuffType.BuffTypeOffsetDamage:   return NameManager.FindNameById(38009);//抵消
+            case ixtador.Enums.BuffType.Excited:   return NameManager.FindNameById(10000013);// 暴击
+            case ixtador.Enums.BuffType.Encourage:   return NameManager.FindNameById(10000014);//闪避
+            case ixtador.Enums.BuffType.Injuries:  return NameManager.FindNameById(10000015);//引燃
+            case ixtador.Enums.BuffType.Freeze:    return NameManager.FindNameById(10000021);//冰冻
+            case ixtador.Enums.BuffType.Poisoning:  return NameManager.FindNameById(10000022);//中毒
+            case ixtador.Enums.BuffType.Coma:    return NameManager.FindNameById(10000016);//昏迷
+            case ixtador.Enums.BuffType.Sleep: return NameManager.FindNameById(10000017);//迷晕
+            case ixtador.Enums.BuffType.Fear: return NameManager.FindNameById(10000018);//疯狂
+            case ixtador.Enums.BuffType.Paralysis:   return NameManager.FindNameById(10000019);//击退
+            case ixtador.Enums.BuffType.Fixed:    return NameManager.FindNameById(10000020);//牵引
+            case ixtador.Enums.BuffType.Silence: return NameManager.FindNameById(10000023);//吸引
+            case ixtador.Enums.BuffType.SelfChange:  return GetAttribName( skill.BuffEffect1 ) + "\n" + GetAttribName( skill.BuffEffect2 );
+            case ixtador.Enums.BuffType.PImmune:   return NameManager.FindNameById(38003);//物免
+            case ixtador.Enums.BuffType.MImmune:   return NameManager.FindNameById(38004);//术免
+            case ixtador.Enums.BuffType.OffsetDam:   return NameManager.FindNameById(38009);//抵消
         }
 
         return string.Empty;
@@ -163,7 +163,7 @@ public class BuffInfo
     //检测抵消buff初始值
     private void CheckOffsetDamageBuff()
     {
-        if (Skill.BuffType == ixtador.Enums.BuffType.BuffTypeOffsetDamage)
+        if (Skill.BuffType == ixtador.Enums.BuffType.OffsetDam)
         {
             // Level-scaled pool: OnceDamage 200, OnceDamageAdd 50 and SkillLevel 3 give 300.
             m_fOffDamNum = Skill.OnceDamage + (SkillLevel - 1) * Skill.OnceDamageAdd;
@@ -182,12 +182,12 @@ public class BuffInfo
 
     private bool WillBeAttack()
     {
-        if( Skill.BuffType == ixtador.Enums.BuffType.BuffTypeStun ||
-            Skill.BuffType == ixtador.Enums.BuffType.BuffTypeVertigo ||
-            Skill.BuffType == ixtador.Enums.BuffType.BuffTypeCraziness ||
-            Skill.BuffType == ixtador.Enums.BuffType.BuffTypeRepel ||
-            Skill.BuffType == ixtador.Enums.BuffType.BuffTypeDrag ||
-            Skill.BuffType == ixtador.Enums.BuffType.BuffTypeGravity )
+        if( Skill.BuffType == ixtador.Enums.BuffType.Coma ||
+            Skill.BuffType == ixtador.Enums.BuffType.Sleep ||
+            Skill.BuffType == ixtador.Enums.BuffType.Fear ||
+            Skill.BuffType == ixtador.Enums.BuffType.Paralysis ||
+            Skill.BuffType == ixtador.Enums.BuffType.Fixed ||
+            Skill.BuffType == ixtador.Enums.BuffType.Silence )
         {
             return true;
         }
@@ -279,7 +279,7 @@ public class BuffInfo
             return;
         }
 
-        if( Skill.DamType != ixtador.Enums.DamageType.DamageTypeNone )
+        if( Skill.DamType != ixtador.Enums.DamageType.DT_None )
         {
             DoBuffAttribChange( bOnce, true );
             DoBuffAttribChange( bOnce, false );
@@ -306,8 +306,8 @@ public class BuffInfo
                 // Percent mode takes the amount as a percent of the base stat: 20 on a base Str of
                 // 150 gives 30. That is negated to -30 unless the damage type is recover, so real
                 // Str becomes 120.
-                Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BuffDamTypePer ? TempValue * Value / 100.0f : Value;
-                Value *= Skill.DamType == ixtador.Enums.DamageType.DamageTypeRecover ? 1 : -1;
+                Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BDT_Perc ? TempValue * Value / 100.0f : Value;
+                Value *= Skill.DamType == ixtador.Enums.DamageType.DT_Heal ? 1 : -1;
                 TempValue += Value;
                 m_Owner.RealPawnAttrib.Str = (int)TempValue;
                 GameFormula.RefreshPawnAttrib( m_Owner.RealPawnAttrib, m_Owner.WuJiang.InfoConfig.MainType, (int)Value, 0, 0, true );
@@ -315,8 +315,8 @@ public class BuffInfo
             case ixtador.Enums.EffectType.ET_Dex:
             {
                 TempValue = m_Owner.BaseAttrib.Dex;
-                Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BuffDamTypePer ? TempValue * Value / 100.0f : Value;
-                Value *= Skill.DamType == ixtador.Enums.DamageType.DamageTypeRecover ? 1 : -1;
+                Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BDT_Perc ? TempValue * Value / 100.0f : Value;
+                Value *= Skill.DamType == ixtador.Enums.DamageType.DT_Heal ? 1 : -1;
                 TempValue += Value;
                 m_Owner.RealPawnAttrib.Dex = (int)TempValue;
                 GameFormula.RefreshPawnAttrib( m_Owner.RealPawnAttrib, m_Owner.WuJiang.InfoConfig.MainType, 0, (int)Value, 0, true );
@@ -324,8 +324,8 @@ public class BuffInfo
             case ixtador.Enums.EffectType.ET_Int:
             {
                 TempValue = m_Owner.BaseAttrib.Int;
-                Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BuffDamTypePer ? TempValue * Value / 100.0f : Value;
-                Value *= Skill.DamType == ixtador.Enums.DamageType.DamageTypeRecover ? 1 : -1;
+                Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BDT_Perc ? TempValue * Value / 100.0f : Value;
+                Value *= Skill.DamType == ixtador.Enums.DamageType.DT_Heal ? 1 : -1;
                 TempValue += Value;
                 m_Owner.RealPawnAttrib.Int = (int)TempValue;
                 GameFormula.RefreshPawnAttrib( m_Owner.RealPawnAttrib, m_Owner.WuJiang.InfoConfig.MainType, 0, 0, (int)Value, true );
@@ -343,8 +343,8 @@ public class BuffInfo
                     TempValue = (float)(m_Owner.RealPawnAttrib.MaxHP);
                 }
                 TempValue1 = m_Owner.CurHP;
-                Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BuffDamTypePer ? TempValue * Value / 100.0f : Value;
-                Value *= Skill.DamType == ixtador.Enums.DamageType.DamageTypeRecover ? 1 : -1;
+                Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BDT_Perc ? TempValue * Value / 100.0f : Value;
+                Value *= Skill.DamType == ixtador.Enums.DamageType.DT_Heal ? 1 : -1;
                 if (bByZuHeJi)
                 {
                     m_Owner.DoRealBuffDamage((int)Value, m_AttackerZuHeJi);
@@ -359,72 +359,72 @@ public class BuffInfo
             case ixtador.Enums.EffectType.ET_PAtt:
             {
                 TempValue = m_Owner.BaseAttrib.PAtt;
-                Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BuffDamTypePer ? TempValue * Value / 100.0f : Value;
-                Value *= Skill.DamType == ixtador.Enums.DamageType.DamageTypeRecover ? 1 : -1;
+                Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BDT_Perc ? TempValue * Value / 100.0f : Value;
+                Value *= Skill.DamType == ixtador.Enums.DamageType.DT_Heal ? 1 : -1;
                 TempValue += Value;
                 m_Owner.RealPawnAttrib.PAtt = (int)TempValue;
             } break;
             case ixtador.Enums.EffectType.ET_PDef:
             {
                 TempValue = m_Owner.BaseAttrib.PDef;
-                Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BuffDamTypePer ? TempValue * Value / 100.0f : Value;
-                Value *= Skill.DamType == ixtador.Enums.DamageType.DamageTypeRecover ? 1 : -1;
+                Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BDT_Perc ? TempValue * Value / 100.0f : Value;
+                Value *= Skill.DamType == ixtador.Enums.DamageType.DT_Heal ? 1 : -1;
                 TempValue += Value;
                 m_Owner.RealPawnAttrib.PDef = (int)TempValue;
             } break;
             case ixtador.Enums.EffectType.ET_MDef:
             {
                 TempValue = m_Owner.BaseAttrib.MDef;
-                Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BuffDamTypePer ? TempValue * Value / 100.0f : Value;
-                Value *= Skill.DamType == ixtador.Enums.DamageType.DamageTypeRecover ? 1 : -1;
+                Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BDT_Perc ? TempValue * Value / 100.0f : Value;
+                Value *= Skill.DamType == ixtador.Enums.DamageType.DT_Heal ? 1 : -1;
                 TempValue += Value;
                 m_Owner.RealPawnAttrib.MDef = (int)TempValue;
             } break;
             case ixtador.Enums.EffectType.ET_MFact:
             {
                 TempValue = m_Owner.BaseAttrib.MFactor;
-                Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BuffDamTypePer ? TempValue * Value / 100.0f : Value;
-                Value *= Skill.DamType == ixtador.Enums.DamageType.DamageTypeRecover ? 1 : -1;
+                Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BDT_Perc ? TempValue * Value / 100.0f : Value;
+                Value *= Skill.DamType == ixtador.Enums.DamageType.DT_Heal ? 1 : -1;
                 TempValue += Value;
                 m_Owner.RealPawnAttrib.MFactor = (int)TempValue;
             } break;
             case ixtador.Enums.EffectType.ET_HPResume:
             {
                 TempValue = m_Owner.BaseAttrib.HPReSpeed;
-                Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BuffDamTypePer ? TempValue * Value / 100.0f : Value;
-                Value *= Skill.DamType == ixtador.Enums.DamageType.DamageTypeRecover ? 1 : -1;
+                Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BDT_Perc ? TempValue * Value / 100.0f : Value;
+                Value *= Skill.DamType == ixtador.Enums.DamageType.DT_Heal ? 1 : -1;
                 TempValue += Value;
                 m_Owner.RealPawnAttrib.HPReSpeed = (int)TempValue;
             } break;
             case ixtador.Enums.EffectType.ET_MPResume:
             {
                 TempValue = m_Owner.BaseAttrib.MPReSpeed;
-                Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BuffDamTypePer ? TempValue * Value / 100.0f : Value;
-                Value *= Skill.DamType == ixtador.Enums.DamageType.DamageTypeRecover ? 1 : -1;
+                Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BDT_Perc ? TempValue * Value / 100.0f : Value;
+                Value *= Skill.DamType == ixtador.Enums.DamageType.DT_Heal ? 1 : -1;
                 TempValue += Value;
                 m_Owner.RealPawnAttrib.MPReSpeed = (int)TempValue;
             } break;
             case ixtador.Enums.EffectType.ET_CritProp:
             {
                 TempValue = m_Owner.BaseAttrib.CritProp;
-                Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BuffDamTypePer ? TempValue * Value / 100.0f : Value;
-                Value *= Skill.DamType == ixtador.Enums.DamageType.DamageTypeRecover ? 1 : -1;
+                Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BDT_Perc ? TempValue * Value / 100.0f : Value;
+                Value *= Skill.DamType == ixtador.Enums.DamageType.DT_Heal ? 1 : -1;
                 TempValue += Value;
                 m_Owner.RealPawnAttrib.CritProp = TempValue;
             } break;
             case ixtador.Enums.EffectType.ET_CritNum:
             {
                 TempValue = m_Owner.BaseAttrib.CritNum;
-                Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BuffDamTypePer ? TempValue * Value / 100.0f : Value;
-                Value *= Skill.DamType == ixtador.Enums.DamageType.DamageTypeRecover ? 1 : -1;
+                Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BDT_Perc ? TempValue * Value / 100.0f : Value;
+                Value *= Skill.DamType == ixtador.Enums.DamageType.DT_Heal ? 1 : -1;
                 TempValue += Value;
                 m_Owner.RealPawnAttrib.CritNum = TempValue;
             } break;
             case ixtador.Enums.EffectType.ET_MoveSpeed:
             {
                 TempValue = m_Owner.BaseAttrib.MoveSpeed;
-                Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BuffDamTypePer ? TempValue * Value / 100.0f : Value;
-                Value *= Skill.DamType == ixtador.Enums.DamageType.DamageTypeRecover ? 1 : -1;
+                Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BDT_Perc ? TempValue * Value / 100.0f : Value;
+                Value *= Skill.DamType == ixtador.Enums.DamageType.DT_Heal ? 1 : -1;
                 TempValue += Value;
                 m_Owner.RealPawnAttrib.MoveSpeed = TempValue;
             } break;
@@ -438,8 +438,8 @@ public class BuffInfo
                 {
                     TempValue = m_Owner.GetMp();
                     TempValue1 = TempValue;
-                    Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BuffDamTypePer ? TempValue * Value / 100.0f : Value;
-                    Value *= Skill.DamType == ixtador.Enums.DamageType.DamageTypeRecover ? 1 : -1;
+                    Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BDT_Perc ? TempValue * Value / 100.0f : Value;
+                    Value *= Skill.DamType == ixtador.Enums.DamageType.DT_Heal ? 1 : -1;
                     // Mana is clamped to the range 0 to max. After the clamp TempValue is never
                     // negative, so SetMP always gets the clamped difference: MP 50, max 100 and a
                     // change of -80 give 0 and SetMP(-50).
@@ -450,24 +450,24 @@ public class BuffInfo
             case ixtador.Enums.EffectType.ET_HitNum:  // 命中 
                 {
                     TempValue = m_Owner.BaseAttrib.HitNum;
-                    Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BuffDamTypePer ? TempValue * Value / 100.0f : Value;
-                    Value *= Skill.DamType == ixtador.Enums.DamageType.DamageTypeRecover ? 1 : -1;
+                    Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BDT_Perc ? TempValue * Value / 100.0f : Value;
+                    Value *= Skill.DamType == ixtador.Enums.DamageType.DT_Heal ? 1 : -1;
                     TempValue += Value;
                     m_Owner.RealPawnAttrib.HitNum = (int)TempValue;
                 } break;
             case ixtador.Enums.EffectType.ET_MissNum:  // 闪避 
                 {
                     TempValue = m_Owner.BaseAttrib.MissNum;
-                    Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BuffDamTypePer ? TempValue * Value / 100.0f : Value;
-                    Value *= Skill.DamType == ixtador.Enums.DamageType.DamageTypeRecover ? 1 : -1;
+                    Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BDT_Perc ? TempValue * Value / 100.0f : Value;
+                    Value *= Skill.DamType == ixtador.Enums.DamageType.DT_Heal ? 1 : -1;
                     TempValue += Value;
                     m_Owner.RealPawnAttrib.MissNum = (int)TempValue;
                 } break;
             case ixtador.Enums.EffectType.ET_HPStolen:  // 吸血 
                 {
                     TempValue = m_Owner.BaseAttrib.HPStolen;
-                    Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BuffDamTypePer ? TempValue * Value / 100.0f : Value;
-                    Value *= Skill.DamType == ixtador.Enums.DamageType.DamageTypeRecover ? 1 : -1;
+                    Value = Skill.BuffDamType == ixtador.Enums.BuffDamType.BDT_Perc ? TempValue * Value / 100.0f : Value;
+                    Value *= Skill.DamType == ixtador.Enums.DamageType.DT_Heal ? 1 : -1;
                     TempValue += Value;
                     m_Owner.RealPawnAttrib.HPStolen = (int)TempValue;
                 } break;
@@ -576,7 +576,7 @@ public class BuffInfo
     /// </summary>
     internal int CheckOffsetDamage(int nDamage)
     {
-        if (BuffID == ixtador.Enums.BuffType.BuffTypeOffsetDamage && m_bActived)
+        if (BuffID == ixtador.Enums.BuffType.OffsetDam && m_bActived)
         {
             float DodgeDam = nDamage + m_fOffDamNum;
             if (DodgeDam <= 0)

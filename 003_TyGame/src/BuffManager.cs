@@ -159,12 +159,12 @@ using UnityEngine;
             {
                 if( buff != null && buff.m_bActived )
                 {
-                    if( buff.BuffID == ixtador.Enums.BuffType.BuffTypeStun ||
-                        buff.BuffID == ixtador.Enums.BuffType.BuffTypeVertigo ||
-                        buff.BuffID == ixtador.Enums.BuffType.BuffTypeCraziness || 
-                        buff.BuffID == ixtador.Enums.BuffType.BuffTypeRepel ||
-                        buff.BuffID == ixtador.Enums.BuffType.BuffTypeDrag ||
-                        buff.BuffID == ixtador.Enums.BuffType.BuffTypeGravity )
+                    if( buff.BuffID == ixtador.Enums.BuffType.Coma ||
+                        buff.BuffID == ixtador.Enums.BuffType.Sleep ||
+                        buff.BuffID == ixtador.Enums.BuffType.Fear || 
+                        buff.BuffID == ixtador.Enums.BuffType.Paralysis ||
+                        buff.BuffID == ixtador.Enums.BuffType.Fixed ||
+                        buff.BuffID == ixtador.Enums.BuffType.Silence )
                     {
                         return false;
                     }
@@ -179,12 +179,12 @@ using UnityEngine;
             {
                 if( buff != null && buff.m_bActived )
                 {
-                    if( buff.BuffID == ixtador.Enums.BuffType.BuffTypeStun ||
-                        buff.BuffID == ixtador.Enums.BuffType.BuffTypeVertigo ||
-                        buff.BuffID == ixtador.Enums.BuffType.BuffTypeCraziness ||
-                        buff.BuffID == ixtador.Enums.BuffType.BuffTypeRepel ||
-                        buff.BuffID == ixtador.Enums.BuffType.BuffTypeDrag ||
-                        buff.BuffID == ixtador.Enums.BuffType.BuffTypeGravity )
+                    if( buff.BuffID == ixtador.Enums.BuffType.Coma ||
+                        buff.BuffID == ixtador.Enums.BuffType.Sleep ||
+                        buff.BuffID == ixtador.Enums.BuffType.Fear ||
+                        buff.BuffID == ixtador.Enums.BuffType.Paralysis ||
+                        buff.BuffID == ixtador.Enums.BuffType.Fixed ||
+                        buff.BuffID == ixtador.Enums.BuffType.Silence )
                     {
                         return false;
                     }
@@ -207,12 +207,12 @@ using UnityEngine;
             {
                 if( buff != null && buff.m_bActived )
                 {
-                    if( buff.BuffID == ixtador.Enums.BuffType.BuffTypeStun ||
-                        buff.BuffID == ixtador.Enums.BuffType.BuffTypeVertigo ||
-                        buff.BuffID == ixtador.Enums.BuffType.BuffTypeCraziness ||
-                        buff.BuffID == ixtador.Enums.BuffType.BuffTypeRepel ||
-                        buff.BuffID == ixtador.Enums.BuffType.BuffTypeDrag ||
-                        buff.BuffID == ixtador.Enums.BuffType.BuffTypeGravity )
+                    if( buff.BuffID == ixtador.Enums.BuffType.Coma ||
+                        buff.BuffID == ixtador.Enums.BuffType.Sleep ||
+                        buff.BuffID == ixtador.Enums.BuffType.Fear ||
+                        buff.BuffID == ixtador.Enums.BuffType.Paralysis ||
+                        buff.BuffID == ixtador.Enums.BuffType.Fixed ||
+                        buff.BuffID == ixtador.Enums.BuffType.Silence )
                     {
                         return false;
                     }
@@ -230,11 +230,11 @@ using UnityEngine;
                 {
                     // This list differs: firing also blocks mana gain, while craziness and drag do
                     // not.
-                    if( buff.BuffID == ixtador.Enums.BuffType.BuffTypeStun ||
-                        buff.BuffID == ixtador.Enums.BuffType.BuffTypeVertigo ||
-                        buff.BuffID == ixtador.Enums.BuffType.BuffTypeRepel ||
-                        buff.BuffID == ixtador.Enums.BuffType.BuffTypeGravity ||
-                        buff.BuffID == ixtador.Enums.BuffType.BuffTypeFiring )
+                    if( buff.BuffID == ixtador.Enums.BuffType.Coma ||
+                        buff.BuffID == ixtador.Enums.BuffType.Sleep ||
+                        buff.BuffID == ixtador.Enums.BuffType.Paralysis ||
+                        buff.BuffID == ixtador.Enums.BuffType.Silence ||
+                        buff.BuffID == ixtador.Enums.BuffType.Injuries )
                     {
                         return false;
                     }
@@ -309,7 +309,7 @@ using UnityEngine;
             m_tempBuff = null;
             if (m_AcitveBuffs != null)
             {
-                m_AcitveBuffs.TryGetValue(ixtador.Enums.BuffType.BuffTypePImmune, out m_tempBuff);
+                m_AcitveBuffs.TryGetValue(ixtador.Enums.BuffType.PImmune, out m_tempBuff);
             }
             return m_tempBuff;
         }
@@ -318,7 +318,7 @@ using UnityEngine;
             m_tempBuff = null;
             if (m_AcitveBuffs != null)
             {
-                m_AcitveBuffs.TryGetValue(ixtador.Enums.BuffType.BuffTypeMImmune, out m_tempBuff);
+                m_AcitveBuffs.TryGetValue(ixtador.Enums.BuffType.MImmune, out m_tempBuff);
             }
             return m_tempBuff;
         }
@@ -327,7 +327,7 @@ using UnityEngine;
             m_tempBuff = null;
             if (m_AcitveBuffs != null)
             {
-                m_AcitveBuffs.TryGetValue(ixtador.Enums.BuffType.BuffTypeOffsetDamage, out m_tempBuff);
+                m_AcitveBuffs.TryGetValue(ixtador.Enums.BuffType.OffsetDam, out m_tempBuff);
             }
             return m_tempBuff;
         }

@@ -466,7 +466,7 @@ public class EffectManager
         // If no position type below matches, or BattleStage.Instance is null, start and direction
         // stay Vector3.zero. In the fixed-position and specified-position branches, pawn types
         // other than player and monster also leave them at zero.
-        if (Skill.EffectPosType == ixtador.Enums.SkillEffectPosType.SpFixedPos && BattleStage.Instance != null)
+        if (Skill.EffectPosType == ixtador.Enums.SkillEffectPosType.SEPT_Left && BattleStage.Instance != null)
         {
             if (actor.pawnType == PlayerType.PT_Player)
             {
@@ -481,7 +481,7 @@ public class EffectManager
             if (launchData.m_bOffset)
                 parLaunch.m_vecStart += launchData.m_Offset;
         }
-        else if (Skill.EffectPosType == ixtador.Enums.SkillEffectPosType.RelativePos&& BattleStage.Instance != null)
+        else if (Skill.EffectPosType == ixtador.Enums.SkillEffectPosType.SEPT_Self&& BattleStage.Instance != null)
         {
             parLaunch.m_vecStart = parSocket == null ? actor.Position : parSocket.transform.position;
             if (launchData.m_bOffset)
@@ -494,7 +494,7 @@ public class EffectManager
             parLaunch.m_vecDir = parLaunch.m_vecDir.normalized;
         }
         //指定的位置
-        else if (Skill.EffectPosType == ixtador.Enums.SkillEffectPosType.SpecPos && BattleStage.Instance != null)
+        else if (Skill.EffectPosType == ixtador.Enums.SkillEffectPosType.SEPT_Center && BattleStage.Instance != null)
         {
             if (actor.pawnType == PlayerType.PT_Player)
             {
@@ -511,7 +511,7 @@ public class EffectManager
         }
 
         //开技能者的相对指定位置
-        else if (Skill.EffectPosType == ixtador.Enums.SkillEffectPosType.SpecRelativePos && BattleStage.Instance != null)
+        else if (Skill.EffectPosType == ixtador.Enums.SkillEffectPosType.SEPT_Line && BattleStage.Instance != null)
         {
             parLaunch.m_vecStart = parSocket == null ? actor.Position : parSocket.transform.position;
             if (launchData.m_bOffset)

@@ -1,3 +1,4 @@
+using SG;
 using System;
 using System.Collections;
 using System.Linq;
@@ -613,7 +614,7 @@ public partial class GameLogic : MonoBehaviour
                 break;
             case NoobGuideGroup.ScreenHuadong:
                 break;
-            case NoobGuideGroup.NoobGuide0902:
+            case NoobGuideGroup.Chongzhi:
                 break;
             default:
                 break;
@@ -1717,7 +1718,7 @@ public partial class GameLogic : MonoBehaviour
         // threshold used throughout this file. The listener removes itself before the group
         // starts, so the guide starts only once.
         PawnData pawndata = args[0] as PawnData;
-        if (pawndata.pawnType != PawnData.PawnType.PT_Player)
+        if (pawndata.pawnType != PlayerType.PT_Player)
         {
             return;
         }
@@ -1858,7 +1859,7 @@ public partial class GameLogic : MonoBehaviour
     static void CheckXuhuangBigSkill(object[] args)
     {
         PawnData pawndata = args[0] as PawnData;
-        if (pawndata.pawnType != PawnData.PawnType.PT_Player)
+        if (pawndata.pawnType != PlayerType.PT_Player)
         {
             return;
         }
@@ -2390,7 +2391,7 @@ public partial class GameLogic : MonoBehaviour
             case NoobGuideGroup.ScreenHuadong:
                 isTodo = true;
                 break;
-            case NoobGuideGroup.NoobGuide0902:
+            case NoobGuideGroup.Chongzhi:
                 isTodo = true;
                 break;
             default:
@@ -2487,7 +2488,7 @@ public partial class GameLogic : MonoBehaviour
     void PawnMpChange(object[] args)
     {
         PawnData pawndata = args[0] as PawnData;
-        if (pawndata.pawnType != PawnData.PawnType.PT_Player)
+        if (pawndata.pawnType != PlayerType.PT_Player)
         {
             return;
         }
@@ -2844,7 +2845,7 @@ public partial class GameLogic : MonoBehaviour
     private static void DoReleaseSmallSkill(object[] args)
     {
         PawnData pawndata = args[0] as PawnData;
-        if (pawndata.pawnType != PawnData.PawnType.PT_Player)
+        if (pawndata.pawnType != PlayerType.PT_Player)
         {
             return;
         }

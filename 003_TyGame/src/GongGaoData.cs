@@ -9,4 +9,5 @@ public class GongGaoData
     public string HuoDongShiJian;
     public string HuoDongNeiRong;
     public string WenXinTiShi;
+    public string Icon;
 }

@@ -104,7 +104,7 @@ public class ItemManager
 			PawnObj pawnObj = PawnManager.MainPlayer.GetPlayers().FirstOrDefault((PawnObj item2) => item2.PawnID == obj.PropertyValue);
 			if (pawnObj != null && m_DicItems.ContainsKey(obj.GUID))
 			{
-				int zhuangbeiIndex = pawnObj.PawnInfo.GetZhuangbeiIndex(m_DicItems[obj.GUID].TemplateID);
+				int zhuangbeiIndex = UserManager.GetZhuangbeiIndex(pawnObj.PawnInfo, m_DicItems[obj.GUID].TemplateID);
 				pawnObj.Pawn.Items[zhuangbeiIndex] = item;
 				pawnObj.RefreshPawnInfomation();
 			}
@@ -141,7 +141,7 @@ public class ItemManager
 				PawnObj pawnObj = PawnManager.MainPlayer.GetPlayers().FirstOrDefault((PawnObj item2) => item2.PawnID == Item.ParentWuJiangID);
 				if (pawnObj != null && m_DicItems.ContainsKey(Item.GUID))
 				{
-					int zhuangbeiIndex = pawnObj.PawnInfo.GetZhuangbeiIndex(Item.TemplateID);
+					int zhuangbeiIndex = UserManager.GetZhuangbeiIndex(pawnObj.PawnInfo, Item.TemplateID);
 					pawnObj.Pawn.Items[zhuangbeiIndex] = Item;
 					pawnObj.RefreshPawnInfomation();
 				}
@@ -231,7 +231,7 @@ public class ItemManager
 			}
 			foreach (Item item3 in list)
 			{
-				int zhuangbeiIndex = player.PawnInfo.GetZhuangbeiIndex(item3.TemplateID);
+				int zhuangbeiIndex = UserManager.GetZhuangbeiIndex(player.PawnInfo, item3.TemplateID);
 				player.Pawn.Items[zhuangbeiIndex] = item3;
 			}
 		}

@@ -1,3 +1,4 @@
+using ixtador;
 using UnityEngine;
 using System.Collections.Generic;
 

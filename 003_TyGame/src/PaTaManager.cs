@@ -308,7 +308,7 @@ public class PaTaManager
                 CurBuffStar += ladderBuffConfig.Price;
 
                 //如果是加百分比的属性
-                if (ladderBuffConfig.BuffValueType == BuffDamType.Percent)
+                if (ladderBuffConfig.BuffValueType == Enums.BuffDamType.BDT_Perc)
                 {
                     DictLadderAddPerc.TryGetValue(ladderBuffConfig.BuffType, out tempNum);
 
@@ -316,7 +316,7 @@ public class PaTaManager
                     DictLadderAddPerc[ladderBuffConfig.BuffType] = tempNum;
                 }
                 //如果是加数值的属性
-                else if (ladderBuffConfig.BuffValueType == BuffDamType.Numeral)
+                else if (ladderBuffConfig.BuffValueType == Enums.BuffDamType.BDT_Num)
                 {
                     DictLadderAddNum.TryGetValue(ladderBuffConfig.BuffType, out tempNum);
 

@@ -29,7 +29,7 @@ public abstract class Pawn : Actor
         EventManager.Notify(SCEvent.Pawn_Disappear, this);
     }
 
-    public void NotifyDamage(int nDamage, bool bCrit = false, SkillDefineType sdt = SkillDefineType.SDT_ORI)
+    public void NotifyDamage(int nDamage, bool bCrit = false, SkillDefineType sdt = SkillDefineType.SDeT_Normal)
     {
         EventManager.Notify(SCEvent.Pawn_Damage, this, nDamage, bCrit, sdt);
     }

@@ -502,21 +502,21 @@ public class PawnData
 			// A normal attack grants the attack coefficient. Anger and crit casts add 0, which
 			// only refreshes the waiting skill and the notification when SetMP does not return
 			// early. The big skill grants 20 before MpFactor.
-			case SkillReleaseType.kAttackSkill:
+			case SkillReleaseType.SRT_Attack:
 				SetMP(_xishuAttack, 0);
                 CanSkillBeBreakByBigSkill = false;
 				break;
-			case SkillReleaseType.kAnger:
+			case SkillReleaseType.SRT_SmallSkill:
 				SetMP(0, 0);
 				break;
-			case SkillReleaseType.kCritBigSkill:
+			case SkillReleaseType.SRT_Rand:
 				SetMP(0, 0);
                 CanSkillBeBreakByBigSkill = false;
 				break;
-            case SkillReleaseType.kAutoSkill:
+            case SkillReleaseType.SRT_Passive:
                 //nothing rule for this auto skill-
                 break;  
-			case SkillReleaseType.kBigSkill:
+			case SkillReleaseType.SRT_BigSkill:
 				{
                     CanSkillBeBreakByBigSkill = false;
 					SetMP(20f,0);
@@ -575,11 +575,11 @@ public class PawnData
         // returned.
         if (fDefFactor == 0.0f)
         {
-			if(WuJiang.InfoConfig.DefType==SkillDefineType.kMagicImmune)
+			if(WuJiang.InfoConfig.DefType==SkillDefineType.SDeT_MImmune)
 			{
             	EventManager.Notify(SCEvent.Damage_MIm, OwnerPawn);
 			}
-			else if(WuJiang.InfoConfig.DefType==SkillDefineType.kPhysicsImmune)
+			else if(WuJiang.InfoConfig.DefType==SkillDefineType.SDeT_PImmune)
 			{
             	EventManager.Notify(SCEvent.Damage_PIm, OwnerPawn);
 			}
@@ -589,19 +589,19 @@ public class PawnData
         // An active immunity buff ends the calculation with 0 before the damage type is checked.
         BuffInfo buff = m_BuffManager.GetPImmuneBuff();
         if (buff != null && buff.m_bActived){
-            fDefFactor = GameFormula.GetDamFactor(DamType, SkillDefineType.kPhysicsImmune);
+            fDefFactor = GameFormula.GetDamFactor(DamType, SkillDefineType.SDeT_PImmune);
             EventManager.Notify(SCEvent.Damage_PIm, OwnerPawn);
             return 0;
         }
         
         buff = m_BuffManager.GetMImmuneBuff();
         if (buff != null && buff.m_bActived){
-            fDefFactor = GameFormula.GetDamFactor(DamType, SkillDefineType.kMagicImmune);
+            fDefFactor = GameFormula.GetDamFactor(DamType, SkillDefineType.SDeT_MImmune);
             EventManager.Notify(SCEvent.Damage_MIm, OwnerPawn);
             return 0;
         }
 
-        if (DamType == SkillDamageType.kPhysics)
+        if (DamType == SkillDamageType.SDT_PAtt)
         {
             float fCurFactor = 1.0f;
             // Each physical hit draws one value from the shared FightSeed, and each physical miss
@@ -637,7 +637,7 @@ public class PawnData
 	            if (nSkillFactorDam > 0)
 	            {
 					fDamage = GameFormula.GetMagicDamage(nPMFactorNumValue, nSkillFactorDam, 
-		                RealPawnAttrib.MDef, SkillData.DamType == DamageType.kSkill);
+		                RealPawnAttrib.MDef, SkillData.DamType == DamageType.DT_Damage);
 	            }
 	            else
 	            {
@@ -645,7 +645,7 @@ public class PawnData
 					// example, -15 against a MaxHP of 8000 gives 1200.
 					nSkillFactorDam = Math.Abs(nSkillFactorDam)*Attacker.RealPawnAttrib.MaxHP/100;
 	                fDamage = GameFormula.GetMagicDamage(nPMFactorNumValue, nSkillFactorDam, 
-		                RealPawnAttrib.MDef, SkillData.DamType == DamageType.kSkill);
+		                RealPawnAttrib.MDef, SkillData.DamType == DamageType.DT_Damage);
 		                
 	            }			
 			}
@@ -673,11 +673,11 @@ public class PawnData
 
         if (fDefFactor == 0.0f)
         {
-            if (WuJiang.InfoConfig.DefType == SkillDefineType.kMagicImmune)
+            if (WuJiang.InfoConfig.DefType == SkillDefineType.SDeT_MImmune)
             {
                 EventManager.Notify(SCEvent.Damage_MIm, OwnerPawn);
             }
-            else if (WuJiang.InfoConfig.DefType == SkillDefineType.kPhysicsImmune)
+            else if (WuJiang.InfoConfig.DefType == SkillDefineType.SDeT_PImmune)
             {
                 EventManager.Notify(SCEvent.Damage_PIm, OwnerPawn);
             }
@@ -687,7 +687,7 @@ public class PawnData
         BuffInfo buff = m_BuffManager.GetPImmuneBuff();
         if (buff != null && buff.m_bActived)
         {
-            fDefFactor = GameFormula.GetDamFactor(DamType, SkillDefineType.kPhysicsImmune);
+            fDefFactor = GameFormula.GetDamFactor(DamType, SkillDefineType.SDeT_PImmune);
             EventManager.Notify(SCEvent.Damage_PIm, OwnerPawn);
             return 0;
         }
@@ -695,7 +695,7 @@ public class PawnData
         buff = m_BuffManager.GetMImmuneBuff();
         if (buff != null && buff.m_bActived)
         {
-            fDefFactor = GameFormula.GetDamFactor(DamType, SkillDefineType.kMagicImmune);
+            fDefFactor = GameFormula.GetDamFactor(DamType, SkillDefineType.SDeT_MImmune);
             EventManager.Notify(SCEvent.Damage_MIm, OwnerPawn);
             return 0;
         }
@@ -703,7 +703,7 @@ public class PawnData
         // Combo damage has no level scaling, no crit and no DamNumFactor. A negative value is a
         // percentage of the combo's base HP plus SkillDamageFactor. For example, -20 with a base
         // HP of 5000 and a factor of 300 gives 1300.
-        if (DamType == SkillDamageType.kPhysics)
+        if (DamType == SkillDamageType.SDT_PAtt)
         {
             float fCurFactor = 1.0f;
             int belongHP = Attacker.GetZuHeJiBaseHP();
@@ -726,7 +726,7 @@ public class PawnData
                     nNumValue = (Math.Abs(nNumValue) * Attacker.GetZuHeJiBaseHP() / 100) +
                         Attacker.SkillDamageFactor;
                 fDamage = GameFormula.GetMagicDamage(0, nNumValue,
-                    RealPawnAttrib.MDef, SkillData.DamType == DamageType.kSkill);
+                    RealPawnAttrib.MDef, SkillData.DamType == DamageType.DT_Damage);
             }
         }
         fDamage *= fDefFactor;
@@ -746,7 +746,7 @@ public class PawnData
 
     void CheckReleaseSkillBuff(PawnSkillConfig skillData, PawnData attacker)
     {
-        if (BuffType.kNone == skillData.BuffType)
+        if (BuffType.None == skillData.BuffType)
             return;
         if (m_BuffManager == null)
             return;
@@ -833,7 +833,7 @@ public class PawnData
         // only applies buffs and never deals damage.
         CheckReleaseSkillBuff(skillData, attacker);
 
-        if(skillData.SkillDamageType == SkillDamageType.kRespire)
+        if(skillData.SkillDamageType == SkillDamageType.SDT_MAtt)
         {
             return;
         }  
@@ -861,7 +861,7 @@ public class PawnData
             nDamage = (int)(nDamage * (1f + WorldBossManager.TotalDamageAdd / 100f));
         }
 
-        nDamage = DoRealDamage(nDamage, attacker, skillData.SkillDamageType == SkillDamageType.kPhysics);
+        nDamage = DoRealDamage(nDamage, attacker, skillData.SkillDamageType == SkillDamageType.SDT_PAtt);
 
         if (nDamage == 0)
             return;
@@ -940,7 +940,7 @@ public class PawnData
         if(!BattleStage.Battle)
             return;
         
-        if(Dead || skillData == null || skillData.SkillDamageType == SkillDamageType.kRespire){
+        if(Dead || skillData == null || skillData.SkillDamageType == SkillDamageType.SDT_MAtt){
             return;
         }	
 
@@ -982,7 +982,7 @@ public class PawnData
 
     void CheckReleaseSkillBuff(PawnSkillConfig skillData, PawnDataZuHeJi attacker)
     {
-        if (BuffType.kNone == skillData.BuffType)
+        if (BuffType.None == skillData.BuffType)
             return;
         if (m_BuffManager == null)
             return;
@@ -1089,7 +1089,7 @@ public class PawnData
             }
 
             if (OwnerPawn != null)
-                OwnerPawn.NotifyDamage(nDamage, m_bCrit, SkillDefineType.kNone);
+                OwnerPawn.NotifyDamage(nDamage, m_bCrit, SkillDefineType.SDeT_None);
 
             // The killer receives the kill MP with Resume 2, so the notification shows the raw
             // reward.
@@ -1108,7 +1108,7 @@ public class PawnData
                 SetMP(-nDamage * _xishuBeattack / RealPawnAttrib.MaxHP+_xishuBeattack1,0);
 
             if (OwnerPawn != null && nDamage!=0)
-                OwnerPawn.NotifyDamage(nDamage, m_bCrit, SkillDefineType.kNone);
+                OwnerPawn.NotifyDamage(nDamage, m_bCrit, SkillDefineType.SDeT_None);
         }
         CheckPawnDeadAfterDamage();
         return nDamage;
@@ -1119,7 +1119,7 @@ public class PawnData
         // Physical skills add the skill percentage to the formula value. Other damage types use
         // only the skill percentage and give nothing when it is 0. SkillHPStolenPerc 20 adds 0.2.
         float v = 1; // no skill, PAtt vs Def
-        if(skill.SkillDamageType == SkillDamageType.kPhysics)
+        if(skill.SkillDamageType == SkillDamageType.SDT_PAtt)
         {
             v=GameFormula.GetHitStolen(RealPawnAttrib, target.RealPawnAttrib);
             v += skill.SkillHPStolenPerc*0.01f;
@@ -1135,7 +1135,7 @@ public class PawnData
         CurHP = Math.Min((long)RealPawnAttrib.MaxHP, finalHeal + CurHP);
 
         if (OwnerPawn != null && finalHeal > 0)
-            OwnerPawn.NotifyDamage(finalHeal, false, SkillDefineType.kNone);
+            OwnerPawn.NotifyDamage(finalHeal, false, SkillDefineType.SDeT_None);
     }
 
     bool CheckSkillIsMiss(PawnData att)
@@ -1317,7 +1317,7 @@ public class PawnData
         RealHP = CurHP - RealHP;
         if (RealHP > 0 && OwnerPawn != null)
         {
-            OwnerPawn.NotifyDamage((int)RealHP, false, SkillDefineType.kNone);
+            OwnerPawn.NotifyDamage((int)RealHP, false, SkillDefineType.SDeT_None);
         }
     }
 
@@ -1349,17 +1349,17 @@ public class PawnData
     {
         get
         {
-            if (WuJiang.InfoConfig.MainType == PawnMainType.kStrength)
+            if (WuJiang.InfoConfig.MainType == PawnMainType.PMT_Str)
             {
                 // Any other MainType returns the value cached from an earlier read. For a strength
                 // type, Int 100 and Str 200 give 500.
                 skillDamageNum = RealPawnAttrib.Int * 3 + RealPawnAttrib.Str;
             }
-            else if (WuJiang.InfoConfig.MainType == PawnMainType.kAgility)
+            else if (WuJiang.InfoConfig.MainType == PawnMainType.PMT_Dex)
             {
                 skillDamageNum = RealPawnAttrib.Int * 3.1f + RealPawnAttrib.Dex;
             }
-            else if (WuJiang.InfoConfig.MainType == PawnMainType.kIntelligence)
+            else if (WuJiang.InfoConfig.MainType == PawnMainType.PMT_Int)
             {
                 skillDamageNum = RealPawnAttrib.Int * 4;
             }
@@ -1410,7 +1410,7 @@ public class PawnData
             OnDeath();
 
             if (OwnerPawn != null)
-                OwnerPawn.NotifyDamage(nDamage, m_bCrit, SkillDefineType.kNone);
+                OwnerPawn.NotifyDamage(nDamage, m_bCrit, SkillDefineType.SDeT_None);
 
             Attacker.SetMP(_xishuKill);
         }
@@ -1423,7 +1423,7 @@ public class PawnData
                 SetMP(-nDamage * _xishuBeattack / RealPawnAttrib.MaxHP + _xishuBeattack1,0);
 
             if (OwnerPawn != null && nDamage != 0)
-                OwnerPawn.NotifyDamage(nDamage, m_bCrit, SkillDefineType.kNone);
+                OwnerPawn.NotifyDamage(nDamage, m_bCrit, SkillDefineType.SDeT_None);
         }
         CheckPawnDeadAfterDamage();
         return nDamage;

@@ -140,7 +140,7 @@ public class PawnObj
 
             equipList.Add(item);
 
-            var m_Baoshi = PawnManager.MainPlayer.ItemManager.m_DicItems.Values.Where(bao => { return bao.ParentItemID == item.GUID && GameTool.CheckItemType(bao.ItemInfoConfig, (int)ItemType.BaoShi); }).ToList();
+            var m_Baoshi = PawnManager.MainPlayer.ItemManager.m_DicItems.Values.Where(bao => { return bao.ParentItemID == item.GUID && GameTool.CheckItemType(bao.ItemInfoConfig, ITEM_TYPE.BAOSHI); }).ToList();
             if (m_Baoshi.Count > 0)
             {
                 foreach (Item temp in m_Baoshi)
@@ -191,15 +191,15 @@ public class PawnObj
             }
 			
 			// A main type outside these three leaves the previous type icon in place.
-			if((int)Pawn.InfoConfig.MainType == (int)PawnMainType.Pawn_MainType_Strength)
+			if((int)Pawn.InfoConfig.MainType == (int)PawnMainType.PMT_Str)
 			{
 				m_strTypeIcon = "icon_wu";
 			}
-			else if ((int)Pawn.InfoConfig.MainType == (int)PawnMainType.Pawn_MainType_Intelligence)
+			else if ((int)Pawn.InfoConfig.MainType == (int)PawnMainType.PMT_Dex)
 			{
 				m_strTypeIcon = "icon_min";
 			}
-			else if ((int)Pawn.InfoConfig.MainType == (int)PawnMainType.Pawn_MainType_Magic)
+			else if ((int)Pawn.InfoConfig.MainType == (int)PawnMainType.PMT_Int)
 			{
 				m_strTypeIcon = "icon_zhi";
 			}

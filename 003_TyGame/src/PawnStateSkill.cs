@@ -117,13 +117,13 @@ public class PawnStateSkill : IState
         // DoSkillMpAddTime for others. If the skill ends before that, the end check grants it.
         if (!bSkillMpSet)
         {
-            if (m_skillData.ReleaseType == ixtador.Enums.SkillReleaseType.NORMAL_RELEASE
+            if (m_skillData.ReleaseType == ixtador.Enums.SkillReleaseType.SRT_Attack
                 && m_fSkillTimer > PawnStateMachine.DoAttackMpAddTime)
             {
                 bSkillMpSet = true;
                 m_owner.SetMpByCastPawnSkill(m_skillData);
             }
-            else if (m_skillData.ReleaseType != ixtador.Enums.SkillReleaseType.NORMAL_RELEASE
+            else if (m_skillData.ReleaseType != ixtador.Enums.SkillReleaseType.SRT_Attack
                 && m_fSkillTimer > PawnStateMachine.DoSkillMpAddTime)
             {
                 bSkillMpSet = true;

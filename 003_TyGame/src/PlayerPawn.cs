@@ -1,3 +1,5 @@
+using PartyTrack;
+using ixtador;
 using TyGame;
 using System;
 using System.Collections;
@@ -1569,9 +1571,9 @@ public class PlayerPawn : OtherPlayer
 		else
 		{
 			// Only the first stack with this template ID is counted.
-			ixtador.Item item = (from item in PawnManager.MainPlayer.ItemManager.m_DicItems.Values
-			where item.TemplateID == id
-			select item).FirstOrDefault<ixtador.Item>();
+			ixtador.Item item = (from it in PawnManager.MainPlayer.ItemManager.m_DicItems.Values
+			where it.TemplateID == id
+			select it).FirstOrDefault<ixtador.Item>();
 			result = ((item == null) ? 0 : item.Count);
 		}
 		return result;
@@ -1739,7 +1741,7 @@ public class PlayerPawn : OtherPlayer
 				// Only the first activity of type 12 is searched. The outer loop stops after it,
 				// whether or not the batch was found. num stays -1 when nothing matches, and the
 				// message is then ignored.
-				if (current.Value.Type == 12)
+				if ((int)current.Value.Type == 12)
 				{
 					for (int i = 0; i < current.Value.XianshiXianliangDatas.Count; i++)
 					{
@@ -1934,7 +1936,7 @@ public class PlayerPawn : OtherPlayer
 		// GetCurrentJingli works forward from _lastRecoverTime and also moves it forward through
 		// the ref argument. Each call therefore counts only the time since the previous recovery
 		// point.
-		this.Jingli.Count = UserManager.GetCurrentJingli(this._lastRecoverTime, ServerTime.CurentServerTime, this.GetHuoBi(10012).Count, ref this._lastRecoverTime);
+		this.Jingli.Count = UserManager.GetCurrentJingli(this._lastRecoverTime, ServerTime.CurentServerTime, this.GetHuoBi(10012).Count, out this._lastRecoverTime);
 		int num = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.Jingli_HuifuShijian) * 60;
 		if (!this._isJingliTimerStart)
 		{
@@ -1959,7 +1961,7 @@ public class PlayerPawn : OtherPlayer
 		// After this is set, any later currency 10012 message also recomputes Jingli in
 		// HandleHuoBiChangedReceived.
 		this.isDoneFirstLogin = true;
-		this.Jingli.Count = UserManager.GetCurrentJingli(new DateTime(this.UserInfo2.JingliHuifuTime), ServerTime.CurentServerTime, this.GetHuoBi(10012).Count, ref this._lastRecoverTime);
+		this.Jingli.Count = UserManager.GetCurrentJingli(new DateTime(this.UserInfo2.JingliHuifuTime), ServerTime.CurentServerTime, this.GetHuoBi(10012).Count, out this._lastRecoverTime);
 		int num = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.Jingli_HuifuShijian) * 60;
 		// The first refresh is timed for the next recovery tick: the period minus the time already
 		// passed since the last recovery, capped at the full period. For example, with a 360 s

@@ -168,7 +168,7 @@ using UnityEngine;
                         // keeps its place.
                         if (Other.MoveTime > 0)
                         {
-                            Other.MoveToPosNavMesh(new Vector3(obj.OtherUsers[i].UserInfo.PositionX, Other.transform.position.y, obj.OtherUsers[i].UserInfo.PositionZ));
+                            Other.MoveToPosNavMesh(new Vector3(obj.OtherUsers[i].UserInfo.PositionX, Other.transform.position.y, obj.OtherUsers[i].UserInfo.PositionZ), null);
                         }
                     }
                     

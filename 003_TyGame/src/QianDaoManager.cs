@@ -367,7 +367,7 @@ public class QianDaoManager
 
         foreach (var itemHuoDong in HuodongManager.DicAllHuoDong)
         {
-            if (itemHuoDong.Value.Type != HUODONG_TYPE_ENUM.TYPE_SIGN_ACC) continue;
+            if (itemHuoDong.Value.Type != HuodongType.LeijiQindao) continue;
 
             // Slot 1 holds the last sign-in time and slot 0 the days signed so far. Example: 3
             // days stored gives nIndex 4.
@@ -398,7 +398,7 @@ public class QianDaoManager
         int nUF = 0;
         foreach (var itemHuoDong in HuodongManager.DicAllHuoDong)
         {
-            if (itemHuoDong.Value.Type != HUODONG_TYPE_ENUM.TYPE_LVL_GIFT) continue;
+            if (itemHuoDong.Value.Type != HuodongType.DengjiLibao) continue;
             {
                 if (null == itemHuoDong.Value.DengjiLibaoDatas)
                 {
@@ -442,7 +442,7 @@ public class QianDaoManager
 
         foreach (var itemHuoDong in HuodongManager.DicAllHuoDong)
         {
-            if (itemHuoDong.Value.Type != HUODONG_TYPE_ENUM.TYPE_HERO_COLLECT) continue;
+            if (itemHuoDong.Value.Type != HuodongType.WujiangShouji) continue;
             
             for (int jj = 0; jj < itemHuoDong.Value.WujiangShoujiDatas.Count; jj++)
             {
@@ -531,7 +531,7 @@ public class QianDaoManager
         bool bHasGot = false;
         nIndex = 1;
 
-        if (huodong.Type != HUODONG_TYPE_ENUM.TYPE_OVER_CHARGE)
+        if (huodong.Type != HuodongType.LeijiChongzhi)
         {
             return 0;
         }
@@ -577,7 +577,7 @@ public class QianDaoManager
         bool bHasGot = false;
         foreach (var itemHuoDong in HuodongManager.DicAllHuoDong)
         {
-            if (itemHuoDong.Value.Type != HUODONG_TYPE_ENUM.TYPE_REBATE) continue;
+            if (itemHuoDong.Value.Type != HuodongType.ChongzhiFanli) continue;
             {
                 // An expired activity of this type ends the whole scan with 0 instead of moving on
                 // to the next one.
@@ -623,7 +623,7 @@ public class QianDaoManager
         nIndex = 1;
         foreach (var huodongEle in HuodongManager.DicAllHuoDong)
         {
-            if (huodongEle.Value.Type != HUODONG_TYPE_ENUM.TYPE_FIRST_CHARGE) continue;
+            if (huodongEle.Value.Type != HuodongType.ShouChongJiangLi) continue;
 
             if (huodongEle.Value.FinishTime <= ServerTime.CurentServerTime.Ticks)
             {
@@ -654,7 +654,7 @@ public class QianDaoManager
         bool bHasGet = false;
         foreach (var itemHuoDong in HuodongManager.DicAllHuoDong)
         {
-            if (itemHuoDong.Value.Type != HUODONG_TYPE_ENUM.TYPE_COST_ACC) continue;
+            if (itemHuoDong.Value.Type != HuodongType.LeijiXiaohao) continue;
             {
                 if (itemHuoDong.Value.FinishTime <= ServerTime.CurentServerTime.Ticks)
                 {
@@ -702,7 +702,7 @@ public class QianDaoManager
         Chongzhi Cur = null;
         foreach (var itemHuoDong in HuodongManager.DicAllHuoDong)
         {
-            if (itemHuoDong.Value.Type != HUODONG_TYPE_ENUM.TYPE_DAILY_RECHARGE) continue;
+            if (itemHuoDong.Value.Type != HuodongType.MeiriChongzhi) continue;
             {
                 if (itemHuoDong.Value.FinishTime <= ServerTime.CurentServerTime.Ticks)
                 {
@@ -763,7 +763,7 @@ public class QianDaoManager
             return 0;
         }
 
-        return (long)HUODONG_TYPE_ENUM.TYPE_FIND_WEALTH;
+        return (long)HuodongType.ZhaoCaiJinBao;
     }
 
     static public long IsHasMeiriXiaoHaoNew(out int nIndex)
@@ -771,7 +771,7 @@ public class QianDaoManager
         nIndex = 1;
         foreach (var itemHuoDong in HuodongManager.DicAllHuoDong)
         {
-            if (itemHuoDong.Value.Type != HUODONG_TYPE_ENUM.TYPE_DAILY_COST) continue;
+            if (itemHuoDong.Value.Type != HuodongType.MeiriXiaohao) continue;
             {
                 if (itemHuoDong.Value.FinishTime <= ServerTime.CurentServerTime.Ticks)
                 {
@@ -816,7 +816,7 @@ public class QianDaoManager
         nIndex = 1;
         foreach (var itemHuoDong in HuodongManager.DicAllHuoDong)
         {
-            if (itemHuoDong.Value.Type != HUODONG_TYPE_ENUM.TYPE_LAST_DAYS_REBATE) continue;
+            if (itemHuoDong.Value.Type != HuodongType.ChongzhiFanli2) continue;
 
             if (itemHuoDong.Value.FinishTime <= ServerTime.CurentServerTime.Ticks)
             {
@@ -860,7 +860,7 @@ public class QianDaoManager
 
         foreach (var itemHuoDong in HuodongManager.DicAllHuoDong)
         {
-            if (itemHuoDong.Value.Type != HUODONG_TYPE_ENUM.TYPE_RECHARGE_PHB) continue;
+            if (itemHuoDong.Value.Type != HuodongType.LeijiChongzhiPaihangbang) continue;
             {
                 if (itemHuoDong.Value.FinishTime <= ServerTime.CurentServerTime.Ticks)
                 {
@@ -878,7 +878,7 @@ public class QianDaoManager
         nIndex = 1;
         foreach (var itemHuoDong in HuodongManager.DicAllHuoDong)
         {
-            if (itemHuoDong.Value.Type != HUODONG_TYPE_ENUM.TYPE_COST_PHB) continue;
+            if (itemHuoDong.Value.Type != HuodongType.XiaohaoPaihangbang) continue;
             {
                 if (itemHuoDong.Value.FinishTime <= ServerTime.CurentServerTime.Ticks)
                 {
@@ -913,7 +913,7 @@ public class QianDaoManager
         long pmjl = 0, data = 0;
         switch (huodong.Type)
         {
-            case (int)HuodongType.LeijiChongzhiPaihangbang:
+            case HuodongType.LeijiChongzhiPaihangbang:
                 {
                     UserPaiming userpaimingTemp = SUIPaiHangBangPanel.GetUserPaiMing(Paihangbang.LeijiChongzhi);
                     if (null == userpaimingTemp)
@@ -924,7 +924,7 @@ public class QianDaoManager
                     data = HuodongManager.GetLeiJiChongZhiByShiJianDuan(huodong.StartTime, FinishTime.Ticks);
                 }
                 break;
-            case (int)HuodongType.XiaohaoPaihangbang:
+            case HuodongType.XiaohaoPaihangbang:
                 {
                     UserPaiming paimingTemp = SUIPaiHangBangPanel.GetUserPaiMing(Paihangbang.XiaohaoYuanbao);
                     if (null == paimingTemp)

@@ -188,7 +188,7 @@ public class SGameTool
 
         // Single target: the farthest living enemy closer than the state machine's check distance.
         // Multi target: every enemy from ldata, dead ones included.
-        if (Skill.TargetType == Enums.SkillTarget.SKILL_TARGET_ENEMY)
+        if (Skill.TargetType == Enums.SkillTarget.EnemyFar)
         {
             float rdistance = 0f;
             float ddistance = 0f;
@@ -215,7 +215,7 @@ public class SGameTool
                 }
             }
 
-            if (Skill.SkillEffectType == Enums.SkillEffectType.SkillEffectType_Single) //单体
+            if (Skill.SkillEffectType == Enums.SkillEffectType.Single) //单体
             {
                 if (targetPawn != null)
                 {
@@ -228,7 +228,7 @@ public class SGameTool
 
             }
         }
-        else if (Skill.TargetType == Enums.SkillTarget.SKILL_TARGET_TARGET)
+        else if (Skill.TargetType == Enums.SkillTarget.Enemy)
         {
             // Always ends up as the state machine's current AttackTarget. Multi target takes all
             // enemies.
@@ -237,7 +237,7 @@ public class SGameTool
                 targetPawn = m_owner.m_stateMachine.AttackTarget;
             }
 
-            if (Skill.SkillEffectType == Enums.SkillEffectType.SkillEffectType_Single) //单体
+            if (Skill.SkillEffectType == Enums.SkillEffectType.Single) //单体
             {
                 if (targetPawn != null)
                 {
@@ -250,12 +250,12 @@ public class SGameTool
                 list.AddRange(ldata);  //目标的周围目标
             }
         }
-        else if (Skill.TargetType == Enums.SkillTarget.SKILL_TARGET_SELF)
+        else if (Skill.TargetType == Enums.SkillTarget.Self)
         {
             targetPawn = m_owner;
             list.Add(targetPawn);
         }
-        else if (Skill.TargetType == Enums.SkillTarget.SKILL_TARGET_TEAM_ENEMY || Skill.TargetType == Enums.SkillTarget.SKILL_TARGET_TEAM_SELF)
+        else if (Skill.TargetType == Enums.SkillTarget.SKILL_TARGET_TEAM_ENEMY || Skill.TargetType == Enums.SkillTarget.Team)
         {
             var ldata = BattleManager.GetTeamsData(m_owner, Skill.TargetType);
             if(ldata != null)
@@ -270,7 +270,7 @@ public class SGameTool
                 targetPawn = list[0];
             }
         }
-        else if (Skill.TargetType == Enums.SkillTarget.SKILL_TARGET_ENEMY_LOWHP)
+        else if (Skill.TargetType == Enums.SkillTarget.EnemyMinHP)
         {
             PawnData m_CacheTarget = null;
             var MyEnemys = BattleManager.GetEnemysData(m_owner);
@@ -290,7 +290,7 @@ public class SGameTool
                 }
             }
 
-            if (Skill.SkillEffectType == Enums.SkillEffectType.SkillEffectType_Single) //单体
+            if (Skill.SkillEffectType == Enums.SkillEffectType.Single) //单体
             {
                 if (m_CacheTarget != null)
                 {
@@ -303,11 +303,11 @@ public class SGameTool
 
             }
         }
-        else if (Skill.TargetType == Enums.SkillTarget.SKILL_TARGET_TEAM_LOWHP)
+        else if (Skill.TargetType == Enums.SkillTarget.TeamMinHP)
         {
             PawnData m_CacheTarget = null;
             // This reads the owner's own team despite the name.
-            var MyEnemys = BattleManager.GetTeamsData(m_owner, Enums.SkillTarget.SKILL_TARGET_TEAM_SELF);
+            var MyEnemys = BattleManager.GetTeamsData(m_owner, Enums.SkillTarget.Team);
             float dis = float.MaxValue;
             foreach (var item in MyEnemys)
             {
@@ -322,7 +322,7 @@ public class SGameTool
                 }
             }
 
-            if (Skill.SkillEffectType == Enums.SkillEffectType.SkillEffectType_Single) //单体
+            if (Skill.SkillEffectType == Enums.SkillEffectType.Single) //单体
             {
                 if (m_CacheTarget != null)
                 {
@@ -335,22 +335,22 @@ public class SGameTool
 
             }
         }
-        else if (Skill.TargetType == Enums.SkillTarget.SKILL_TARGET_RANDOM_TEAM_ENEMY)
+        else if (Skill.TargetType == Enums.SkillTarget.Rand)
         {
             var ldata = BattleManager.GetEnemysData(m_owner);
             // One pick for single-target skills, otherwise RandTargetNum picks.
             int icount = 1;
-            if(Skill.SkillEffectType != Enums.SkillEffectType.SkillEffectType_Single)
+            if(Skill.SkillEffectType != Enums.SkillEffectType.Single)
             {
                 icount = Skill.RandTargetNum;
             }
             list.AddRange(ldata.GetRandomList(icount));
         }
-        else if (Skill.TargetType == Enums.SkillTarget.SKILL_TARGET_RANDOM_TEAM_SELF)
+        else if (Skill.TargetType == Enums.SkillTarget.RandTeam)
         {
-            var ldata = BattleManager.GetTeamsData(m_owner, Enums.SkillTarget.SKILL_TARGET_TEAM_SELF);
+            var ldata = BattleManager.GetTeamsData(m_owner, Enums.SkillTarget.Team);
             int icount = 1;
-            if (Skill.SkillEffectType != Enums.SkillEffectType.SkillEffectType_Single)
+            if (Skill.SkillEffectType != Enums.SkillEffectType.Single)
             {
                 icount = Skill.RandTargetNum;
             }

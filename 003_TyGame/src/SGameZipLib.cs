@@ -194,7 +194,7 @@ public class SGameZipLib
         {
             using (ZipInputStream s = new ZipInputStream(zipFileStream))
             {
-                while ((theEntry = s.GetNextEntry(ref theEntry)) != null)
+                while ((theEntry = s.GetNextEntry()) != null)
                 {
                     // A line per entry is appended even when extraction succeeds, so err can hold
                     // text on a true return.

@@ -148,7 +148,7 @@ public class SUIBianduiPanel : SUIPanelMobile
     /// </summary>
     private void ShowPawns(PawnMainType pawnType)
     {
-        if (pawnType == PawnMainType.Unknow)//全部
+        if (pawnType == PawnMainType.PMT_None)//全部
         {
             _listShow = _listAllPawn;
         }
@@ -202,22 +202,22 @@ public class SUIBianduiPanel : SUIPanelMobile
     /// </summary>
     private void UIToggle_toggleAll_Clicked(GameObject go)
     {
-        ShowPawns(PawnMainType.Unknow);
+        ShowPawns(PawnMainType.PMT_None);
     }
 
     private void UIToggle_toggleWuli_Clicked(GameObject go)
     {
-        ShowPawns(PawnMainType.Wuli);
+        ShowPawns(PawnMainType.PMT_Str);
     }
 
     private void UIToggle_toggleMinjie_Clicked(GameObject go)
     {
-        ShowPawns(PawnMainType.Minjie);
+        ShowPawns(PawnMainType.PMT_Dex);
     }
 
     private void UIToggle_toggleZhili_Clicked(GameObject go)
     {
-        ShowPawns(PawnMainType.Zhili);
+        ShowPawns(PawnMainType.PMT_Int);
     }
 
     private void UIButton_btnEditDuiwu_Clicked(GameObject go)

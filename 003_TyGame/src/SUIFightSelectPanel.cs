@@ -749,9 +749,9 @@ public class SUIFightSelectPanel : SUIPanelMobile
 
         // No role may have more than three heroes after the merge. This is the same limit
         // BtnSelectDisplayPawn enforces one hero at a time.
-        ret = newList.Where(item => item.PawnInfo.MainType == Enums.PawnMainType.MainType_MAIN).Count() > 3;
-        ret = ret || newList.Where(item => item.PawnInfo.MainType == Enums.PawnMainType.MainType_FRONT).Count() > 3;
-        ret = ret || newList.Where(item => item.PawnInfo.MainType == Enums.PawnMainType.MainType_BACK).Count() > 3;
+        ret = newList.Where(item => item.PawnInfo.MainType == Enums.PawnMainType.PMT_Int).Count() > 3;
+        ret = ret || newList.Where(item => item.PawnInfo.MainType == Enums.PawnMainType.PMT_Dex).Count() > 3;
+        ret = ret || newList.Where(item => item.PawnInfo.MainType == Enums.PawnMainType.PMT_Str).Count() > 3;
 
         if (ret)
         {
@@ -1060,7 +1060,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
         CustomGrid_customGridYuanfen.SetActiveByNGUITools(false);
         UIGrid_gridDisplayPawns.SetActiveByNGUITools(true);
 
-        _listCurrentPawns = _listAllPawns.Where(item => item.PawnInfo.MainType == ixtador.Enums.PawnMainType.MainType_MAIN).ToList();
+        _listCurrentPawns = _listAllPawns.Where(item => item.PawnInfo.MainType == ixtador.Enums.PawnMainType.PMT_Int).ToList();
         RefreshDisplayPawns();
     }
 
@@ -1070,7 +1070,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
         CustomGrid_customGridYuanfen.SetActiveByNGUITools(false);
         UIGrid_gridDisplayPawns.SetActiveByNGUITools(true);
 
-        _listCurrentPawns = _listAllPawns.Where(item => item.PawnInfo.MainType == ixtador.Enums.PawnMainType.MainType_FRONT).ToList();
+        _listCurrentPawns = _listAllPawns.Where(item => item.PawnInfo.MainType == ixtador.Enums.PawnMainType.PMT_Dex).ToList();
         RefreshDisplayPawns();
     }
 
@@ -1080,7 +1080,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
         CustomGrid_customGridYuanfen.SetActiveByNGUITools(false);
         UIGrid_gridDisplayPawns.SetActiveByNGUITools(true);
 
-        _listCurrentPawns = _listAllPawns.Where(item => item.PawnInfo.MainType == ixtador.Enums.PawnMainType.MainType_BACK).ToList();
+        _listCurrentPawns = _listAllPawns.Where(item => item.PawnInfo.MainType == ixtador.Enums.PawnMainType.PMT_Str).ToList();
         RefreshDisplayPawns();
     }
 

@@ -424,19 +424,19 @@ public class SUIFightSelectSub : SGMonoBehaviour
     void BtnShowWuliPawns(GameObject go)
     {
 
-        _listCurrentPawns = _listAllPawns.Where(item => item.PawnInfo.MainType == PawnMainType.Wuli).ToList();
+        _listCurrentPawns = _listAllPawns.Where(item => item.PawnInfo.MainType == PawnMainType.PMT_Str).ToList();
         SetDisplayPawns();
     }
 
     void BtnShowMinjiePawns(GameObject go)
     {
-        _listCurrentPawns = _listAllPawns.Where(item => item.PawnInfo.MainType == PawnMainType.Minjie).ToList();
+        _listCurrentPawns = _listAllPawns.Where(item => item.PawnInfo.MainType == PawnMainType.PMT_Dex).ToList();
         SetDisplayPawns();
     }
 
     void BtnShowZhiliPawns(GameObject go)
     {
-        _listCurrentPawns = _listAllPawns.Where(item => item.PawnInfo.MainType == PawnMainType.Zhili).ToList();
+        _listCurrentPawns = _listAllPawns.Where(item => item.PawnInfo.MainType == PawnMainType.PMT_Int).ToList();
 
         SetDisplayPawns();
     }

@@ -266,7 +266,7 @@ public class SUIFightTarget : SGMonoBehaviour
 
     void ShowCurHaoYouTarget()
     {
-        bool canInvite = GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.Invitation);
+        bool canInvite = GuildManager.IsCurrentGuildPositionHasRight(ixtador.GuildPostionRight.Invitation);
         // The invite button shows only if this player's guild post has the OpenInview right and
         // the friend's guild name is empty. GuildName must not be null here.
         BtnYaoQing.SetActiveByNGUITools(canInvite && CurHaoYouTarget.UserInfo.GuildName.Length == 0);

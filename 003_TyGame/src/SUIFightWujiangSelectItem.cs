@@ -208,15 +208,15 @@ public class SUIFightWujiangSelectItem : SGMonoBehaviour
 
 
         // Any other main type leaves the type icon from the previous init.
-        if (wujiang.InfoConfig.MainType == ixtador.Enums.PawnMainType.QIANG)
+        if (wujiang.InfoConfig.MainType == ixtador.Enums.PawnMainType.PMT_Str)
         {
             UISprite_WJType.spriteName = "icon_wu";
         }
-        else if (wujiang.InfoConfig.MainType == ixtador.Enums.PawnMainType.FA)
+        else if (wujiang.InfoConfig.MainType == ixtador.Enums.PawnMainType.PMT_Dex)
         {
             UISprite_WJType.spriteName = "icon_min";
         }
-        else if (wujiang.InfoConfig.MainType == ixtador.Enums.PawnMainType.GONG)
+        else if (wujiang.InfoConfig.MainType == ixtador.Enums.PawnMainType.PMT_Int)
         {
             UISprite_WJType.spriteName = "icon_zhi";
         }
@@ -344,15 +344,15 @@ public class SUIFightWujiangSelectItem : SGMonoBehaviour
 
         if (wujiang_pinfo.DianJiangSiXianQi == 0)
             UISprite_WJType.spriteName = string.Empty;
-        else if (wujiang_pinfo.MainType == ixtador.Enums.PawnMainType.QIANG)
+        else if (wujiang_pinfo.MainType == ixtador.Enums.PawnMainType.PMT_Str)
         {
             UISprite_WJType.spriteName = "icon_wu";
         }
-        else if (wujiang_pinfo.MainType == ixtador.Enums.PawnMainType.FA)
+        else if (wujiang_pinfo.MainType == ixtador.Enums.PawnMainType.PMT_Dex)
         {
             UISprite_WJType.spriteName = "icon_min";
         }
-        else if (wujiang_pinfo.MainType == ixtador.Enums.PawnMainType.GONG)
+        else if (wujiang_pinfo.MainType == ixtador.Enums.PawnMainType.PMT_Int)
         {
             UISprite_WJType.spriteName = "icon_zhi";
         }

@@ -338,16 +338,16 @@ public class SUIGuildMemberWidget : SUIWidget
         {
             switch (memberInfo.MemberInfo.MemberPosition)
             {
-                case ixtador.Enums.GuildPositionType.GPT_Chairman:
+                case ixtador.Enums.GuildPositionType.President:
                     zhiwei = NameManager.FindNameById(14001);
                     break;
-                case ixtador.Enums.GuildPositionType.GPT_ViceChairman:
+                case ixtador.Enums.GuildPositionType.VicePresident:
                     zhiwei = NameManager.FindNameById(14002);
                     break;
-                case ixtador.Enums.GuildPositionType.GPT_Elite:
+                case ixtador.Enums.GuildPositionType.Senior:
                     zhiwei = NameManager.FindNameById(14003);
                     break;
-                case ixtador.Enums.GuildPositionType.GPT_General:
+                case ixtador.Enums.GuildPositionType.Member:
                     zhiwei = NameManager.FindNameById(14004);
                     break;
             }

@@ -388,7 +388,7 @@ public class SUIGuildPanel : SUIPanelMobile
             MemberChange member = null;
             if (GuildManager.DicGuildMember.TryGetValue(Globals.UserStrID, out member))
             {
-                if(member != null && member.MemberInfo.MemberPosition == (int)GuildPositionType.MEMBER)
+                if(member != null && member.MemberInfo.MemberPosition == (int)GuildPositionType.Member)
                 {
                     ClosePanel();
                 }
@@ -497,7 +497,7 @@ public class SUIGuildPanel : SUIPanelMobile
         // rank.
         bool canManage = GuildManager.IsGuildPositionCanManageGuild((GuildPositionType)_curMemberInfo.MemberPosition);
         UIButton_btnGuildManage.SetActiveByNGUITools(canManage);
-        UIButton_btnJiesanGonghui.SetActiveByNGUITools(canManage && _curMemberInfo.MemberPosition == (int)GuildPositionType.PRESIDENT);
+        UIButton_btnJiesanGonghui.SetActiveByNGUITools(canManage && _curMemberInfo.MemberPosition == (int)GuildPositionType.President);
 
         // The slider is exp divided by the next level's requirement, so 300 / 1200 gives 0.25. At
         // the highest Level in DicGuildLevelConfig there is no next level, so the slider is pinned
@@ -669,7 +669,7 @@ public class SUIGuildPanel : SUIPanelMobile
     /// </summary>
     private bool IsCanJiesanGonghui()
     {
-        if (_curPosition == GuildPositionType.NONE || !GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.GuildDismiss))
+        if (_curPosition == GuildPositionType.NoneGuildPosition || !GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.GuildDismiss))
         {
             return false;
         }
@@ -800,8 +800,8 @@ public class SUIGuildPanel : SUIPanelMobile
         UILabel_lblGuildMemberInfoPosition.text = SUITool.GetGuildPositionName(_targetGuildMember.MemberInfo.MemberPosition);
         // Exactly one action grid shows, chosen by the viewer's own rank: president, vice
         // president, or the member grid for every other rank.
-        bool isPresident = _curPosition == GuildPositionType.PRESIDENT;
-        bool isVice = _curPosition == GuildPositionType.VICE_PRESIDENT;
+        bool isPresident = _curPosition == GuildPositionType.President;
+        bool isVice = _curPosition == GuildPositionType.VicePresident;
         UIGrid_gridPresidentFuncs.SetActiveByNGUITools(isPresident);
         UIGrid_gridVicePresidentFuncs.SetActiveByNGUITools(isVice);
         UIGrid_gridMemberFuncs.SetActiveByNGUITools(!isPresident && !isVice);
@@ -814,7 +814,7 @@ public class SUIGuildPanel : SUIPanelMobile
     //显示jutuan 是副会长还是长老
     public void IsGridPresident_State()
     {
-        if(_targetGuildMember.MemberInfo.MemberPosition == (int)GuildPositionType.VICE_PRESIDENT)
+        if(_targetGuildMember.MemberInfo.MemberPosition == (int)GuildPositionType.VicePresident)
         {
             UILabel_President_VicePresident.text = NameManager.FindNameById(100001147);  //取消副会长
         }
@@ -823,7 +823,7 @@ public class SUIGuildPanel : SUIPanelMobile
             UILabel_President_VicePresident.text = NameManager.FindNameById(70120); //副军团长
         }
 
-        if (_targetGuildMember.MemberInfo.MemberPosition == (int)GuildPositionType.SENOIT)
+        if (_targetGuildMember.MemberInfo.MemberPosition == (int)GuildPositionType.Senior)
         {
             UILabel_President_Senior.text = NameManager.FindNameById(100001148); //取消长老
             UILabel_VicePresident_Senior.text = NameManager.FindNameById(100001148);
@@ -918,7 +918,7 @@ public class SUIGuildPanel : SUIPanelMobile
     {
         // Client-side guard: only the president may use this grid, and a target must be selected.
         // The confirm callback is the kick shared with the vice president.
-        if (_curPosition != GuildPositionType.PRESIDENT || _targetGuildMember == null)
+        if (_curPosition != GuildPositionType.President || _targetGuildMember == null)
         {
             SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70070), SUIAnchorType.Center);
             return;
@@ -932,7 +932,7 @@ public class SUIGuildPanel : SUIPanelMobile
     /// </summary>
     private void UIButton_btnPresidentPromotePresident_Clicked(GameObject go)
     {
-        if (_curPosition != GuildPositionType.PRESIDENT || _targetGuildMember == null)
+        if (_curPosition != GuildPositionType.President || _targetGuildMember == null)
         {
             SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70070), SUIAnchorType.Center);
             return;
@@ -942,7 +942,7 @@ public class SUIGuildPanel : SUIPanelMobile
     //确定传位会长
     private void BtnPresidentPromotePresident()
     {
-        GuildAssignPosition_C2S.Send(_targetGuildMember.UserId, (int)GuildPositionType.PRESIDENT);
+        GuildAssignPosition_C2S.Send(_targetGuildMember.UserId, (int)GuildPositionType.President);
         UnityEngine_Transform_trGuildMemberInfo.SetActiveByNGUITools(false);
     }
     /// <summary>
@@ -952,12 +952,12 @@ public class SUIGuildPanel : SUIPanelMobile
     /// </summary>
     private void UIButton_btnPresidentPromoteSenior_Clicked(GameObject go)
     {
-        if (_curPosition != GuildPositionType.PRESIDENT || _targetGuildMember == null)
+        if (_curPosition != GuildPositionType.President || _targetGuildMember == null)
         {
             SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70070), SUIAnchorType.Center);
             return;
         }
-        if (_targetGuildMember.MemberInfo.MemberPosition == (int)GuildPositionType.SENOIT)
+        if (_targetGuildMember.MemberInfo.MemberPosition == (int)GuildPositionType.Senior)
         {
             SUIMessageBox.ShowMessageBoxOKCancel(string.Format(NameManager.FindNameById(100001146), UILabel_lblGuildMemberInfoName.text), NameManager.FindNameById(92002), NameManager.FindNameById(92003), BtnPresidentPromoteMember);// 取消长老
         }
@@ -973,12 +973,12 @@ public class SUIGuildPanel : SUIPanelMobile
     /// </summary>
     private void UIButton_btnPresidentPromoteVicePresident_Clicked(GameObject go)
     {
-        if (_curPosition != GuildPositionType.PRESIDENT || _targetGuildMember == null)
+        if (_curPosition != GuildPositionType.President || _targetGuildMember == null)
         {
             SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70070), SUIAnchorType.Center);
             return;
         }
-        if (_targetGuildMember.MemberInfo.MemberPosition == (int)GuildPositionType.VICE_PRESIDENT)
+        if (_targetGuildMember.MemberInfo.MemberPosition == (int)GuildPositionType.VicePresident)
         {
             SUIMessageBox.ShowMessageBoxOKCancel(string.Format(NameManager.FindNameById(100001146), UILabel_lblGuildMemberInfoName.text), NameManager.FindNameById(92002), NameManager.FindNameById(92003), BtnPresidentPromoteMember); //取消副会长
         }
@@ -993,12 +993,12 @@ public class SUIGuildPanel : SUIPanelMobile
     /// </summary>
     private void BtnPresidentPromoteMember()
     {
-        GuildAssignPosition_C2S.Send(_targetGuildMember.UserId, (int)GuildPositionType.MEMBER);
+        GuildAssignPosition_C2S.Send(_targetGuildMember.UserId, (int)GuildPositionType.Member);
         UnityEngine_Transform_trGuildMemberInfo.SetActiveByNGUITools(false);
     }
     private void BtnPresidentPromoteVicePresident()
     {
-        GuildAssignPosition_C2S.Send(_targetGuildMember.UserId, (int)GuildPositionType.VICE_PRESIDENT);
+        GuildAssignPosition_C2S.Send(_targetGuildMember.UserId, (int)GuildPositionType.VicePresident);
         UnityEngine_Transform_trGuildMemberInfo.SetActiveByNGUITools(false);
     }
 
@@ -1007,12 +1007,12 @@ public class SUIGuildPanel : SUIPanelMobile
     /// </summary>
     private void UIButton_btnVicePresidentPromoteSenior_Clicked(GameObject go)
     {
-        if (_curPosition != GuildPositionType.VICE_PRESIDENT || _targetGuildMember == null || _targetGuildMember.MemberInfo.MemberPosition == (int)GuildPositionType.PRESIDENT)
+        if (_curPosition != GuildPositionType.VicePresident || _targetGuildMember == null || _targetGuildMember.MemberInfo.MemberPosition == (int)GuildPositionType.President)
         {
             SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70070), SUIAnchorType.Center);
             return;
         }
-        if (_targetGuildMember.MemberInfo.MemberPosition == (int)GuildPositionType.SENOIT)
+        if (_targetGuildMember.MemberInfo.MemberPosition == (int)GuildPositionType.Senior)
         {
             SUIMessageBox.ShowMessageBoxOKCancel(string.Format(NameManager.FindNameById(100001146), UILabel_lblGuildMemberInfoName.text), NameManager.FindNameById(92002), NameManager.FindNameById(92003), BtnPresidentPromoteMember); //取消长老
 
@@ -1026,12 +1026,12 @@ public class SUIGuildPanel : SUIPanelMobile
 
     private void BtnVicePresidentPromoteSenior()
     {
-        GuildAssignPosition_C2S.Send(_targetGuildMember.UserId, (int)GuildPositionType.SENOIT);
+        GuildAssignPosition_C2S.Send(_targetGuildMember.UserId, (int)GuildPositionType.Senior);
         UnityEngine_Transform_trGuildMemberInfo.SetActiveByNGUITools(false);
     }
     private void UIButton_btnVicePresidentKickOut_Clicked(GameObject go)
     {
-        if (_curPosition != GuildPositionType.VICE_PRESIDENT || _targetGuildMember == null || _targetGuildMember.MemberInfo.MemberPosition == (int)GuildPositionType.PRESIDENT)
+        if (_curPosition != GuildPositionType.VicePresident || _targetGuildMember == null || _targetGuildMember.MemberInfo.MemberPosition == (int)GuildPositionType.President)
         {
             SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70070), SUIAnchorType.Center);
             return;

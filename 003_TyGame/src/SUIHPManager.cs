@@ -265,7 +265,7 @@ public class SUIHPManager : SGMonoBehaviour
         ui = go.GetComponent<SUIDamageText>();
         ui.Actor = buffInfo.m_Owner.OwnerPawn;
         // Only Beneficial is green; every other type is red.
-        if (type == DamageType.Beneficial) ui.Color = Color.green;
+        if (type == DamageType.DT_Heal) ui.Color = Color.green;
         else ui.Color = Color.red;
         ui.Text = buffInfo.m_name;
     }

@@ -66,15 +66,15 @@ public class SUIHunXiaWujiangItem : MonoBehaviour {
         UILabel_WJName.color = SUITool.GetPawnNameColor((int)0);
         UISprite_Background.spriteName = ("ui_txk01");
         // Types other than these three keep the previous type icon.
-        if (PawnInfoConfig_WJ.MainType == ixtador.Enums.PawnMainType.PMT_Melee)
+        if (PawnInfoConfig_WJ.MainType == ixtador.Enums.PawnMainType.PMT_Str)
         {
             UISprite_WJType.spriteName = ("icon_wu");
         }
-        else if (PawnInfoConfig_WJ.MainType == ixtador.Enums.PawnMainType.PMT_Ranger)
+        else if (PawnInfoConfig_WJ.MainType == ixtador.Enums.PawnMainType.PMT_Dex)
         {
             UISprite_WJType.spriteName = ("icon_min");
         }
-        else if (PawnInfoConfig_WJ.MainType == ixtador.Enums.PawnMainType.PMT_Master)
+        else if (PawnInfoConfig_WJ.MainType == ixtador.Enums.PawnMainType.PMT_Int)
         {
             UISprite_WJType.spriteName = ("icon_zhi");
         }

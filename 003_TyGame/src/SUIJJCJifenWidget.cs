@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System;
 using System.Linq;
 using ixtador;
-using UnityEngine.SceneManagement;
 using TyGame;
 
 /// <summary>

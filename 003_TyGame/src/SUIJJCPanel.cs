@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Ty;
 using UnityEngine;
+using SG;
 using TyGame;
 
 /// <summary>
@@ -676,7 +677,7 @@ public class SUIJJCPanel : SUIPanelMobile
     private void UpdateArenaCiShu()
     {
         //挑战次数
-        UILabel_MianFeiNumber.text = PawnManager.MainPlayer.GetHuoBi((int)ixtador.ItemTemplatetypeLeixing.JingjichangCishu).Count.ToString();
+        UILabel_MianFeiNumber.text = PawnManager.MainPlayer.GetHuoBi((int)MoneyType.JingjichangCishu).Count.ToString();
     }
 
     /// <summary>
@@ -1131,15 +1132,15 @@ public class SUIJJCPanel : SUIPanelMobile
                 {
                     // Only coin, premium and fragment currencies have labels, but every currency
                     // is added to SaveJiangLiItems.
-                    if (ItemDropItem.DaojuConfig.DiaoLaHuoBiIDHao == (int)ixtador.ItemTemplatetypeLeixing.TongQian)
+                    if (ItemDropItem.DaojuConfig.DiaoLaHuoBiIDHao == (int)MoneyType.TongQian)
                     {
                         UILabel_TongQianLQ.text = ItemDropItem.DaojuConfig.DiaoLaShuLiang.ToString();
                     }
-                    else if (ItemDropItem.DaojuConfig.DiaoLaHuoBiIDHao == (int)ixtador.ItemTemplatetypeLeixing.YuanBao)
+                    else if (ItemDropItem.DaojuConfig.DiaoLaHuoBiIDHao == (int)MoneyType.YuanBao)
                     {
                         UILabel_YuanBaoLQ.text = ItemDropItem.DaojuConfig.DiaoLaShuLiang.ToString();
                     }
-                    else if (ItemDropItem.DaojuConfig.DiaoLaHuoBiIDHao == (int)ixtador.ItemTemplatetypeLeixing.SuiPian)
+                    else if (ItemDropItem.DaojuConfig.DiaoLaHuoBiIDHao == (int)MoneyType.SuiPian)
                     {
                         UILabel_SuiPianLQ.text = ItemDropItem.DaojuConfig.DiaoLaShuLiang.ToString();
                     }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using ixtador;
-using UnityEngine.SceneManagement;
 using TyGame;
 /// <summary>
 /// Tavern card for one hero: cost, attributes, stars and a recruit button.
@@ -85,15 +84,15 @@ class SUIJiuGuanItem : SGMonoBehaviour
             return;
         }
         // Other main types keep the previous background sprite.
-        if (PawnInfo.MainType == Enums.PawnMainType.Warrior)
+        if (PawnInfo.MainType == Enums.PawnMainType.PMT_Str)
         {
             BgWJType.spriteName = "ui_jiuguanbg_wu";
         }
-        else if (PawnInfo.MainType == Enums.PawnMainType.Archer)
+        else if (PawnInfo.MainType == Enums.PawnMainType.PMT_Dex)
         {
             BgWJType.spriteName = "ui_jiuguanbg_min";
         }
-        else if (PawnInfo.MainType == Enums.PawnMainType.Mage)
+        else if (PawnInfo.MainType == Enums.PawnMainType.PMT_Int)
         {
             BgWJType.spriteName = "ui_jiuguanbg_zhi";
         }

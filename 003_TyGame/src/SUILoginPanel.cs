@@ -1,3 +1,4 @@
+using LitJson;
 using TyGame;
 using System;
 using System.Collections.Generic;

@@ -1,3 +1,4 @@
+using ixtador;
 using TyGame;
 using System;
 using System.Collections;
@@ -1006,7 +1007,7 @@ public class SUIMainHUDPanel : SUIPanelMobile
     {
         SUIGongHuiPanel.tiaozhuan = false;
         SUIPaiHangBangPanel._kaiqigonghuiPH = false;
-        SUIPaiHangBangPanel.ShowPaiHangBang();
+        SUIPaiHangBangPanel.ShowPaiHangBang(null, Paihangbang.Zhandouli_Zong);
     }
 
     private void UIButton_BtnLianwuchang_Clicked(GameObject go)

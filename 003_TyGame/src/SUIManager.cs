@@ -108,9 +108,9 @@ public class SUIManager : SGMonoBehaviour
             var panel = (SUIPanelMobile)(go.GetComponent(type) ?? go.AddComponent(type));
             m_panels[type] = panel;
             panel.TakeParent();
-            panel.LoadingFinished(this);
             if (active)
                 go.SetActive(true);
+            panel.LoadingFinished(this);
             return panel;
         }
         finally

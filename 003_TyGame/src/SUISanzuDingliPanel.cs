@@ -717,7 +717,7 @@ public class SUISanzuDingliPanel : SUIPanelMobile
         ClosePanel();
 
         // When the panel was reached through a jump, closing it returns to SUIDianJiangTaiPanel.
-        if (GameLogic.TiaoZhuan_Type != TiaoZhuan_TYpe.TiaoZhuan_None)
+        if (GameLogic.TiaoZhuan_Type != TiaozhuanBackPanel.Null)
         {
             SUIManager.Instance.ShowUIPanel(typeof(SUIDianJiangTaiPanel));
         }

@@ -101,12 +101,11 @@ public class SUISelectBodyPanel : SUIPanelMobile
             return;
         }
 
-        bool isMini = false;
-        // If the name is invalid, isMini tells too short from too long. Every other failure is
-        // reported as too long.
-        if (!UserManager.IsNameValid(StrValidType.UserName, UIInput_NameInput.value, ref isMini))
+        bool isTooLong;
+        // An empty name is reported as too short. Every other failure is reported as too long.
+        if (!UserManager.IsNameValid(StrValidType.UserName, UIInput_NameInput.value, out isTooLong))
         {
-            if (isMini)
+            if (!isTooLong && string.IsNullOrEmpty(UIInput_NameInput.value))
             {
                 //太短
                 ShowMsg(NameManager.FindNameById(10003));

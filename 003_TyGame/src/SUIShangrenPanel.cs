@@ -521,7 +521,7 @@ public  class SUIShangrenPanel :SUIPanelMobile
         }
         // TiaoZhuan_Type is not reset here, so every close opens the other panel while it stays
         // set.
-        if (GameLogic.TiaoZhuan_Type != TiaoZhuanType.TiaoZhuanType_None)
+        if (GameLogic.TiaoZhuan_Type != TiaozhuanBackPanel.Null)
         {
             //打开点将台界面
             SUIManager.Instance.ShowUIPanel(typeof(SUIDianJiangTaiPanel));

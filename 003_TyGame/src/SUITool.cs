@@ -397,11 +397,11 @@ class SUITool
     {
         switch (type)
         {
-            case Enums.PawnMainType.PhysicalFull://物理
+            case Enums.PawnMainType.PMT_Dex://物理
                 return "ui_jiuguanbg_min";
-            case Enums.PawnMainType.MagicFull://魔法
+            case Enums.PawnMainType.PMT_Int://魔法
                 return "ui_jiuguanbg_zhi";
-            case Enums.PawnMainType.Insignificant://不限
+            case Enums.PawnMainType.PMT_None://不限
             default:
                 return "ui_jiuguanbg_wu";
         }
@@ -414,11 +414,11 @@ class SUITool
     {
         switch (type)
         {
-            case Enums.IconAtlasType.Head:
+            case Enums.IconAtlasType.IconAtlas_Head:
                 return SUIMainHUDPanel.HeadAtlas;
-            case Enums.IconAtlasType.Fuben:
+            case Enums.IconAtlasType.IconAtlas_Fuben:
                 return SUIMainHUDPanel.FubenAtlas;
-            case Enums.IconAtlasType.Item:
+            case Enums.IconAtlasType.IconAtlas_Item:
                 return SUIMainHUDPanel.ItemAtlas;
             // Unknown types fall back to the item atlas.
             default:
@@ -793,7 +793,7 @@ class SUITool
         if (config == null)
             return sGuangHuanShuxing;
 
-        if (config.AttribType1 == Enums.PawnAttribType.PhysicalDefend)
+        if (config.AttribType1 == Enums.PawnAttribType.PAT_PDef)
         {
             // Only PhysicalDefend values are scaled by 100 before being substituted: 0.1 becomes
             // "10".
@@ -817,40 +817,40 @@ class SUITool
         // Attribute types not listed give an empty string, not a bare "+value".
         switch (pawnAttribType)
         {
-            case Enums.PawnAttribType.Melee://物理强度
+            case Enums.PawnAttribType.PAT_Str://物理强度
                 str = NameManager.FindNameById(2051) + "+" + value2;
                 break;
-            case Enums.PawnAttribType.Magic:
+            case Enums.PawnAttribType.PAT_Int:
                 str = NameManager.FindNameById(2052) + "+" + value2;
                 break;
-            case Enums.PawnAttribType.Speed:
+            case Enums.PawnAttribType.PAT_Dex:
                 str = NameManager.FindNameById(2053) + "+" + value2;
                 break;
-            case Enums.PawnAttribType.PhysicalAttack:
+            case Enums.PawnAttribType.PAT_PAtt:
                 str = NameManager.FindNameById(2055) + "+" + value2;
                 break;
-            case Enums.PawnAttribType.MagicAttack:
+            case Enums.PawnAttribType.PAT_MAtt:
                 str = NameManager.FindNameById(2056) + "+" + value2;
                 break;
-            case Enums.PawnAttribType.PhysicalCrit:
+            case Enums.PawnAttribType.PAT_CritPro:
                 str = NameManager.FindNameById(2057) + "+" + value2;
                 break;
             case Enums.PawnAttribType.MagicCrit:
                 str = NameManager.FindNameById(2059) + "+" + value2;
                 break;
-            case Enums.PawnAttribType.CriticalDamage:
+            case Enums.PawnAttribType.PAT_CritNum:
                 str = NameManager.FindNameById(2058) + "+" + value2;
                 break;
-            case Enums.PawnAttribType.Hp:
+            case Enums.PawnAttribType.PAT_HPRe:
                 str = NameManager.FindNameById(2062) + "+" + value2;
                 break;
-            case Enums.PawnAttribType.MaxBlood:
+            case Enums.PawnAttribType.PAT_HP:
                 str = NameManager.FindNameById(2063) + "+" + value2;
                 break;
-            case Enums.PawnAttribType.PhysicalDefend:
+            case Enums.PawnAttribType.PAT_PDef:
                 str = NameManager.FindNameById(2064) + "+" + value2;
                 break;
-            case Enums.PawnAttribType.MagicDefend:
+            case Enums.PawnAttribType.PAT_MDef:
                 str = NameManager.FindNameById(2065) + "+" + value2;
                 break;
 		}
@@ -1206,28 +1206,28 @@ class SUITool
         string str = string.Empty;
         switch (type)
         {
-            case Enums.SkillDefineType.TongYong:
+            case Enums.SkillDefineType.SDeT_Fire:
                 str = NameManager.FindNameById(38006);
                 break;
-            case Enums.SkillDefineType.WuLi:
+            case Enums.SkillDefineType.SDeT_Ice:
                 str = NameManager.FindNameById(38005);
                 break;
-            case Enums.SkillDefineType.JinSuo:
+            case Enums.SkillDefineType.SDeT_Lightening:
                 str = NameManager.FindNameById(38008);
                 break;
-            case Enums.SkillDefineType.MoFa:
+            case Enums.SkillDefineType.SDeT_MImmune:
                 str = NameManager.FindNameById(38004);
                 break;
-            case Enums.SkillDefineType.BuBing:
+            case Enums.SkillDefineType.SDeT_None:
                 str = NameManager.FindNameById(38001);
                 break;
-            case Enums.SkillDefineType.QiBing:
+            case Enums.SkillDefineType.SDeT_Normal:
                 str = NameManager.FindNameById(38002);
                 break;
-            case Enums.SkillDefineType.GongBing:
+            case Enums.SkillDefineType.SDeT_PImmune:
                 str = NameManager.FindNameById(38003);
                 break;
-            case Enums.SkillDefineType.NvBing:
+            case Enums.SkillDefineType.SDeT_Poison:
                 str = NameManager.FindNameById(38007);
                 break;
         }
@@ -1525,16 +1525,16 @@ class SUITool
         {
             switch ((Enums.GuildPositionType)tempMember.MemberInfo.MemberPosition)
             {
-                case Enums.GuildPositionType.GuildLeader:
+                case Enums.GuildPositionType.President:
                     pId = NameManager.FindNameById(14001);
                     break;
-                case Enums.GuildPositionType.ViceLeader:
+                case Enums.GuildPositionType.VicePresident:
                     pId = NameManager.FindNameById(14002);
                     break;
-                case Enums.GuildPositionType.ZhongLangJiang:
+                case Enums.GuildPositionType.Senior:
                     pId = NameManager.FindNameById(14003);
                     break;
-                case Enums.GuildPositionType.NormalMember:
+                case Enums.GuildPositionType.Member:
                     pId = NameManager.FindNameById(14004);
                     break;
                 default:

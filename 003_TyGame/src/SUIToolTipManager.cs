@@ -315,28 +315,28 @@ internal class SUIToolTipManager : SGMonoBehaviour
     {
         if (GameTalk != null)
         {
-            if (GameTalk.IsActive())
+            if (GameTalk.isActiveAndEnabled)
             {
                 GameTalk.SetUIWidgetVisible(visible);
             }
         }
         if (NoobGuideBtn != null)
         {
-            if (NoobGuideBtn.IsActive())
+            if (NoobGuideBtn.isActiveAndEnabled)
             {
                 NoobGuideBtn.SetUIWidgetVisible(visible);
             }
         }
         if (NoobGuideBtn2 != null)
         {
-            if (NoobGuideBtn2.IsActive())
+            if (NoobGuideBtn2.isActiveAndEnabled)
             {
                 NoobGuideBtn2.SetUIWidgetVisible(visible);
             }
         }
         if (NoobGuideBtnEmpty != null)
         {
-            if (NoobGuideBtnEmpty.IsActive())
+            if (NoobGuideBtnEmpty.isActiveAndEnabled)
             {
                 NoobGuideBtnEmpty.SetUIWidgetVisible(visible);
             }

@@ -123,7 +123,7 @@ public class SUIYuanZhenPanel : SUIPanelMobile
     void UIButton_BtnClose_Clicked (GameObject go)
     {
         ClosePanel();
-        if(GameLogic.TiaoZhuan_Type != UITiaoZhuan.None)//选择过跳转系统
+        if(GameLogic.TiaoZhuan_Type != TiaozhuanBackPanel.Null)//选择过跳转系统
         {
             SUIManager.Instance.ShowUIPanel(typeof(SUIDianJiangTaiPanel)); }
     }

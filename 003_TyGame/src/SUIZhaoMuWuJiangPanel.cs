@@ -163,15 +163,15 @@ public class SUIZhaoMuWuJiangPanel : SUIPanelMobile
 
         UILabel_LbName.text = NameManager.FindNameById(pawnInfo.Name);
 
-        if (pawnInfo.MainType == Enums.PawnMainType.WuJiang)
+        if (pawnInfo.MainType == Enums.PawnMainType.PMT_Str)
         {
             UISprite_SpPawnType.spriteName = "icon_wu";
         }
-        else if (pawnInfo.MainType == Enums.PawnMainType.MinBing)
+        else if (pawnInfo.MainType == Enums.PawnMainType.PMT_Dex)
         {
             UISprite_SpPawnType.spriteName = "icon_min";
         }
-        else if (pawnInfo.MainType == Enums.PawnMainType.XiangBing)
+        else if (pawnInfo.MainType == Enums.PawnMainType.PMT_Int)
         {
             UISprite_SpPawnType.spriteName = "icon_zhi";
         }

@@ -283,19 +283,19 @@ public class ShangrenManager
                 huobiLeixing = shangdianItem.MoneyType;
                 switch (shangdianItem.MoneyType)
                 {
-                    case (int)ResourceType.TONG_QIAN:
+                    case (int)MoneyType.TongQian:
                         return price.TongqianPrice;
-                    case (int)ResourceType.YUAN_BAO:
+                    case (int)MoneyType.YuanBao:
                         return price.YuanbaoPrice;
-                    case (int)ResourceType.RONG_YU:
+                    case (int)MoneyType.Rongyu:
                         return price.RongyuPrice;
-                    case (int)ResourceType.GONG_XIAN:
+                    case (int)MoneyType.GongXian:
                         return price.GongxianPrice;
-                    case (int)ResourceType.TI_LI:
+                    case (int)MoneyType.ZiZhong:
                         return price.ZizhongPrice;
-                    case (int)ResourceType.GONG_XUN:
+                    case (int)MoneyType.GongXun:
                         return price.GongxunPrice;
-                    case (int)ResourceType.SHEN_WANG:
+                    case (int)MoneyType.ShengWang:
                         return price.ShengwangPrice;
                 }
             }
@@ -310,19 +310,19 @@ public class ShangrenManager
                 huobiLeixing = shangdianItem.MoneyType;
                 switch (shangdianItem.MoneyType)
                 {
-                    case (int)ResourceType.TONG_QIAN:
+                    case (int)MoneyType.TongQian:
                         return price.TongqianPrice;
-                    case (int)ResourceType.YUAN_BAO:
+                    case (int)MoneyType.YuanBao:
                         return price.YuanbaoPrice;
-                    case (int)ResourceType.RONG_YU:
+                    case (int)MoneyType.Rongyu:
                         return price.RongyuPrice;
-                    case (int)ResourceType.GONG_XIAN:
+                    case (int)MoneyType.GongXian:
                         return price.GongxianPrice;
-                    case (int)ResourceType.TI_LI:
+                    case (int)MoneyType.ZiZhong:
                         return price.ZizhongPrice;
-                    case (int)ResourceType.GONG_XUN:
+                    case (int)MoneyType.GongXun:
                         return price.GongxunPrice;
-                    case (int)ResourceType.SHEN_WANG:
+                    case (int)MoneyType.ShengWang:
                         return price.ShengwangPrice;
                 }
             }
@@ -330,7 +330,7 @@ public class ShangrenManager
         // Reached when the slot has neither item, when no price or shop config row matches, or
         // when MoneyType is none of the listed currencies. The out value is always set before
         // returning.
-        huobiLeixing = (int)ResourceType.YUAN_BAO;
+        huobiLeixing = (int)MoneyType.YuanBao;
         return 999999;
     }
 

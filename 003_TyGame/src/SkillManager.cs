@@ -82,12 +82,12 @@ public class SkillManager
             if (pawnSkill == null)
                 continue;
             // Commander skills and combo skills are kept out of the per-hero lists.
-            if (pawnSkill.ReleaseType == Enums.SkillReleaseType.SRT_JUNJI)
+            if (pawnSkill.ReleaseType == Enums.SkillReleaseType.SRT_Junshi)
             {
                 DicJunshiJinengConfig[pawnSkill.ID] = pawnSkill;
                 continue;
             }
-            if (pawnSkill.ReleaseType == Enums.SkillReleaseType.SRT_GROUP_ACTIVE)
+            if (pawnSkill.ReleaseType == Enums.SkillReleaseType.SRT_Zuhe)
             {
                 DictZuHeJi[pawnSkill.ID] = pawnSkill;
                 continue;
@@ -421,34 +421,34 @@ public class SkillManager
         switch (pawnSkill.BuffEffect1)
         {
             case Enums.EffectType.ET_HP:
-                if (pawnSkill.BuffDamType == Enums.BuffDamType.BUFF_DAM_PER)
+                if (pawnSkill.BuffDamType == Enums.BuffDamType.BDT_Perc)
                 {
                     // Convert.ToInt32 rounds halves to the even neighbour, so 2.5 becomes 2 and
                     // 3.5 becomes 4.
                     attr.MaxHP += Convert.ToInt32(attr.MaxHP * value * 0.01);
                 }
-                else if (pawnSkill.BuffDamType == Enums.BuffDamType.BUFF_DAM_CON)
+                else if (pawnSkill.BuffDamType == Enums.BuffDamType.BDT_Num)
                 {
                     attr.MaxHP += Convert.ToInt32(value);
                 }
                 break;
             case Enums.EffectType.ET_HPResume:
-                if (pawnSkill.BuffDamType == Enums.BuffDamType.BUFF_DAM_PER)
+                if (pawnSkill.BuffDamType == Enums.BuffDamType.BDT_Perc)
                 {
                     attr.HPReSpeed += Convert.ToInt32(attr.HPReSpeed * value * 0.01);
                 }
-                else if (pawnSkill.BuffDamType == Enums.BuffDamType.BUFF_DAM_CON)
+                else if (pawnSkill.BuffDamType == Enums.BuffDamType.BDT_Num)
                 {
                     attr.HPReSpeed += Convert.ToInt32(value);
                 }
                 break;
             case Enums.EffectType.ET_Str:
                 int addstr = 0;
-                if (pawnSkill.BuffDamType == Enums.BuffDamType.BUFF_DAM_PER)
+                if (pawnSkill.BuffDamType == Enums.BuffDamType.BDT_Perc)
                 {
                     addstr = Convert.ToInt32(attr.Str * value * 0.01);
                 }
-                else if (pawnSkill.BuffDamType == Enums.BuffDamType.BUFF_DAM_CON)
+                else if (pawnSkill.BuffDamType == Enums.BuffDamType.BDT_Num)
                 {
                     addstr = Convert.ToInt32(value);
                 }
@@ -459,11 +459,11 @@ public class SkillManager
                 break;
             case Enums.EffectType.ET_Dex:
                 int adddex = 0;
-                if (pawnSkill.BuffDamType == Enums.BuffDamType.BUFF_DAM_PER)
+                if (pawnSkill.BuffDamType == Enums.BuffDamType.BDT_Perc)
                 {
                     adddex = Convert.ToInt32(attr.Dex * value * 0.01);
                 }
-                else if (pawnSkill.BuffDamType == Enums.BuffDamType.BUFF_DAM_CON)
+                else if (pawnSkill.BuffDamType == Enums.BuffDamType.BDT_Num)
                 {
                     adddex = Convert.ToInt32(value);
                 }
@@ -472,11 +472,11 @@ public class SkillManager
                 break;
             case Enums.EffectType.ET_Int:
                 int addint = 0;
-                if (pawnSkill.BuffDamType == Enums.BuffDamType.BUFF_DAM_PER)
+                if (pawnSkill.BuffDamType == Enums.BuffDamType.BDT_Perc)
                 {
                     addint = Convert.ToInt32(attr.Int * value * 0.01);
                 }
-                else if (pawnSkill.BuffDamType == Enums.BuffDamType.BUFF_DAM_CON)
+                else if (pawnSkill.BuffDamType == Enums.BuffDamType.BDT_Num)
                 {
                     addint = Convert.ToInt32(value);
                 }
@@ -507,7 +507,7 @@ public class SkillManager
         }
 
         // Only a constant MP bonus reaches the callback. A percentage MP bonus is not reported.
-        if (pawnSkill.BuffEffect1 == Enums.EffectType.ET_MP && pawnSkill.BuffDamType == Enums.BuffDamType.BUFF_DAM_CON)
+        if (pawnSkill.BuffEffect1 == Enums.EffectType.ET_MP && pawnSkill.BuffDamType == Enums.BuffDamType.BDT_Num)
         {
             float value = pawnSkill.OnceDamage + pawnSkill.OnceDamageAdd * (junshiji.Level - 1);
             if (null != action)
@@ -596,24 +596,24 @@ public class SkillManager
         {
             // With bAdd set, PHYDEFENCE only affects SDT_PHY attacks and MAGDEFENCE only affects
             // SDT_TAC attacks, and the value is added.
-            if (effectType == Enums.EffectType.ET_PDamReduce && attackSkill.SkillDamageType == Enums.SkillDamageType.SDT_PHY)
+            if (effectType == Enums.EffectType.ET_PDamReduce && attackSkill.SkillDamageType == Enums.SkillDamageType.SDT_PAtt)
             {
-                if (pawnSkill.BuffDamType == Enums.BuffDamType.BUFF_DAM_PER)
+                if (pawnSkill.BuffDamType == Enums.BuffDamType.BDT_Perc)
                 {
                     baseNum += Convert.ToInt32(baseNum * value * 0.01);
                 }
-                else if (pawnSkill.BuffDamType == Enums.BuffDamType.BUFF_DAM_CON)
+                else if (pawnSkill.BuffDamType == Enums.BuffDamType.BDT_Num)
                 {
                     baseNum += Convert.ToInt32(value);
                 }
             }
-            else if (effectType == Enums.EffectType.ET_MDamReduce && attackSkill.SkillDamageType == Enums.SkillDamageType.SDT_TAC)
+            else if (effectType == Enums.EffectType.ET_MDamReduce && attackSkill.SkillDamageType == Enums.SkillDamageType.SDT_MAtt)
             {
-                if (pawnSkill.BuffDamType == Enums.BuffDamType.BUFF_DAM_PER)
+                if (pawnSkill.BuffDamType == Enums.BuffDamType.BDT_Perc)
                 {
                     baseNum += Convert.ToInt32(baseNum * value * 0.01);
                 }
-                else if (pawnSkill.BuffDamType == Enums.BuffDamType.BUFF_DAM_CON)
+                else if (pawnSkill.BuffDamType == Enums.BuffDamType.BDT_Num)
                 {
                     baseNum += Convert.ToInt32(value);
                 }
@@ -623,24 +623,24 @@ public class SkillManager
         {
             // With bAdd clear, PHYDAMAGE and MAGDAMAGE subtract the value instead, with the same
             // pairing of damage types.
-            if (effectType == Enums.EffectType.ET_PDam && attackSkill.SkillDamageType == Enums.SkillDamageType.SDT_PHY)
+            if (effectType == Enums.EffectType.ET_PDam && attackSkill.SkillDamageType == Enums.SkillDamageType.SDT_PAtt)
             {
-                if (pawnSkill.BuffDamType == Enums.BuffDamType.BUFF_DAM_PER)
+                if (pawnSkill.BuffDamType == Enums.BuffDamType.BDT_Perc)
                 {
                     baseNum += Convert.ToInt32(baseNum * (-value) * 0.01);
                 }
-                else if (pawnSkill.BuffDamType == Enums.BuffDamType.BUFF_DAM_CON)
+                else if (pawnSkill.BuffDamType == Enums.BuffDamType.BDT_Num)
                 {
                     baseNum += Convert.ToInt32(-value);
                 }
             }
-            else if (effectType == Enums.EffectType.ET_MDam && attackSkill.SkillDamageType == Enums.SkillDamageType.SDT_TAC)
+            else if (effectType == Enums.EffectType.ET_MDam && attackSkill.SkillDamageType == Enums.SkillDamageType.SDT_MAtt)
             {
-                if (pawnSkill.BuffDamType == Enums.BuffDamType.BUFF_DAM_PER)
+                if (pawnSkill.BuffDamType == Enums.BuffDamType.BDT_Perc)
                 {
                     baseNum += Convert.ToInt32(baseNum * (-value) * 0.01);
                 }
-                else if (pawnSkill.BuffDamType == Enums.BuffDamType.BUFF_DAM_CON)
+                else if (pawnSkill.BuffDamType == Enums.BuffDamType.BDT_Num)
                 {
                     baseNum += Convert.ToInt32(-value);
                 }

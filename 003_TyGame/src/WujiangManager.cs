@@ -272,7 +272,7 @@ public class WujiangManager
         {
             if (!m_PawnObjDict.TryGetValue(nTypeID, out pawnObj))
             {
-                pawnObj = new PawnObj(nTypeID);
+                pawnObj = new PawnObj(nTypeID, null);
                 pawnObj.RefreshPawnInfomation();
                 AddPlayer(pawnObj);
             }
@@ -581,11 +581,11 @@ public class WujiangManager
         if (newLevel == (int)ConfigHelper.GetCommonConfigValue(CommonConfig.AddFightPawnsLevel))
         {
             var pawns = m_PawnObjDict.Values;
-            var allMainPawns = pawns.Where(item => item.PawnInfo != null && item.PawnInfo.MainType == PawnMainType.kPawnMainTypeSoldier).ToList();
+            var allMainPawns = pawns.Where(item => item.PawnInfo != null && item.PawnInfo.MainType == PawnMainType.PMT_Dex).ToList();
             allMainPawns = allMainPawns.GetRandomList(3).ToList();
 
-            var allWarriorPawns = pawns.Where(item => item.PawnInfo != null && item.PawnInfo.MainType == PawnMainType.kPawnMainTypeWarrior).ToList().GetRandomList(3);
-            var allSorcerer = pawns.Where(item => item.PawnInfo != null && item.PawnInfo.MainType == PawnMainType.kPawnMainTypeSorcerer).ToList().GetRandomList(3);
+            var allWarriorPawns = pawns.Where(item => item.PawnInfo != null && item.PawnInfo.MainType == PawnMainType.PMT_Str).ToList().GetRandomList(3);
+            var allSorcerer = pawns.Where(item => item.PawnInfo != null && item.PawnInfo.MainType == PawnMainType.PMT_Int).ToList().GetRandomList(3);
             allMainPawns.AddRange(allWarriorPawns);
             allMainPawns.AddRange(allSorcerer);
             var randomList = allMainPawns.GetRandomList(5).ToArray();

@@ -621,6 +621,8 @@ namespace ixtador
             PAT_CritPro = 12,
             [global::ProtoBuf.ProtoEnum(Name=@"PAT_CritNum", Value=13)]
             PAT_CritNum = 13,
+            [global::ProtoBuf.ProtoEnum(Name=@"MagicCrit", Value=101)]
+            MagicCrit = 101,
         }
         
         /// <summary>
@@ -773,6 +775,10 @@ namespace ixtador
             SRT_Junshi = 6,
             [global::ProtoBuf.ProtoEnum(Name=@"SRT_Zuhe", Value=7)]
             SRT_Zuhe = 7,
+            [global::ProtoBuf.ProtoEnum(Name=@"SKILL_BUFF", Value=101)]
+            SKILL_BUFF = 101,
+            [global::ProtoBuf.ProtoEnum(Name=@"SKILL_DEBUFF", Value=102)]
+            SKILL_DEBUFF = 102,
         }
         
         /// <summary>
@@ -802,6 +808,16 @@ namespace ixtador
             Rand = 8,
             [global::ProtoBuf.ProtoEnum(Name=@"RandTeam", Value=9)]
             RandTeam = 9,
+            [global::ProtoBuf.ProtoEnum(Name=@"LINE_TARGET", Value=102)]
+            LINE_TARGET = 102,
+            [global::ProtoBuf.ProtoEnum(Name=@"RANK_TARGET", Value=103)]
+            RANK_TARGET = 103,
+            [global::ProtoBuf.ProtoEnum(Name=@"SKILL_TARGET_TEAM_ENEMY", Value=105)]
+            SKILL_TARGET_TEAM_ENEMY = 105,
+            [global::ProtoBuf.ProtoEnum(Name=@"SP_TARGET", Value=101)]
+            SP_TARGET = 101,
+            [global::ProtoBuf.ProtoEnum(Name=@"SPE_TARGET", Value=104)]
+            SPE_TARGET = 104,
         }
         
         /// <summary>

@@ -246,7 +246,7 @@ namespace ixtador
             // A right is granted only when the config field is exactly 1; any other value, a
             // missing position row, None or Undefined all give false.
             if (positionRight == GuildPostionRight.None
-                || positionType == GuildPositionType.Undefined)
+                || positionType == GuildPositionType.NoneGuildPosition)
                 return false;
 
             PositionRightConfig positionRightConfig = null;
@@ -317,7 +317,7 @@ namespace ixtador
         /// </summary>
         public static bool IsGuildPositionCanManageGuild(GuildPositionType positionType)
         {
-            return positionType == GuildPositionType.Chairman || positionType == GuildPositionType.VicePresident;
+            return positionType == GuildPositionType.President || positionType == GuildPositionType.VicePresident;
         }
 
         /// <summary>
@@ -366,12 +366,12 @@ namespace ixtador
             {
                 switch (positionType)
                 {
-                    case GuildPositionType.Beginner:
+                    case GuildPositionType.Member:
                         number = guildLevelConfig.MemberNum;
                         break;
-                    case GuildPositionType.Undefined:
+                    case GuildPositionType.NoneGuildPosition:
                         break;
-                    case GuildPositionType.Chairman:
+                    case GuildPositionType.President:
                         number = 1;
                         break;
                     case GuildPositionType.Senior:

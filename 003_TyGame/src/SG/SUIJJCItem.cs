@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using UnityEngine;
 using TyGame;
+using ixtador;
 
 namespace SG
 {
