@@ -4,7 +4,7 @@ using UnityEngine;
 public static class ComponentExtention
 {
     // includeChildren: also (re)activates the children, as NGUITools does for whole widget trees.
-    public static void SetActiveByNGUITools(this GameObject go, bool active, bool includeChildren = false)
+    public static void SetActiveByNGUITools(this GameObject go, bool active = true, bool includeChildren = false)
     {
         if (go == null)
             return;
@@ -14,7 +14,7 @@ public static class ComponentExtention
         NGUITools.SetActive(go, active);
     }
 
-    public static void SetActiveByNGUITools(this Component c, bool active, bool includeChildren = false)
+    public static void SetActiveByNGUITools(this Component c, bool active = true, bool includeChildren = false)
     {
         if (c != null)
             c.gameObject.SetActiveByNGUITools(active, includeChildren);

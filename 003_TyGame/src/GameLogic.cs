@@ -2329,7 +2329,7 @@ public partial class GameLogic : MonoBehaviour
             case NoobGuideGroup.ZhandouXiaozhao:
                 break;
             case NoobGuideGroup.Guanghuan:
-                isTodo = SUIWuJiangPanel.IsPawnHasItemKeJinjie();
+                isTodo = true; // gated by the group's rank only
                 break;
             case NoobGuideGroup.ZhandouZuheji:
                 break;

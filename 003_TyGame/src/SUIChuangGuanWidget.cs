@@ -1,6 +1,7 @@
 using UnityEngine;
 using ixtador;
 using TyGame;
+using Ty;
 
 /// <summary>
 /// Stage node on the challenge map. CanFight is 0 for the next playable stage, 1 for a cleared

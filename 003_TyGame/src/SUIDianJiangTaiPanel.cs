@@ -93,7 +93,7 @@ public class SUIDianJiangTaiPanel : SUIPanelMobile
         // the position comes from the freshly built _listPawnGet.
         if (GameLogic.IsDoingXinshouZhiyin)
         {
-            if (GameLogic.CurNoobGroup == 9007199254740992L || GameLogic.CurNoobGroup == 268435456u)
+            if ((long)GameLogic.CurNoobGroup == 9007199254740992L || (long)GameLogic.CurNoobGroup == 268435456u)
             {
                 GameLogicHelpJinjiePawnPos(GameLogic.GameLogicHelpWujiangpanelPawn.PawnID);
             }

@@ -67,7 +67,7 @@ public class SUIFightWujiangSelectItem : SGMonoBehaviour
     /// <param name="pawnObj">武将</param>
     /// <param name="Action">选择回调</param>
     /// <param name="showName">是否显示名字</param>
-    public void InitSelectItem(PawnObj pawnObj, Action<SUIFightWujiangSelectItem> Action, bool showName = true)
+    public void InitSelectItem(PawnObj pawnObj, Action<SUIFightWujiangSelectItem> Action = null, bool showName = true)
     {
         // A null pawnObj blanks the icon, level, name and type, uses the rank-0 frame and hides
         // every star. The callback is replaced last.

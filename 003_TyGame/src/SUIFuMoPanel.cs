@@ -470,7 +470,7 @@ public class SUIFuMoPanel : SUIPanelMobile {
     {
         // Candidate materials are card-type items flagged BeFumoMaterial == 1, listed by ascending
         // Quality.
-        _listFuMoCailiao = PawnManager.MainPlayer.ItemManager.GetListItem(ItemType.YongtuType.Card);
+        _listFuMoCailiao = PawnManager.MainPlayer.ItemManager.GetListItem(1);
         _listFuMoCailiao = _listFuMoCailiao.Where(item => item.ItemInfoConfig.BeFumoMaterial == 1).ToList();
         _listFuMoCailiao = _listFuMoCailiao.OrderBy(Item => Item.Quality).ToList();
         // Grid children are reused across refreshes. Only the shortfall is instantiated, and

@@ -338,7 +338,7 @@ public class SUIFubenPanel : SUIPanelMobile
 
 				else
 				{
-					BtnSelectZhangjie(FubenManager.DicFubenElite.MyFirst().Value.First().ZhangjieName);
+					BtnSelectZhangjie(FubenManager.DicFubenElite.First().Value.First().ZhangjieName);
 					BtnChangeEliteFuben(null);
 				}
 
@@ -855,7 +855,7 @@ public class SUIFubenPanel : SUIPanelMobile
         else
         {
             _curSelectZhangjieID =
-                FubenManager.DicFubenElite.MyFirst()
+                FubenManager.DicFubenElite.First()
                     .Value.First()
                     .ZhangjieName;
         }
@@ -879,12 +879,12 @@ public class SUIFubenPanel : SUIPanelMobile
             //判断是否为精英副本最后一关
             if (LastFightEliteFuben != null)
             {
-                if (LastFightEliteFuben.ID < FubenManager.DicFubenElite.MyLast().Value.Last().ID)
+                if (LastFightEliteFuben.ID < FubenManager.DicFubenElite.Last().Value.Last().ID)
                 {
                     ShowFuben = DataTemplate<FubenConfig>.GetData(LastFightEliteFuben.ID + 4);
                 }
             }
-            if (LastFightEliteFuben.ID == FubenManager.DicFubenElite.MyLast().Value.Last().ID)
+            if (LastFightEliteFuben.ID == FubenManager.DicFubenElite.Last().Value.Last().ID)
             {
                 ShowFuben =
                     DataTemplate<FubenConfig>.GetData(
@@ -897,10 +897,10 @@ public class SUIFubenPanel : SUIPanelMobile
         {
             LastFightEliteFuben =
                 DataTemplate<FubenConfig>.GetData(
-                    FubenManager.DicFubenElite.MyFirst().Value.First().ID);
+                    FubenManager.DicFubenElite.First().Value.First().ID);
             ShowFuben =
                 DataTemplate<FubenConfig>.GetData(
-                    FubenManager.DicFubenElite.MyFirst()
+                    FubenManager.DicFubenElite.First()
                        .Value.First()
                         .ID);
 

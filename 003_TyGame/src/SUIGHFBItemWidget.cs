@@ -3,6 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Ty;
 using TyGame;
+using ixtador;
 
 /// <summary>
 /// One guild dungeon entry. It shows the name, icon, boss damage progress and today's reset count,
@@ -113,7 +114,7 @@ public class SUIGHFBItemWidget : SUIWidget
             UISlider_sliderBossHp.SetActiveByNGUITools(true);
             UILabel_lblTipNotOpen.SetActiveByNGUITools(false);
             // The button shows only with the reset right, and the click checks the right again.
-            UIButton_btnChongZhi.SetActiveByNGUITools(GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.ResetBattle));
+            UIButton_btnChongZhi.SetActiveByNGUITools(GuildManager.IsCurrentGuildPositionHasRight(ixtador.GuildPostionRight.ResetBattle));
 
 
             //初始化bossHp
@@ -161,7 +162,7 @@ public class SUIGHFBItemWidget : SUIWidget
     private void UIButton_btnChongZhi_Clicked(GameObject go)
     {
         // Checked again at click time, since the button's visibility was only set at init.
-        if (!GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.ResetBattle))
+        if (!GuildManager.IsCurrentGuildPositionHasRight(ixtador.GuildPostionRight.ResetBattle))
         {
             //警告没权限
             SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70070), SUIAnchorType.Center);

@@ -237,7 +237,7 @@ public class SUIGuildBidPanel : SUIPanelMobile
             return returnBool = false;
         }
         
-        if (!GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.PositionBid))
+        if (!GuildManager.IsCurrentGuildPositionHasRight(ixtador.GuildPostionRight.PositionBid))
         {
             SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70484), SUIAnchorType.Center);
             return returnBool = false;

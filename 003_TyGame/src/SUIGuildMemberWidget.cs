@@ -217,7 +217,7 @@ public class SUIGuildMemberWidget : SUIWidget
     /// </summary>
     private void _btnGuildApplyOk_Clicked(GameObject go)
     {
-        if (GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.AgreeJoin) && GuildJoinRequestData != null)
+        if (GuildManager.IsCurrentGuildPositionHasRight(ixtador.GuildPostionRight.AgreeJoin) && GuildJoinRequestData != null)
         {
             // 判断仙盟人数是否已满
             if (GuildManager.DicGuildMember.Count >= GuildManager.GetGuildMemberTotalNum(GuildManager.CurrentGuildLevel))
@@ -262,7 +262,7 @@ public class SUIGuildMemberWidget : SUIWidget
     /// </summary>
     private void _btnGuildApplyNo_Clicked(GameObject go)
     {
-        if (GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.AgreeJoin) && GuildJoinRequestData != null)
+        if (GuildManager.IsCurrentGuildPositionHasRight(ixtador.GuildPostionRight.AgreeJoin) && GuildJoinRequestData != null)
         {                      
            GuildJoinVerifyResult_C2S.Send(GuildJoinRequestData.UserId, false);
         }

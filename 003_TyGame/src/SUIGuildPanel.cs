@@ -669,7 +669,7 @@ public class SUIGuildPanel : SUIPanelMobile
     /// </summary>
     private bool IsCanJiesanGonghui()
     {
-        if (_curPosition == GuildPositionType.NoneGuildPosition || !GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.GuildDismiss))
+        if (_curPosition == GuildPositionType.NoneGuildPosition || !GuildManager.IsCurrentGuildPositionHasRight(ixtador.GuildPostionRight.GuildDismiss))
         {
             return false;
         }
@@ -683,7 +683,7 @@ public class SUIGuildPanel : SUIPanelMobile
     //确定修改公告按钮
     private void UIButton_btnConfirmXiugaiGonggao_Clicked(GameObject go)
     {
-        if (GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.ChangeNotice))
+        if (GuildManager.IsCurrentGuildPositionHasRight(ixtador.GuildPostionRight.ChangeNotice))
         {
             if (!IsGuildGongGaoNameValid(UILabel_lblGonggaoTochange.text))
                 return;
@@ -1211,7 +1211,7 @@ public class SUIGuildPanel : SUIPanelMobile
             case GuildChangeParmType.Anouncement:
                 break;
             case GuildChangeParmType.Icon:
-                if (GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.ChangeNotice))
+                if (GuildManager.IsCurrentGuildPositionHasRight(ixtador.GuildPostionRight.ChangeNotice))
                 {
                     if (_tempGuildIconConfigToChange != null && _tempGuildIconConfigToChange.ID > 0 && _tempGuildIconConfigToChange.ID != _curGuildInfo.GuildIcon)
                     {

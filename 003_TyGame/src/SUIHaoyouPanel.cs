@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ixtador;
+using Ty;
 
 /// <summary>
 /// The friends window has three tabs (friend list, recommended players, incoming requests) drawn
@@ -410,7 +411,7 @@ public class SUIHaoyouPanel : SUIPanelMobile
             go.transform.localScale = _preHaoyouTemplate.transform.localScale;
         }
 
-        var isInvitation = GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.Invitation);
+        var isInvitation = GuildManager.IsCurrentGuildPositionHasRight(ixtador.GuildPostionRight.Invitation);
         // 刷新item内容
         for (var i = 0; i < friendGrid.transform.childCount; i++)
         {

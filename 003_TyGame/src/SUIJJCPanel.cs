@@ -5,6 +5,7 @@ using Ty;
 using UnityEngine;
 using SG;
 using TyGame;
+using ixtador;
 
 /// <summary>
 /// Arena panel bound to the UIJJC prefab. Server data lives in static fields so it outlives the

@@ -4,6 +4,7 @@ using ixtador;
 using System;
 using System.Linq;
 using TyGame;
+using Ty;
 
 [PanelAttribute("UIJiaNianHua")]
 public class SUIJiaNianHuaPanel : SUIPanelMobile

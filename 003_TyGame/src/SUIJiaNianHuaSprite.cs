@@ -3,6 +3,7 @@ using System.Linq;
 using ixtador;
 using UnityEngine;
 using TyGame;
+using Ty;
 
 // 家年华界面左侧标签页
 public class SUIJiaNianHuaSprite : SGMonoBehaviour

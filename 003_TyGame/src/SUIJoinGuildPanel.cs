@@ -269,7 +269,7 @@ public class SUIJoinGuildPanel : SUIPanelMobile
     {
         // The preview starts on the first icon config entry, matching the fallback used when
         // creating.
-        UISprite_btnGuildIcon.spriteName = GuildManager.GetGuildIcon(GuildManager.DicGuildIconConfig.MyFirst().Key);
+        UISprite_btnGuildIcon.spriteName = GuildManager.GetGuildIcon(GuildManager.DicGuildIconConfig.First().Key);
         UIInput_GuildNameInput.defaultText = NameManager.FindNameById(70427);
         UIInput_GuildLocationInput.defaultText = NameManager.FindNameById(70428);
         UILabel_lblCostYuanbao.text = ConfigHelper.GetCommonConfigValue(CommonConfig.GuildCreateNeedYuanbao).ToString();
@@ -564,7 +564,7 @@ public class SUIJoinGuildPanel : SUIPanelMobile
         {
             // With no icon picked, this falls back to the first DicGuildIconConfig entry, the same
             // one whose sprite InitGuildCreate previews.
-            int Index = _tempGuildIconConfigToChange != null ? _tempGuildIconConfigToChange.ID : GuildManager.DicGuildIconConfig.MyFirst().Value.ID;
+            int Index = _tempGuildIconConfigToChange != null ? _tempGuildIconConfigToChange.ID : GuildManager.DicGuildIconConfig.First().Value.ID;
             // Remove before add keeps one handler however often Create is clicked. Removing a
             // delegate that is not attached does nothing in C#.
             GuildCreateResult_S2C.Received -= HandleGuildCreateResult_S2C_Received;

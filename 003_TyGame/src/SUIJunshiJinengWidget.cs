@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using TyGame;
+using ixtador;
 
 /// <summary>
 /// One card for a single skill config. It shows a locked, upgradeable or capped state and lets the

@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using TyGame;
+using ixtador;
 
 public class SUILiezhuanWujiangWidget : SGMonoBehaviour
 {

@@ -1,6 +1,7 @@
 using UnityEngine;
 using System;
 using TyGame;
+using ixtador;
 
 /// <summary>
 /// Leaderboard row for one guild, filled from an mw.GuildRank passed to InitWidget.

@@ -1,6 +1,7 @@
 using UnityEngine;
 using Ty;
 using TyGame;
+using ixtador;
 
 /// <summary>
 /// Player leaderboard row. A click passes this item to the callback given to InitYingXiongBangItem,

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using TyGame;
+using Ty;
 
 [PanelAttribute("UIPaiHangBang")]
 public class SUIPaiHangBangPanel : SUIPanelMobile

@@ -62,6 +62,11 @@ public class SUIPanelMobile : SGMonoBehaviour
         Destroy(gameObject);
     }
 
+    public void SetActiveByNGUITools(bool active = true, bool includeChildren = false)
+    {
+        ComponentExtention.SetActiveByNGUITools(gameObject, active, includeChildren);
+    }
+
     public void HidePanel()
     {
         if (this != null)

@@ -128,7 +128,7 @@ public class SUIPlayerInfo : SGMonoBehaviour
         {
             // Rights and member count are read again here, because they were last read at refresh
             // time.
-            bool bPosRight = GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.KickOut);
+            bool bPosRight = GuildManager.IsCurrentGuildPositionHasRight(ixtador.GuildPostionRight.KickOut);
             bool bReachLimit = GuildManager.IsGuildMemberCountReachLimit();
             if (bPosRight == false || bReachLimit == true)
             {
@@ -352,7 +352,7 @@ public class SUIPlayerInfo : SGMonoBehaviour
         UIButton_BtnFriend.SetActiveByNGUITools(!PawnManager.MainPlayer.FriendManager.Friends.Any(item =>
             item.UserInfo.UserInfo.Name == CurPlayer.UserInfo.UserInfo.Name));
 
-        bool bPosRight = GuildManager.IsCurrentGuildPositionHasRight(GuildPostionRight.KickOut);
+        bool bPosRight = GuildManager.IsCurrentGuildPositionHasRight(ixtador.GuildPostionRight.KickOut);
         bool bReachLimit = GuildManager.IsGuildMemberCountReachLimit();
         // The invite button is offered only when the viewer may manage members, the guild is not
         // full, and the target has an empty guild name.

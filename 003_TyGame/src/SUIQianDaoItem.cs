@@ -4,6 +4,7 @@ using System;
 using UnityEngine;
 using ProtoBuf;
 using TyGame;
+using ixtador;
 
 /// <summary>
 /// One row of the rewards list. An Init method sets the row's kind and fills up to four reward

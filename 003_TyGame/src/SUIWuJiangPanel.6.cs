@@ -93,6 +93,18 @@ public partial class SUIWuJiangPanel : SUIPanelMobile
         return false;
     }
 
+    // A hint on the roster: the hero can advance or reincarnate now.
+    public static bool IsPawnKejinjieOrKelunhui(PawnObj pawn)
+    {
+        return pawn != null && (WujiangLevelUpHelper.CheckWujiangCanLevelUp(pawn.Pawn) || WujiangLevelUpHelper.CheckWujiangLunhui(pawn));
+    }
+
+    // The hero wears at least one item (gems go into equipment).
+    public static bool IsPawnHasPawnItem(PawnObj pawn)
+    {
+        return pawn != null && pawn.Pawn != null && pawn.Pawn.Items.Any(item => item != null);
+    }
+
     #region 进阶
     void UIButton_BtnJinJie_Clicked(GameObject go)
     {

@@ -365,7 +365,7 @@ public partial class SUIWuJiangPanel : SUIPanelMobile
         Refresh();
         RefreshButtonEffect();  //新手指引专用
 
-        if (GameLogic.IsDoingXinshouZhiyin && GameLogic.CurNoobGroup == 9007199254740992L)  //新手指引专用
+        if (GameLogic.IsDoingXinshouZhiyin && (long)GameLogic.CurNoobGroup == 9007199254740992L)  //新手指引专用
         {
             GameLogicHelpZhuangbeiJinjiePos();
         }

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
+using Ty;
+using ixtador;
 
 [PanelAttribute("UIZuHeJiNeng")]
 public class SUIZuHeJiNengPanel : SUIPanelMobile

@@ -296,4 +296,6 @@ public static class Tuple
     internal static int CombineHashCodes(int h1, int h2) { return ((h1 << 5) + h1) ^ h2; }
 
     internal static int CombineHashCodes(int h1, int h2, int h3) { return CombineHashCodes(CombineHashCodes(h1, h2), h3); }
+
+    public static Tuple<T1, T2, T3> Create<T1, T2, T3>(T1 item1, T2 item2, T3 item3) { return new Tuple<T1, T2, T3>(item1, item2, item3); }
 }

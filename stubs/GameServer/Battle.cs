@@ -1,0 +1,161 @@
+// Stand-in for the game's server: town walk, stamina (J07-J09) and the campaign battle loop (J10-J14): stage
+// requests with a drop seed, sweeps, results with stamina, rank points, hero exp and drops from FubenConfig and the
+// ItemDrop tables, elite resets, star chests and recruiting a defeated hero.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ixtador;
+
+namespace GameServer
+{
+    public partial class Server
+    {
+        public readonly Dictionary<int, BossFuben> Stages = new Dictionary<int, BossFuben>();
+        public readonly List<int> StarAwards = new List<int>();
+        int fightStage, fightSeed;
+        List<int> fightHeroes = new List<int>();
+
+        BossFuben Stage(int id)
+        {
+            if (!Stages.TryGetValue(id, out var b)) Stages[id] = b = new BossFuben { BossFubenID = id };
+            return b;
+        }
+
+        void RegisterTown()
+        {
+            On<UserMove_C2S>((s, m) => { U1.PositionX = m.PositionX; U1.PositionZ = m.PositionZ; });
+            On<BuyXingdongli_C2S>((s, m) =>
+            {
+                int gain = Canshu(97, 60), cap = Canshu(98, 999), price = Cost(2, U2.BuyXingdongliNumToday + 1, 50);
+                if (U2.BuyXingdongliNumToday >= Vip("GoumaiXingdongliCishu", 99) || U2.Xingdongli + gain > cap || !Pay(s, 10002, price)) return;
+                Add2(s, "BuyXingdongliNumToday", 1);
+                Add2(s, "Xingdongli", gain);
+            });
+        }
+
+        // Rolls the drop tables of one drop ID, grants what dropped and lists it as the client shows it.
+        List<ChoujiangItem> Drop(Session s, int dropId, int times = 1)
+        {
+            var got = new List<ChoujiangItem>();
+            for (int t = 0; t < times && dropId != 0; t++)
+            {
+                foreach (var r in Table("ItemDropDaojuConfig").Where(r => N(r, "DiaoLaBiaoIDHao") == dropId && Chance(r)))
+                    got.Add(new ChoujiangItem { HuobiID = N(r, "DiaoLaHuoBiIDHao"), Count = N(r, "DiaoLaShuLiang", 1) });
+                foreach (var r in Table("ItemDropItemConfig").Where(r => N(r, "DiaoLaBiaoIDHao") == dropId && Chance(r)))
+                    got.Add(new ChoujiangItem { TemplateID = N(r, "DiaoLaDaoJuIDHao"), Quality = N(r, "PinZhi", 1), Level = N(r, "DengJi"), Count = N(r, "DiaoLaShuLiang", 1) });
+                foreach (var r in Table("ItemDropWujiangConfig").Where(r => N(r, "DiaoLaBiaoIDHao") == dropId && Chance(r)))
+                    got.Add(new ChoujiangItem { WujiangID = N(r, "DiaoLaWuJiangID"), Level = N(r, "DengJi", 1), Count = 1 });
+            }
+            foreach (var g in got)
+                if (g.HuobiID > 0) Gain(s, g.HuobiID, g.Count);
+                else if (g.WujiangID > 0) { if (Hero(g.WujiangID) == null) AddHero(s, g.WujiangID); }
+                else GiveItem(s, g.TemplateID, g.Count, g.Quality, g.Level);
+            return got;
+        }
+
+        bool Chance(Dictionary<string, string> r) { int p = N(r, "DiaoLaJiLue", 100); return p >= 100 || rng.Next(100) < p; }
+
+        IEnumerable<int> DropIds(Dictionary<string, string> row)
+        {
+            return row == null ? Enumerable.Empty<int>() : row.Where(c => c.Key.EndsWith("DropID")).Select(c => N(row, c.Key)).Where(d => d != 0);
+        }
+
+        // A won stage: stamina, rank points, hero exp, progress and counts; a lost one gives the defeat rank points.
+        void StageReward(Session s, Dictionary<string, string> row, int id, bool win, IEnumerable<int> heroes)
+        {
+            if (!win) { Weiming(s, N(row, "ShibaiJunzhuWeiming")); return; }
+            Add2(s, "Xingdongli", -Math.Min(U2.Xingdongli, N(row, "CostXingdongli")));
+            Weiming(s, N(row, "ShengliJunzhuWeiming"));
+            foreach (int h in heroes) HeroExp(s, Hero(h), N(row, "ShengliWujiangJingyan"));
+            Stage(id).CishuToday++;
+            Add2(s, "FinishFubenCountToday", 1);
+            if (id > U2.MaxFubenID && N(row, "fubeilei", 1) <= 2) Set2(s, "MaxFubenID", id);
+        }
+
+        void RegisterBattle()
+        {
+            On<BattleRequest_C2S>((s, m) =>
+            {
+                var row = Row("FubenConfig", "ID", m.FuBenID);
+                var st = Stage(m.FuBenID);
+                int n = Math.Max(1, m.SaodangCishu);
+                if (st.CishuToday + n > N(row, "meitiancishu", 999)) { s.Send(new BattleRequestResult_S2C { Result = 3 }); return; }
+                if (U2.Xingdongli < n * N(row, "CostXingdongli")) { s.Send(new BattleRequestResult_S2C { Result = 0 }); return; }
+                if (m.SaodangCishu <= 0)
+                {
+                    fightStage = m.FuBenID; fightHeroes = m.WujiangIDList.ToList(); fightSeed = rng.Next(1, int.MaxValue);
+                    s.Send(new BattleRequestResult_S2C { Result = 1, DropSeed = fightSeed });
+                    return;
+                }
+                int free = Math.Max(0, Vip("saodang", 0) - U2.SaodangCishu);
+                if (!TakeTemplate(s, 36001, Math.Max(0, n - free))) { s.Send(new BattleRequestResult_S2C { Result = 0 }); return; }
+                Add2(s, "SaodangCishu", Math.Min(n, free));
+                for (int i = 0; i < n; i++)
+                {
+                    foreach (int d in DropIds(row)) SweepPair(s, Drop(s, d));
+                    SweepPair(s, Drop(s, N(row, "SaoDangEWaiJiangLi")));
+                    StageReward(s, row, m.FuBenID, true, new int[0]);
+                }
+                s.Send(new BossFuben_S2C { BossFubenIDList = { st } });
+                s.Send(new BattleSaodangResult_S2C());
+            });
+            On<BattleQuit_C2S>((s, m) => fightStage = 0);
+            On<BattleResult_C2S>((s, m) =>
+            {
+                int id = fightStage;
+                var row = Row("FubenConfig", "ID", id);
+                var drops = new List<ChoujiangItem>();
+                if (m.Result && id != 0)
+                {
+                    foreach (int d in m.DropIndexList.Count > 0 ? DropIds(row).Take(m.DropIndexList.Count) : DropIds(row)) drops.AddRange(Drop(s, d));
+                    var st = Stage(id);
+                    st.Star = Math.Max(st.Star, Math.Min(3, m.StarNum));
+                    StageReward(s, row, id, true, fightHeroes);
+                    s.Send(new BossFuben_S2C { BossFubenIDList = { st } });
+                }
+                else if (id != 0) StageReward(s, row, id, false, fightHeroes);
+                s.Send(new InitChoujiangItem_S2C { ItemList = drops });
+                s.Send(new BattleResult_S2C { Result = m.Result ? 1 : 0 });
+            });
+            On<ResetEliteFubenNum_C2S>((s, m) =>
+            {
+                var st = Stage(m.FuBenID);
+                if (st.Reset >= Vip("JingyingChongzhiCishu", 99) || !Pay(s, 10002, Cost(9, st.Reset + 1, 20))) return;
+                st.Reset++; st.CishuToday = 0;
+                s.Send(new BossFuben_S2C { BossFubenIDList = { st } });
+            });
+            On<GetFubenStarAwards_C2S>((s, m) =>
+            {
+                var row = Row("FubenxingxingConfig", "ID", m.AwardID);
+                if (StarAwards.Contains(m.AwardID)) return;
+                int stars = Stages.Values.Where(b => Row("FubenConfig", "ID", b.BossFubenID) is var f && f != null && N(f, "ZhangjieName") == N(row, "zhangjieID", -1)).Sum(b => b.Star);
+                if (row != null && stars < N(row, "xingxing")) return;
+                StarAwards.Add(m.AwardID);
+                var got = Drop(s, N(row, "diaoluoID"));
+                int hero = N(row, "wujiangID");
+                if (hero > 0 && Hero(hero) == null) AddHero(s, hero);
+                s.Send(new InitChoujiangItem_S2C { ItemList = got });
+                s.Send(new InitFubenStarAwards_S2C { AwardIDList = { m.AwardID } });
+            });
+            On<ZhaomuWujiang_C2S>((s, m) =>
+            {
+                var row = Row("FubenConfig", "ID", m.FubenID) ?? Row("LiezhuanConfig", "ID", m.FubenID);
+                int hero = N(row, "KeZhaomuWujiang");
+                if (hero == 0 || Hero(hero) != null || Money(10001) < N(row, "CostMoney") * (m.ZhaomuMoney + 1) || Money(10002) < N(row, "CostYuanBao") * m.ZhaomuYuanbao) return;
+                Pay(s, 10001, N(row, "CostMoney") * (m.ZhaomuMoney + 1));
+                Pay(s, 10002, N(row, "CostYuanBao") * m.ZhaomuYuanbao);
+                double p = N(row, "ZhaomuJilv") * 0.01 + m.ZhaomuMoney * N(row, "TongJianDiShengJiLue") * 0.01 + m.ZhaomuYuanbao * N(row, "YuanBaoDiShengJiLue") * 0.01;
+                bool ok = rng.NextDouble() < p;
+                if (ok) AddHero(s, hero);
+                else s.Send(new InitChoujiangItem_S2C { ItemList = Drop(s, N(row, "ZhaomuFail")) });
+                s.Send(new ZhaomuWujiang_S2C { Result = ok ? 1 : 0 });
+            });
+        }
+
+        void SweepPair(Session s, List<ChoujiangItem> got)
+        {
+            s.Send(new InitChoujiangItem_S2C { ItemList = got.Where(g => g.HuobiID == 0).ToList() });
+            s.Send(new InitDropHuobi_S2C { Huobis = got.Where(g => g.HuobiID > 0).Select(g => new Huobi { ID = g.HuobiID, Count = g.Count }).ToList() });
+        }
+    }
+}

@@ -1,0 +1,75 @@
+// Tables through the program's own path: TableTool writes .bytes, ConfigDataLoader fills DataTemplate<T>.
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using ixtador;
+using Xunit;
+
+[Collection("Tables")]
+public class TableTests
+{
+    static string LoadFrom(params (string name, string text)[] tables)
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "tables" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        foreach (var t in tables)
+        {
+            string txt = Path.Combine(dir, t.name + ".txt");
+            File.WriteAllText(txt, t.text);
+            TableTool.Program.Convert(txt, dir);
+        }
+        ConfigDataLoader.GetFilePathHandler = name =>
+            File.Exists(Path.Combine(dir, name + ".bytes")) ? File.ReadAllBytes(Path.Combine(dir, name + ".bytes")) : null;
+        ConfigDataLoader.LoadAll();
+        return dir;
+    }
+
+    [Fact]
+    public void GetDataFindsRowsByOneTwoAndThreeKeyParts()
+    {
+        LoadFrom(("CanShuConfig", "PeiZhiID\tZhi\n118\t1.5\n357\t2\n357\t3\n"),
+            ("UserDefine", "GuanLianWuJiangIDHao\twujiangse\tModel\n3\t4\tPlayer\n5\t1\tGirl\n"),
+            ("BianqiangConfig", "ID1\tID2\tID3\tAtlas\n2\t5\t7\tA\n"));
+        Assert.Equal(1.5f, DataTemplate<CanShuConfig>.GetData(118).Zhi);
+        Assert.Equal(3, DataTemplate<CanShuConfig>.DataCount);
+        Assert.Equal(new[] { 118, 357, 357 }, DataTemplate<CanShuConfig>.GetAllData().Select(r => r.PeiZhiID));
+        Assert.Equal("Girl", DataTemplate<UserDefine>.GetData(5, 1).Model);
+        Assert.Null(DataTemplate<UserDefine>.GetData(5, 2));
+        Assert.Equal("A", DataTemplate<BianqiangConfig>.GetData(2, 5, 7).Atlas);
+        Assert.Empty(DataTemplate<GMConfig>.GetAllData());
+        var all = (IEnumerable)typeof(DataTemplate<>).MakeGenericType(typeof(UserDefine)).InvokeMember("GetAllData",
+            BindingFlags.Public | BindingFlags.Static | BindingFlags.InvokeMethod, null, null, null);
+        Assert.Equal(2, all.Cast<EntryBase>().Count());
+    }
+
+    [Fact]
+    public void CommonConfigValueAndDeepClone()
+    {
+        LoadFrom(("CanShuConfig", "PeiZhiID\tZhi\n118\t1.5\n"));
+        Assert.Equal(1.5f, ConfigHelper.GetCommonConfigValue((CommonConfig)118));
+        Assert.Equal(0f, ConfigHelper.GetCommonConfigValue((CommonConfig)119));
+        var row = DataTemplate<CanShuConfig>.GetData(118);
+        var clone = GameTool.DeepCloneConfig(row);
+        Assert.NotSame(row, clone);
+        Assert.Equal((row.PeiZhiID, row.Zhi), (clone.PeiZhiID, clone.Zhi));
+    }
+
+    [Fact]
+    public void ShippedTablesLoadWithNoRowLost()
+    {
+        string assets = AppContext.BaseDirectory;
+        while (!Directory.Exists(Path.Combine(assets, "Assets", "Tables"))) assets = Path.GetDirectoryName(assets);
+        var files = Directory.GetFiles(Path.Combine(assets, "Assets", "Tables"), "*.txt");
+        LoadFrom(files.Select(f => (Path.GetFileNameWithoutExtension(f), File.ReadAllText(f))).ToArray());
+        foreach (var f in files)
+        {
+            var type = typeof(EntryBase).Assembly.GetType("ixtador." + Path.GetFileNameWithoutExtension(f));
+            int count = (int)typeof(DataTemplate<>).MakeGenericType(type).GetProperty("DataCount").GetValue(null);
+            Assert.Equal(File.ReadAllLines(f).Count(l => l.Trim().Length > 0) - 1, count);
+        }
+        Assert.NotNull(DataTemplate<zhandouchushiweizhi>.GetData(22));
+        Assert.Equal(1, DataTemplate<UserConfig>.GetData(1).ID);
+    }
+}
