@@ -6,9 +6,7 @@ using System.Text;
 using Facebook.Unity;
 using UnityEngine;
 
-/// <summary>
-/// Posts a form to a URL and hands the reply text, parsed as JSON, to a callback on the main thread (null when the request fails).
-/// </summary>
+// Posts a form to a URL and hands the reply text, parsed as JSON, to a callback on the main thread (null when the request fails).
 public class AsyncRequestString : MonoBehaviour
 {
     private static AsyncRequestString _runner;

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 
-/// <summary>
-/// A recharge tier: the yuanbao to recharge (Dang) and its rewards.
-/// </summary>
+// A recharge tier: the yuanbao to recharge (Dang) and its rewards.
 public class Chongzhi
 {
     public int Batch;

@@ -1,6 +1,4 @@
-/// <summary>
-/// A recharge rebate: recharging the amount Dang gives Fan yuanbao back.
-/// </summary>
+// A recharge rebate: recharging the amount Dang gives Fan yuanbao back.
 public class ChongzhiFanli
 {
     public int Batch;

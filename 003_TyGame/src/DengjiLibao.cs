@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 
-/// <summary>
-/// A level gift: reaching rank level Dengji gives its rewards.
-/// </summary>
+// A level gift: reaching rank level Dengji gives its rewards.
 public class DengjiLibao
 {
     public int Batch;

@@ -165,6 +165,7 @@ public partial class GameLogic : MonoBehaviour
     private void Awake()
     {
         GameLogic.Instance = this;
+        DontDestroyOnLoad(gameObject);
 
         //得到所有跟引导有关的函数名
         var funcs = GetType().GetMethods(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);

@@ -53,12 +53,7 @@ public class Globals : MonoBehaviour
         Sdk.AndroidBridge.PayCancel = s => TaiwanChongzhiHelper.Instance.PayCancel(s);
         Sdk.AndroidBridge.PayCompleted = s => TaiwanChongzhiHelper.Instance.PayCompleted(s);
         Sdk.AndroidBridge.LoginReturn = s => { if (SUILoginPanel.Instance != null) SUILoginPanel.Instance.LoginReturn(s); };
-    }
-
-    void Start()
-    {
-        if (SUILoadingPanel.Instance != null)
-            SUILoadingPanel.Instance.Visible = true;
+        // The tables load before any other script reads them.
         if (ConfigDataLoader.GetFilePathHandler == null)
             ConfigDataLoader.GetFilePathHandler = name =>
             {
@@ -67,6 +62,12 @@ public class Globals : MonoBehaviour
             };
         ConfigDataLoader.LoadAll();
         EventManager.Notify(SCEvent.Loading_InitOk);
+    }
+
+    void Start()
+    {
+        if (SUILoadingPanel.Instance != null)
+            SUILoadingPanel.Instance.Visible = true;
         if (PawnManager.MainPlayer != null)
             PawnManager.MainPlayer.InitDataCompleted();
         InitDone = true;

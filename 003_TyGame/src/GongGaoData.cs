@@ -1,6 +1,4 @@
-/// <summary>
-/// One activity notice of the notice panel: tab name, state (EGongGaoState) and texts.
-/// </summary>
+// One activity notice of the notice panel: tab name, state (EGongGaoState) and texts.
 public class GongGaoData
 {
     public string Name;

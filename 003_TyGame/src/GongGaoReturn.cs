@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 
-/// <summary>
-/// The activity notice JSON: panel title, main picture, the pictures with their versions and the notices.
-/// </summary>
+// The activity notice JSON: panel title, main picture, the pictures with their versions and the notices.
 public class GongGaoReturn
 {
     public string Name;

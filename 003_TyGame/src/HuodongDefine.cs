@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using TyGame;
 
-/// <summary>
-/// One running activity (HUODONG3 JSON of HuodongData_S2C): id, type, texts, time span in ticks, the condition bytes and the tiers of its kind.
-/// </summary>
+// One running activity (HUODONG3 JSON of HuodongData_S2C): id, type, texts, time span in ticks, the condition bytes and the tiers of its kind.
 public class HuodongDefine
 {
     public long HuodongID;
@@ -25,10 +23,7 @@ public class HuodongDefine
     public List<SimpleHuodong> SimpleHuodongDatas;
     public List<PaihangbangData> PaihangbangDatas;
 
-    /// <summary>
-    /// Where a last-done time falls against today, a day starting at refreshHour (server time):
-    /// today, within the previous days days, or longer ago.
-    /// </summary>
+    // Where a last-done time falls against today, a day starting at refreshHour (server time): today, within the previous days days, or longer ago.
     public static DoState CheckDoState(DateTime lastTime, int refreshHour, int days)
     {
         DateTime now = ServerTime.CurentServerTime;

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 
-/// <summary>
-/// The HUODONG3 JSON of HuodongData_S2C: every running activity.
-/// </summary>
+// The HUODONG3 JSON of HuodongData_S2C: every running activity.
 public class HuodongReturn
 {
     public List<HuodongDefine> Huodongs;

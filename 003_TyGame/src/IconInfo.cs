@@ -1,6 +1,4 @@
-/// <summary>
-/// A notice picture and its version (a newer version is downloaded again).
-/// </summary>
+// A notice picture and its version (a newer version is downloaded again).
 public class IconInfo
 {
     public string Name;

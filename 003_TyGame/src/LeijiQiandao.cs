@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 
-/// <summary>
-/// A cumulative sign-in tier of an activity.
-/// </summary>
+// A cumulative sign-in tier of an activity.
 public class LeijiQiandao
 {
     public int Batch;

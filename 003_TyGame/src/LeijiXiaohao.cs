@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 
-/// <summary>
-/// A cumulative spending tier: the yuanbao to spend (Xiaohao) and its rewards.
-/// </summary>
+// A cumulative spending tier: the yuanbao to spend (Xiaohao) and its rewards.
 public class LeijiXiaohao
 {
     public int Batch;

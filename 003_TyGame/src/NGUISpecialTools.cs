@@ -1,6 +1,4 @@
-/// <summary>
-/// Older home of the tip anchor names; its SUIAnchorType values are those of the global SUIAnchorType.
-/// </summary>
+// Older home of the tip anchor names; its SUIAnchorType values are those of the global SUIAnchorType.
 public static class NGUISpecialTools
 {
     public static class SUIAnchorType

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 
-/// <summary>
-/// One place band of an activity ranking (places MingciXiaxian..MingciShanxian) with its rewards.
-/// </summary>
+// One place band of an activity ranking (places MingciXiaxian..MingciShanxian) with its rewards.
 public class PaihangbangData
 {
     public int MingciXiaxian;

@@ -857,6 +857,7 @@ public class PlayerCamera : MonoBehaviour
     private readonly System.Collections.Generic.Dictionary<System.Type, CameraMode> m_modes = new System.Collections.Generic.Dictionary<System.Type, CameraMode>();
     private readonly System.Collections.Generic.List<CameraMode> m_prevModes = new System.Collections.Generic.List<CameraMode>();
     private CameraInterpolation m_interpolation;
+    private bool m_entered;
 
     public Actor Target;
     public bool CanDrag;
@@ -891,7 +892,7 @@ public class PlayerCamera : MonoBehaviour
         if (MainCamMode != null && MainCamMode != mode)
         {
             MainCamMode.m_Activated = false;
-            MainCamMode.LeaveMode();
+            if (m_entered) MainCamMode.LeaveMode();
             m_prevModes.Remove(MainCamMode);
             m_prevModes.Add(MainCamMode);
         }
@@ -899,8 +900,7 @@ public class PlayerCamera : MonoBehaviour
         MainCamMode = mode;
         mode.m_Activated = true;
         mode.WillInterpolation = interpolation != null;
-        if (Target != null)
-            mode.EnterMode();
+        Enter(mode);
         m_interpolation = interpolation;
         if (m_interpolation != null)
             m_interpolation.Begin();
@@ -917,8 +917,8 @@ public class PlayerCamera : MonoBehaviour
     {
         if (mode == null || !mode.m_Activated) return;
         mode.m_Activated = false;
-        mode.LeaveMode();
         if (MainCamMode != mode) return;
+        if (m_entered) mode.LeaveMode();
         MainCamMode = null;
         if (m_prevModes.Count > 0)
         {
@@ -926,14 +926,22 @@ public class PlayerCamera : MonoBehaviour
             m_prevModes.RemoveAt(m_prevModes.Count - 1);
             MainCamMode = prev;
             prev.m_Activated = true;
-            if (Target != null)
-                prev.EnterMode();
+            Enter(prev);
         }
+    }
+
+    // A mode is entered once a target exists to look at; until then it waits.
+    void Enter(CameraMode mode)
+    {
+        m_entered = Target != null;
+        if (m_entered)
+            mode.EnterMode();
     }
 
     void LateUpdate()
     {
         if (MainCamMode == null || Target == null) return;
+        if (!m_entered) Enter(MainCamMode);
         MainCamMode.TickMode();
         if (MainCamMode == null) return;
         Transform cam = Camera.main.transform;

@@ -1,6 +1,4 @@
-/// <summary>
-/// An item reward of an activity (JSON from HuodongData_S2C).
-/// </summary>
+// An item reward of an activity (JSON from HuodongData_S2C).
 public class RewardItem
 {
     public int TemplateId;

@@ -1,6 +1,4 @@
-/// <summary>
-/// A currency reward of an activity: currency id (ItemDaojuConfig) and amount.
-/// </summary>
+// A currency reward of an activity: currency id (ItemDaojuConfig) and amount.
 public class RewardMoney
 {
     public int ID;

@@ -1,6 +1,4 @@
-/// <summary>
-/// A hero reward of an activity: pawn id, level and advance (jinjie).
-/// </summary>
+// A hero reward of an activity: pawn id, level and advance (jinjie).
 public class RewardWujiang
 {
     public int ID;

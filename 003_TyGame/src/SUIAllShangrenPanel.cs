@@ -3,9 +3,7 @@ using UnityEngine;
 using ixtador;
 using Ty;
 
-/// <summary>
-/// The store NPC's list of merchants; each button opens SUIShangrenPanel on that shop.
-/// </summary>
+// The store NPC's list of merchants; each button opens SUIShangrenPanel on that shop.
 [PanelAttribute("UIAllShangRen")]
 public class SUIAllShangrenPanel : SUIPanelMobile
 {

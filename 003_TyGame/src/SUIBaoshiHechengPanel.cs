@@ -5,10 +5,7 @@ using UnityEngine;
 using ixtador;
 using Ty;
 
-/// <summary>
-/// Gem fusion (the HeCheng NPC and the HUD button): the player's loose gems; three gems of one kind and level make one of
-/// the next level (BaoshiHecheng_C2S with the three GUIDs, a stack giving its GUID once per gem).
-/// </summary>
+// Gem fusion (the HeCheng NPC and the HUD button): the player's loose gems; three gems of one kind and level make one of the next level (BaoshiHecheng_C2S with the three GUIDs, a stack giving its GUID once per gem).
 [PanelAttribute("UIBaoShiHeCheng")]
 public class SUIBaoshiHechengPanel : SUIPanelMobile
 {

@@ -5,11 +5,7 @@ using UnityEngine;
 using ixtador;
 using Ty;
 
-/// <summary>
-/// Gems of the hero chosen in the hero roster: the hero's six equipment items (SUIBaoshiItemWidget) and the gem slots of
-/// the selected one (SUIBaoshiWidget). An empty open slot takes the player's best loose gem of its kind
-/// (BaoshiXiangqian_C2S); a filled slot gives its gem back (ItemZhaichuBaoshi_C2S).
-/// </summary>
+// Gems of the hero chosen in the hero roster: the hero's six equipment items (SUIBaoshiItemWidget) and the gem slots of the selected one (SUIBaoshiWidget). An empty open slot takes the player's best loose gem of its kind (BaoshiXiangqian_C2S); a filled slot gives its gem back (ItemZhaichuBaoshi_C2S).
 [PanelAttribute("UIBaoShi")]
 public class SUIBaoshiPanel : SUIPanelMobile
 {

@@ -336,7 +336,7 @@ public class SUIGuildMemberWidget : SUIWidget
         MemberChange memberInfo = null;
         if (GuildManager.DicGuildMember.TryGetValue(playId, out memberInfo))
         {
-            switch (memberInfo.MemberInfo.MemberPosition)
+            switch ((ixtador.Enums.GuildPositionType)memberInfo.MemberInfo.MemberPosition)
             {
                 case ixtador.Enums.GuildPositionType.President:
                     zhiwei = NameManager.FindNameById(14001);

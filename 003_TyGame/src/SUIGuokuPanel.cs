@@ -249,7 +249,7 @@ public class SUIGuokuPanel : SUIPanelMobile
 			// here. For example, 1000 coins plus 3 sold at 50 each gives 1150.
 			temphuobi.Count = PawnManager.MainPlayer.Money.Count + m_ItemSellCount * m_CurSelectItem.m_ItemAttrib.shoujiatongqian01;
 			initHuobi.Huobis.Add(temphuobi);
-			PawnManager.MainPlayer.HandleHuoBiChangedReceived(initHuobi);
+			PawnManager.MainPlayer.HandleHuoBiChangedReceived(initHuobi, null);
 			// Local mode applies the result itself. It updates the stack to Count minus sold (5
 			// held, 2 sold leaves 3), or deletes the item when nothing is left.
 			if (m_CurSelectItem.Item.Count - m_ItemSellCount > 0)
@@ -258,14 +258,14 @@ public class SUIGuokuPanel : SUIPanelMobile
 				updateitem.GUID = m_CurSelectItem.Item.GUID;
 				updateitem.PropertyID = 3;
 				updateitem.PropertyValue = (long)(m_CurSelectItem.Item.Count - m_ItemSellCount);
-				PawnManager.MainPlayer.ItemManager.HandleUpdateItemReceived(updateitem);
+				PawnManager.MainPlayer.ItemManager.HandleUpdateItemReceived(updateitem, null);
 			}
 			else
 			{
 				ixtador.DeleteItem_S2C deleteitem = new DeleteItem_S2C();
 				deleteitem.GUID = new List<long>();
 				deleteitem.GUID.Add(m_CurSelectItem.Item.GUID);
-				PawnManager.MainPlayer.ItemManager.HandleDeleteReceived(deleteitem);
+				PawnManager.MainPlayer.ItemManager.HandleDeleteReceived(deleteitem, null);
 			}
 		}
 		//网络版

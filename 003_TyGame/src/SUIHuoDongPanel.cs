@@ -952,7 +952,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
             }
 
             //活动支付超级排行榜类型
-            if ((d.Type == (int)HuodongType.LeijiChongzhiPaihangbang || d.Type == (int)HuodongType.XiaohaoPaihangbang)
+            if ((d.Type == HuodongType.LeijiChongzhiPaihangbang || d.Type == HuodongType.XiaohaoPaihangbang)
                 && HuoDongPHBGuoQiJianCha(ServerTime.CurentServerTime, d.HuodongID))
             {
                 continue;
@@ -2923,7 +2923,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
                 tempPre1.transform.localPosition = Vector3.zero;
                 tempPre1.transform.localScale = Vector3.one;
                 UIItemPanel = tempPre1.transform.GetComponent<SUIShowChouJiangItemPanel>();
-                UIItemPanel.BandEventByChongFuBtn(BtnChongFuPro);
+                UIItemPanel.BandEventByChongFuBtn(BtnChongFuPro, null);
             }
 
             UIItemPanel.SetActiveByNGUITools(true);
@@ -3082,11 +3082,11 @@ public class SUIHuoDongPanel : SUIPanelMobile
 
         if (obj.JieDuanType == 1)
         {
-            if (HdD.Type == (int)HuodongType.LeijiChongzhiPaihangbang)
+            if (HdD.Type == HuodongType.LeijiChongzhiPaihangbang)
             {
                 SUIMessageBox.ShowSUIToolTipFloatingUp(string.Format(NameManager.FindNameById(70347), LeiChongPHBChongZhiShengYuShiJian2), SUIAnchorType.Center, null);
             }
-            else if (HdD.Type == (int)HuodongType.XiaohaoPaihangbang)
+            else if (HdD.Type == HuodongType.XiaohaoPaihangbang)
             {
                 SUIMessageBox.ShowSUIToolTipFloatingUp(string.Format(NameManager.FindNameById(70347), XiaoHaoPHBXiaoHaoShengYuShiJian2), SUIAnchorType.Center, null);
             }
@@ -3124,14 +3124,14 @@ public class SUIHuoDongPanel : SUIPanelMobile
         DateTime FinishTime = new DateTime(HdD.FinishTime);
         // The claim-window start is computed once per panel instance for each type, from the first
         // activity of that type seen. HuoDongPHBGuoQiJianCha sets the same flags.
-        if (!IsSaveLingQuTime1 && HdD.Type == (int)HuodongType.LeijiChongzhiPaihangbang)
+        if (!IsSaveLingQuTime1 && HdD.Type == HuodongType.LeijiChongzhiPaihangbang)
         {
             int DayNum = 3;
             LeiChongPHBLingQuTime = FinishTime - TimeSpan.FromDays(DayNum);
             IsSaveLingQuTime1 = true;
         }
 
-        if (!IsSaveLingQuTime2 && HdD.Type == (int)HuodongType.XiaohaoPaihangbang)
+        if (!IsSaveLingQuTime2 && HdD.Type == HuodongType.XiaohaoPaihangbang)
         {
             int DayNum = 3;
             XioaHaoPHBLingQuTime = FinishTime - TimeSpan.FromDays(DayNum);
@@ -3139,11 +3139,11 @@ public class SUIHuoDongPanel : SUIPanelMobile
         }
 
         DateTime TargetTime = new DateTime(2001, 1, 1, 0, 0, 0);
-        if (HdD.Type == (int)HuodongType.LeijiChongzhiPaihangbang)
+        if (HdD.Type == HuodongType.LeijiChongzhiPaihangbang)
         {
             TargetTime = LeiChongPHBLingQuTime;
         }
-        else if (HdD.Type == (int)HuodongType.XiaohaoPaihangbang)
+        else if (HdD.Type == HuodongType.XiaohaoPaihangbang)
         {
             TargetTime = XioaHaoPHBLingQuTime;
         }
@@ -3172,7 +3172,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
 
         // The plain text (the fields ending in 2) feeds the stage-1 tip; the coloured text feeds
         // the label.
-        if (HdD.Type == (int)HuodongType.LeijiChongzhiPaihangbang)
+        if (HdD.Type == HuodongType.LeijiChongzhiPaihangbang)
         {
             LeiChongPHBChongZhiShengYuShiJian2 = Remaintime;
             if (Now < TargetTime)
@@ -3184,7 +3184,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
                 LeiChongPHBChongZhiShengYuShiJian = NameManager.FindNameById(70345) + "[00ff00]" + Remaintime + "[-]";
             }
         }
-        else if (HdD.Type == (int)HuodongType.XiaohaoPaihangbang)
+        else if (HdD.Type == HuodongType.XiaohaoPaihangbang)
         {
             XiaoHaoPHBXiaoHaoShengYuShiJian2 = Remaintime;
             if (Now < TargetTime)

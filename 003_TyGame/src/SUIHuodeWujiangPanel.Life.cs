@@ -180,20 +180,20 @@ public class SUIHuodeWujiangPanel : SUIPanelMobile
             }
 
             UILabel_WJName.text = NameManager.FindNameById(pawn.PawnInfo.Name);
-            UILabel_baoji.text = curCactheWujiangAttribConfig.CritProp.GetAttrValueDesc();
-            UILabel_baojibeishu.text = curCactheWujiangAttribConfig.CritNum.GetAttrValueDesc();
-            UILabel_fashuqiangdu.text = curCactheWujiangAttribConfig.MFactor.GetAttrValueDesc();
+            UILabel_baoji.text = SUITool.GetAttrValueDesc(curCactheWujiangAttribConfig.CritProp);
+            UILabel_baojibeishu.text = SUITool.GetAttrValueDesc(curCactheWujiangAttribConfig.CritNum);
+            UILabel_fashuqiangdu.text = SUITool.GetAttrValueDesc(curCactheWujiangAttribConfig.MFactor);
             // The level always shows 1.
-            UILabel_Level.text = ((float)1).GetAttrValueDesc(); ;
-            UILabel_minjie.text = curCactheWujiangAttribConfig.Dex.GetAttrValueDesc();
-            UILabel_mofafangyu.text = curCactheWujiangAttribConfig.MDef.GetAttrValueDesc();
-            UILabel_mofahuifu.text = curCactheWujiangAttribConfig.MPReSpeed.GetAttrValueDesc();
-            UILabel_shengming.text = curCactheWujiangAttribConfig.MaxHP.GetAttrValueDesc();
-            UILabel_shengminghuifu.text = curCactheWujiangAttribConfig.HPReSpeed.GetAttrValueDesc();
-            UILabel_wuli.text = curCactheWujiangAttribConfig.Str.GetAttrValueDesc();
-            UILabel_wulifangyu.text = curCactheWujiangAttribConfig.PDef.GetAttrValueDesc();
-            UILabel_wuligongji.text = curCactheWujiangAttribConfig.PAtt.GetAttrValueDesc();
-            UILabel_zhili.text = curCactheWujiangAttribConfig.Int.GetAttrValueDesc();
+            UILabel_Level.text = SUITool.GetAttrValueDesc(((float)1)); ;
+            UILabel_minjie.text = SUITool.GetAttrValueDesc(curCactheWujiangAttribConfig.Dex);
+            UILabel_mofafangyu.text = SUITool.GetAttrValueDesc(curCactheWujiangAttribConfig.MDef);
+            UILabel_mofahuifu.text = SUITool.GetAttrValueDesc(curCactheWujiangAttribConfig.MPReSpeed);
+            UILabel_shengming.text = SUITool.GetAttrValueDesc(curCactheWujiangAttribConfig.MaxHP);
+            UILabel_shengminghuifu.text = SUITool.GetAttrValueDesc(curCactheWujiangAttribConfig.HPReSpeed);
+            UILabel_wuli.text = SUITool.GetAttrValueDesc(curCactheWujiangAttribConfig.Str);
+            UILabel_wulifangyu.text = SUITool.GetAttrValueDesc(curCactheWujiangAttribConfig.PDef);
+            UILabel_wuligongji.text = SUITool.GetAttrValueDesc(curCactheWujiangAttribConfig.PAtt);
+            UILabel_zhili.text = SUITool.GetAttrValueDesc(curCactheWujiangAttribConfig.Int);
             UILabel_Zizhi.text = pawn.PawnInfo.WuJiangZiZhi.ToString();
             UILabel_story.text = NameManager.FindNameById(_curShowWujiang.InfoConfig.WuJiangMaoShuZiFuChuanBiao);
 

@@ -186,7 +186,7 @@ public class SUIJJCJifenWidget : SUIWidget
         if (balg)
         {
            
-           List<string>  aa =LingJianglist.TryGetValue(_config.Point);
+           List<string>  aa; LingJianglist.TryGetValue(_config.Point, out aa);
            // One tip per interval. Three rewards show at roughly 0, 0.3 and 0.6 seconds.
            if (Time.time - _lastShowTipTime > _showTime&&_selectlingquitem<aa.Count)
            {

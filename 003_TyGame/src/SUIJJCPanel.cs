@@ -336,7 +336,7 @@ public class SUIJJCPanel : SUIPanelMobile
         GameLogicHuanYiPi();
 
         //精力说明
-        UILabel_lblJingliDesc.text = string.Format( NameManager.FindNameById(70390) , (int)ConfigHelper.GetCommonConfigValue((int)CommonConfig.Jingli_HuifuShijian));
+        UILabel_lblJingliDesc.text = string.Format( NameManager.FindNameById(70390) , (int)ConfigHelper.GetCommonConfigValue(CommonConfig.Jingli_HuifuShijian));
     }
     //竞技场奖励
     private void HandleUser_JJCJifenReceived(params object[] args)
@@ -346,7 +346,7 @@ public class SUIJJCPanel : SUIPanelMobile
     //精力
     private void HandleUser_JingliReceived(params object[] args)
     {
-        UILabel_lblJingli.text = PawnManager.MainPlayer.Jingli.Count + "/" + (int)ConfigHelper.GetCommonConfigValue((int)CommonConfig.Jingli_Max);
+        UILabel_lblJingli.text = PawnManager.MainPlayer.Jingli.Count + "/" + (int)ConfigHelper.GetCommonConfigValue(CommonConfig.Jingli_Max);
     }
 
     /// <summary>
@@ -916,8 +916,8 @@ public class SUIJJCPanel : SUIPanelMobile
         // purchase. A missing row ends the click without any message.
         ixtador.RefreshCost data = DataTemplate<ixtador.RefreshCost>.GetData((int)ixtador.CangbaogeRefreshCostLeixing.GouMaiJingli, buyTimesToday);
         if (data == null) return;
-        int getJingliCnt = (int)ConfigHelper.GetCommonConfigValue((int)CommonConfig.Jingli_YuanbaoBuyShuliang);
-        int jingliMax = (int)ConfigHelper.GetCommonConfigValue((int)CommonConfig.Jingli_Max);
+        int getJingliCnt = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.Jingli_YuanbaoBuyShuliang);
+        int jingliMax = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.Jingli_Max);
         // Refused when the purchase would pass the cap. For example, 90 held plus 20 gained
         // exceeds a cap of 100.
         if (PawnManager.MainPlayer.Jingli.Count + getJingliCnt > jingliMax)
@@ -1262,7 +1262,7 @@ public class SUIJJCPanel : SUIPanelMobile
         if (Instance == null || ajjTarget == null) return;
 
         //精力检测
-        if (PawnManager.MainPlayer.Jingli.Count < (int)ConfigHelper.GetCommonConfigValue((int)CommonConfig.Jingli_JingjichangCost))
+        if (PawnManager.MainPlayer.Jingli.Count < (int)ConfigHelper.GetCommonConfigValue(CommonConfig.Jingli_JingjichangCost))
         {
             if (IsGetJingLiKa())
             {

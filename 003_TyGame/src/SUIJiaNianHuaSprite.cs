@@ -390,7 +390,7 @@ public class SUIJiaNianHuaSprite : SGMonoBehaviour
     // 代码自动生成
     private void TyGetComponents()
     {
-        UIToggle_BtnMainTabClick = this.GetComponentInChilds<UIToggle>();
+        UIToggle_BtnMainTabClick = this.GetComponentInChildren<UIToggle>();
         UILabel_LblMainTabName1 = this.GetComponentInChilds<UILabel>("Background/Label");
         UISprite_SprCheckmark = this.GetComponentInChilds<UISprite>("Checkmark");
         UILabel_LblMainTabName2 = this.GetComponentInChilds<UILabel>("Checkmark/Label");

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using ixtador;
 using TyGame;
@@ -144,7 +145,7 @@ class SUIJiuGuanItem : SGMonoBehaviour
             Lunhui = JiuGuanConfig.Lunhui//这个字段为轮回的次数，根据服务器这个地方要加1，才是轮回次数
         };
         PawnAttribConfig baseAttrib = UserManager.GetBaseAttribConfig(wujiang);
-        PawnAttribConfig realAttrib = UserManager.GetArenaRealAttribConfig(wujiang, null, null);
+        PawnAttribConfig realAttrib = UserManager.GetArenaRealAttribConfig(wujiang, (List<Item>)null, (List<Skill>)null);
 
         LbZiZhi.text = PawnInfo.WuJiangZiZhi.ToString();
         LbZhandouli.text = GameFormula.GetPawnFightNum(realAttrib, null).ToString();

@@ -463,7 +463,7 @@ public class SUIJoinGuildPanel : SUIPanelMobile
             SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70429), SUIAnchorType.Center);
             result = false;
         }
-        else if (!string.IsNullOrEmpty(UILabel_lblGuildName.text) && !UserManager.IsNameValid(StrValidType.GuildName, UILabel_lblGuildName.text, ref isNameLengthPass))
+        else if (!string.IsNullOrEmpty(UILabel_lblGuildName.text) && !UserManager.IsNameValid(StrValidType.GuildName, UILabel_lblGuildName.text, out isNameLengthPass))
         {
             if (isNameLengthPass)
                 SUIMessageBox.ShowSUIToolTipFloatingUp(string.Format(NameManager.FindNameById(70158), (int)(ConfigHelper.GetCommonConfigValue(CommonConfig.GuildNameMaxLength) / 2)), SUIAnchorType.Center);
@@ -471,7 +471,7 @@ public class SUIJoinGuildPanel : SUIPanelMobile
                 SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70159), SUIAnchorType.Center);
             result = false;
         }
-        else if (!string.IsNullOrEmpty(UILabel_lblGuildLocation.text) && !UserManager.IsNameValid(StrValidType.GuildLocation, UILabel_lblGuildLocation.text, ref isNameLengthPass))
+        else if (!string.IsNullOrEmpty(UILabel_lblGuildLocation.text) && !UserManager.IsNameValid(StrValidType.GuildLocation, UILabel_lblGuildLocation.text, out isNameLengthPass))
         {
             if (isNameLengthPass)
                 SUIMessageBox.ShowSUIToolTipFloatingUp(string.Format(NameManager.FindNameById(70158), (int)(ConfigHelper.GetCommonConfigValue(CommonConfig.GuildLocationMaxLength) / 2)), SUIAnchorType.Center);
@@ -612,7 +612,7 @@ public class SUIJoinGuildPanel : SUIPanelMobile
         {
             var item = UIGrid_gridGuild.transform.GetChild(i).GetComponent<SUIGuildJoinWidget>();
             // Only visible rows are updated. Pooled hidden rows are left as they are.
-            if (item != null && item.IsActive())
+            if (item != null && item.isActiveAndEnabled)
             {
                 item.SetGuildYishenqing();
             }

@@ -162,7 +162,7 @@ public class SUIJunZhuPanel : SUIPanelMobile
     {
         // The guild lord (ZhuGong) may not leave while other members remain. Only when the member
         // count is 1 does the lord get through.
-        if (GuildManager.CurrentGuildMemberInfo.MemberPosition == (int)GuildPositionType.President && GuildManager.DicGuildMember.Count >1)
+        if (GuildManager.CurrentGuildMemberInfo.MemberPosition == (int)ixtador.Enums.GuildPositionType.President && GuildManager.DicGuildMember.Count >1)
         {
             SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70151), SUIAnchorType.Center, null);
             return;

@@ -4,9 +4,7 @@ using TyGame;
 using ixtador;
 using Ty;
 
-/// <summary>
-/// One reward of a cumulative sign-in tier: an item or a currency with its count; pressing it shows the tooltip.
-/// </summary>
+// One reward of a cumulative sign-in tier: an item or a currency with its count; pressing it shows the tooltip.
 public class SUILeiJiQiandaoItem : SGMonoBehaviour
 {
     public Action<SUILeiJiQiandaoItem, bool> OnPress;

@@ -320,7 +320,7 @@ public class SUILiaoTianPanel : SUIPanelMobile
     {
         // When the panel is inactive it skips the rebuild. InitChatPanel runs again whenever a tab
         // or open handler fires.
-        if (this.IsActive())
+        if (this.isActiveAndEnabled)
             InitChatPanel();
     }
 
@@ -353,7 +353,7 @@ public class SUILiaoTianPanel : SUIPanelMobile
         }
         SUIMainHUDPanel.Instance.GetTyComponentSpeek().text = allSpeek;
 
-        if (!SUIMainHUDPanel.Instance.GetTyComponentSpeek().IsActive() && !this.IsActive())
+        if (!SUIMainHUDPanel.Instance.GetTyComponentSpeek().IsActive() && !this.isActiveAndEnabled)
         {
             SUIMainHUDPanel.Instance.GetTyComponentUncheckLiaotian().SetActiveByNGUITools(true);
         }

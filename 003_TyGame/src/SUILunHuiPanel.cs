@@ -3,10 +3,7 @@ using UnityEngine;
 using ixtador;
 using Ty;
 
-/// <summary>
-/// Reincarnation (lunhui) of the hero shown in the hero panel: the soul stones held and needed, the price, the growth
-/// now and after, and the button that sends WujiangLunhui_C2S; the soul-stone button shows where they drop.
-/// </summary>
+// Reincarnation (lunhui) of the hero shown in the hero panel: the soul stones held and needed, the price, the growth now and after, and the button that sends WujiangLunhui_C2S; the soul-stone button shows where they drop.
 [PanelAttribute("UILunHui")]
 public class SUILunHuiPanel : SUIPanelMobile
 {

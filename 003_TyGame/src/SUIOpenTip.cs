@@ -69,6 +69,14 @@ public class SUIOpenTip : SGMonoBehaviour
     /// <summary>
     /// 开启
     /// </summary>
+    // OpenTipConfig.Condition codes: 1 rank level (assumed; 2 stage, 3 task and 8 VIP level are the other callers' codes).
+    public enum UIOpenType { UserLevel = 1 }
+
+    public static void CheckUIOpenTip(UIOpenType Condition, int Value)
+    {
+        CheckUIOpenTip((int)Condition, Value);
+    }
+
     public static void CheckUIOpenTip(int Condition, int Value)
     {
         // CurShowConfig is overwritten even with null, so it always holds the latest lookup.

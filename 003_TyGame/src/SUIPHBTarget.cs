@@ -2,9 +2,7 @@ using UnityEngine;
 using ixtador;
 using TyGame;
 
-/// <summary>
-/// Popup (prefab TC_PHBTarget) of a ranked player from the ranking board: head, name, rank title, VIP, place and the heroes of the player's team with their power.
-/// </summary>
+// Popup (prefab TC_PHBTarget) of a ranked player from the ranking board: head, name, rank title, VIP, place and the heroes of the player's team with their power.
 public class SUIPHBTarget : SGMonoBehaviour
 {
     static GameObject PreObj;

@@ -167,7 +167,7 @@ public class SUIPaiHangBangPanel : SUIPanelMobile
 
         DictUserPHB[obj.PaihangbangID] = obj.UserPaihangbangList;
         //竞技场要进行排序
-        if (obj.PaihangbangID == (int) Paihangbang.总竞技点数)
+        if (obj.PaihangbangID == (int) Paihangbang.Jingjichang_Jifen)
         {
             // The arena list is ordered by ascending arena rank. The boards below are ordered by
             // descending PaimingValue. ToList builds a new list in both cases, so the dictionary
@@ -176,9 +176,9 @@ public class SUIPaiHangBangPanel : SUIPanelMobile
                 DictUserPHB[obj.PaihangbangID].OrderBy(item => item.UserInfo.JingJiChangPaiMing).ToList();
         }
         // 全服战斗力排行榜 // 师徒 // 队伍战斗力
-        if (obj.PaihangbangID == (int) Paihangbang.全服战斗力排行榜 ||
-            obj.PaihangbangID == (int) Paihangbang.师徒 ||
-            obj.PaihangbangID == (int) Paihangbang.队伍战斗力)
+        if (obj.PaihangbangID == (int) Paihangbang.Zhandouli_Zong ||
+            obj.PaihangbangID == (int) Paihangbang.Dengji ||
+            obj.PaihangbangID == (int) Paihangbang.Zhandouli_Shangchang)
         {
             DictUserPHB[obj.PaihangbangID] =
                 DictUserPHB[obj.PaihangbangID].OrderByDescending(item => item.PaimingValue).ToList();
@@ -318,7 +318,7 @@ public class SUIPaiHangBangPanel : SUIPanelMobile
     void UIToggle_BtnZhanDouLiTeam_Clicked(GameObject go)
     {
         ShowToggleContent();
-        CurShowPHBID = Paihangbang.队伍战力排行榜;
+        CurShowPHBID = Paihangbang.Zhandouli_Shangchang;
         ShowUIToggleValue();
         RequestOrShowPaiHangBang();
     }
@@ -326,7 +326,7 @@ public class SUIPaiHangBangPanel : SUIPanelMobile
     void UIToggle_BtnZhanDouLiAll_Clicked(GameObject go)
     {
         ShowToggleContent();
-        CurShowPHBID = Paihangbang.全服战力大排行;
+        CurShowPHBID = Paihangbang.Zhandouli_Zong;
         ShowUIToggleValue();
         RequestOrShowPaiHangBang();
     }
@@ -334,7 +334,7 @@ public class SUIPaiHangBangPanel : SUIPanelMobile
     void UIToggle_BtnLunHui_Clicked(GameObject go)
     {
         ShowToggleContent();
-        CurShowPHBID = Paihangbang.历史流霜天阙;
+        CurShowPHBID = Paihangbang.Lunhui_Cishu;
         ShowUIToggleValue();
         RequestOrShowPaiHangBang();
     }
@@ -342,7 +342,7 @@ public class SUIPaiHangBangPanel : SUIPanelMobile
     void UIToggle_BtnLDZiZhong_Clicked(GameObject go)
     {
         ShowToggleContent();
-        CurShowPHBID = Paihangbang.历史乱斗物种;
+        CurShowPHBID = Paihangbang.Lueduo_Zizhong;
         ShowUIToggleValue();
         RequestOrShowPaiHangBang();
     }
@@ -350,7 +350,7 @@ public class SUIPaiHangBangPanel : SUIPanelMobile
     void UIToggle_BtnLDZhiZao_Clicked(GameObject go)
     {
         ShowToggleContent();
-        CurShowPHBID = Paihangbang.历史乱斗周期;
+        CurShowPHBID = Paihangbang.Lueduo_Zhizao;
         ShowUIToggleValue();
         RequestOrShowPaiHangBang();
     }
@@ -358,7 +358,7 @@ public class SUIPaiHangBangPanel : SUIPanelMobile
     void UIToggle_BtnJJCJiFen_Clicked(GameObject go)
     {
         ShowToggleContent();
-        CurShowPHBID = Paihangbang.总竞技点数;
+        CurShowPHBID = Paihangbang.Jingjichang_Jifen;
         ShowUIToggleValue();
         RequestOrShowPaiHangBang();
     }
@@ -366,7 +366,7 @@ public class SUIPaiHangBangPanel : SUIPanelMobile
     void UIToggle_BtnBaoWu_Clicked(GameObject go)
     {
         ShowToggleContent();
-        CurShowPHBID = Paihangbang.夺宝获得次数;
+        CurShowPHBID = Paihangbang.Baowu_Dengji;
         ShowUIToggleValue();
         RequestOrShowPaiHangBang();
     }
@@ -374,7 +374,7 @@ public class SUIPaiHangBangPanel : SUIPanelMobile
     void UIToggle_BtnLDCiShu_Clicked(GameObject go)
     {
         ShowToggleContent();
-        CurShowPHBID = Paihangbang.历史乱斗次数;
+        CurShowPHBID = Paihangbang.Lueduo_Cishu;
         ShowUIToggleValue();
         RequestOrShowPaiHangBang();
     }
@@ -386,7 +386,7 @@ public class SUIPaiHangBangPanel : SUIPanelMobile
     private void UIToggle_BtnShiLian_Clicked(GameObject go)
     {
         ShowToggleContent();
-        CurShowPHBID = Paihangbang.试炼各关卡历史通关;
+        CurShowPHBID = Paihangbang.LadderFuben;
         ShowUIToggleValue();
         RequestOrShowPaiHangBang();
     }
@@ -398,34 +398,34 @@ public class SUIPaiHangBangPanel : SUIPanelMobile
     {
         switch (CurShowPHBID)
         {
-            case Paihangbang.夺宝获得次数:
+            case Paihangbang.Baowu_Dengji:
                 CurSelectToggle = UIToggle_BtnBaoWu;
                 break;
-            case Paihangbang.总竞技点数:
+            case Paihangbang.Jingjichang_Jifen:
                 CurSelectToggle = UIToggle_BtnJJCJiFen;
                 break;
-            case Paihangbang.历史乱斗次数:
+            case Paihangbang.Lueduo_Cishu:
                 CurSelectToggle = UIToggle_BtnLDCiShu;
                 break;
-            case Paihangbang.历史乱斗物种:
+            case Paihangbang.Lueduo_Zizhong:
                 CurSelectToggle = UIToggle_BtnLDZiZhong;
                 break;
-            case Paihangbang.历史乱斗周期:
+            case Paihangbang.Lueduo_Zhizao:
                 CurSelectToggle = UIToggle_BtnLDZhiZao;
                 break;
-            case Paihangbang.历史流霜天阙:
+            case Paihangbang.Lunhui_Cishu:
                 CurSelectToggle = UIToggle_BtnLunHui;
                 break;
-            case Paihangbang.全服战力大排行:
+            case Paihangbang.Zhandouli_Zong:
                 CurSelectToggle = UIToggle_BtnZhanDouLiAll;
                 break;
-            case Paihangbang.队伍战力排行榜:
+            case Paihangbang.Zhandouli_Shangchang:
                 CurSelectToggle = UIToggle_BtnZhanDouLiTeam;
                 break;
-            case Paihangbang.试炼各关卡历史通关:
+            case Paihangbang.LadderFuben:
                 CurSelectToggle = UIToggle_BtnShiLian;
                 break;
-            case Paihangbang.功勋排行榜:
+            case Paihangbang.Guild_Gongxian:
                 CurSelectToggle = UIToggle_BtnGHHuoYue;
                 break;
             default:
@@ -531,7 +531,7 @@ public class SUIPaiHangBangPanel : SUIPanelMobile
 
             //  需要刷新的情况：1.显示的排行榜是同一，需要刷新 2. 显示的排行榜发生了改变，需要请求再次请求
             // 1.1 同一寻访,显示的排行榜没有改变的，容许不刷新;如果发生改变，即使是当前排行榜，依旧需要刷新.
-            if (tmpCurSHowPhbid == CurShowPHBID && tmpCurSHowPhbid != Paihangbang.总竞技点数)
+            if (tmpCurSHowPhbid == CurShowPHBID && tmpCurSHowPhbid != Paihangbang.Jingjichang_Jifen)
             {
                 return;
             }
@@ -608,7 +608,7 @@ public class SUIPaiHangBangPanel : SUIPanelMobile
             {
                 // This writes -1 into the cached arena entries themselves, so later readers of
                 // DictUserPHB also see -1 for the arena board.
-                if ((int)CurShowPHBID == (int)Paihangbang.总竞技点数)
+                if ((int)CurShowPHBID == (int)Paihangbang.Jingjichang_Jifen)
                 {
                     CurPHBList[i].PaimingValue = -1;//竞技场做下特殊处理
                 }
@@ -639,7 +639,7 @@ public class SUIPaiHangBangPanel : SUIPanelMobile
         InitUserInfo();
         // The arena board only shows the player's arena rank, with 0 shown as blank, and it
         // returns before the per-board labels below.
-        if (CurShowPHBID == Paihangbang.总竞技点数)
+        if (CurShowPHBID == Paihangbang.Jingjichang_Jifen)
         {
             UILabel_Number.text = UILabel_NumberType.text = string.Empty;
             UILabel_shuaxintip.text = NameManager.FindNameById(10000351);
@@ -656,39 +656,39 @@ public class SUIPaiHangBangPanel : SUIPanelMobile
         }
         switch (CurShowPHBID)
         {
-            case Paihangbang.夺宝获得次数:
+            case Paihangbang.Baowu_Dengji:
                 ShowToggleContent();
                 CurTextType = NameManager.FindNameById(10000337);
                 break;
-            case Paihangbang.总竞技点数:
+            case Paihangbang.Jingjichang_Jifen:
                 ShowToggleContent();
                 UILabel_PaiMing.text = UILabel_NumberType.text = UILabel_Number.text = string.Empty;
                 break;
-            case Paihangbang.历史乱斗次数:
+            case Paihangbang.Lueduo_Cishu:
                 ShowToggleContent();
                 CurTextType = NameManager.FindNameById(10000174);
                 break;
-            case Paihangbang.历史乱斗物种:
+            case Paihangbang.Lueduo_Zizhong:
                 ShowToggleContent();
                 CurTextType = NameManager.FindNameById(10000175);
                 break;
-            case Paihangbang.历史乱斗周期:
+            case Paihangbang.Lueduo_Zhizao:
                 ShowToggleContent();
                 CurTextType = NameManager.FindNameById(10000176);
                 break;
-            case Paihangbang.历史流霜天阙:
+            case Paihangbang.Lunhui_Cishu:
                 ShowToggleContent();
                 CurTextType = NameManager.FindNameById(10000177);
                 break;
-            case Paihangbang.全服战力大排行:
+            case Paihangbang.Zhandouli_Zong:
                 ShowToggleContent();
                 CurTextType = NameManager.FindNameById(10000178);
                 break;
-            case Paihangbang.队伍战力排行榜:
+            case Paihangbang.Zhandouli_Shangchang:
                 ShowToggleContent();
                 CurTextType = NameManager.FindNameById(10000179);
                 break;
-            case Paihangbang.试炼各关卡历史通关:
+            case Paihangbang.LadderFuben:
                 ShowToggleContent();
                 CurTextType = NameManager.FindNameById(100001032);
                 break;
@@ -771,7 +771,7 @@ public class SUIPaiHangBangPanel : SUIPanelMobile
     {
         // The arena board is never served from cache: every check sends a new request and reports
         // it as not current.
-        if (paihangbang == Paihangbang.总竞技点数)
+        if (paihangbang == Paihangbang.Jingjichang_Jifen)
         {
             RequestPaiHangBangInfo(paihangbang);
             return false;

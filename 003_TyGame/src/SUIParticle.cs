@@ -1,8 +1,6 @@
 using UnityEngine;
 
-/// <summary>
-/// A UI particle effect; RestartPlay plays every particle system under it again from the start.
-/// </summary>
+// A UI particle effect; RestartPlay plays every particle system under it again from the start.
 public class SUIParticle : MonoBehaviour
 {
     public void RestartPlay()

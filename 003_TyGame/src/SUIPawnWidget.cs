@@ -168,15 +168,15 @@ public class SUIPawnWidget : SGMonoBehaviour {
             _spriteBG.SetNormalFormGray();
             _spriteHeadGet.SetNormalFormGray();
 
-            if (_pawn.PawnInfo.MainType == PawnMainType.武)
+            if (_pawn.PawnInfo.MainType == PawnMainType.PMT_Str)
             {
                 _spriteWJType.spriteName = "icon_wu";
             }
-            else if (_pawn.PawnInfo.MainType == PawnMainType.民)
+            else if (_pawn.PawnInfo.MainType == PawnMainType.PMT_Dex)
             {
                 _spriteWJType.spriteName = "icon_min";
             }
-            else if (_pawn.PawnInfo.MainType == PawnMainType.智)
+            else if (_pawn.PawnInfo.MainType == PawnMainType.PMT_Int)
             {
                 _spriteWJType.spriteName = "icon_zhi";
             }
@@ -260,15 +260,15 @@ public class SUIPawnWidget : SGMonoBehaviour {
             _spriteBG.SetGray();
             _spriteHeadGet.SetGray();
 
-            if (pawnInfo.MainType == PawnMainType.武)
+            if (pawnInfo.MainType == PawnMainType.PMT_Str)
             {
                 _spriteWJType.spriteName = "icon_wu";
             }
-            else if (pawnInfo.MainType == PawnMainType.民)
+            else if (pawnInfo.MainType == PawnMainType.PMT_Dex)
             {
                 _spriteWJType.spriteName = "icon_min";
             }
-            else if (pawnInfo.MainType == PawnMainType.智)
+            else if (pawnInfo.MainType == PawnMainType.PMT_Int)
             {
                 _spriteWJType.spriteName = "icon_zhi";
             }

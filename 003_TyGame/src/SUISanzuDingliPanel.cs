@@ -276,7 +276,7 @@ public class SUISanzuDingliPanel : SUIPanelMobile
         SUIBattleHUDPanel.IsYingxiongChuangguan = true;
 
         // Subscribed before the request goes out. OnDestroy removes it when the panel closes.
-        global::BattleRequestResult_S2C.Received += HandleBattleRequestResultReceived;
+        ixtador.BattleRequestResult_S2C.Received += HandleBattleRequestResultReceived;
         PawnManager.MainPlayer.ClearFightPawnObj(PawnManager.MainPlayer.m_FightType);
         PawnManager.MainPlayer.AddFightPawnObj(PawnManager.MainPlayer.GetUserInfo().Head, PawnManager.MainPlayer.m_FightType);
         NetManager.SetNeedMsgType(typeof(BattleRequestResult_S2C));

@@ -3,9 +3,7 @@ using UnityEngine;
 using ixtador;
 using TyGame;
 
-/// <summary>
-/// One hero skill row in the hero panel: icon, name, level, the coin cost of the next level and the level-up button.
-/// </summary>
+// One hero skill row in the hero panel: icon, name, level, the coin cost of the next level and the level-up button.
 public class SUISkillItemWidget : SGMonoBehaviour
 {
     // True when the skill can be levelled now (below the cap of the hero's level and enough coins).

@@ -2,9 +2,7 @@ using System;
 using UnityEngine;
 using TyGame;
 
-/// <summary>
-/// One of the nine formation slots in the aura panel: slot number, selection mark and a grey state for slots the fighter may not stand on.
-/// </summary>
+// One of the nine formation slots in the aura panel: slot number, selection mark and a grey state for slots the fighter may not stand on.
 public class SUISlotPosItem : SGMonoBehaviour
 {
     private Action<SUISlotPosItem> SelectAction;

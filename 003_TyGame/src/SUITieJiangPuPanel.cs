@@ -490,7 +490,7 @@ public class SUITieJiangPuPanel : SUIPanelMobile
 	private void BtnLianhuaAddUseItem(UIItemWidget itemWidget)
 	{
 		// An item already queued, or no selected gear, adds nothing.
-		if (_dicLianhuaUseItems.TryGetValue(itemWidget.ItemGUID) || _currentPawnItem == null)
+		if (_dicLianhuaUseItems.ContainsKey(itemWidget.ItemGUID) || _currentPawnItem == null)
 		{
 			return;
 		}

@@ -1,9 +1,7 @@
 using UnityEngine;
 using TyGame;
 
-/// <summary>
-/// A coloured message over the battle (prefab pre_BattleTips); it destroys itself after a delay.
-/// </summary>
+// A coloured message over the battle (prefab pre_BattleTips); it destroys itself after a delay.
 public class SUIToolBattleTips : SGMonoBehaviour
 {
     public void ShowSuiToolBattleTip(string message, Color color, float delayDestroy = 1f)

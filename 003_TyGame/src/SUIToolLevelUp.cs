@@ -2,9 +2,7 @@ using System;
 using UnityEngine;
 using TyGame;
 
-/// <summary>
-/// The level-up / advance effect popup (prefabs pre_levelup, pre_levelup_01, pre_levelup_jinjie); it destroys itself after a delay and then calls back.
-/// </summary>
+// The level-up / advance effect popup (prefabs pre_levelup, pre_levelup_01, pre_levelup_jinjie); it destroys itself after a delay and then calls back.
 public class SUIToolLevelUp : SGMonoBehaviour
 {
     private Action _onDestroy;

@@ -1,9 +1,7 @@
 using UnityEngine;
 using TyGame;
 
-/// <summary>
-/// Short text tip (prefab pre_TC04) placed against a widget or the screen centre; it destroys itself after a delay.
-/// </summary>
+// Short text tip (prefab pre_TC04) placed against a widget or the screen centre; it destroys itself after a delay.
 public class SUIToolTip : SGMonoBehaviour
 {
     public void ShowSUIToolTip(string toolTip, SUIAnchorType anchor = SUIAnchorType.Center, UIWidget anchorWidget = null, float delayDestroy = 1f)

@@ -1,9 +1,7 @@
 using UnityEngine;
 using TyGame;
 
-/// <summary>
-/// The floating tip (prefab pre_ShuXingTips): the text rises and fades; the one instance is shown again for each new text.
-/// </summary>
+// The floating tip (prefab pre_ShuXingTips): the text rises and fades; the one instance is shown again for each new text.
 public class SUIToolTipFloatingUp : SGMonoBehaviour
 {
     public float ShowTime = 1.5f;

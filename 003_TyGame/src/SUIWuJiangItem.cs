@@ -4,9 +4,7 @@ using TyGame;
 using ixtador;
 using Ty;
 
-/// <summary>
-/// A hero head in a bond card (prefab WuJiangItem); grey while the player does not own the hero.
-/// </summary>
+// A hero head in a bond card (prefab WuJiangItem); grey while the player does not own the hero.
 public class SUIWuJiangItem : SGMonoBehaviour
 {
     private UISprite UISprite_icon;

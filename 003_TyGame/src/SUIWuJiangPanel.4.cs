@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using SG;
 using System.Collections.Generic;
 using ixtador;
 using System.Linq;

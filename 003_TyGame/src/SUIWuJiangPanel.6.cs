@@ -4,10 +4,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using ixtador;
 
-/// <summary>
-/// The hero panel's handlers that Awake wires: advance (jinjie), equipment compose and level-up, one-key level-up,
-/// previous and next hero, sources of materials and fragments, bonds, and the refresh of the whole panel.
-/// </summary>
+// The hero panel's handlers that Awake wires: advance (jinjie), equipment compose and level-up, one-key level-up, previous and next hero, sources of materials and fragments, bonds, and the refresh of the whole panel.
 public partial class SUIWuJiangPanel : SUIPanelMobile
 {
     public PawnObj GetCurrentWujiang()
@@ -15,9 +12,7 @@ public partial class SUIWuJiangPanel : SUIPanelMobile
         return _pawn;
     }
 
-    /// <summary>
-    /// Redraws everything that depends on the shown hero.
-    /// </summary>
+    // Redraws everything that depends on the shown hero.
     private void Refresh()
     {
         if (_pawn == null)
@@ -42,9 +37,7 @@ public partial class SUIWuJiangPanel : SUIPanelMobile
         UISprite_JiNengAdd.SetActiveByNGUITools(_isSkillAdd);
     }
 
-    /// <summary>
-    /// The hint effects on the buttons: level-up, advance, reincarnation and skill.
-    /// </summary>
+    // The hint effects on the buttons: level-up, advance, reincarnation and skill.
     private void RefreshButtonEffect()
     {
         if (_pawn == null)
@@ -61,9 +54,7 @@ public partial class SUIWuJiangPanel : SUIPanelMobile
         UISprite_Shengxingtips.SetActiveByNGUITools(true);
     }
 
-    /// <summary>
-    /// The bond hint shows while one of the hero's bonds is complete with the heroes the player owns.
-    /// </summary>
+    // The bond hint shows while one of the hero's bonds is complete with the heroes the player owns.
     private void InitWujiangYuanFen()
     {
         if (_pawn == null)
@@ -74,9 +65,7 @@ public partial class SUIWuJiangPanel : SUIPanelMobile
         UnityEngine_Transform_pre_tx_tips01YuanFen.SetActiveByNGUITools(finished);
     }
 
-    /// <summary>
-    /// True when the slot's equipment can be composed or levelled now (hero level, coins and fragments).
-    /// </summary>
+    // True when the slot's equipment can be composed or levelled now (hero level, coins and fragments).
     public static bool IsPawnHasItemKeZhuangbei(PawnObj pawn, int index)
     {
         if (pawn == null || pawn.Pawn == null)

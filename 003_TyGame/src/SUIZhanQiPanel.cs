@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
+using SG;
 using ixtador;
 using Ty;
 using TyGame;
@@ -130,7 +131,7 @@ public class SUIZhanQiPanel : SUIPanelMobile
                 break;
         }
 
-        var listwidgets = SUITool.SUICreateGridItems(listPawnInfo, UIGrid_ZhanQiGrid, _preZhanQi, ZhanQiSelectAction);
+        var listwidgets = SUITool.SUICreateGridItems<SUIZhanQiItemWidget>(listPawnInfo, UIGrid_ZhanQiGrid, _preZhanQi, ZhanQiSelectAction);
         _listWidget = listwidgets;
     }
 

@@ -3,9 +3,7 @@ using UnityEngine;
 using ixtador;
 using TyGame;
 
-/// <summary>
-/// Popup (prefab TC_ZhenRong) with the opponent of a plunder record: head, name, rank title, VIP, who attacked, the result and the amount taken.
-/// </summary>
+// Popup (prefab TC_ZhenRong) with the opponent of a plunder record: head, name, rank title, VIP, who attacked, the result and the amount taken.
 public class SUIZhenRong : SGMonoBehaviour
 {
     static GameObject PreObj;

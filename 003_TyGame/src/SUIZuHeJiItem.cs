@@ -3,9 +3,7 @@ using UnityEngine;
 using ixtador;
 using TyGame;
 
-/// <summary>
-/// One combo skill (bond) card in the combo panel: skill icon and name, a highlight while shown and a mark while chosen for battle.
-/// </summary>
+// One combo skill (bond) card in the combo panel: skill icon and name, a highlight while shown and a mark while chosen for battle.
 public class SUIZuHeJiItem : SGMonoBehaviour
 {
     private Action<SUIZuHeJiItem> SelectAction;

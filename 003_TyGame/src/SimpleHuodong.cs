@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 
-/// <summary>
-/// An activity entry that is only claimed by its batch number, with its rewards.
-/// </summary>
+// An activity entry that is only claimed by its batch number, with its rewards.
 public class SimpleHuodong
 {
     public int Batch;

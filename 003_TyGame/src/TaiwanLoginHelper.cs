@@ -1,6 +1,4 @@
-/// <summary>
-/// Account helpers of the Taiwan login: a quick-game (fast) account has no account name of its own until it is bound.
-/// </summary>
+// Account helpers of the Taiwan login: a quick-game (fast) account has no account name of its own until it is bound.
 public static class TaiwanLoginHelper
 {
     public static bool IsFastAccount(string accountName)

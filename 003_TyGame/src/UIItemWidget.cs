@@ -4,9 +4,7 @@ using Ty;
 using ixtador;
 using TyGame;
 
-/// <summary>
-/// The item cell (prefab pre_item_vs): icon, quality frame, name, count and fragment mark of an item, a currency or a hero.
-/// </summary>
+// The item cell (prefab pre_item_vs): icon, quality frame, name, count and fragment mark of an item, a currency or a hero.
 public class UIItemWidget : SGMonoBehaviour
 {
     public Action<UIItemWidget, bool> OnPress;
@@ -16,6 +14,7 @@ public class UIItemWidget : SGMonoBehaviour
     public ItemAttribConfig m_ItemAttrib;
 
     public Item Item { get; private set; }
+    public long ItemGUID { get { return Item == null ? 0 : Item.GUID; } }
 
     private UIButton UIButton_Btn;
     private UISprite UISprite_icon;
@@ -76,9 +75,7 @@ public class UIItemWidget : SGMonoBehaviour
 
     public void ShowItemName() { UILabel_ItemName.SetActiveByNGUITools(true); }
 
-    /// <summary>
-    /// An item by template, quality and level; null or an unknown template blanks the cell.
-    /// </summary>
+    // An item by template, quality and level; null or an unknown template blanks the cell.
     public void InitItemWidget(Item item)
     {
         Item = item;
@@ -106,9 +103,7 @@ public class UIItemWidget : SGMonoBehaviour
         }
     }
 
-    /// <summary>
-    /// A currency (ItemDaojuConfig); a hunposhi shows its hero's head at quality 3.
-    /// </summary>
+    // A currency (ItemDaojuConfig); a hunposhi shows its hero's head at quality 3.
     public void InitHuobiWidget(Item huobi)
     {
         Item = huobi;
@@ -140,9 +135,7 @@ public class UIItemWidget : SGMonoBehaviour
         SetSuipianVisible(isHunposhi);
     }
 
-    /// <summary>
-    /// A hero: TemplateID is the pawn id, Count how many.
-    /// </summary>
+    // A hero: TemplateID is the pawn id, Count how many.
     public void InitWujiangWidget(Item wujiang)
     {
         Item = wujiang;

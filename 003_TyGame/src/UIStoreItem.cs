@@ -3,9 +3,7 @@ using UnityEngine;
 using ixtador;
 using TyGame;
 
-/// <summary>
-/// One goods cell (prefab pre_SCItem) of the mall or of the recharge list: icon, name, price and, for recharge, the yuanbao it gives.
-/// </summary>
+// One goods cell (prefab pre_SCItem) of the mall or of the recharge list: icon, name, price and, for recharge, the yuanbao it gives.
 public class UIStoreItem : SGMonoBehaviour
 {
     // True while the recharge panel uses these cells, false in the mall.

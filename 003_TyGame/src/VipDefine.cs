@@ -1,6 +1,4 @@
-/// <summary>
-/// The VIP level of a player, as VipManager gives it (from a VIPConfig row).
-/// </summary>
+// The VIP level of a player, as VipManager gives it (from a VIPConfig row).
 public class VipDefine
 {
     public int Level;

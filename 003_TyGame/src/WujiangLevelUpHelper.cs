@@ -1,9 +1,7 @@
 using System.Linq;
 using ixtador;
 
-/// <summary>
-/// Whether a hero can advance (jinjie), reincarnate (lunhui) or level a skill now, from the tables and what the player holds.
-/// </summary>
+// Whether a hero can advance (jinjie), reincarnate (lunhui) or level a skill now, from the tables and what the player holds.
 public static class WujiangLevelUpHelper
 {
     static jinjie NextJinjie(Wujiang wujiang)

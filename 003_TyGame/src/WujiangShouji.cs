@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 
-/// <summary>
-/// A hero collection tier: owning the heroes of WujiangIDList gives its rewards.
-/// </summary>
+// A hero collection tier: owning the heroes of WujiangIDList gives its rewards.
 public class WujiangShouji
 {
     public int Batch;

@@ -1,8 +1,6 @@
 using System;
 
-/// <summary>
-/// A limited-time slot of an activity: claimed by its batch number, open each day from StartTime to EndTime (ticks since midnight).
-/// </summary>
+// A limited-time slot of an activity: claimed by its batch number, open each day from StartTime to EndTime (ticks since midnight).
 public class XianshiXianliang
 {
     public int Batch;

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 
-/// <summary>
-/// A monthly sign-in reward: day (AwardsType; 40 and above are cumulative tiers), the VIP level that doubles it and the rewards.
-/// </summary>
+// A monthly sign-in reward: day (AwardsType; 40 and above are cumulative tiers), the VIP level that doubles it and the rewards.
 public class YueQiandaoAwards
 {
     public int AwardsType;

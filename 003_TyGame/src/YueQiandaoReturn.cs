@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 
-/// <summary>
-/// The QIANDAO JSON of HuodongData_S2C: the month's sign-in rewards.
-/// </summary>
+// The QIANDAO JSON of HuodongData_S2C: the month's sign-in rewards.
 public class YueQiandaoReturn
 {
     public List<YueQiandaoAwards> Awards;

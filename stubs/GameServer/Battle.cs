@@ -33,27 +33,19 @@ namespace GameServer
             });
         }
 
-        // Rolls the drop tables of one drop ID, grants what dropped and lists it as the client shows it.
+        // Rolls one drop ID as the client's ItemDropManager reads it (one weighted pick, or DropCount picks per table of a
+        // DropGroupConfig group), grants what dropped and lists it as the client shows it.
         List<ChoujiangItem> Drop(Session s, int dropId, int times = 1)
         {
+            var group = Table("DropGroupConfig").Where(r => N(r, "GroupID") == dropId).Select(r => Tuple.Create(N(r, "DropID"), N(r, "DropCount", 1))).ToList();
+            if (group.Count == 0) group.Add(Tuple.Create(dropId, 1));
             var got = new List<ChoujiangItem>();
             for (int t = 0; t < times && dropId != 0; t++)
-            {
-                foreach (var r in Table("ItemDropDaojuConfig").Where(r => N(r, "DiaoLaBiaoIDHao") == dropId && Chance(r)))
-                    got.Add(new ChoujiangItem { HuobiID = N(r, "DiaoLaHuoBiIDHao"), Count = N(r, "DiaoLaShuLiang", 1) });
-                foreach (var r in Table("ItemDropItemConfig").Where(r => N(r, "DiaoLaBiaoIDHao") == dropId && Chance(r)))
-                    got.Add(new ChoujiangItem { TemplateID = N(r, "DiaoLaDaoJuIDHao"), Quality = N(r, "PinZhi", 1), Level = N(r, "DengJi"), Count = N(r, "DiaoLaShuLiang", 1) });
-                foreach (var r in Table("ItemDropWujiangConfig").Where(r => N(r, "DiaoLaBiaoIDHao") == dropId && Chance(r)))
-                    got.Add(new ChoujiangItem { WujiangID = N(r, "DiaoLaWuJiangID"), Level = N(r, "DengJi", 1), Count = 1 });
-            }
-            foreach (var g in got)
-                if (g.HuobiID > 0) Gain(s, g.HuobiID, g.Count);
-                else if (g.WujiangID > 0) { if (Hero(g.WujiangID) == null) AddHero(s, g.WujiangID); }
-                else GiveItem(s, g.TemplateID, g.Count, g.Quality, g.Level);
+                foreach (var g in group) { var rows = DropRows(g.Item1); for (int i = 0; i < g.Item2; i++) got.Add(Pick(rows, rng)); }
+            got.RemoveAll(g => g == null);
+            foreach (var g in got) Grant(s, g);
             return got;
         }
-
-        bool Chance(Dictionary<string, string> r) { int p = N(r, "DiaoLaJiLue", 100); return p >= 100 || rng.Next(100) < p; }
 
         IEnumerable<int> DropIds(Dictionary<string, string> row)
         {
@@ -96,7 +88,7 @@ namespace GameServer
                     SweepPair(s, Drop(s, N(row, "SaoDangEWaiJiangLi")));
                     StageReward(s, row, m.FuBenID, true, new int[0]);
                 }
-                s.Send(new BossFuben_S2C { BossFubenIDList = { st } });
+                s.Send(new BossFuben_S2C { BossFubenIDList = L(st) });
                 s.Send(new BattleSaodangResult_S2C());
             });
             On<BattleQuit_C2S>((s, m) => fightStage = 0);
@@ -109,9 +101,11 @@ namespace GameServer
                 {
                     foreach (int d in m.DropIndexList.Count > 0 ? DropIds(row).Take(m.DropIndexList.Count) : DropIds(row)) drops.AddRange(Drop(s, d));
                     var st = Stage(id);
+                    int old = st.Star;
                     st.Star = Math.Max(st.Star, Math.Min(3, m.StarNum));
+                    Gain(s, 10010, st.Star - old);
                     StageReward(s, row, id, true, fightHeroes);
-                    s.Send(new BossFuben_S2C { BossFubenIDList = { st } });
+                    s.Send(new BossFuben_S2C { BossFubenIDList = L(st) });
                 }
                 else if (id != 0) StageReward(s, row, id, false, fightHeroes);
                 s.Send(new InitChoujiangItem_S2C { ItemList = drops });
@@ -119,10 +113,10 @@ namespace GameServer
             });
             On<ResetEliteFubenNum_C2S>((s, m) =>
             {
-                var st = Stage(m.FuBenID);
+                var st = Stage(m.FubenID);
                 if (st.Reset >= Vip("JingyingChongzhiCishu", 99) || !Pay(s, 10002, Cost(9, st.Reset + 1, 20))) return;
                 st.Reset++; st.CishuToday = 0;
-                s.Send(new BossFuben_S2C { BossFubenIDList = { st } });
+                s.Send(new BossFuben_S2C { BossFubenIDList = L(st) });
             });
             On<GetFubenStarAwards_C2S>((s, m) =>
             {
@@ -135,7 +129,7 @@ namespace GameServer
                 int hero = N(row, "wujiangID");
                 if (hero > 0 && Hero(hero) == null) AddHero(s, hero);
                 s.Send(new InitChoujiangItem_S2C { ItemList = got });
-                s.Send(new InitFubenStarAwards_S2C { AwardIDList = { m.AwardID } });
+                s.Send(new InitFubenStarAwards_S2C { AwardIDList = L(m.AwardID) });
             });
             On<ZhaomuWujiang_C2S>((s, m) =>
             {

@@ -61,6 +61,7 @@ namespace GameServer
             yield return new JinjichangInfo_S2C { NumToday = Count("ArenaToday"), Time = Count("ArenaCD") };
         }
 
+        static List<T> L<T>(params T[] a) { return a.ToList(); }
         int Count(string key) { return Counts.TryGetValue(key, out int v) ? v : 0; }
         int Bump(string key, int by = 1) { return Counts[key] = Count(key) + by; }
         int SeedInt(string key, int def) { return Seed.TryGetValue(key, out var v) && int.TryParse(v, out int n) ? n : def; }
@@ -89,7 +90,7 @@ namespace GameServer
         {
             if (n == 0) return;
             Huobi[id] = Money(id) + n;
-            s.Send(new InitHuobi_S2C { Huobis = { new Huobi { ID = id, Count = Huobi[id] } } });
+            s.Send(new InitHuobi_S2C { Huobis = L(new Huobi { ID = id, Count = Huobi[id] }) });
         }
 
         bool Pay(Session s, int id, int cost)
@@ -109,7 +110,7 @@ namespace GameServer
             if (it != null) { SetItem(s, it, "Count", it.Count + count); return it; }
             it = new Item { GUID = nextGuid++, TemplateID = template, Count = count, Quality = quality, Level = level };
             Items.Add(it);
-            s.Send(new AddItem_S2C { Items = { it } });
+            s.Send(new AddItem_S2C { Items = L(it) });
             return it;
         }
 
@@ -125,7 +126,7 @@ namespace GameServer
             if (it == null || count <= 0 || it.Count < count) return false;
             if (it.Count > count) { SetItem(s, it, "Count", it.Count - count); return true; }
             Items.Remove(it);
-            s.Send(new DeleteItem_S2C { GUID = { it.GUID } });
+            s.Send(new DeleteItem_S2C { GUID = L(it.GUID) });
             return true;
         }
 
@@ -148,7 +149,7 @@ namespace GameServer
         {
             var w = new Wujiang { ID = id, Level = 1 };
             Heroes.Add(w);
-            s.Send(new AddWujiang_S2C { wujiang = { w } });
+            s.Send(new AddWujiang_S2C { wujiang = L(w) });
         }
 
         void SetHero(Session s, Wujiang w, string prop, int v)
@@ -161,7 +162,7 @@ namespace GameServer
         {
             if (w == null || exp <= 0) return;
             int exp2 = w.Exp + exp, level = w.Level, need;
-            while ((need = N(Row("PawnUpdateConfig", "Level", level), "NeedExp")) > 0 && exp2 >= need) { exp2 -= need; level++; }
+            while (level < HeroCap() && (need = N(Row("PawnUpdateConfig", "Level", level), "NeedExp")) > 0 && exp2 >= need) { exp2 -= need; level++; }
             if (level != w.Level) SetHero(s, w, "Level", level);
             SetHero(s, w, "Exp", exp2);
         }

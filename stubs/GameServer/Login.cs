@@ -14,8 +14,6 @@ namespace GameServer
 
         void RegisterHandlers()
         {
-            foreach (var pair in Seed.Where(p => p.Key.StartsWith("Huobi.")))
-                Huobi[int.Parse(pair.Key.Substring(6))] = int.Parse(pair.Value);
             On<HeartBeat>((s, m) => { });
             On<Login_C2S>((s, m) =>
             {

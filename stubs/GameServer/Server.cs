@@ -35,19 +35,21 @@ namespace GameServer
         public Server(string seedFile = null)
         {
             seedFile = seedFile ?? Path.Combine(AppContext.BaseDirectory, "player.txt");
-            foreach (var line in File.ReadAllLines(seedFile))
-            {
-                int eq = line.IndexOf('=');
-                if (line.StartsWith("#") || eq < 0) continue;
-                Seed[line.Substring(0, eq).Trim()] = line.Substring(eq + 1).Trim();
-            }
-            foreach (var pair in Seed)
-            {
-                int dot = pair.Key.IndexOf('.');
-                Type t = dot > 0 ? typeof(Packet).Assembly.GetType("ixtador." + pair.Key.Substring(0, dot)) : null;
-                if (t != null && t.GetProperty(pair.Key.Substring(dot + 1)) != null) Set(State(t), pair.Key.Substring(dot + 1), pair.Value);
-            }
+            foreach (var line in File.ReadAllLines(seedFile)) SeedLine(line);
             RegisterHandlers();
+        }
+
+        // One seed line, Message.Property=value (or a server setting); tests add their own after the file's.
+        public void SeedLine(string line)
+        {
+            int eq = line.IndexOf('=');
+            if (line.StartsWith("#") || eq < 0) return;
+            string key = line.Substring(0, eq).Trim(), value = line.Substring(eq + 1).Trim();
+            Seed[key] = value;
+            int dot = key.IndexOf('.');
+            Type t = dot > 0 ? typeof(Packet).Assembly.GetType("ixtador." + key.Substring(0, dot)) : null;
+            if (t != null && t.GetProperty(key.Substring(dot + 1)) != null) Set(State(t), key.Substring(dot + 1), value);
+            if (key.StartsWith("Huobi.")) Huobi[int.Parse(key.Substring(6))] = int.Parse(value);
         }
 
         public T State<T>() where T : new() { return (T)State(typeof(T)); }

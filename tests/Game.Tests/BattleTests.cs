@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using ixtador;
 using UnityEngine;
 using Xunit;
@@ -11,10 +12,15 @@ using Xunit;
 [Collection("Tables")]
 public class BattleTests
 {
-    static void LoadShippedTables()
+    static string RepoRoot(string start)
     {
-        string root = AppContext.BaseDirectory;
-        while (!Directory.Exists(Path.Combine(root, "Assets", "Tables"))) root = Path.GetDirectoryName(root);
+        while (start != null && !Directory.Exists(Path.Combine(start, "Assets", "Tables"))) start = Path.GetDirectoryName(start);
+        return start;
+    }
+
+    static void LoadShippedTables([CallerFilePath] string source = "")
+    {
+        string root = RepoRoot(AppContext.BaseDirectory) ?? RepoRoot(Path.GetDirectoryName(source));
         string dir = Path.Combine(Path.GetTempPath(), "battle" + Guid.NewGuid().ToString("N"));
         foreach (string txt in Directory.GetFiles(Path.Combine(root, "Assets", "Tables"), "*.txt"))
             TableTool.Program.Convert(txt, dir);
@@ -95,12 +101,14 @@ public class BattleTests
 
         PawnSkillConfig attack = attacker.PawnSkill[0].PawnSkillConfig;
         target.m_stateMachine.ChangeState(StateMachine.EState.IDLE);
-        attacker.UseSkill(attack, target, 0);
+        attacker.m_stateMachine.CheckSkillHitTarget(attack);
+        Assert.Same(target, attacker.m_stateMachine.HitTarget);
+        attacker.UseSkill(attack, attacker.m_stateMachine.HitTarget, 0);
         Assert.Equal(StateMachine.EState.SKILL, attacker.m_stateMachine.CurStateEnum);
         long hp = target.CurHP;
         for (int i = 0; i < 20 && attacker.m_stateMachine.CurStateEnum == StateMachine.EState.SKILL; i++) attacker.OnUpdate(0.1f, 0.1f);
         Assert.Equal(StateMachine.EState.IDLE, attacker.m_stateMachine.CurStateEnum);
-        Assert.True(target.CurHP < hp || target.CurHP == hp);
+        Assert.True(target.CurHP < hp);
 
         target.DoHitBeAttack(0);
         Assert.Equal(StateMachine.EState.BEATTACK, target.m_stateMachine.CurStateEnum);

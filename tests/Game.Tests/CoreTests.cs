@@ -37,6 +37,7 @@ public class CoreTests : IDisposable
     [Fact]
     public void SendFramesTheMessageAndAReplyIsRaisedOnTheMainThread()
     {
+        UnityHost.Speed = 1;
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
         var nm = new GameObject("Net").AddComponent<NetManager>();
@@ -88,9 +89,35 @@ public class CoreTests : IDisposable
         Assert.Null(ui.transform.Find("UICoreTestPanel"));
     }
 
+    static void Fill<T>(params T[] rows) where T : EntryBase
+    {
+        foreach (var r in rows) r.SetKey();
+        typeof(DataTemplate<T>).GetMethod("Fill", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+            .Invoke(null, new object[] { new System.Collections.Generic.List<T>(rows) });
+    }
+
     [Fact]
     public void CheckPanelCanOpenRefusesAPanelWhoseUnlockRankIsNotReached()
     {
-        // TODO: filled once 003 builds (needs the player's rank and the unlock table)
+        Fill(new UserConfig { ID = 1, LevelUpNeedWeiming = 0 }, new UserConfig { ID = 2, LevelUpNeedWeiming = 100 });
+        Fill(new CanShuConfig { PeiZhiID = (int)CommonConfig.JingjichangKaiqiDengji, Zhi = 2 });
+        var saved = PawnManager.MainPlayer;
+        try
+        {
+            UserManager.InitCompleted();
+            var player = new GameObject("PlayerPawn").AddComponent<PlayerPawn>();
+            PawnManager.MainPlayer = player;
+            var ui = new GameObject("UIRoot").AddComponent<SUIManager>();
+            Assert.False(ui.CheckPanelCanOpen<SUIJJCPanel>());
+            player.GetUserInfo().Weiming = 100;
+            Assert.True(ui.CheckPanelCanOpen<SUIJJCPanel>());
+        }
+        finally
+        {
+            PawnManager.MainPlayer = saved;
+            Fill<UserConfig>();
+            Fill<CanShuConfig>();
+            UserManager.InitCompleted();
+        }
     }
 }

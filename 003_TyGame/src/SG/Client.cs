@@ -1,8 +1,6 @@
 namespace SG
 {
-    /// <summary>
-    /// Client-side trace log for the payment steps.
-    /// </summary>
+    // Client-side trace log for the payment steps.
     public static class Client
     {
         public static void Log(string message)

@@ -1,0 +1,190 @@
+// Stand-in for the game's server: tasks, sign-in, welfare and rewards (J35-J40, J42, J43) from RenWuChengJiuConfig,
+// lianxudenglu, XinrenJiangliConfig, ZaixianJiangliConfig, ZhaocaijinbaoConfig, NewChengzhangjijinConfig,
+// LevelRewardConfig, CarnivalLineConfig and VIPConfig; tasks are seeded as `Task.ID=Xuhao,Data` and gift codes as
+// `GiftCode.CODE=10002:100,900100:1`. Activities whose rewards only the server's activity data knows (HuodongLingqu,
+// the wheel) are marked claimed without a reward.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ixtador;
+
+namespace GameServer
+{
+    public partial class Server
+    {
+        public readonly List<Task> Tasks = new List<Task>();
+        public readonly List<Chenghao> Titles = new List<Chenghao>();
+        public readonly List<int> LevelRewards = new List<int>(), SignPrizes = new List<int>(), Jijin = new List<int>();
+        public readonly List<VIPXiangouLibao> VipPacks = new List<VIPXiangouLibao>();
+        public readonly List<HuodongIsGetAwards> HuodongClaims = new List<HuodongIsGetAwards>();
+        readonly HashSet<string> usedCodes = new HashSet<string>();
+        readonly List<int> doneTasks = new List<int>();
+        int wheelIndex = -1;
+
+        void Reward(Session s, int dropId, int times = 1)
+        {
+            var got = Drop(s, dropId, times);
+            if (got.Count > 0) s.Send(new InitChoujiangItem_S2C { ItemList = got });
+        }
+
+        void Sign(Session s, bool makeUp)
+        {
+            Add2(s, "YueQiandaoCishu", 1);
+            if (makeUp) Add2(s, "YueQiandaoBuqianCishu", 1); else Set2(s, "YueQiandaoLingjiangToday", 1);
+            var row = Row("lianxudenglu", "ID", U2.YueQiandaoCishu);
+            Reward(s, N(row, "SuiJiJiangLiDiaoLaBiaoID"), N(row, "VIPJiJiShuangBei") > 0 && U1.VIP >= N(row, "VIPJiJiShuangBei") ? 2 : 1);
+        }
+
+        void RegisterActivities()
+        {
+            foreach (var p in Seed.Where(p => p.Key.StartsWith("Task.")))
+            {
+                var v = p.Value.Split(',');
+                Tasks.Add(new Task { ID = int.Parse(p.Key.Substring(5)), Xuhao = int.Parse(v[0]), Data = v.Length > 1 ? int.Parse(v[1]) : 0 });
+            }
+            On<GetTaskReward_C2S>((s, m) =>
+            {
+                var t = Tasks.FirstOrDefault(x => x.ID == m.ID);
+                var row = t == null ? null : Row("RenWuChengJiuConfig", "ID", t.ID, "XuLiHao", t.Xuhao) ?? Row("RenWuChengJiuConfig", "ID", t.ID);
+                if (row == null || t.Data < N(row, "jishu01") || doneTasks.Contains(t.ID * 1000 + t.Xuhao)) return;
+                doneTasks.Add(t.ID * 1000 + t.Xuhao);
+                Weiming(s, N(row, "junzhuweiming01"));
+                if (N(row, "wujiang01") > 0 && Hero(N(row, "wujiang01")) == null) AddHero(s, N(row, "wujiang01"));
+                if (N(row, "JiangLiChenHaoID") > 0) { Titles.Add(new Chenghao { ChenghaoID = N(row, "JiangLiChenHaoID"), Status = 1 }); s.Send(new InitChenghao_S2C { Chenghaos = Titles }); }
+                if (Row("RenWuChengJiuConfig", "ID", t.ID, "XuLiHao", t.Xuhao + 1) != null) t.Xuhao++;
+                s.Send(new InitTask_S2C { Tasks = L(t) });
+                Reward(s, N(row, "JiangLiDaoJuBiaoID"));
+            });
+            On<LianxuDengluLingjiang_C2S>((s, m) => { if (U2.YueQiandaoLingjiangToday <= 0) Sign(s, false); });
+            On<YueQiandaoBuqian_C2S>((s, m) =>
+            {
+                if (U2.YueQiandaoLingjiangToday <= 0 || U2.YueQiandaoCishu >= DateTime.Now.Day || !Pay(s, 10002, Canshu(317, 10))) return;
+                Sign(s, true);
+            });
+            On<YueQianDaoLeijiLingjiang_C2S>((s, m) =>
+            {
+                if (SignPrizes.Contains(m.ID) || U2.YueQiandaoCishu < (m.ID + 1) * 10) return;
+                SignPrizes.Add(m.ID);
+                Reward(s, N(Row("lianxudenglu", "ID", 40 + m.ID), "SuiJiJiangLiDiaoLaBiaoID"));
+                s.Send(new InitYueQiandaoLeijiLingqu_S2C { YueQiandaoLeijiLingquIDList = SignPrizes });
+            });
+            On<Xinrenlingjiang_C2S>((s, m) =>
+            {
+                var row = Row("XinrenJiangliConfig", "ID", U2.XinrenLingjiangID + 1);
+                if (row == null || U2.XinrenLingjiangToday != 0) return;
+                Set2(s, "XinrenLingjiangID", U2.XinrenLingjiangID + 1);
+                Set2(s, "XinrenLingjiangToday", 1);
+                Reward(s, N(row, "DiaoLaBiaoID"));
+            });
+            On<ZaixianJiangliLingqu_C2S>((s, m) =>
+            {
+                var row = Row("ZaixianJiangliConfig", "XuHaoID", U2.ZaixianJiangliID + 1);
+                if (row == null) return;
+                Set2(s, "ZaixianJiangliID", U2.ZaixianJiangliID + 1);
+                Set2(s, "ZaixianJiangliLeijiSeconds", 0);
+                Reward(s, N(row, "DiaoLaBiao"));
+            });
+            On<LingquVIPMeitianLibao_C2S>((s, m) =>
+            {
+                if (U2.LingquVIPLibao != 0) return;
+                Set2(s, "LingquVIPLibao", 1);
+                Reward(s, SeedInt("VipDailyDrop." + U1.VIP, 0));
+            });
+            On<LingquXingdongli_C2S>((s, m) =>
+            {
+                string key = "Meal" + DateTime.Now.DayOfYear + "." + DateTime.Now.Hour / 6;
+                if (Count(key) > 0) return;
+                Bump(key);
+                Add2(s, "Xingdongli", SeedInt("MealXingdongli", 60));
+            });
+            On<DayDayRechageGetReward_C2S>((s, m) =>
+            {
+                if (m.DayIndex >= Count("RechargeDays") || Count("DayDay" + m.DayIndex) > 0) return;
+                Bump("DayDay" + m.DayIndex);
+                Reward(s, N(Row("chengzhangjijinConfig", "ChongZhiIDHao", m.DayIndex), "JiangLiDiaoLaBiaoIDHao"));
+                s.Send(new DayDayRechageGetReward_S2C { DayIndex = m.DayIndex });
+            });
+            On<BuyZhaocaijinbao_C2S>((s, m) =>
+            {
+                var row = Row("ZhaocaijinbaoConfig", "Level", U2.ZhaocaijinbaoCishu + 1);
+                if (row == null || !Pay(s, 10002, N(row, "CostYuanbao"))) return;
+                int got = rng.Next(N(row, "LeastReward"), Math.Max(N(row, "LeastReward"), N(row, "MostReward")) + 1);
+                Add2(s, "ZhaocaijinbaoCishu", 1);
+                Gain(s, 10002, got);
+                s.Send(new BuyZhaocaijinbao_S2C { Yuanbao = got });
+            });
+            On<BuyChengzhangJijin_C2S>((s, m) =>
+            {
+                if (U2.IsBuyChengzhangJijin != 0 || U1.VIP < Canshu(186, 0) || !Pay(s, 10002, Canshu(187, 1000))) return;
+                Set2(s, "IsBuyChengzhangJijin", 1);
+            });
+            On<LingquChengzhangJijin_C2S>((s, m) =>
+            {
+                var row = Row("NewChengzhangjijinConfig", "Level", m.Level);
+                if (row == null || U2.IsBuyChengzhangJijin == 0 || Juewei() < m.Level || Jijin.Contains(m.Level)) return;
+                Jijin.Add(m.Level);
+                Reward(s, N(row, "RewardID"));
+                s.Send(new InitUserChengzhangJijin_S2C { ChengzhangJijinList = Jijin.Select(l => new UserChengzhangJijin { Level = l }).ToList() });
+            });
+            On<HuodongLingqu_C2S>((s, m) =>
+            {
+                if (HuodongClaims.Any(h => h.HuodongID == m.HuodongID && h.Batch == m.Batch)) return;
+                HuodongClaims.Add(new HuodongIsGetAwards { HuodongID = m.HuodongID, Batch = m.Batch });
+                s.Send(new HuodongIsGetAwards_S2C { HuodongIsGetAwardsList = HuodongClaims });
+            });
+            On<RequestXianshiXianliangPaiming_C2S>((s, m) => s.Send(new RequestXianshiXianliangPaiming_S2C { Batch = m.Batch }));
+            On<RequestDuYuanbaoDropItem_C2S>((s, m) =>
+            {
+                if (wheelIndex >= 0 || !Pay(s, 10002, Canshu(169, 10))) return;
+                wheelIndex = rng.Next(SeedInt("WheelSlots", 8));
+                s.Send(new RequestDuYuanbaoDropItem_S2C { DropIndex = wheelIndex });
+            });
+            On<DuYuanbao_C2S>((s, m) => { if (wheelIndex < 0) return; wheelIndex = -1; s.Send(new DuYuanbao_S2C()); });
+            On<DuYuanbaoShiLian_C2S>((s, m) =>
+            {
+                if (!Pay(s, 10002, Canshu(170, 90))) return;
+                s.Send(new DuYuanbao_S2C { DropIndexList = Enumerable.Range(0, 10).Select(i => rng.Next(SeedInt("WheelSlots", 8))).ToList() });
+            });
+            On<UserGetLevelReward_C2S>((s, m) =>
+            {
+                var row = Row("LevelRewardConfig", "ID", m.ID);
+                if (row == null || LevelRewards.Contains(m.ID) || Juewei() < N(row, "Level")) return;
+                LevelRewards.Add(m.ID);
+                Reward(s, N(row, "DropID"));
+                s.Send(new InitUserLevelRewards_S2C { LevelRewardList = LevelRewards.Select(r => new UserLevelReward { RewardID = r }).ToList() });
+            });
+            On<GetJiaNianHuaJinDuReward_C2S>((s, m) =>
+            {
+                var rows = Table("CarnivalLineConfig");
+                int done = Table("CarnivalConfig").Count(r => doneTasks.Any(d => d / 1000 == N(r, "MissionID"))), all = Math.Max(1, Table("CarnivalConfig").Count);
+                var row = rows.LastOrDefault(r => done * 100 / all >= N(r, "JinduPerc"));
+                if (row == null || U2.JiaNianHuaGetReward) return;
+                Set2(s, "JiaNianHuaGetReward", 1);
+                GiveItem(s, N(row, "DropItemID"), N(row, "DropItemNum", 1));
+            });
+            On<RequestFirstRechargeReward_C2S>((s, m) =>
+            {
+                bool ok = U2.FirstRechargeReward == 0 && U2.LeiJiChongZhiYuanBaoShu > 0;
+                if (ok) { Set2(s, "FirstRechargeReward", 1); Reward(s, SeedInt("FirstRechargeDrop", 0)); }
+                s.Send(new RequestFirstRechargeRewardResult_S2C { Result = ok ? 1 : 0 });
+            });
+            On<BuyVIPXiangouLibao_C2S>((s, m) =>
+            {
+                var row = Row("VIPConfig", "Level", m.VipID);
+                if (row == null || U1.VIP < m.VipID || VipPacks.Any(p => p.Level == m.VipID && p.IsBuy) || !Pay(s, 10002, N(row, "dalibao1price"))) return;
+                VipPacks.Add(new VIPXiangouLibao { Level = m.VipID, IsBuy = true });
+                GiveItem(s, N(row, "dalibao1"), 1);
+                s.Send(new InitVIPXiangouLibao_S2C { List = VipPacks });
+            });
+            On<UseGiftCode_C2S>((s, m) =>
+            {
+                string code = (m.GiftCode ?? "").Trim();
+                bool known = Seed.TryGetValue("GiftCode." + code, out var goods) && code.Length > 0, ok = known && usedCodes.Add(code);
+                if (ok)
+                    foreach (var a in goods.Split(',').Where(a => a.Contains(':')))
+                        GiveItem(s, int.Parse(a.Split(':')[0]), int.Parse(a.Split(':')[1]));
+                s.Send(new UseGiftTypeReturn_S2C { IsSuccess = ok, ReturnMsg = SeedInt(ok ? "GiftCodeOkMsg" : known ? "GiftCodeUsedMsg" : "GiftCodeBadMsg", 0) });
+            });
+        }
+    }
+}

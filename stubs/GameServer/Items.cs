@@ -1,0 +1,125 @@
+// Stand-in for the game's server: the bag and what is done with items (J09 stamina card, J17 exp items and equipping,
+// J20-J23): use, sell, bag slots, gems, refine, evolve, enchant and the fate wheel, priced by ItemAttribConfig,
+// ItemInfoConfig, FateWheelConfig and CanShuConfig.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ixtador;
+
+namespace GameServer
+{
+    public partial class Server
+    {
+        Dictionary<string, string> Attr(Item it)
+        {
+            return it == null ? null : Row("ItemAttribConfig", "BaoWuShuXingIDHao", it.TemplateID, "BaoWuDengJi", it.Level) ?? Row("ItemAttribConfig", "BaoWuShuXingIDHao", it.TemplateID);
+        }
+
+        void RegisterItems()
+        {
+            On<UseItem_C2S>((s, m) =>
+            {
+                var it = FindItem(m.GUID);
+                var a = Attr(it);
+                if (it == null || m.Count <= 0 || it.Count < m.Count) return;
+                if (m.TargetWuJiangID != 0)
+                {
+                    var w = Hero(m.TargetWuJiangID);
+                    if (w == null) return;
+                    if (N(a, "wujiangjingyanzhi01") > 0) { TakeItem(s, it, m.Count); HeroExp(s, w, N(a, "wujiangjingyanzhi01") * m.Count); return; }
+                    int slot = Enumerable.Range(0, 6).FirstOrDefault(i => N(Row("PawnInfoConfig", "ID", w.ID), "zhuangbei" + (i + 1)) == it.TemplateID);
+                    if (Items.Any(i => i.ParentWuJiangID == w.ID && i.ChildIndex == slot)) return;
+                    var eq = Split(s, it);
+                    eq.ChildIndex = slot;
+                    SetItem(s, eq, "ParentWuJiangID", w.ID);
+                    return;
+                }
+                if (m.TargetItemID != 0)
+                {
+                    var target = FindItem(m.TargetItemID);
+                    if (target == null || Items.Count(i => i.ParentItemID == target.GUID) >= 6) return;
+                    SetItem(s, Split(s, it), "ParentItemID", target.GUID);
+                    return;
+                }
+                if (a == null) return;
+                TakeItem(s, it, m.Count);
+                Add2(s, "Xingdongli", N(a, "jiaxingdongli") * m.Count);
+                Gain(s, 10012, N(a, "jiaJingli") * m.Count);
+                Gain(s, 10002, N(a, "RechargeYuanbao") * m.Count);
+                Weiming(s, N(a, "zhugongjingyan") * m.Count);
+                if (N(a, "DropID") > 0) s.Send(new InitChoujiangItem_S2C { ItemList = Drop(s, N(a, "DropID"), Math.Max(1, N(a, "DropTimes")) * m.Count) });
+            });
+            On<SellItem_C2S>((s, m) =>
+            {
+                var it = FindItem(m.GUID);
+                int price = N(Attr(it), "shoujiatongqian01");
+                if (it == null || it.ParentWuJiangID != 0 || !TakeItem(s, it, m.Count)) return;
+                Gain(s, 10001, price * m.Count);
+            });
+            On<BuyBagCapacity_C2S>((s, m) =>
+            {
+                if (m.Count <= 0 || !Pay(s, 10002, Canshu(703, 10) * m.Count)) return;
+                Add2(s, "MaxItemsCount", m.Count);
+            });
+            On<ItemZhaichuBaoshi_C2S>((s, m) => { var g = FindItem(m.TargetGUID); if (g != null && g.ParentItemID != 0) SetItem(s, g, "ParentItemID", 0); });
+            On<BaoshiLevelUp_C2S>((s, m) =>
+            {
+                var target = FindItem(m.TargetGUID);
+                var mats = m.CailiaoInfos.Select(c => Tuple.Create(FindItem(c.GUID), c.Count)).ToList();
+                if (target == null || mats.Any(c => c.Item1 == null || c.Item1 == target || c.Item1.Count < c.Item2)) return;
+                int energy = target.Exp + mats.Sum(c => Math.Max(1, N(Attr(c.Item1), "XiangQianBaoDanShengJiRuQiuNengLiangZhi")) * c.Item2), level = target.Level, coins = 0, need;
+                Dictionary<string, string> next;
+                while ((next = Row("ItemAttribConfig", "BaoWuShuXingIDHao", target.TemplateID, "BaoWuDengJi", level + 1)) != null
+                    && energy >= (need = N(next, "XiangQianBaoDanShengJiRuQiuNengLiangZhi")) && Money(10001) >= coins + N(next, "BaoWuShengJiRuQiuTongJian"))
+                { energy -= need; coins += N(next, "BaoWuShengJiRuQiuTongJian"); level++; }
+                Pay(s, 10001, coins);
+                foreach (var c in mats) TakeItem(s, c.Item1, c.Item2);
+                SetItem(s, target, "Exp", energy);
+                if (level != target.Level) SetItem(s, target, "Level", level);
+                s.Send(new ItemLianhuaFinish_S2C());
+            });
+            On<ItemJinhua_C2S>((s, m) =>
+            {
+                var it = FindItem(m.TargetGUID);
+                var next = it == null ? null : Row("ItemInfoConfig", "DaoJuIDHao", it.TemplateID, "pinzhi01", it.Quality + 1);
+                int frag = N(next, "BaoWuSuiPianID"), need = N(next, "PinZhiDiShengRuQiuSuiPianShuLiang");
+                if (next == null || (frag != 0 && !TakeTemplate(s, frag, need))) return;
+                SetItem(s, it, "Quality", it.Quality + 1);
+            });
+            On<ZhuangbeiFumo_C2S>((s, m) =>
+            {
+                var it = FindItem(m.TargetItemGUID);
+                var mats = (m.ListCailiao ?? new List<ItemLevelUpCailiaoInfo>()).Select(c => Tuple.Create(FindItem(c.GUID), c.Count)).ToList();
+                bool ok = it != null && mats.All(c => c.Item1 != null && c.Item1 != it && c.Item1.Count >= c.Item2)
+                    && (mats.Count > 0 || PayAny(s, SeedInt("FumoOneKeyMoney", 10002), SeedInt("FumoOneKeyCost", 10)))
+                    && it.Exp < SeedInt("FumoMax", 100000);
+                if (ok)
+                {
+                    int gain = mats.Count == 0 ? SeedInt("FumoOneKeyValue", 10) : mats.Sum(c => Math.Max(1, N(Attr(c.Item1), "FumoValue")) * c.Item2);
+                    foreach (var c in mats) TakeItem(s, c.Item1, c.Item2);
+                    SetItem(s, it, "Exp", Math.Min(SeedInt("FumoMax", 100000), it.Exp + gain));
+                }
+                s.Send(new ZhuangbeiFumo_S2C { Result = ok });
+            });
+            On<MingPanTiSheng_C2S>((s, m) =>
+            {
+                var row = Row("FateWheelConfig", "ZoneID", U2.MingpanCishu + 1);
+                if (row == null || Money(10010) < N(row, "Star") || Money(10001) < N(row, "Tongqian")) return;
+                Pay(s, 10010, N(row, "Star"));
+                Pay(s, 10001, N(row, "Tongqian"));
+                Add2(s, "MingpanCishu", 1);
+            });
+        }
+
+        // One piece off a stack (or the item itself when it is the last), for equipping or inlaying.
+        Item Split(Session s, Item it)
+        {
+            if (it.Count == 1) return it;
+            SetItem(s, it, "Count", it.Count - 1);
+            var one = new Item { GUID = nextGuid++, TemplateID = it.TemplateID, Count = 1, Level = it.Level, Quality = it.Quality };
+            Items.Add(one);
+            s.Send(new AddItem_S2C { Items = L(one) });
+            return one;
+        }
+    }
+}

@@ -1,0 +1,148 @@
+// Stand-in for the game's server: draws and shops (J27-J31): the lottery of ItemRewardConfig, the tavern of
+// JiuGuanConfig, the mall of ShangChengConfig, the merchant shops whose tiles the client rolls from each tile's
+// DropSeed (the same generator: SRandom is the Knuth generator that System.Random uses for a seed) and buying coins
+// by YuanbaoHuanTongqian.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ixtador;
+
+namespace GameServer
+{
+    public partial class Server
+    {
+        public readonly List<ShopData> ShopData = new List<ShopData>();
+        public readonly List<ShopReset> ShopResets = new List<ShopReset>();
+        public readonly List<Choujiang> Draws = new List<Choujiang>();
+        List<int> tavern = new List<int>();
+
+        // The weighted rows of a drop table (or of the tables a DropGroupConfig row names), with running weights as the client builds them.
+        List<Tuple<int, Dictionary<string, string>, string>> DropRows(int dropId)
+        {
+            var ids = Table("DropGroupConfig").Where(r => N(r, "GroupID") == dropId).Select(r => N(r, "DropID")).DefaultIfEmpty(dropId);
+            var list = new List<Tuple<int, Dictionary<string, string>, string>>();
+            foreach (int id in ids)
+            {
+                int sum = 0;
+                foreach (var kind in new[] { "ItemDropItemConfig", "ItemDropWujiangConfig", "ItemDropDaojuConfig" })
+                    foreach (var r in Table(kind).Where(r => N(r, "DiaoLaBiaoIDHao") == id && N(r, "DiaoLaJiLue") > 0))
+                        list.Add(Tuple.Create(sum += N(r, "DiaoLaJiLue"), r, kind));
+            }
+            return list;
+        }
+
+        ChoujiangItem Pick(List<Tuple<int, Dictionary<string, string>, string>> rows, Random r)
+        {
+            if (rows.Count == 0) return null;
+            int roll = r.Next(1, rows[rows.Count - 1].Item1 + 1);
+            var p = rows.First(x => roll <= x.Item1);
+            var c = p.Item2;
+            if (p.Item3 == "ItemDropDaojuConfig") return new ChoujiangItem { HuobiID = N(c, "DiaoLaHuoBiIDHao"), Count = N(c, "DiaoLaShuLiang", 1) };
+            if (p.Item3 == "ItemDropWujiangConfig") return new ChoujiangItem { WujiangID = N(c, "DiaoLaWuJiangID"), Level = N(c, "DengJi", 1), Count = 1 };
+            return new ChoujiangItem { TemplateID = N(c, "DiaoLaDaoJuIDHao"), Quality = N(c, "PinZhi", 1), Level = N(c, "DengJi"), Count = N(c, "DiaoLaShuLiang", 1) };
+        }
+
+        void Grant(Session s, ChoujiangItem g)
+        {
+            if (g.HuobiID > 0) Gain(s, g.HuobiID, g.Count);
+            else if (g.WujiangID > 0 && Hero(g.WujiangID) == null) AddHero(s, g.WujiangID);
+            else if (g.WujiangID > 0) Gain(s, N(Row("PawnInfoConfig", "ID", g.WujiangID), "HunBoDan", 0), SeedInt("HunposhiForOwnedHero", 10));
+            else GiveItem(s, g.TemplateID, g.Count, g.Quality, g.Level);
+        }
+
+        static readonly Dictionary<int, string> PriceColumn = new Dictionary<int, string> { { 10001, "TongqianPrice" }, { 10002, "YuanbaoPrice" }, { 10004, "ZizhongPrice" }, { 10006, "RongyuPrice" }, { 10007, "GongxianPrice" }, { 10008, "GongxunPrice" }, { 10011, "ShengwangPrice" } };
+
+        void RollShop(ShopType type)
+        {
+            ShopData.RemoveAll(d => d.ShopType == type);
+            foreach (var r in Table("ShangdianConfig").Where(r => N(r, "ShangchengID") == (int)type))
+                ShopData.Add(new ShopData { ShopType = type, Index = N(r, "LiZhiID"), DropSeed = rng.Next(1, int.MaxValue) });
+        }
+
+        void RegisterShops()
+        {
+            foreach (ShopType t in Enum.GetValues(typeof(ShopType))) RollShop(t);
+            On<Choujiang_C2S>((s, m) =>
+            {
+                int type = m.ChoujiangType;
+                bool ten = type == 2 || type == 4 || type == 8;
+                var last = Draws.FirstOrDefault(d => d.Type == type);
+                var free = Table("ItemRewardConfig").Where(r => N(r, "ShiWenJiangLiChongLei") == type).ToList();
+                int payType = type == 1 ? 5 : type == 3 ? 6 : type;
+                var cost = Table("ItemRewardConfig").FirstOrDefault(r => N(r, "ShiWenJiangLiChongLei") == payType);
+                long cool = free.Count == 0 ? 0 : TimeSpan.FromMinutes(N(free[Math.Min(free.Count - 1, U2.MoneyChoujiangMumToday)], "ShiWen")).Ticks;
+                bool isFree = (type == 1 && U2.MoneyChoujiangMumToday < free.Count || type == 3) && (last == null || DateTime.Now.Ticks - last.Time >= cool);
+                if ((type == 7 || type == 8) && U1.VIP < Canshu(413, 0)) return;
+                if (!isFree && !PayAny(s, N(cost, "ShiYongHuoBi", type <= 2 || type == 5 ? 10001 : 10002), N(cost, "HuoBiShuLiang"))) return;
+                if (isFree)
+                {
+                    if (last == null) Draws.Add(last = new Choujiang { Type = type });
+                    last.Time = DateTime.Now.Ticks; last.Count++;
+                    if (type == 1) Add2(s, "MoneyChoujiangMumToday", 1);
+                    s.Send(new InitChoujiang_S2C { Choujiangs = Draws });
+                }
+                var row = isFree ? free[0] : cost;
+                var rows = DropRows(N(row, "DiaoLaBiaoIDHao"));
+                var got = Enumerable.Range(0, ten ? 10 : Math.Max(1, N(row, "SuiJiHuoDeShuLiang", 1))).Select(i => Pick(rows, rng)).Where(g => g != null).ToList();
+                foreach (var g in got) Grant(s, g);
+                s.Send(new InitChoujiangItem_S2C { ItemList = got });
+                s.Send(new UserInfoChanged_S2C { PropertyID = Tag(typeof(UserInfo_S2C), "VIP"), PropertyValue = U1.VIP });
+                s.Send(new ReturnChoujiang_S2C());
+            });
+            On<ShuaXinJiuguan_C2S>((s, m) =>
+            {
+                if (tavern.Count > 0 && !Pay(s, 10002, Canshu(402, 10))) return;
+                var all = Table("JiuGuanConfig");
+                tavern = all.OrderBy(r => rng.Next()).Take(SeedInt("JiuguanCount", 6)).Select(r => N(r, "JiuGuanWuJiangID")).ToList();
+                s.Send(new InitJiuguan_S2C { WujiangIDList = tavern });
+            });
+            On<JiuguanBuy_C2S>((s, m) =>
+            {
+                var row = Row("JiuGuanConfig", "WuJiangID", m.WujiangID);
+                if (row == null || Hero(m.WujiangID) != null || !Pay(s, N(row, "zhaomuhuobi") == 2 ? 10001 : 10002, N(row, "BiYong"))) return;
+                AddHero(s, m.WujiangID);
+            });
+            On<BuyShopItem_C2S>((s, m) =>
+            {
+                var row = Row("ShangChengConfig", "ID", m.ID);
+                if (row == null || m.Count <= 0 || !Pay(s, N(row, "SellType", 10002), N(row, "ChanJia") * m.Count)) return;
+                GiveItem(s, N(row, "DaoJuIDHao"), m.Count, N(row, "PinZhi", 1), N(row, "DengJi"));
+            });
+            On<RefreshXianliangShop_C2S>((s, m) =>
+            {
+                var reset = ShopResets.FirstOrDefault(r => r.ShopType == (int)m.ShopType);
+                if (reset == null) ShopResets.Add(reset = new ShopReset { ShopType = (int)m.ShopType });
+                if (!Pay(s, 10002, Cost(3, reset.ResetCount + 1, 20))) return;
+                reset.ResetCount++;
+                RollShop(m.ShopType);
+                s.Send(new InitShopReset_S2C { ShopResetList = ShopResets });
+                s.Send(new InitXianliangShopData_S2C { ShopDataList = ShopData.Where(d => d.ShopType == m.ShopType).ToList() });
+            });
+            On<BuyXianliangShopItem_C2S>((s, m) =>
+            {
+                var tile = ShopData.FirstOrDefault(d => d.ShopType == m.ShopType && d.Index == m.Index);
+                var conf = Row("ShangdianConfig", "ShangchengID", (int)m.ShopType, "LiZhiID", m.Index);
+                if (tile == null || tile.IsBuy || conf == null) return;
+                var rows = DropRows(N(conf, "DiaoLaBiaoID"));
+                var items = rows.Where(r => r.Item3 == "ItemDropItemConfig").ToList();
+                var g = Pick(items.Count > 0 ? items : rows.Where(r => r.Item3 == "ItemDropDaojuConfig").ToList(), new Random(tile.DropSeed));
+                if (g == null) return;
+                var price = g.HuobiID > 0 ? Row("ItemPriceConfig", "DaoJuID", g.HuobiID, "DengJi", 1) : Row("ItemPriceConfig", "DaoJuID", g.TemplateID, "DengJi", g.Level);
+                int money = N(conf, "MoneyType", 10002);
+                if (!PriceColumn.TryGetValue(money, out var col) || !Pay(s, money, N(price, col) * g.Count)) return;
+                Grant(s, g);
+                tile.IsBuy = true;
+                s.Send(new BuyXianliangShopItem_S2C { ShopType = m.ShopType, Index = m.Index, IsBuy = true });
+            });
+            On<YuanbaoHuanJinqian_C2S>((s, m) =>
+            {
+                var row = Row("YuanbaoHuanTongqian", "DuiHuanCiShu", U2.YuanbaohuanjinqianTodayCount + 1);
+                if (row == null || U2.YuanbaohuanjinqianTodayCount >= Vip("YuanbaoHuanQianCishu", 99) || !Pay(s, 10002, N(row, "YuanBaoShuLiang"))) return;
+                int roll = rng.Next(Math.Max(1, N(row, "TongqianRate1") + N(row, "TongqianRate2") + N(row, "TongqianRate3"))), k = 1;
+                if (roll >= N(row, "TongqianRate1")) k = roll >= N(row, "TongqianRate1") + N(row, "TongqianRate2") ? 3 : 2;
+                Add2(s, "YuanbaohuanjinqianTodayCount", 1);
+                Gain(s, 10001, N(row, "Tongqian" + k) > 0 ? N(row, "Tongqian" + k) : N(row, "Tongqian1"));
+            });
+        }
+    }
+}

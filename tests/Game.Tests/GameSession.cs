@@ -1,0 +1,49 @@
+// Boots the client as the start does (the login scene on the engine stand-in) against the server stand-in run
+// in-process on a free loopback port.
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public sealed class GameSession : IDisposable
+{
+    public readonly GameServer.Server Server;
+
+    public GameSession(params string[] seed)
+    {
+        UnityHost.Reset();
+        UnityHost.Speed = 5;
+        UnityHost.AssetFolder = GameClient.FindAssets();
+        UnityHost.PlayerPrefsPath = Path.Combine(Path.GetTempPath(), "game-tests-prefs-" + Guid.NewGuid().ToString("N") + ".txt");
+        Server = new GameServer.Server();
+        foreach (var line in seed) Server.SeedLine(line);
+        Server.Start(0);
+        var configs = Configs.Load(Path.Combine(UnityHost.AssetFolder, Configs.FileName));
+        string http = "http://127.0.0.1:" + Server.HttpPort + "/";
+        configs.ServerListUrl = http + "serverlist";
+        configs.GonggaoUrl = http + "gonggao";
+        configs.ToolsUrl = http;
+        Configs.Instance = configs;
+        GameClient.BuildLoginScene();
+    }
+
+    public string Screen { get { return GameClient.Screen(); } }
+
+    public void WaitFor(string text, float seconds = 20)
+    {
+        Assert.True(GameClient.WaitFor(text, seconds), "not on screen: " + text + "\n" + Screen);
+    }
+
+    public void Click(string path)
+    {
+        Assert.True(GameClient.Click(path), "no enabled object at " + path + "\n" + Screen);
+    }
+
+    public void Dispose()
+    {
+        Server.Stop();
+        UnityHost.Reset();
+    }
+}
