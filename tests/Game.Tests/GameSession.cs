@@ -2,6 +2,7 @@
 // in-process on a free loopback port.
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -27,6 +28,16 @@ public sealed class GameSession : IDisposable
         configs.ToolsUrl = http;
         Configs.Instance = configs;
         GameClient.BuildLoginScene();
+    }
+
+    // A player who has a character, logged in and in town with the main HUD shown.
+    public static GameSession InTown(params string[] seed)
+    {
+        var session = new GameSession(new[] { "UserInfo_S2C.Name=Hero" }.Concat(seed).ToArray());
+        session.WaitFor("UILogin/Buttons/BtnQuickGame");
+        session.Click("UILogin/Buttons/BtnQuickGame");
+        session.WaitFor("== UIMainHUD");
+        return session;
     }
 
     public string Screen { get { return GameClient.Screen(); } }

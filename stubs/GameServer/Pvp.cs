@@ -1,0 +1,188 @@
+// Stand-in for the game's server: arena, plunder, world boss and rankings (J44-J47) against the seeded other players
+// (Social.cs); the fights themselves are computed by the client, the server keeps ranks, counts, cooldowns, records
+// and the boss's HP. The boss is seeded as `ShiJieBoss.BossPawnID/BossCurHP/BossMaxHP` lines.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ixtador;
+
+namespace GameServer
+{
+    public partial class Server
+    {
+        public readonly List<ArenaJiluWithTargetUserInfo> ArenaLog = new List<ArenaJiluWithTargetUserInfo>();
+        public readonly List<LueduoJiluWithTargetUserInfo> LueduoLog = new List<LueduoJiluWithTargetUserInfo>();
+        public readonly List<int> JifenTaken = new List<int>();
+        ShiJieBoss Boss { get { return State<ShiJieBoss>(); } }
+        UserShiJieBoss BossUser { get { return State<UserShiJieBoss>(); } }
+        string arenaTarget, lueduoTarget;
+
+        JinjichangInfo_S2C Arena { get { return State<JinjichangInfo_S2C>(); } }
+        int MyRank { get { return U1.JingJiChangPaiMing > 0 ? U1.JingJiChangPaiMing : Others.Count + 1; } }
+        int MyPower { get { return Heroes.Sum(h => h.Level * 100 + h.Jinjie * 500); } }
+
+        List<ArenaWuJiang> Team(string id)
+        {
+            int n = Math.Abs(id.GetHashCode() % 50);
+            return Heroes.Take(3).Select((h, i) => new ArenaWuJiang { WuJiang = new Wujiang { ID = h.ID, Level = Math.Max(1, h.Level - 1 + i) } }).ToList();
+        }
+
+        ArenaUser ArenaOf(string id) { var o = Others[id]; return new ArenaUser { UserInfo = o.UserInfo, UserID = id, Paiming = o.JingjichangPaiming, WujiangList = Team(id) }; }
+
+        void SendArena(Session s) { s.Send(new JinjichangInfo_S2C { NumToday = Arena.NumToday, IsVictory = Arena.IsVictory, Time = Arena.Time, IsGetReward = Arena.IsGetReward }); }
+
+        UserPaihangbang Board(int board, string id, OtherUserInfo o)
+        {
+            int v = o == null ? (board == 1 ? U1.Weiming : MyPower) : (board == 1 ? o.UserInfo.Weiming : o.Zongzhandouli);
+            return new UserPaihangbang { UserID = id, UserInfo = o == null ? U1 : o.UserInfo, PaimingValue = v, WujiangList = Team(id) };
+        }
+
+        void RegisterPvp()
+        {
+            On<RequestArenaTargets_C2S>((s, m) => s.Send(new RequestArenaTargets_S2C { Targets = Others.Keys.Where(k => Others[k].JingjichangPaiming < MyRank).OrderBy(k => -Others[k].JingjichangPaiming).Take(4).Select(ArenaOf).ToList() }));
+            On<RequestArenaFuChou_C2S>((s, m) => { if (Others.ContainsKey(m.TargetPlayerID)) s.Send(new RequestArenaFuChou_S2C { Target = ArenaOf(m.TargetPlayerID) }); });
+            On<RequestArenaFight_C2S>((s, m) =>
+            {
+                bool ok = Others.ContainsKey(m.targetID) && Arena.NumToday < Vip("JijichangTiaozhanCount", 5) && DateTime.Now.Ticks >= Arena.Time && Money(10012) >= Canshu(166, 0);
+                if (!ok) { s.Send(new ServerResult_S2C { MsgID = 9999999 }); return; }
+                arenaTarget = m.targetID;
+                s.Send(new RequestArenaFight_S2C { Result = true });
+            });
+            On<ArenaFightResult_C2S>((s, m) =>
+            {
+                if (arenaTarget == null) return;
+                var o = Others[arenaTarget];
+                Pay(s, 10012, Canshu(166, 0));
+                Arena.NumToday++; Arena.IsVictory = m.IsWin;
+                Arena.Time = DateTime.Now.AddSeconds(SeedInt("ArenaCDSeconds", 600)).Ticks;
+                int mine = MyRank;
+                if (m.IsWin && o.JingjichangPaiming < mine) { Set1(s, "JingJiChangPaiMing", o.JingjichangPaiming); o.JingjichangPaiming = mine; }
+                Gain(s, 10006, m.IsWin ? SeedInt("ArenaWinRongyu", 20) : SeedInt("ArenaLoseRongyu", 5));
+                Bump("ArenaJifen", m.IsWin ? 2 : 1);
+                ArenaLog.Insert(0, new ArenaJiluWithTargetUserInfo { Jilu = new ArenaJilu { Time = DateTime.Now.Ticks, TargetPlayerID = arenaTarget, IsWin = m.IsWin, IsAttack = true }, TargetUserInfo = o.UserInfo, Paiming = o.JingjichangPaiming });
+                arenaTarget = null;
+                SendArena(s);
+                s.Send(new ArenaJilu_S2C { JiluList = ArenaLog });
+                s.Send(new ArenaFightResult_S2C());
+            });
+            On<RequstArenaFightQuit_C2S>((s, m) => arenaTarget = null);
+            On<GetArenaFightRewards_C2S>((s, m) =>
+            {
+                if (Arena.IsGetReward) return;
+                Arena.IsGetReward = true;
+                Gain(s, 10006, Math.Max(1, SeedInt("ArenaRankRongyu", 1000) / MyRank));
+                SendArena(s);
+                s.Send(new GetArenaFightRewards_S2C());
+            });
+            On<JingjichangJifenGetRewards_C2S>((s, m) =>
+            {
+                var row = Row("JJCPointConfig", "Jifen", m.Jifen);
+                if (JifenTaken.Contains(m.Jifen) || Count("ArenaJifen") < m.Jifen) return;
+                JifenTaken.Add(m.Jifen);
+                Reward(s, N(row, "DropID"));
+                s.Send(new InitJingjichangJifenIsget_S2C { JifenIsgetList = JifenTaken.Select(j => new JingjichangJifenIsget { Jifen = j }).ToList() });
+            });
+            On<BuyArenaFightCount_C2S>((s, m) =>
+            {
+                if (Arena.NumToday == 0 || !Pay(s, 10002, Canshu(311, 50))) return;
+                Arena.NumToday = 0;
+                SendArena(s);
+                s.Send(new BuyArenaFightCount_S2C());
+            });
+            On<ResetArenaFightCD_C2S>((s, m) =>
+            {
+                int minutes = (int)Math.Ceiling(Math.Max(0, (Arena.Time - DateTime.Now.Ticks) / (double)TimeSpan.TicksPerMinute));
+                if (minutes == 0 || !Pay(s, 10002, minutes * Canshu(313, 1))) return;
+                Arena.Time = 0;
+                SendArena(s);
+                s.Send(new ResetArenaFightCD_S2C());
+            });
+            On<BuyJingli_C2S>((s, m) =>
+            {
+                if (U2.BuyJingliCishu >= Vip("GoumaiJingliCishu", 5) || !Pay(s, 10002, Cost(SeedInt("JingliCostFunction", 7), U2.BuyJingliCishu + 1, 20))) return;
+                Add2(s, "BuyJingliCishu", 1);
+                Gain(s, 10012, Canshu(90, 10));
+            });
+            On<LueduoFindTarget_C2S>((s, m) => s.Send(new LueduoFindTarget_S2C { Targets = Others.Keys.OrderBy(k => rng.Next()).Take(3).Select(LueTarget).ToList() }));
+            On<LueduoGetTarget_C2S>((s, m) => { if (Others.ContainsKey(m.UserTargetID)) s.Send(new LueduoFindTarget_S2C { Targets = L(LueTarget(m.UserTargetID)) }); });
+            On<LueduoRequest_C2S>((s, m) =>
+            {
+                if (!Others.ContainsKey(m.TargetUserID) || U2.Xingdongli < Canshu(131, 0) || U2.LueduoCount >= Vip("LueduoCishu", 10)) return;
+                lueduoTarget = m.TargetUserID;
+                s.Send(new LueduoRequest_S2C());
+            });
+            On<LueduoResult_C2S>((s, m) =>
+            {
+                if (lueduoTarget == null) return;
+                int loot = m.Result ? LueTarget(lueduoTarget).Zhizong2 : 0;
+                Add2(s, "Xingdongli", -Math.Min(U2.Xingdongli, Canshu(131, 0)));
+                Add2(s, "LueduoCount", 1);
+                Gain(s, 10004, loot);
+                LueduoLog.Insert(0, new LueduoJiluWithTargetUserInfo { Jilu = new LueduoJilu { Time = DateTime.Now.Ticks, TargetPlayerID = lueduoTarget, IsWin = m.Result, IsAttack = true, Lueduo = loot, IsGetAward = true }, TargetUserInfo = Others[lueduoTarget].UserInfo });
+                lueduoTarget = null;
+                s.Send(new LueduoJilu_S2C { JiluList = LueduoLog });
+                s.Send(new LueduoResult_S2C());
+            });
+            On<LueduoGetAwardsInJilu_C2S>((s, m) =>
+            {
+                var j = LueduoLog.FirstOrDefault(x => x.Jilu.Time == m.Time && !x.Jilu.IsGetAward);
+                if (j == null) return;
+                j.Jilu.IsGetAward = true;
+                Add2(s, "Xingdongli", Canshu(132, 0));
+                s.Send(new LueduoJilu_S2C { JiluList = LueduoLog });
+            });
+            On<ShijieBossRequestHPData_C2S>((s, m) => s.Send(new InitShiJieBoss_S2C { BossID = Boss.BossPawnID, BossCurHP = Boss.BossCurHP, BossMaxHP = Boss.BossMaxHP }));
+            On<ShiJieBossFightRequest_C2S>((s, m) =>
+            {
+                bool ok = Boss.BossCurHP > 0 && DateTime.Now.Ticks - BossUser.LastTiaoZhanTime >= TimeSpan.FromSeconds(Canshu(183, 60)).Ticks;
+                s.Send(new ShiJieBossFightRequest_S2C { Result = ok ? 1 : 0 });
+            });
+            On<ShiJieBossFightResult_C2S>((s, m) =>
+            {
+                if (Boss.BossCurHP <= 0) { s.Send(new ShiJieBossFightResult_S2C { Result = 0 }); return; }
+                int dmg = (int)Math.Min(Math.Max(0, m.Damage), Boss.BossCurHP);
+                Boss.BossCurHP -= dmg;
+                BossUser.TotalDamage += dmg; BossUser.TiaoZhanCiShu++; BossUser.LastTiaoZhanTime = DateTime.Now.Ticks;
+                s.Send(new UpdateShiJieBoss_S2C { BossID = Boss.BossPawnID, BossCurHP = Boss.BossCurHP, UserNameChangeHP = U1.Name, DeltaDamage = dmg });
+                s.Send(new Init_UserShiJieBoss_S2C { UserShiJieBoss = BossUser });
+                s.Send(new ShiJieBossFightResult_S2C { Result = 1, IsLastKill = Boss.BossCurHP == 0 });
+            });
+            On<ShiJieBossFightCDClean_C2S>((s, m) =>
+            {
+                if (!Pay(s, 10002, Cost(8, BossUser.ResetFightCDCiShu + 1, 10))) return;
+                BossUser.ResetFightCDCiShu++; BossUser.LastTiaoZhanTime = 0;
+                s.Send(new Init_UserShiJieBoss_S2C { UserShiJieBoss = BossUser });
+            });
+            On<ShiJieBossBuffBuySelf_C2S>((s, m) =>
+            {
+                if (!Pay(s, 10002, Canshu(192, 10))) return;
+                BossUser.BuyBuffCiSHu++; BossUser.LastBuyBuffTime = DateTime.Now.Ticks;
+                s.Send(new Init_UserShiJieBoss_S2C { UserShiJieBoss = BossUser });
+            });
+            On<ShiJieBossBuffBuyGuild_C2S>((s, m) =>
+            {
+                var g = State<GuildShiJieBoss>();
+                if (Guild.GuildId == 0 || !Pay(s, 10002, Canshu(191, 10))) return;
+                g.BuyBuffCiSHu++; g.LastBuyBuffTime = DateTime.Now.Ticks;
+                s.Send(new Init_GuildShiJieBoss_S2C { GuildShiJieBoss = g });
+            });
+            On<RequestShiJieBossDamagePHB_C2S>((s, m) => s.Send(new InitShiJieBossDamagePHB_S2C { ListPHB = L(new ShiJieBossDamage { UserInfo = U1, Damage = BossUser.TotalDamage, GuildName = Guild.GuildName ?? "" }) }));
+            On<RequestShiJieBossDamagePHBGH_C2S>((s, m) =>
+            {
+                if (Guild.GuildId != 0) s.Send(new InitShiJieBossDamageGHPHB_S2C { ListGHPHB = L(new ShiJieBossGuildDamage { GuildInfo = GuildBrief(), Damage = BossUser.TotalDamage, GuildPresidentName = U1.Name }) });
+            });
+            On<RequestPaihangbang_C2S>((s, m) =>
+            {
+                var list = Others.Select(p => Board(m.PaihangbangID, p.Key, p.Value)).Concat(new[] { Board(m.PaihangbangID, MyId, null) }).OrderByDescending(b => b.PaimingValue).ToList();
+                for (int i = 0; i < list.Count; i++) list[i].Paiming = i + 1;
+                s.Send(new RequestPaihangbang_S2C { PaihangbangID = m.PaihangbangID, UserPaihangbangList = list });
+            });
+        }
+
+        LueduoTarget LueTarget(string id)
+        {
+            var o = Others[id];
+            return new LueduoTarget { UserInfo = o.UserInfo, UserID = id, Zhizong2 = Math.Max(1, o.Zongzhandouli / 10), WujiangList = Team(id) };
+        }
+    }
+}
