@@ -30,6 +30,7 @@ public static class GameClient
         player.AddComponent<PlayerPawn>();
         pawns.AddComponent<PawnManager>();
         UnityHost.CreatePlaceholder("GameLogic").AddComponent<GameLogic>();
+        UnityHost.CreatePlaceholder("BattleSystem").AddComponent<BattleSystem>();
     }
 
     public static Transform UIRoot { get { return SUIManager.Instance.transform; } }

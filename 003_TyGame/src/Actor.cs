@@ -57,6 +57,9 @@ public class Actor : SGMonoBehaviour
 		m_dictSockets = new Dictionary<string, GameObject>();
 
 		m_controller = GetComponent<CharacterController>();
+		// The rings come with the prefab's art; a missing prefab gets bare ones.
+		if (m_chooseCircle == null) { m_chooseCircle = new GameObject("ChooseCircle"); m_chooseCircle.transform.parent = transform; }
+		if (m_targetChooseCircle == null) { m_targetChooseCircle = new GameObject("TargetChooseCircle"); m_targetChooseCircle.transform.parent = transform; }
 
 		// Keeps ActName non-null so callers can compare or concatenate it without checking. A
 		// value set before Awake is kept.

@@ -2,6 +2,7 @@
 // an asset that is missing comes back as a blank placeholder from the engine.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using UnityEngine;
 using Object = UnityEngine.Object;
 
@@ -13,11 +14,17 @@ public class BundleManager
         get { return ms_instance ?? (ms_instance = new BundleManager()); }
     }
 
+    // Scripts that a prefab carries and that no caller adds or gets (a placeholder adds them on GetComponent).
+    static readonly Dictionary<string, Type> prefabScripts = new Dictionary<string, Type> { { "TC_GongGao", typeof(SUIGongGaoSprite) } };
+
     public Object LoadResource(string bundle, string name, bool unload = false, Type type = null)
     {
         if (string.IsNullOrEmpty(name))
             return null;
-        return Resources.Load(bundle + "/" + name, type ?? typeof(Object));
+        Object o = Resources.Load(bundle + "/" + name, type ?? typeof(Object));
+        Type script;
+        if (o is GameObject && prefabScripts.TryGetValue(name, out script)) ((GameObject)o).GetComponent(script);
+        return o;
     }
 
     public Object LoadResource(string bundle, string name, Type type)

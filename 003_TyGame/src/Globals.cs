@@ -41,6 +41,10 @@ public class Globals : MonoBehaviour
         }
         Instance = this;
         DontDestroyOnLoad(gameObject);
+        SUIManager.LoginDataFinished = false;
+        LocalLogic.NeedSendHeartBeat = false;
+        NetManager.bReConnect = false;
+        LocalLogic.SetGameState(LocalLogic.GameState.GAME_IN_Public);
         BundleManager = BundleManager.Instance;
         LocalLogic = new LocalLogic();
         NetManager = GetComponent<NetManager>() ?? gameObject.AddComponent<NetManager>();

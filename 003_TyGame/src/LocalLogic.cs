@@ -43,6 +43,7 @@ public class LocalLogic
                 {
                     case GameState.GAME_IN_Public:
                         player.InitPublicScene();
+                        NPCManager.LoadAllNPCInMap(SceneManager.SceneName);
                         break;
                     case GameState.GAME_IN_FuBen_TEAM:
                         player.InitFubenGameTeam();

@@ -383,6 +383,7 @@ public class PlayerPawn : OtherPlayer
 		OpenTipManager.InitDataCompleted();
 		DialogConfigManager.InitDataCompleted();
 		PosRandManager.InitDataCompleted();
+		NPCManager.InitDataCompleted();
 		LoadingTipManager.InitDataCompleted();
 		SlotAttribManager.InitDataCompleted();
 		GuildManager.IsClient = true;

@@ -32,7 +32,7 @@ namespace GameServer
             Add2(s, "YueQiandaoCishu", 1);
             if (makeUp) Add2(s, "YueQiandaoBuqianCishu", 1); else Set2(s, "YueQiandaoLingjiangToday", 1);
             var row = Row("lianxudenglu", "ID", U2.YueQiandaoCishu);
-            Reward(s, N(row, "SuiJiJiangLiDiaoLaBiaoID"), N(row, "VIPJiJiShuangBei") > 0 && U1.VIP >= N(row, "VIPJiJiShuangBei") ? 2 : 1);
+            Reward(s, N(row, "SuiJiJiangLiDiaoLaBiaoID"), N(row, "VIPJiJiShuangBei") > 0 && VipLevel >= N(row, "VIPJiJiShuangBei") ? 2 : 1);
         }
 
         void RegisterActivities()
@@ -88,7 +88,7 @@ namespace GameServer
             {
                 if (U2.LingquVIPLibao != 0) return;
                 Set2(s, "LingquVIPLibao", 1);
-                Reward(s, SeedInt("VipDailyDrop." + U1.VIP, 0));
+                Reward(s, SeedInt("VipDailyDrop." + VipLevel, 0));
             });
             On<LingquXingdongli_C2S>((s, m) =>
             {
@@ -115,7 +115,7 @@ namespace GameServer
             });
             On<BuyChengzhangJijin_C2S>((s, m) =>
             {
-                if (U2.IsBuyChengzhangJijin != 0 || U1.VIP < Canshu(186, 0) || !Pay(s, 10002, Canshu(187, 1000))) return;
+                if (U2.IsBuyChengzhangJijin != 0 || VipLevel < Canshu(186, 0) || !Pay(s, 10002, Canshu(187, 1000))) return;
                 Set2(s, "IsBuyChengzhangJijin", 1);
             });
             On<LingquChengzhangJijin_C2S>((s, m) =>
@@ -165,15 +165,15 @@ namespace GameServer
             On<RequestFirstRechargeReward_C2S>((s, m) =>
             {
                 bool ok = U2.FirstRechargeReward == 0 && U2.LeiJiChongZhiYuanBaoShu > 0;
-                if (ok) { Set2(s, "FirstRechargeReward", 1); Reward(s, SeedInt("FirstRechargeDrop", 0)); }
+                if (ok) { Set2(s, "FirstRechargeReward", 1); Reward(s, SeedInt("FirstRechargeDrop", Canshu(3999, 0))); }
                 s.Send(new RequestFirstRechargeRewardResult_S2C { Result = ok ? 1 : 0 });
             });
             On<BuyVIPXiangouLibao_C2S>((s, m) =>
             {
                 var row = Row("VIPConfig", "Level", m.VipID);
-                if (row == null || U1.VIP < m.VipID || VipPacks.Any(p => p.Level == m.VipID && p.IsBuy) || !Pay(s, 10002, N(row, "dalibao1price"))) return;
+                if (row == null || VipLevel < m.VipID || VipPacks.Any(p => p.Level == m.VipID && p.IsBuy) || !Pay(s, 10002, N(row, "dalibao1price"))) return;
                 VipPacks.Add(new VIPXiangouLibao { Level = m.VipID, IsBuy = true });
-                GiveItem(s, N(row, "dalibao1"), 1);
+                Reward(s, N(row, "dalibao1"));
                 s.Send(new InitVIPXiangouLibao_S2C { List = VipPacks });
             });
             On<UseGiftCode_C2S>((s, m) =>

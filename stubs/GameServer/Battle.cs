@@ -15,6 +15,8 @@ namespace GameServer
         int fightStage, fightSeed;
         List<int> fightHeroes = new List<int>();
 
+        Dictionary<string, string> StageRow(int id) { return Row("FubenConfig", "ID", id) ?? Row("LiezhuanConfig", "ID", id); }
+
         BossFuben Stage(int id)
         {
             if (!Stages.TryGetValue(id, out var b)) Stages[id] = b = new BossFuben { BossFubenID = id };
@@ -23,7 +25,11 @@ namespace GameServer
 
         void RegisterTown()
         {
-            On<UserMove_C2S>((s, m) => { U1.PositionX = m.PositionX; U1.PositionZ = m.PositionZ; });
+            On<UserMove_C2S>((s, m) =>
+            {
+                U1.PositionX = m.PositionX; U1.PositionZ = m.PositionZ;
+                if (Others.Count > 0) s.Send(new SyncOtherUsers_S2C { IDList = Others.Keys.ToList(), OtherUsers = Others.Values.ToList() });
+            });
             On<BuyXingdongli_C2S>((s, m) =>
             {
                 int gain = Canshu(97, 60), cap = Canshu(98, 999), price = Cost(2, U2.BuyXingdongliNumToday + 1, 50);
@@ -60,22 +66,23 @@ namespace GameServer
             Weiming(s, N(row, "ShengliJunzhuWeiming"));
             foreach (int h in heroes) HeroExp(s, Hero(h), N(row, "ShengliWujiangJingyan"));
             Stage(id).CishuToday++;
+            ModeFight(s, row, id, true);
             Add2(s, "FinishFubenCountToday", 1);
-            if (id > U2.MaxFubenID && N(row, "fubeilei", 1) <= 2) Set2(s, "MaxFubenID", id);
+            if (id > U2.MaxFubenID && Row("FubenConfig", "ID", id) != null && N(row, "Cishu") >= 0) Set2(s, "MaxFubenID", id);
         }
 
         void RegisterBattle()
         {
             On<BattleRequest_C2S>((s, m) =>
             {
-                var row = Row("FubenConfig", "ID", m.FuBenID);
+                var row = StageRow(m.FuBenID);
                 var st = Stage(m.FuBenID);
                 int n = Math.Max(1, m.SaodangCishu);
-                if (st.CishuToday + n > N(row, "meitiancishu", 999)) { s.Send(new BattleRequestResult_S2C { Result = 3 }); return; }
+                if (st.CishuToday + n > N(row, "meitiancishu", 999) || !ModeFight(s, row, m.FuBenID, false)) { s.Send(new BattleRequestResult_S2C { Result = 3 }); return; }
                 if (U2.Xingdongli < n * N(row, "CostXingdongli")) { s.Send(new BattleRequestResult_S2C { Result = 0 }); return; }
                 if (m.SaodangCishu <= 0)
                 {
-                    fightStage = m.FuBenID; fightHeroes = m.WujiangIDList.ToList(); fightSeed = rng.Next(1, int.MaxValue);
+                    fightStage = m.FuBenID; fightHeroes = Or(m.WujiangIDList).ToList(); fightSeed = rng.Next(1, int.MaxValue);
                     s.Send(new BattleRequestResult_S2C { Result = 1, DropSeed = fightSeed });
                     return;
                 }
@@ -95,17 +102,17 @@ namespace GameServer
             On<BattleResult_C2S>((s, m) =>
             {
                 int id = fightStage;
-                var row = Row("FubenConfig", "ID", id);
+                var row = StageRow(id);
                 var drops = new List<ChoujiangItem>();
                 if (m.Result && id != 0)
                 {
-                    foreach (int d in m.DropIndexList.Count > 0 ? DropIds(row).Take(m.DropIndexList.Count) : DropIds(row)) drops.AddRange(Drop(s, d));
+                    foreach (int d in Or(m.DropIndexList).Count > 0 ? DropIds(row).Take(Or(m.DropIndexList).Count) : DropIds(row)) drops.AddRange(Drop(s, d));
                     var st = Stage(id);
                     int old = st.Star;
                     st.Star = Math.Max(st.Star, Math.Min(3, m.StarNum));
                     Gain(s, 10010, st.Star - old);
                     StageReward(s, row, id, true, fightHeroes);
-                    s.Send(new BossFuben_S2C { BossFubenIDList = L(st) });
+                    if (Row("FubenConfig", "ID", id) != null) s.Send(new BossFuben_S2C { BossFubenIDList = L(st) });
                 }
                 else if (id != 0) StageReward(s, row, id, false, fightHeroes);
                 s.Send(new InitChoujiangItem_S2C { ItemList = drops });
@@ -133,7 +140,7 @@ namespace GameServer
             });
             On<ZhaomuWujiang_C2S>((s, m) =>
             {
-                var row = Row("FubenConfig", "ID", m.FubenID) ?? Row("LiezhuanConfig", "ID", m.FubenID);
+                var row = StageRow(m.FubenID);
                 int hero = N(row, "KeZhaomuWujiang");
                 if (hero == 0 || Hero(hero) != null || Money(10001) < N(row, "CostMoney") * (m.ZhaomuMoney + 1) || Money(10002) < N(row, "CostYuanBao") * m.ZhaomuYuanbao) return;
                 Pay(s, 10001, N(row, "CostMoney") * (m.ZhaomuMoney + 1));

@@ -19,7 +19,8 @@ namespace GameServer
         int Have(int id) { return IsCurrency(id) ? Money(id) : ItemCount(id); }
         bool PayAny(Session s, int id, int n) { return n <= 0 || (Have(id) >= n && (IsCurrency(id) ? Pay(s, id, n) : TakeTemplate(s, id, n))); }
 
-        void SendSquads(Session s) { s.Send(InitPushes().OfType<InitBiandui_S2C>().First()); }
+        InitBiandui_S2C SquadsMessage() { return new InitBiandui_S2C { ListBiandui = Squads.Select(q => q.Item1).ToList(), ListBianduiWujiang = Squads.SelectMany(q => q.Item2.Select(w => new BianduiWujiang { BianduiName = q.Item1.BianduiName, WujiangID = w })).ToList() }; }
+        void SendSquads(Session s) { s.Send(SquadsMessage()); }
 
         Zhenfa Slot(int hero)
         {
@@ -61,21 +62,21 @@ namespace GameServer
             On<BianduiAdd_C2S>((s, m) =>
             {
                 if (string.IsNullOrEmpty(m.BianduiName) || Squads.Count >= 10 || Squads.Any(q => q.Item1.BianduiName == m.BianduiName)) return;
-                Squads.Add(Tuple.Create(new Biandui { BianduiName = m.BianduiName, YuanfenID = m.YuanfenID, JunshiJinengID = m.JunshiJinengID }, m.ListWujiangID.ToList()));
+                Squads.Add(Tuple.Create(new Biandui { BianduiName = m.BianduiName, YuanfenID = m.YuanfenID, JunshiJinengID = m.JunshiJinengID }, Or(m.ListWujiangID).ToList()));
                 SendSquads(s);
             });
             On<BianduiUpdate_C2S>((s, m) =>
             {
                 int i = Squads.FindIndex(q => q.Item1.BianduiName == m.OldBianduiName);
                 if (i < 0 || m.Biandui == null || string.IsNullOrEmpty(m.Biandui.BianduiName)) return;
-                Squads[i] = Tuple.Create(m.Biandui, m.ListWujiangID.ToList());
+                Squads[i] = Tuple.Create(m.Biandui, Or(m.ListWujiangID).ToList());
                 SendSquads(s);
             });
             On<BianduiDelete_C2S>((s, m) => { Squads.RemoveAll(q => q.Item1.BianduiName == m.BianduiName); SendSquads(s); });
             On<UseItemWithYuanbao_C2S>((s, m) =>
             {
                 var w = Hero(m.TargetWuJiangID);
-                int exp = m.Count * Math.Max(1, SeedInt("ExpPerYuanbao", 10));
+                int exp = m.Count * Canshu(168, 10);
                 if (w == null || w.Level >= HeroCap() || !Pay(s, (int)m.ItemTemplateID, m.Count)) return;
                 HeroExp(s, w, exp);
             });

@@ -27,8 +27,8 @@ namespace GameServer
                     var w = Hero(m.TargetWuJiangID);
                     if (w == null) return;
                     if (N(a, "wujiangjingyanzhi01") > 0) { TakeItem(s, it, m.Count); HeroExp(s, w, N(a, "wujiangjingyanzhi01") * m.Count); return; }
-                    int slot = Enumerable.Range(0, 6).FirstOrDefault(i => N(Row("PawnInfoConfig", "ID", w.ID), "zhuangbei" + (i + 1)) == it.TemplateID);
-                    if (Items.Any(i => i.ParentWuJiangID == w.ID && i.ChildIndex == slot)) return;
+                    int slot = Enumerable.Range(0, 6).Where(i => N(Row("PawnInfoConfig", "ID", w.ID), "zhuangbei" + (i + 1)) == it.TemplateID).DefaultIfEmpty(-1).First();
+                    if (slot < 0 || Items.Any(i => i.ParentWuJiangID == w.ID && i.ChildIndex == slot)) return;
                     var eq = Split(s, it);
                     eq.ChildIndex = slot;
                     SetItem(s, eq, "ParentWuJiangID", w.ID);
@@ -61,11 +61,27 @@ namespace GameServer
                 if (m.Count <= 0 || !Pay(s, 10002, Canshu(703, 10) * m.Count)) return;
                 Add2(s, "MaxItemsCount", m.Count);
             });
+            On<BaoshiXiangqian_C2S>((s, m) =>
+            {
+                var gem = FindItem(m.BaoshiGUID);
+                var target = FindItem(m.TargetZhuanbeiGUID);
+                if (gem == null || target == null || gem.ParentItemID != 0 || Items.Any(i => i.ParentItemID == target.GUID && i.ChildIndex == m.Weizhi)) return;
+                var one = Split(s, gem);
+                one.ChildIndex = m.Weizhi;
+                SetItem(s, one, "ParentItemID", target.GUID);
+            });
+            On<BaoshiHecheng_C2S>((s, m) =>
+            {
+                var gems = new[] { m.GUID1, m.GUID2, m.GUID3 }.Select(FindItem).ToList();
+                if (gems.Any(g => g == null || g.ParentItemID != 0 || g.TemplateID != gems[0].TemplateID || g.Level != gems[0].Level) || gems.GroupBy(g => g).Any(g => g.Key.Count < g.Count())) return;
+                foreach (var g in gems) TakeItem(s, g, 1);
+                GiveItem(s, gems[0].TemplateID, 1, gems[0].Quality, gems[0].Level + 1);
+            });
             On<ItemZhaichuBaoshi_C2S>((s, m) => { var g = FindItem(m.TargetGUID); if (g != null && g.ParentItemID != 0) SetItem(s, g, "ParentItemID", 0); });
             On<BaoshiLevelUp_C2S>((s, m) =>
             {
                 var target = FindItem(m.TargetGUID);
-                var mats = m.CailiaoInfos.Select(c => Tuple.Create(FindItem(c.GUID), c.Count)).ToList();
+                var mats = Or(m.CailiaoInfos).Select(c => Tuple.Create(FindItem(c.GUID), c.Count)).ToList();
                 if (target == null || mats.Any(c => c.Item1 == null || c.Item1 == target || c.Item1.Count < c.Item2)) return;
                 int energy = target.Exp + mats.Sum(c => Math.Max(1, N(Attr(c.Item1), "XiangQianBaoDanShengJiRuQiuNengLiangZhi")) * c.Item2), level = target.Level, coins = 0, need;
                 Dictionary<string, string> next;

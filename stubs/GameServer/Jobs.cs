@@ -32,36 +32,42 @@ namespace GameServer
                 if (k[0] == "Wujiang") Heroes.Add(new Wujiang { ID = id, Level = int.Parse(p.Value) });
             }
             RegisterTown(); RegisterBattle(); RegisterHeroes(); RegisterItems(); RegisterShops(); RegisterSocial();
-            RegisterActivities(); RegisterPvp(); RegisterModes(); RegisterGuild(); RegisterSettings();
+            RegisterActivities(); RegisterRecharge(); RegisterPvp(); RegisterModes(); RegisterGuild(); RegisterSettings();
         }
 
-        // The login-time pushes the HUD and the managers read; the lead's SendLoginData sends them before SendLoginDataFinish_S2C.
+        // The login-time pushes the HUD and the managers read, for the lead's SendLoginData to send before
+        // SendLoginDataFinish_S2C (messages whose main list is empty are left out: some handlers read the list unguarded).
         public IEnumerable<IExtensible> InitPushes()
         {
-            yield return new Init_Wujiang_S2C { Players = Heroes };
-            yield return new InitItem_S2C { Items = Items };
-            yield return new InitBiandui_S2C { ListBiandui = Squads.Select(q => q.Item1).ToList(), ListBianduiWujiang = Squads.SelectMany(q => q.Item2.Select(w => new BianduiWujiang { BianduiName = q.Item1.BianduiName, WujiangID = w })).ToList() };
-            yield return new InitFubenStarAwards_S2C { AwardIDList = StarAwards };
-            yield return new BossFuben_S2C { BossFubenIDList = Stages.Values.ToList() };
-            yield return new InitJunshiJineng_S2C { List = Junshi };
-            yield return new InitChenghao_S2C { Chenghaos = Titles };
-            yield return new InitZhenfa_S2C { ZhenfaList = Zhenfas };
-            yield return new InitMail_S2C { MailList = Mails };
-            yield return new InitTask_S2C { Tasks = Tasks };
-            yield return new InitDuiwu_S2C { Duiwus = Duiwus };
-            yield return new InitUserLevelRewards_S2C { LevelRewardList = LevelRewards.Select(r => new UserLevelReward { RewardID = r }).ToList() };
-            yield return new InitYueQiandaoLeijiLingqu_S2C { YueQiandaoLeijiLingquIDList = SignPrizes };
-            yield return new InitVIPXiangouLibao_S2C { List = VipPacks };
-            yield return new InitXianliangShopData_S2C { ShopDataList = ShopData };
-            yield return new InitLianwuchang_S2C { FubenIDList = Lianwuchang };
-            yield return new InitSanzudingli_S2C { SanzudingliList = Sanzu.Values.ToList() };
-            yield return new InitLadderFuben_S2C { Fubens = Ladder };
-            yield return new InitShiJieBoss_S2C { BossID = Boss.BossPawnID, BossCurHP = Boss.BossCurHP, BossMaxHP = Boss.BossMaxHP };
+            var all = new IExtensible[]
+            {
+                new Init_Wujiang_S2C { Players = Heroes }, new InitItem_S2C { Items = Items }, SquadsMessage(),
+                new InitFubenStarAwards_S2C { AwardIDList = StarAwards }, new BossFuben_S2C { BossFubenIDList = Stages.Values.ToList() },
+                new InitJunshiJineng_S2C { List = Junshi }, new InitChenghao_S2C { Chenghaos = Titles }, new InitZhenfa_S2C { ZhenfaList = Zhenfas },
+                new InitMail_S2C { MailList = Mails, MailItemList = MailItems, MailHuobiList = MailHuobis }, new InitTask_S2C { Tasks = Tasks },
+                new InitDuiwu_S2C { Duiwus = Duiwus }, new InitSkill_S2C { Skills = Skills }, new InitFriend_S2C { FriendList = Friends },
+                new InitFriendRequest_S2C { FriendRequestList = requests.Select(r => MakeFriend(r, 0)).ToList() },
+                new InitUserLevelRewards_S2C { LevelRewardList = LevelRewards.Select(r => new UserLevelReward { RewardID = r }).ToList() },
+                new InitYueQiandaoLeijiLingqu_S2C { YueQiandaoLeijiLingquIDList = SignPrizes }, new InitVIPXiangouLibao_S2C { List = VipPacks },
+                new InitXianliangShopData_S2C { ShopDataList = ShopData }, new InitShopReset_S2C { ShopResetList = ShopResets },
+                new InitChoujiang_S2C { Choujiangs = Draws }, new InitLianwuchang_S2C { FubenIDList = Lianwuchang },
+                new InitSanzudingli_S2C { SanzudingliList = Sanzu.Values.ToList() }, new Liezhuan_S2C { LiezhuanFubens = Liezhuan.Values.ToList() },
+                new InitLadderFuben_S2C { Fubens = Ladder }, new InitLadderBuff_S2C { Buffs = LadderBuffs },
+                new InitJingjichangJifenIsget_S2C { JifenIsgetList = JifenTaken.Select(j => new JingjichangJifenIsget { Jifen = j }).ToList() },
+                new ArenaJilu_S2C { JiluList = ArenaLog }, new LueduoJilu_S2C { JiluList = LueduoLog }, new PayInfo_S2C { PayInfos = Payments.Where(p => p.IsProcessed).ToList() },
+                new InitUserChengzhangJijin_S2C { ChengzhangJijinList = Jijin.Select(l => new UserChengzhangJijin { Level = l }).ToList() },
+                new HuodongIsGetAwards_S2C { HuodongIsGetAwardsList = HuodongClaims }, new GuildFubenNum_S2C { GuildFubenNums = GuildFubenNums },
+            };
+            foreach (var m in all)
+                if (((System.Collections.IList)m.GetType().GetProperties().First(p => typeof(System.Collections.IList).IsAssignableFrom(p.PropertyType)).GetValue(m))?.Count > 0) yield return m;
+            yield return new JinjichangInfo_S2C { NumToday = Arena.NumToday, IsVictory = Arena.IsVictory, Time = Arena.Time, IsGetReward = Arena.IsGetReward };
             yield return new Init_UserShiJieBoss_S2C { UserShiJieBoss = BossUser };
-            yield return new JinjichangInfo_S2C { NumToday = Count("ArenaToday"), Time = Count("ArenaCD") };
+            if (Boss.BossPawnID != 0) yield return new InitShiJieBoss_S2C { BossID = Boss.BossPawnID, BossCurHP = Boss.BossCurHP, BossMaxHP = Boss.BossMaxHP };
+            if (Guild.GuildId != 0) { MyPosition.ToString(); yield return new InitGuildInfo_S2C { GuildInfo = Guild }; yield return new InitMemberInfo_S2C { MemberChanges = Members.Keys.Select(k => Change(k, ChangeType.Default)).ToList() }; }
         }
 
         static List<T> L<T>(params T[] a) { return a.ToList(); }
+        static List<T> Or<T>(List<T> l) { return l ?? new List<T>(); }
         int Count(string key) { return Counts.TryGetValue(key, out int v) ? v : 0; }
         int Bump(string key, int by = 1) { return Counts[key] = Count(key) + by; }
         int SeedInt(string key, int def) { return Seed.TryGetValue(key, out var v) && int.TryParse(v, out int n) ? n : def; }
@@ -177,7 +183,9 @@ namespace GameServer
             return row == null ? 1 : N(row, "ID", 1);
         }
 
-        int Vip(string col, int def) { return N(Row("VIPConfig", "Level", U1.VIP), col, def); }
+        // UserInfo.VIP is the VIP yuanbao total (the client's VipManager); the level is the highest tier it reaches.
+        int VipLevel { get { return Table("VIPConfig").Where(r => N(r, "Chongzhijine") <= U1.VIP).Select(r => N(r, "Level")).DefaultIfEmpty(0).Max(); } }
+        int Vip(string col, int def) { return N(Row("VIPConfig", "Level", VipLevel), col, def); }
         int Canshu(int id, int def) { return N(Row("CanShuConfig", "PeiZhiID", id), "Zhi", def); }
         int Cost(int function, int times, int def) { return N(Row("RefreshCost", "function", function, "RefreshTimes", times), "YuanbaoCost", def); }
 

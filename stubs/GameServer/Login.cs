@@ -29,11 +29,13 @@ namespace GameServer
             On<UserChangeName_C2S>((s, m) =>
             {
                 string taken;
+                bool renaming = !string.IsNullOrEmpty(State<UserInfo_S2C>().Name);
                 bool ok = !string.IsNullOrEmpty(m.NewName) && !(Seed.TryGetValue("TakenNames", out taken) && taken.Split(',').Contains(m.NewName));
+                ok = ok && (!renaming || TakeTemplate(s, 22001, 1));
                 s.Send(new UserChangeResult_S2C { Result = ok ? 1 : 0 });
                 if (!ok) return;
                 State<UserInfo_S2C>().Name = m.NewName;
-                SendLoginData(s);
+                if (!renaming) SendLoginData(s);
             });
             RegisterJobs();
         }
@@ -48,6 +50,7 @@ namespace GameServer
             s.Send(State<UserInfo_S2C>());
             s.Send(State<UserInfo2_S2C>());
             s.Send(HuobiMessage());
+            foreach (var m in InitPushes()) s.Send(m);
             s.Send(new SendLoginDataFinish_S2C());
         }
     }

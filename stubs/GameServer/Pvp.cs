@@ -23,7 +23,6 @@ namespace GameServer
 
         List<ArenaWuJiang> Team(string id)
         {
-            int n = Math.Abs(id.GetHashCode() % 50);
             return Heroes.Take(3).Select((h, i) => new ArenaWuJiang { WuJiang = new Wujiang { ID = h.ID, Level = Math.Max(1, h.Level - 1 + i) } }).ToList();
         }
 
@@ -40,10 +39,10 @@ namespace GameServer
         void RegisterPvp()
         {
             On<RequestArenaTargets_C2S>((s, m) => s.Send(new RequestArenaTargets_S2C { Targets = Others.Keys.Where(k => Others[k].JingjichangPaiming < MyRank).OrderBy(k => -Others[k].JingjichangPaiming).Take(4).Select(ArenaOf).ToList() }));
-            On<RequestArenaFuChou_C2S>((s, m) => { if (Others.ContainsKey(m.TargetPlayerID)) s.Send(new RequestArenaFuChou_S2C { Target = ArenaOf(m.TargetPlayerID) }); });
+            On<RequestArenaFuChou_C2S>((s, m) => { if (IsOther(m.TargetPlayerID)) s.Send(new RequestArenaFuChou_S2C { Target = ArenaOf(m.TargetPlayerID) }); });
             On<RequestArenaFight_C2S>((s, m) =>
             {
-                bool ok = Others.ContainsKey(m.targetID) && Arena.NumToday < Vip("JijichangTiaozhanCount", 5) && DateTime.Now.Ticks >= Arena.Time && Money(10012) >= Canshu(166, 0);
+                bool ok = IsOther(m.targetID) && Arena.NumToday < Vip("JijichangTiaozhanCount", 5) && DateTime.Now.Ticks >= Arena.Time && Money(10012) >= Canshu(166, 0);
                 if (!ok) { s.Send(new ServerResult_S2C { MsgID = 9999999 }); return; }
                 arenaTarget = m.targetID;
                 s.Send(new RequestArenaFight_S2C { Result = true });
@@ -76,7 +75,7 @@ namespace GameServer
             });
             On<JingjichangJifenGetRewards_C2S>((s, m) =>
             {
-                var row = Row("JJCPointConfig", "Jifen", m.Jifen);
+                var row = Row("JJCPointConfig", "Point", m.Jifen);
                 if (JifenTaken.Contains(m.Jifen) || Count("ArenaJifen") < m.Jifen) return;
                 JifenTaken.Add(m.Jifen);
                 Reward(s, N(row, "DropID"));
@@ -104,10 +103,10 @@ namespace GameServer
                 Gain(s, 10012, Canshu(90, 10));
             });
             On<LueduoFindTarget_C2S>((s, m) => s.Send(new LueduoFindTarget_S2C { Targets = Others.Keys.OrderBy(k => rng.Next()).Take(3).Select(LueTarget).ToList() }));
-            On<LueduoGetTarget_C2S>((s, m) => { if (Others.ContainsKey(m.UserTargetID)) s.Send(new LueduoFindTarget_S2C { Targets = L(LueTarget(m.UserTargetID)) }); });
+            On<LueduoGetTarget_C2S>((s, m) => { if (IsOther(m.UserTargetID)) s.Send(new LueduoFindTarget_S2C { Targets = L(LueTarget(m.UserTargetID)) }); });
             On<LueduoRequest_C2S>((s, m) =>
             {
-                if (!Others.ContainsKey(m.TargetUserID) || U2.Xingdongli < Canshu(131, 0) || U2.LueduoCount >= Vip("LueduoCishu", 10)) return;
+                if (!IsOther(m.TargetUserID) || U2.Xingdongli < Canshu(131, 0) || U2.LueduoCount >= Vip("LueduoCishu", 10)) return;
                 lueduoTarget = m.TargetUserID;
                 s.Send(new LueduoRequest_S2C());
             });
@@ -175,7 +174,9 @@ namespace GameServer
             {
                 var list = Others.Select(p => Board(m.PaihangbangID, p.Key, p.Value)).Concat(new[] { Board(m.PaihangbangID, MyId, null) }).OrderByDescending(b => b.PaimingValue).ToList();
                 for (int i = 0; i < list.Count; i++) list[i].Paiming = i + 1;
+                var me = list.First(b => b.UserID == MyId);
                 s.Send(new RequestPaihangbang_S2C { PaihangbangID = m.PaihangbangID, UserPaihangbangList = list });
+                s.Send(new InitPaiming_S2C { UserPaimingList = L(new UserPaiming { PaimingID = m.PaihangbangID, JinriPaiming = me.Paiming, ZuoriPaiming = me.Paiming, PaimingValue = me.PaimingValue, UpdateTime = DateTime.Now.Ticks }) });
             });
         }
 

@@ -20,7 +20,7 @@ namespace GameServer
             On<RequestOrderId_C2S>((s, m) =>
             {
                 var row = Row("ChongZhiConfig", "ChongZhiIDHao", m.ProductId);
-                var pay = new UserPayInfo { OrderId = nextOrder++, ProductId = m.ProductId, Amount = N(row, "ChongZhiJinE"), AmountYuanbao = N(row, "gold") + N(row, "ZengSongYuanBao"), PayStartTime = DateTime.Now.Ticks, UserLevel = Juewei(), UserVIPLevel = U1.VIP };
+                var pay = new UserPayInfo { OrderId = nextOrder++, ProductId = m.ProductId, Amount = N(row, "ChongZhiJinE"), AmountYuanbao = N(row, "gold") + N(row, "ZengSongYuanBao"), PayStartTime = DateTime.Now.Ticks, UserLevel = Juewei(), UserVIPLevel = VipLevel };
                 Payments.Add(pay);
                 s.Send(new OrderId_S2C { OrderId = pay.OrderId });
             });
@@ -32,8 +32,7 @@ namespace GameServer
                 Gain(s, 10002, pay.AmountYuanbao);
                 Add2(s, "LeiJiChongZhiYuanBaoShu", pay.AmountYuanbao);
                 Bump("RechargeDays");
-                int vip = Table("VIPConfig").Where(r => N(r, "Chongzhijine") <= U2.LeiJiChongZhiYuanBaoShu).Select(r => N(r, "Level")).DefaultIfEmpty(U1.VIP).Max();
-                if (vip > U1.VIP) Set1(s, "VIP", vip);
+                Set1(s, "VIP", U1.VIP + pay.AmountYuanbao);
                 s.Send(new PayInfo_S2C { PayInfos = Payments.Where(p => p.IsProcessed).ToList() });
             });
         }

@@ -136,8 +136,9 @@ namespace GameServer
             {
                 Received.Add(msg);
                 Action<Session, object> h;
-                if (handlers.TryGetValue(msg.GetType(), out h)) h(s, msg);
-                else Console.WriteLine("GameServer: no answer for " + msg.GetType().Name);
+                if (!handlers.TryGetValue(msg.GetType(), out h)) Console.WriteLine("GameServer: no answer for " + msg.GetType().Name);
+                else try { h(s, msg); }
+                catch (Exception e) { Console.WriteLine("GameServer: " + msg.GetType().Name + " failed: " + e.Message); }
             }
         }
 

@@ -70,9 +70,9 @@ namespace GameServer
                 var free = Table("ItemRewardConfig").Where(r => N(r, "ShiWenJiangLiChongLei") == type).ToList();
                 int payType = type == 1 ? 5 : type == 3 ? 6 : type;
                 var cost = Table("ItemRewardConfig").FirstOrDefault(r => N(r, "ShiWenJiangLiChongLei") == payType);
-                long cool = free.Count == 0 ? 0 : TimeSpan.FromMinutes(N(free[Math.Min(free.Count - 1, U2.MoneyChoujiangMumToday)], "ShiWen")).Ticks;
+                long cool = free.Count == 0 ? 0 : TimeSpan.FromSeconds(N(free[Math.Min(free.Count - 1, type == 1 ? U2.MoneyChoujiangMumToday : 0)], "ShiWen")).Ticks;
                 bool isFree = (type == 1 && U2.MoneyChoujiangMumToday < free.Count || type == 3) && (last == null || DateTime.Now.Ticks - last.Time >= cool);
-                if ((type == 7 || type == 8) && U1.VIP < Canshu(413, 0)) return;
+                if ((type == 7 || type == 8) && VipLevel < Canshu(413, 0)) return;
                 if (!isFree && !PayAny(s, N(cost, "ShiYongHuoBi", type <= 2 || type == 5 ? 10001 : 10002), N(cost, "HuoBiShuLiang"))) return;
                 if (isFree)
                 {

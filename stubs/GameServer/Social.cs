@@ -23,8 +23,9 @@ namespace GameServer
             return Others.Values.FirstOrDefault(x => x.UserInfo.Name == idOrName);
         }
 
+        bool IsOther(string id) { return id != null && Others.ContainsKey(id); }
         string OtherId(OtherUserInfo o) { return Others.First(p => p.Value == o).Key; }
-        string MyId { get { return Seed.TryGetValue("UserStrID", out var id) ? id : "me"; } }
+        string MyId { get { return Received.OfType<Login_C2S>().Select(l => l.UserStrID).LastOrDefault() ?? "me"; } }
 
         Friend MakeFriend(string id, int type) { return new Friend { FriendID = id, FriendType = type, UserInfo = Others[id] }; }
 

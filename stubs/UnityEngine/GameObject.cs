@@ -69,7 +69,9 @@ namespace UnityEngine
         internal Component MakeIfPlaceholder(Type t, Component found)
         {
             if (found != null || !isPlaceholder || !typeof(Component).IsAssignableFrom(t) || t.IsAbstract || t.IsInterface) return found;
-            return AddComponent(t);
+            var c = AddComponent(t);
+            if (!c.awoken && !isAsset && !destroyed) { c.awoken = true; Engine.Message(c, "Awake"); } // a prefab's own component woke at Instantiate
+            return c;
         }
         public T GetComponent<T>() => (T)(object)GetComponent(typeof(T));
         public Component GetComponent(Type t) => MakeIfPlaceholder(t, GetComp(t));

@@ -75,7 +75,7 @@ namespace UnityEngine
         public Transform parent { get => parentT; set => SetParent(value, true); }
         public Transform root { get { var t = this; while ((object)t.parentT != null) t = t.parentT; return t; } }
         public int childCount => children.Count;
-        public Transform GetChild(int i) => children[i];
+        public Transform GetChild(int i) { while (go.isPlaceholder && i >= children.Count) Find("Child" + children.Count); return children[i]; }
         public IEnumerator GetEnumerator() => children.ToArray().GetEnumerator();
         public int GetSiblingIndex() => (object)parentT == null ? 0 : parentT.children.IndexOf(this);
         public void SetSiblingIndex(int i) { if ((object)parentT == null) return; var c = parentT.children; c.Remove(this); c.Insert(System.Math.Max(0, System.Math.Min(i, c.Count)), this); }

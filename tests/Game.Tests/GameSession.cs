@@ -27,6 +27,7 @@ public sealed class GameSession : IDisposable
         configs.GonggaoUrl = http + "gonggao";
         configs.ToolsUrl = http;
         Configs.Instance = configs;
+        SUILoginPanel.currentSelectItem = null;
         GameClient.BuildLoginScene();
     }
 
@@ -34,7 +35,7 @@ public sealed class GameSession : IDisposable
     public static GameSession InTown(params string[] seed)
     {
         var session = new GameSession(new[] { "UserInfo_S2C.Name=Hero" }.Concat(seed).ToArray());
-        session.WaitFor("UILogin/Buttons/BtnQuickGame");
+        Assert.True(UnityHost.RunUntil(() => SUILoginPanel.currentSelectItem != null && session.Screen.Contains("UILogin/Buttons/BtnQuickGame\n"), 20), session.Screen);
         session.Click("UILogin/Buttons/BtnQuickGame");
         session.WaitFor("== UIMainHUD");
         return session;
@@ -55,6 +56,8 @@ public sealed class GameSession : IDisposable
     public void Dispose()
     {
         Server.Stop();
+        if (PawnManager.MainPlayer != null) PawnManager.MainPlayer.LogOutClearData();
+        ChenghaoManager.DicClientChenghao.Clear();
         UnityHost.Reset();
     }
 }

@@ -1,0 +1,232 @@
+// Stand-in for the game's server: guilds (J53-J57). The player's guild is GuildInfo (seedable as `GuildInfo.X=`
+// lines); other guilds are seeded as `OtherGuild.ID=Name|Level|Members` and accept join requests at once; seeded
+// other players join when invited. Positions: 1 is the president, who holds every right (PositionRightConfig).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ixtador;
+
+namespace GameServer
+{
+    public partial class Server
+    {
+        public readonly Dictionary<string, GuildMemberInfo> Members = new Dictionary<string, GuildMemberInfo>();
+        public readonly Dictionary<int, OtherGuildInfo> OtherGuilds = new Dictionary<int, OtherGuildInfo>();
+        public readonly List<GuildPrayInfo> Prays = new List<GuildPrayInfo>();
+        public readonly List<GuildLogInfo> GuildLogs = new List<GuildLogInfo>();
+        public readonly Dictionary<int, Dictionary<int, int>> MonsterLost = new Dictionary<int, Dictionary<int, int>>();
+        public readonly List<GuildFubenNum> GuildFubenNums = new List<GuildFubenNum>();
+        public readonly List<GuildBidInfo> Bids = new List<GuildBidInfo>();
+        readonly List<GuildExpRewardType> expRewards = new List<GuildExpRewardType>();
+        List<BattleMonsterHpInfo> lostHp = new List<BattleMonsterHpInfo>();
+
+        GuildInfo Guild { get { return State<GuildInfo>(); } }
+        int GuildLevel { get { return Table("GuildLevelConfig").Where(r => N(r, "Exp") <= Guild.Exp).Select(r => N(r, "Level")).DefaultIfEmpty(1).Max(); } }
+        int MyPosition
+        {
+            get
+            {
+                if (Guild.GuildId != 0 && Members.Count == 0) Members[MyId] = new GuildMemberInfo { PlayerId = MyId, GuildId = Guild.GuildId, MemberPosition = 1 };
+                return Members.TryGetValue(MyId, out var m) ? m.MemberPosition : 0;
+            }
+        }
+
+        OtherGuildInfo GuildBrief() { return new OtherGuildInfo { GuildId = Guild.GuildId, GuildName = Guild.GuildName, GuildIcon = Guild.GuildIcon, MemberCount = Members.Count, GuildLocation = Guild.GuildLocation, Level = GuildLevel }; }
+
+        MemberChange Change(string id, ChangeType type)
+        {
+            var o = id == MyId ? U1 : Others.TryGetValue(id, out var x) ? x.UserInfo : null;
+            return new MemberChange { ChangeType = type, UserId = id, UserInfo = o, MemberInfo = Members.TryGetValue(id, out var m) ? m : new GuildMemberInfo { PlayerId = id } };
+        }
+
+        void SendGuild(Session s)
+        {
+            MyPosition.ToString();
+            s.Send(new InitGuildInfo_S2C { GuildInfo = Guild });
+            s.Send(new InitMemberInfo_S2C { MemberChanges = Members.Keys.Select(k => Change(k, ChangeType.Default)).ToList() });
+        }
+
+        void Log(int stringId, string param) { GuildLogs.Insert(0, new GuildLogInfo { LogTime = DateTime.Now.Ticks, StringId = stringId, ParamString = param }); }
+
+        void JoinGuild(Session s, GuildInfo g, int position)
+        {
+            typeof(GuildInfo).GetProperties().Where(p => p.CanWrite).ToList().ForEach(p => p.SetValue(Guild, p.GetValue(g)));
+            Members.Clear();
+            Members[MyId] = new GuildMemberInfo { PlayerId = MyId, GuildId = g.GuildId, MemberPosition = position };
+            SendGuild(s);
+        }
+
+        void RegisterGuild()
+        {
+            foreach (var p in Seed.Where(p => p.Key.StartsWith("OtherGuild.")))
+            {
+                var v = p.Value.Split('|');
+                int id = int.Parse(p.Key.Substring(11));
+                OtherGuilds[id] = new OtherGuildInfo { GuildId = id, GuildName = v[0], Level = v.Length > 1 ? int.Parse(v[1]) : 1, MemberCount = v.Length > 2 ? int.Parse(v[2]) : 1 };
+            }
+            On<GuildCreateRequest_C2S>((s, m) =>
+            {
+                var r = string.IsNullOrWhiteSpace(m.GuildName) || m.GuildName.Length > Canshu(355, 12) ? GuildCreateResult.NameNotValid
+                    : OtherGuilds.Values.Any(g => g.GuildName == m.GuildName) ? GuildCreateResult.NameDuplicate : GuildCreateResult.Success;
+                if (r == GuildCreateResult.Success && (Guild.GuildId != 0 || Juewei() < Canshu(321, 0) || !Pay(s, 10002, Canshu(320, 100)))) return;
+                s.Send(new GuildCreateResult_S2C { Result = r });
+                if (r != GuildCreateResult.Success) return;
+                JoinGuild(s, new GuildInfo { GuildId = OtherGuilds.Keys.DefaultIfEmpty(0).Max() + 1, GuildName = m.GuildName, GuildLocation = m.GuildLocation, Anouncement = m.GuildAmouncement, GuildIcon = m.GuildIcon, CreateTime = DateTime.Now.Ticks }, 1);
+            });
+            On<GuildSearch_C2S>((s, m) => s.Send(new GuildsSearchResult_S2C { Guilds = OtherGuilds.Values.Where(g => string.IsNullOrEmpty(m.KeyWord) || g.GuildName.Contains(m.KeyWord) || g.GuildId.ToString() == m.KeyWord).ToList() }));
+            On<GuildJoinRequest_C2S>((s, m) =>
+            {
+                if (Guild.GuildId != 0 || !OtherGuilds.TryGetValue(m.GuildId, out var g)) return;
+                s.Send(new GuildJoinVerifyResultToUser_S2C { VerifyResult = GuildJoinVerifyResultType.JoinVerified, AdminUserName = g.GuildName });
+                JoinGuild(s, new GuildInfo { GuildId = g.GuildId, GuildName = g.GuildName, GuildLocation = g.GuildLocation, GuildIcon = g.GuildIcon }, SeedInt("GuildMemberPosition", 4));
+            });
+            On<RequestGuildInviteRank_C2S>((s, m) => s.Send(new GuildInvites_S2C()));
+            On<GuildInviteVerifyResult_C2S>((s, m) =>
+            {
+                if (m.Verified && Guild.GuildId == 0 && OtherGuilds.TryGetValue(m.GuildId, out var g))
+                    JoinGuild(s, new GuildInfo { GuildId = g.GuildId, GuildName = g.GuildName, GuildLocation = g.GuildLocation, GuildIcon = g.GuildIcon }, SeedInt("GuildMemberPosition", 4));
+                s.Send(new GuildInviteVerifyResult_S2C { GuildId = m.GuildId });
+            });
+            On<RequestGuildRank_C2S>((s, m) =>
+            {
+                var all = OtherGuilds.Values.Select(g => new GuildRank { GuildInfo = g, WeekGuildExp = g.Level * 100 }).ToList();
+                if (Guild.GuildId != 0 && !OtherGuilds.ContainsKey(Guild.GuildId)) all.Add(new GuildRank { GuildInfo = GuildBrief(), WeekGuildExp = (int)Guild.Exp });
+                all = all.OrderByDescending(r => r.WeekGuildExp).ToList();
+                for (int i = 0; i < all.Count; i++) all[i].Rank = i + 1;
+                s.Send(new GuildRank_S2C { GuildRanks = all });
+            });
+            On<RequestGuildInfo_C2S>((s, m) =>
+            {
+                if (Guild.GuildId == 0) return;
+                SendGuild(s);
+                s.Send(new GuildPrayInfos_S2C { GuildPrayInfos = Prays });
+                s.Send(new GuildLog_S2C { GuildLogs = GuildLogs });
+                s.Send(new GuildExpReward_S2C { Rewards = expRewards });
+                s.Send(new GuildFubenNum_S2C { GuildFubenNums = GuildFubenNums });
+            });
+            On<GuildRequestExpReward_C2S>((s, m) =>
+            {
+                int need = N(Row("GuildLevelConfig", "Level", GuildLevel + 1), "Exp", 100) * new[] { 0, 20, 50, 100 }[(int)m.RewardType] / 100;
+                if (Guild.GuildId == 0 || expRewards.Contains(m.RewardType) || Guild.TodayGuildExp < need) return;
+                expRewards.Add(m.RewardType);
+                Gain(s, 10007, SeedInt("GuildExpRewardGongxian", 50) * (int)m.RewardType);
+                s.Send(new GuildExpReward_S2C { Rewards = expRewards });
+            });
+            On<GuildJoinVerifyResult_C2S>((s, m) =>
+            {
+                if (MyPosition != 1 || !IsOther(m.UserId)) return;
+                if (m.Verified) { Members[m.UserId] = new GuildMemberInfo { PlayerId = m.UserId, GuildId = Guild.GuildId, MemberPosition = 4 }; s.Send(new InitMemberInfo_S2C { MemberChanges = L(Change(m.UserId, ChangeType.NewMember)) }); }
+                s.Send(new GuildJoinRequests_S2C());
+            });
+            On<GuildInvite_C2S>((s, m) =>
+            {
+                var o = Other(m.TargetUserName);
+                var st = o == null ? InviteStatus.NameNotExist : Members.ContainsKey(OtherId(o)) ? InviteStatus.AlreadyJoinGuild : InviteStatus.Done;
+                if (Guild.GuildId == 0 || MyPosition != 1) return;
+                s.Send(new GuildInviteResult_S2C { Status = st });
+                if (st != InviteStatus.Done) return;
+                string id = OtherId(o);
+                Members[id] = new GuildMemberInfo { PlayerId = id, GuildId = Guild.GuildId, MemberPosition = 4 };
+                Log(SeedInt("GuildLogJoin", 0), o.UserInfo.Name);
+                s.Send(new InitMemberInfo_S2C { MemberChanges = L(Change(id, ChangeType.NewMember)) });
+            });
+            On<GuildAssignPosition_C2S>((s, m) =>
+            {
+                if (MyPosition != 1 || m.TargetUserID == null || m.TargetUserID == MyId || !Members.TryGetValue(m.TargetUserID, out var mem)) return;
+                mem.MemberPosition = m.Position;
+                if (m.Position == 1) Members[MyId].MemberPosition = 4;
+                s.Send(new InitMemberInfo_S2C { MemberChanges = L(Change(m.TargetUserID, ChangeType.Default), Change(MyId, ChangeType.Default)) });
+            });
+            On<GuildRemoveMember_C2S>((s, m) =>
+            {
+                bool self = m.TargetUserId == MyId;
+                if (m.TargetUserId == null || !Members.ContainsKey(m.TargetUserId) || (!self && MyPosition != 1)) return;
+                var ch = Change(m.TargetUserId, ChangeType.RemoveMember);
+                Members.Remove(m.TargetUserId);
+                if (self) { Members.Clear(); typeof(GuildInfo).GetProperties().Where(p => p.CanWrite).ToList().ForEach(p => p.SetValue(Guild, p.GetValue(new GuildInfo()))); }
+                s.Send(new InitMemberInfo_S2C { MemberChanges = L(ch) });
+            });
+            On<GuildChangeStringParam_C2S>((s, m) =>
+            {
+                if (MyPosition != 1 || m.NewValue == null) return;
+                if (m.ParamType == GuildChangeParmType.Anouncement) Guild.Anouncement = m.NewValue;
+                else if (m.ParamType == GuildChangeParmType.Location) Guild.GuildLocation = m.NewValue;
+                else if (m.ParamType == GuildChangeParmType.Name && m.NewValue.Trim().Length > 0) Guild.GuildName = m.NewValue;
+                s.Send(new InitGuildInfo_S2C { GuildInfo = Guild });
+            });
+            On<GuildChangeIntParam_C2S>((s, m) =>
+            {
+                if (MyPosition != 1 || m.ParamType != GuildChangeParmType.Icon) return;
+                Guild.GuildIcon = m.NewValue;
+                s.Send(new InitGuildInfo_S2C { GuildInfo = Guild });
+            });
+            On<GuildPray_C2S>((s, m) =>
+            {
+                var row = Row("GuildPrayConfig", "ID", m.PrayId);
+                if (Guild.GuildId == 0 || row == null || Prays.Any(p => p.UserId == MyId) || !PayAny(s, N(row, "MoneyType", 10001), N(row, "Price"))) return;
+                Guild.Exp += N(row, "GuildExp"); Guild.TodayGuildExp += N(row, "GuildExp");
+                Gain(s, 10007, N(row, "Contribution"));
+                Prays.Add(new GuildPrayInfo { UserId = MyId, UserName = U1.Name, PrayId = m.PrayId, PrayCount = 1 });
+                s.Send(new InitGuildInfo_S2C { GuildInfo = Guild });
+                s.Send(new GuildPrayInfos_S2C { GuildPrayInfos = Prays });
+            });
+            On<RequestBattleMonsterHp_C2S>((s, m) => s.Send(new BattleRequestMonsterHp_S2C { BattleRequestMonsterHps = Table("GuildfubenConfig").Select(r => GuildHp(N(r, "ID"))).ToList() }));
+            On<BattleResultMonsterHp_C2S>((s, m) => lostHp = Or(m.BattleMonsterHps).ToList());
+            On<GuildFubenReset_C2S>((s, m) =>
+            {
+                var n = GuildFubenNums.FirstOrDefault(x => x.FubenId == m.FubenId);
+                if (n == null) GuildFubenNums.Add(n = new GuildFubenNum { FubenId = m.FubenId });
+                if (MyPosition != 1 || n.TodayNum >= N(Row("GuildLevelConfig", "Level", GuildLevel), "BattleResetNum", 1)) return;
+                n.TodayNum++;
+                MonsterLost.Remove(m.FubenId);
+                s.Send(new GuildFubenNum_S2C { GuildFubenNums = GuildFubenNums });
+                s.Send(new BattleRequestMonsterHp_S2C { BattleRequestMonsterHps = L(GuildHp(m.FubenId)) });
+            });
+            On<BuyGuildBattleCount_C2S>((s, m) =>
+            {
+                if (U2.GuildFubenBuyCount >= Vip("GuildFubenBuyCishu", 1) || !Pay(s, 10002, Cost(SeedInt("GuildFubenCostFunction", 6), U2.GuildFubenBuyCount + 1, 20))) return;
+                Add2(s, "GuildFubenBuyCount", 1);
+                Add2(s, "GuildFubenNum", 1);
+            });
+            On<RequestBidRank_C2S>((s, m) => s.Send(new GuildBidRank_S2C { GuildBidList = Bids.OrderByDescending(b => b.MoneyAmount).ToList() }));
+            On<GuildBidRequest_C2S>((s, m) =>
+            {
+                if (Guild.GuildId == 0 || MyPosition != 1 || m.MoneyAmount <= 0 || m.MoneyAmount > Guild.Exp) return;
+                Guild.Exp -= m.MoneyAmount;
+                Bids.RemoveAll(b => b.GuildInfo.GuildId == Guild.GuildId);
+                Bids.Add(new GuildBidInfo { GuildInfo = GuildBrief(), MoneyAmount = m.MoneyAmount });
+                var ranked = Bids.OrderByDescending(b => b.MoneyAmount).ToList();
+                for (int i = 0; i < ranked.Count; i++) ranked[i].GuildRank = i + 1;
+                s.Send(new InitGuildInfo_S2C { GuildInfo = Guild });
+                s.Send(new GuildBidRank_S2C { GuildBidList = ranked });
+            });
+        }
+
+        // The monsters of a guild dungeon (slots Enemy11-16 of GuildfubenConfig, fight IDs 0-5) with their HP left.
+        BattleRequestMonsterHp GuildHp(int id)
+        {
+            var row = Row("GuildfubenConfig", "ID", id);
+            MonsterLost.TryGetValue(id, out var lost);
+            return new BattleRequestMonsterHp { FubenId = id, BattleMonsterHps = Enumerable.Range(0, 6).Where(k => N(row, "Enemy1" + (k + 1) + "Pro") != 0)
+                .Select(k => new BattleMonsterHpInfo { MonsterId = k, MonsterHp = Math.Max(0, SeedInt("GuildMonsterHp", 10000) - (lost != null && lost.TryGetValue(k, out int v) ? v : 0)) }).ToList() };
+        }
+
+        // A won guild dungeon fight: one attempt used, the monsters' lost HP kept and the end rewards of GuildfubenConfig.
+        bool GuildFight(Session s, int id, bool count)
+        {
+            var row = Row("GuildfubenConfig", "ID", id);
+            if (row == null) return true;
+            if (!count) return Guild.GuildId != 0 && U2.GuildFubenNum > 0;
+            Add2(s, "GuildFubenNum", -1);
+            Weiming(s, N(row, "EndJunzhuWeiming"));
+            foreach (int h in fightHeroes) HeroExp(s, Hero(h), N(row, "EndWujiangJingyan"));
+            Gain(s, 10007, N(row, "EndGongxian"));
+            Guild.Exp += N(row, "WinGuildExp"); Guild.TodayGuildExp += N(row, "WinGuildExp");
+            Reward(s, N(row, "EndReward"));
+            if (!MonsterLost.TryGetValue(id, out var d)) MonsterLost[id] = d = new Dictionary<int, int>();
+            foreach (var h in lostHp) d[h.MonsterId] = (d.TryGetValue(h.MonsterId, out int v) ? v : 0) + h.MonsterHp;
+            lostHp.Clear();
+            return true;
+        }
+    }
+}
