@@ -30,6 +30,14 @@ public static class GameClient
         player.AddComponent<PlayerPawn>();
         pawns.AddComponent<PawnManager>();
         UnityHost.CreatePlaceholder("GameLogic").AddComponent<GameLogic>();
+        UnityHost.CreatePlaceholder("PlayerInput").AddComponent<PlayerInput>();
+        // The town's ground (its art is missing): a flat collider on the Ground layer; the rest stays placeholder.
+        UnityHost.RegisterScene("ZC_001", () =>
+        {
+            UnityHost.PlaceholderScene = true;
+            new GameObject("Ground", typeof(MeshCollider)).layer = MWLayers.Ground;
+        });
+        UnityHost.CreatePlaceholder("UIActorCatch").AddComponent<UIActorCatch>();
         UnityHost.CreatePlaceholder("BattleSystem").AddComponent<BattleSystem>();
     }
 
@@ -41,6 +49,15 @@ public static class GameClient
     {
         var go = UICamera.FindByPath(UIRoot, path);
         return go != null && UICamera.Click(go);
+    }
+
+    // A touch on the screen that hits no widget: NGUI hands it to UICamera.fallThrough (the town's ground).
+    public static bool ClickScreen(Vector2 position)
+    {
+        UnityHost.SetTouches(new Touch { position = position, phase = TouchPhase.Ended, tapCount = 1 });
+        bool done = UICamera.fallThrough != null && UICamera.Click(UICamera.fallThrough);
+        UnityHost.SetTouches();
+        return done;
     }
 
     public static bool Type(string path, string text)

@@ -15,7 +15,12 @@ public class BundleManager
     }
 
     // Scripts that a prefab carries and that no caller adds or gets (a placeholder adds them on GetComponent).
-    static readonly Dictionary<string, Type> prefabScripts = new Dictionary<string, Type> { { "TC_GongGao", typeof(SUIGongGaoSprite) } };
+    static readonly Dictionary<string, Type> prefabScripts = new Dictionary<string, Type> { { "TC_GongGao", typeof(SUIGongGaoSprite) }, { "pre_DianJinShou", typeof(SUIDianjinshou) }, { "TC_FightTarget", typeof(SUIFightTarget) } };
+    // Inputs that a prefab carries and that its panel looks up only when it reads them.
+    static readonly Dictionary<string, string> prefabInputs = new Dictionary<string, string> { { "GmItem_Input", "Input" } };
+
+    // Tab toggles that a prefab puts in one group (one tab on at a time).
+    static readonly Dictionary<string, string[]> prefabTabs = new Dictionary<string, string[]> { { "UIHaoYou", new[] { "Buttons/BtnLieBiao", "Buttons/BtnTianJia", "Buttons/BtnYaoQing" } } };
 
     public Object LoadResource(string bundle, string name, bool unload = false, Type type = null)
     {
@@ -24,6 +29,10 @@ public class BundleManager
         Object o = Resources.Load(bundle + "/" + name, type ?? typeof(Object));
         Type script;
         if (o is GameObject && prefabScripts.TryGetValue(name, out script)) ((GameObject)o).GetComponent(script);
+        string[] tabs;
+        if (o is GameObject && prefabTabs.TryGetValue(name, out tabs)) foreach (var t in tabs) ((GameObject)o).transform.Find(t).GetComponent<UIToggle>().group = name.GetHashCode();
+        string input;
+        if (o is GameObject && prefabInputs.TryGetValue(name, out input)) ((GameObject)o).transform.Find(input).GetComponent<UIInput>();
         return o;
     }
 

@@ -65,6 +65,7 @@ public class Globals : MonoBehaviour
                 return asset != null ? asset.bytes : null;
             };
         ConfigDataLoader.LoadAll();
+        ConfigHelper.Init();
         EventManager.Notify(SCEvent.Loading_InitOk);
     }
 
@@ -74,6 +75,7 @@ public class Globals : MonoBehaviour
             SUILoadingPanel.Instance.Visible = true;
         if (PawnManager.MainPlayer != null)
             PawnManager.MainPlayer.InitDataCompleted();
+        SUISheZhiPanel.InitPanel();
         InitDone = true;
         ShowLogin();
     }

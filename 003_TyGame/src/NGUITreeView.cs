@@ -270,6 +270,8 @@ public class UITreeViewItem : MonoBehaviour
             Level = 1;
             // An item with no parent item must sit under a UITreeView, or this line throws.
             RootTree = NGUITools.FindInParents<UITreeView>(this.transform.parent);
+            // A placeholder prefab leaves every Index 0: the items then take their places in the order they come.
+            if (RootTree.DictItems.ContainsKey(Index)) Index = RootTree.DictItems.Count;
             RootTree.AddTreeViewItems(this);
         }
         else
@@ -282,6 +284,7 @@ public class UITreeViewItem : MonoBehaviour
             }
 
             Level = ParentItem.Level + 1;
+            if (ParentItem.DictChildren.ContainsKey(Index)) Index = ParentItem.DictChildren.Count;
             ParentItem.AddTreeViewItems(this);
             RootTree = ParentItem.RootTree;
         }

@@ -98,8 +98,8 @@ public class NPC : Pawn {
 			case ENPCFucType.ENPCFT_Bag :
 				SUIManager.Instance.ShowUIPanel(typeof(SUIGuokuPanel));
 				break;
-			// This function type opens nothing.
 			case ENPCFucType.ENPCFT_JiuGuan :
+				SUIManager.Instance.ShowUIPanel(typeof(SUIJiuGuanPanel));
 				break;
 			case ENPCFucType.ENPCFT_Task :
 				SUIManager.Instance.ShowUIPanel(typeof(SUIRenWuPanel));

@@ -356,6 +356,10 @@ public class PlayerPawn : OtherPlayer
 		ItemPathManager.Init();
 		HuodongManager.Init();
 		SlotAttribManager.Init();
+		SUIDengjiPanel.InitPanel();
+		SUIYueQianDaoPanel.InitPanel();
+		SUIPaiHangBangPanel.InitPanel();
+		SUIJiuGuanPanel.InitPanel();
 		this.MailManager = new MailManager();
 		this.FriendManager = new FriendManager();
 		this.ChatManager = new ChatManager();
@@ -394,6 +398,10 @@ public class PlayerPawn : OtherPlayer
 		AssistManager.InitDataCompleted();
 		PawnDataZuHeJi.InitDataCompleted();
 		JJCManager.InitDataCompleted();
+		SUIJJCPanel.InitPanel();
+		SUILueduo.InitPanel();
+		SUIYuanZhenPanel.InitPanel();
+		SUILianwuchangPanel.InitPanel();
 		BianduiManager.InitDataCompleted();
 		WorldBossManager.InitDataCompleted();
 		this.InitPlayerPawnDefData();
@@ -405,6 +413,7 @@ public class PlayerPawn : OtherPlayer
 	{
 		this.WujiangManager.InitLoginDataFinish();
 		MingPanManager.InitLoginDataFinish();
+		foreach (EFightType t in System.Enum.GetValues(typeof(EFightType))) DicAutoFight[t] = SUIBattleHUDPanel.GetLocalDataAutoFight(t);
 		if (BattleSystem.Instance != null)
 			BattleSystem.Instance.InitLoginDataFinish();
 	}

@@ -382,6 +382,7 @@ public class SUILoginPanel : SUIPanelMobile
         Globals.ServerId = currentSelectItem.ID;
         Globals.ServerName = currentSelectItem.Name;
 
+        GuildManager.CurrentUserId = Globals.UserStrID;
         Login_C2S.Send(Globals.UserStrID, Globals.ClientType, 0, true, Globals.ChannelUserId, Globals.ChannelUserName, Globals.Token, Globals.ChannelId, string.Empty, SGameTool.GetSystemInfoUAStr());
         LocalLogic.NeedSendHeartBeat = true;
     }

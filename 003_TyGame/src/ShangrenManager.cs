@@ -50,7 +50,7 @@ public class ShangrenManager
         {
             // ShangchengID is cast to ShopType, and each shop's rows are sorted by LiZhiID. Add
             // throws if a shop type is already present.
-            _dicShangdianConfig.Add((ShopType)group.Key,group.OrderBy(item=>item.LiZhiID).ToList());
+            _dicShangdianConfig[(ShopType)group.Key] = group.OrderBy(item=>item.LiZhiID).ToList();
         }
     }
 

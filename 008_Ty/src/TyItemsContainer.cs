@@ -21,6 +21,8 @@ namespace Ty
         {
             get
             {
+                // The prefab's template is missing art here: a placeholder row stands in for it.
+                if (itemTemplate == null) itemTemplate = Resources.Load<GameObject>(name + "Item");
                 return itemTemplate;
             }
             set

@@ -37,11 +37,6 @@ namespace GameServer
 
         void RegisterActivities()
         {
-            foreach (var p in Seed.Where(p => p.Key.StartsWith("Task.")))
-            {
-                var v = p.Value.Split(',');
-                Tasks.Add(new Task { ID = int.Parse(p.Key.Substring(5)), Xuhao = int.Parse(v[0]), Data = v.Length > 1 ? int.Parse(v[1]) : 0 });
-            }
             On<GetTaskReward_C2S>((s, m) =>
             {
                 var t = Tasks.FirstOrDefault(x => x.ID == m.ID);

@@ -1,6 +1,6 @@
 // Stand-in for the game's server: guilds (J53-J57). The player's guild is GuildInfo (seedable as `GuildInfo.X=`
 // lines); other guilds are seeded as `OtherGuild.ID=Name|Level|Members` and accept join requests at once; seeded
-// other players join when invited. Positions: 1 is the president, who holds every right (PositionRightConfig).
+// other players join when invited. Positions: 4 is the president (GuildPositionType), who holds every right (PositionRightConfig).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -26,7 +26,7 @@ namespace GameServer
         {
             get
             {
-                if (Guild.GuildId != 0 && Members.Count == 0) Members[MyId] = new GuildMemberInfo { PlayerId = MyId, GuildId = Guild.GuildId, MemberPosition = 1 };
+                if (Guild.GuildId != 0 && Members.Count == 0) Members[MyId] = new GuildMemberInfo { PlayerId = MyId, GuildId = Guild.GuildId, MemberPosition = 4 };
                 return Members.TryGetValue(MyId, out var m) ? m.MemberPosition : 0;
             }
         }
@@ -56,14 +56,14 @@ namespace GameServer
             SendGuild(s);
         }
 
+        void SeedGuild(int id, string value)
+        {
+            var v = value.Split('|');
+            OtherGuilds[id] = new OtherGuildInfo { GuildId = id, GuildName = v[0], Level = v.Length > 1 ? int.Parse(v[1]) : 1, MemberCount = v.Length > 2 ? int.Parse(v[2]) : 1 };
+        }
+
         void RegisterGuild()
         {
-            foreach (var p in Seed.Where(p => p.Key.StartsWith("OtherGuild.")))
-            {
-                var v = p.Value.Split('|');
-                int id = int.Parse(p.Key.Substring(11));
-                OtherGuilds[id] = new OtherGuildInfo { GuildId = id, GuildName = v[0], Level = v.Length > 1 ? int.Parse(v[1]) : 1, MemberCount = v.Length > 2 ? int.Parse(v[2]) : 1 };
-            }
             On<GuildCreateRequest_C2S>((s, m) =>
             {
                 var r = string.IsNullOrWhiteSpace(m.GuildName) || m.GuildName.Length > Canshu(355, 12) ? GuildCreateResult.NameNotValid
@@ -71,20 +71,20 @@ namespace GameServer
                 if (r == GuildCreateResult.Success && (Guild.GuildId != 0 || Juewei() < Canshu(321, 0) || !Pay(s, 10002, Canshu(320, 100)))) return;
                 s.Send(new GuildCreateResult_S2C { Result = r });
                 if (r != GuildCreateResult.Success) return;
-                JoinGuild(s, new GuildInfo { GuildId = OtherGuilds.Keys.DefaultIfEmpty(0).Max() + 1, GuildName = m.GuildName, GuildLocation = m.GuildLocation, Anouncement = m.GuildAmouncement, GuildIcon = m.GuildIcon, CreateTime = DateTime.Now.Ticks }, 1);
+                JoinGuild(s, new GuildInfo { GuildId = OtherGuilds.Keys.DefaultIfEmpty(0).Max() + 1, GuildName = m.GuildName, GuildLocation = m.GuildLocation, Anouncement = m.GuildAmouncement, GuildIcon = m.GuildIcon, CreateTime = DateTime.Now.Ticks }, 4);
             });
             On<GuildSearch_C2S>((s, m) => s.Send(new GuildsSearchResult_S2C { Guilds = OtherGuilds.Values.Where(g => string.IsNullOrEmpty(m.KeyWord) || g.GuildName.Contains(m.KeyWord) || g.GuildId.ToString() == m.KeyWord).ToList() }));
             On<GuildJoinRequest_C2S>((s, m) =>
             {
                 if (Guild.GuildId != 0 || !OtherGuilds.TryGetValue(m.GuildId, out var g)) return;
                 s.Send(new GuildJoinVerifyResultToUser_S2C { VerifyResult = GuildJoinVerifyResultType.JoinVerified, AdminUserName = g.GuildName });
-                JoinGuild(s, new GuildInfo { GuildId = g.GuildId, GuildName = g.GuildName, GuildLocation = g.GuildLocation, GuildIcon = g.GuildIcon }, SeedInt("GuildMemberPosition", 4));
+                JoinGuild(s, new GuildInfo { GuildId = g.GuildId, GuildName = g.GuildName, GuildLocation = g.GuildLocation, GuildIcon = g.GuildIcon }, SeedInt("GuildMemberPosition", 1));
             });
             On<RequestGuildInviteRank_C2S>((s, m) => s.Send(new GuildInvites_S2C()));
             On<GuildInviteVerifyResult_C2S>((s, m) =>
             {
                 if (m.Verified && Guild.GuildId == 0 && OtherGuilds.TryGetValue(m.GuildId, out var g))
-                    JoinGuild(s, new GuildInfo { GuildId = g.GuildId, GuildName = g.GuildName, GuildLocation = g.GuildLocation, GuildIcon = g.GuildIcon }, SeedInt("GuildMemberPosition", 4));
+                    JoinGuild(s, new GuildInfo { GuildId = g.GuildId, GuildName = g.GuildName, GuildLocation = g.GuildLocation, GuildIcon = g.GuildIcon }, SeedInt("GuildMemberPosition", 1));
                 s.Send(new GuildInviteVerifyResult_S2C { GuildId = m.GuildId });
             });
             On<RequestGuildRank_C2S>((s, m) =>
@@ -106,7 +106,7 @@ namespace GameServer
             });
             On<GuildRequestExpReward_C2S>((s, m) =>
             {
-                int need = N(Row("GuildLevelConfig", "Level", GuildLevel + 1), "Exp", 100) * new[] { 0, 20, 50, 100 }[(int)m.RewardType] / 100;
+                int need = Canshu(335, 1000) * new[] { 0, 20, 50, 100 }[(int)m.RewardType] / 100;
                 if (Guild.GuildId == 0 || expRewards.Contains(m.RewardType) || Guild.TodayGuildExp < need) return;
                 expRewards.Add(m.RewardType);
                 Gain(s, 10007, SeedInt("GuildExpRewardGongxian", 50) * (int)m.RewardType);
@@ -114,33 +114,33 @@ namespace GameServer
             });
             On<GuildJoinVerifyResult_C2S>((s, m) =>
             {
-                if (MyPosition != 1 || !IsOther(m.UserId)) return;
-                if (m.Verified) { Members[m.UserId] = new GuildMemberInfo { PlayerId = m.UserId, GuildId = Guild.GuildId, MemberPosition = 4 }; s.Send(new InitMemberInfo_S2C { MemberChanges = L(Change(m.UserId, ChangeType.NewMember)) }); }
+                if (MyPosition != 4 || !IsOther(m.UserId)) return;
+                if (m.Verified) { Members[m.UserId] = new GuildMemberInfo { PlayerId = m.UserId, GuildId = Guild.GuildId, MemberPosition = 1 }; s.Send(new InitMemberInfo_S2C { MemberChanges = L(Change(m.UserId, ChangeType.NewMember)) }); }
                 s.Send(new GuildJoinRequests_S2C());
             });
             On<GuildInvite_C2S>((s, m) =>
             {
                 var o = Other(m.TargetUserName);
                 var st = o == null ? InviteStatus.NameNotExist : Members.ContainsKey(OtherId(o)) ? InviteStatus.AlreadyJoinGuild : InviteStatus.Done;
-                if (Guild.GuildId == 0 || MyPosition != 1) return;
+                if (Guild.GuildId == 0 || MyPosition != 4) return;
                 s.Send(new GuildInviteResult_S2C { Status = st });
                 if (st != InviteStatus.Done) return;
                 string id = OtherId(o);
-                Members[id] = new GuildMemberInfo { PlayerId = id, GuildId = Guild.GuildId, MemberPosition = 4 };
+                Members[id] = new GuildMemberInfo { PlayerId = id, GuildId = Guild.GuildId, MemberPosition = 1 };
                 Log(SeedInt("GuildLogJoin", 0), o.UserInfo.Name);
                 s.Send(new InitMemberInfo_S2C { MemberChanges = L(Change(id, ChangeType.NewMember)) });
             });
             On<GuildAssignPosition_C2S>((s, m) =>
             {
-                if (MyPosition != 1 || m.TargetUserID == null || m.TargetUserID == MyId || !Members.TryGetValue(m.TargetUserID, out var mem)) return;
+                if (MyPosition != 4 || m.TargetUserID == null || m.TargetUserID == MyId || !Members.TryGetValue(m.TargetUserID, out var mem)) return;
                 mem.MemberPosition = m.Position;
-                if (m.Position == 1) Members[MyId].MemberPosition = 4;
+                if (m.Position == 4) Members[MyId].MemberPosition = 1;
                 s.Send(new InitMemberInfo_S2C { MemberChanges = L(Change(m.TargetUserID, ChangeType.Default), Change(MyId, ChangeType.Default)) });
             });
             On<GuildRemoveMember_C2S>((s, m) =>
             {
                 bool self = m.TargetUserId == MyId;
-                if (m.TargetUserId == null || !Members.ContainsKey(m.TargetUserId) || (!self && MyPosition != 1)) return;
+                if (m.TargetUserId == null || !Members.ContainsKey(m.TargetUserId) || (!self && MyPosition != 4)) return;
                 var ch = Change(m.TargetUserId, ChangeType.RemoveMember);
                 Members.Remove(m.TargetUserId);
                 if (self) { Members.Clear(); typeof(GuildInfo).GetProperties().Where(p => p.CanWrite).ToList().ForEach(p => p.SetValue(Guild, p.GetValue(new GuildInfo()))); }
@@ -148,7 +148,7 @@ namespace GameServer
             });
             On<GuildChangeStringParam_C2S>((s, m) =>
             {
-                if (MyPosition != 1 || m.NewValue == null) return;
+                if (MyPosition != 4 || m.NewValue == null) return;
                 if (m.ParamType == GuildChangeParmType.Anouncement) Guild.Anouncement = m.NewValue;
                 else if (m.ParamType == GuildChangeParmType.Location) Guild.GuildLocation = m.NewValue;
                 else if (m.ParamType == GuildChangeParmType.Name && m.NewValue.Trim().Length > 0) Guild.GuildName = m.NewValue;
@@ -156,7 +156,7 @@ namespace GameServer
             });
             On<GuildChangeIntParam_C2S>((s, m) =>
             {
-                if (MyPosition != 1 || m.ParamType != GuildChangeParmType.Icon) return;
+                if (MyPosition != 4 || m.ParamType != GuildChangeParmType.Icon) return;
                 Guild.GuildIcon = m.NewValue;
                 s.Send(new InitGuildInfo_S2C { GuildInfo = Guild });
             });
@@ -176,7 +176,7 @@ namespace GameServer
             {
                 var n = GuildFubenNums.FirstOrDefault(x => x.FubenId == m.FubenId);
                 if (n == null) GuildFubenNums.Add(n = new GuildFubenNum { FubenId = m.FubenId });
-                if (MyPosition != 1 || n.TodayNum >= N(Row("GuildLevelConfig", "Level", GuildLevel), "BattleResetNum", 1)) return;
+                if (MyPosition != 4 || n.TodayNum >= N(Row("GuildLevelConfig", "Level", GuildLevel), "BattleResetNum", 1)) return;
                 n.TodayNum++;
                 MonsterLost.Remove(m.FubenId);
                 s.Send(new GuildFubenNum_S2C { GuildFubenNums = GuildFubenNums });
@@ -191,12 +191,11 @@ namespace GameServer
             On<RequestBidRank_C2S>((s, m) => s.Send(new GuildBidRank_S2C { GuildBidList = Bids.OrderByDescending(b => b.MoneyAmount).ToList() }));
             On<GuildBidRequest_C2S>((s, m) =>
             {
-                if (Guild.GuildId == 0 || MyPosition != 1 || m.MoneyAmount <= 0 || m.MoneyAmount > Guild.Exp) return;
-                Guild.Exp -= m.MoneyAmount;
+                if (Guild.GuildId == 0 || MyPosition != 4 || m.MoneyAmount <= 0 || !Pay(s, 10002, m.MoneyAmount)) return;
                 Bids.RemoveAll(b => b.GuildInfo.GuildId == Guild.GuildId);
                 Bids.Add(new GuildBidInfo { GuildInfo = GuildBrief(), MoneyAmount = m.MoneyAmount });
                 var ranked = Bids.OrderByDescending(b => b.MoneyAmount).ToList();
-                for (int i = 0; i < ranked.Count; i++) ranked[i].GuildRank = i + 1;
+                for (int i = 0; i < ranked.Count; i++) ranked[i].GuildRank = i;
                 s.Send(new InitGuildInfo_S2C { GuildInfo = Guild });
                 s.Send(new GuildBidRank_S2C { GuildBidList = ranked });
             });

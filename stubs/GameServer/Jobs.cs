@@ -24,13 +24,6 @@ namespace GameServer
 
         partial void RegisterJobs()
         {
-            foreach (var p in Seed)
-            {
-                string[] k = p.Key.Split('.');
-                if (k.Length != 2 || !int.TryParse(k[1], out int id)) continue;
-                if (k[0] == "Item") Items.Add(new Item { GUID = nextGuid++, TemplateID = id, Count = int.Parse(p.Value), Quality = 1 });
-                if (k[0] == "Wujiang") Heroes.Add(new Wujiang { ID = id, Level = int.Parse(p.Value) });
-            }
             RegisterTown(); RegisterBattle(); RegisterHeroes(); RegisterItems(); RegisterShops(); RegisterSocial();
             RegisterActivities(); RegisterRecharge(); RegisterPvp(); RegisterModes(); RegisterGuild(); RegisterSettings();
         }
@@ -39,17 +32,18 @@ namespace GameServer
         // SendLoginDataFinish_S2C (messages whose main list is empty are left out: some handlers read the list unguarded).
         public IEnumerable<IExtensible> InitPushes()
         {
+            SeedModes();
             var all = new IExtensible[]
             {
                 new Init_Wujiang_S2C { Players = Heroes }, new InitItem_S2C { Items = Items }, SquadsMessage(),
                 new InitFubenStarAwards_S2C { AwardIDList = StarAwards }, new BossFuben_S2C { BossFubenIDList = Stages.Values.ToList() },
                 new InitJunshiJineng_S2C { List = Junshi }, new InitChenghao_S2C { Chenghaos = Titles }, new InitZhenfa_S2C { ZhenfaList = Zhenfas },
                 new InitMail_S2C { MailList = Mails, MailItemList = MailItems, MailHuobiList = MailHuobis }, new InitTask_S2C { Tasks = Tasks },
-                new InitDuiwu_S2C { Duiwus = Duiwus }, new InitSkill_S2C { Skills = Skills }, new InitFriend_S2C { FriendList = Friends },
+                new InitDuiwu_S2C { Duiwus = Duiwus }, new InitSkill_S2C { Skills = Skills }, new InitFriend_S2C { FriendList = Friends }, new InitJinyan_S2C { Jinyans = Jinyans },
                 new InitFriendRequest_S2C { FriendRequestList = requests.Select(r => MakeFriend(r, 0)).ToList() },
                 new InitUserLevelRewards_S2C { LevelRewardList = LevelRewards.Select(r => new UserLevelReward { RewardID = r }).ToList() },
-                new InitYueQiandaoLeijiLingqu_S2C { YueQiandaoLeijiLingquIDList = SignPrizes }, new InitVIPXiangouLibao_S2C { List = VipPacks },
-                new InitXianliangShopData_S2C { ShopDataList = ShopData }, new InitShopReset_S2C { ShopResetList = ShopResets },
+                new InitYueQiandaoLeijiLingqu_S2C { YueQiandaoLeijiLingquIDList = SignPrizes }, new InitVIPXiangouLibao_S2C { List = Table("VIPConfig").Select(r => VipPacks.FirstOrDefault(p => p.Level == N(r, "Level")) ?? new VIPXiangouLibao { Level = N(r, "Level") }).ToList() },
+                new InitXianliangShopData_S2C { ShopDataList = ShopData }, new InitShopItem_S2C { ShopItems = Table("ShangChengConfig").Select(r => new ShopItem { ID = N(r, "ID") }).ToList() }, new InitShopReset_S2C { ShopResetList = ShopResets },
                 new InitChoujiang_S2C { Choujiangs = Draws }, new InitLianwuchang_S2C { FubenIDList = Lianwuchang },
                 new InitSanzudingli_S2C { SanzudingliList = Sanzu.Values.ToList() }, new Liezhuan_S2C { LiezhuanFubens = Liezhuan.Values.ToList() },
                 new InitLadderFuben_S2C { Fubens = Ladder }, new InitLadderBuff_S2C { Buffs = LadderBuffs },
@@ -62,8 +56,21 @@ namespace GameServer
                 if (((System.Collections.IList)m.GetType().GetProperties().First(p => typeof(System.Collections.IList).IsAssignableFrom(p.PropertyType)).GetValue(m))?.Count > 0) yield return m;
             yield return new JinjichangInfo_S2C { NumToday = Arena.NumToday, IsVictory = Arena.IsVictory, Time = Arena.Time, IsGetReward = Arena.IsGetReward };
             yield return new Init_UserShiJieBoss_S2C { UserShiJieBoss = BossUser };
+            if (Enemy() != null) yield return new InitGuoguanZhanjiang_S2C { EnemyUser = Enemy(), ListWujiang = expSelf, ListEnemyWujiang = expEnemy };
             if (Boss.BossPawnID != 0) yield return new InitShiJieBoss_S2C { BossID = Boss.BossPawnID, BossCurHP = Boss.BossCurHP, BossMaxHP = Boss.BossMaxHP };
             if (Guild.GuildId != 0) { MyPosition.ToString(); yield return new InitGuildInfo_S2C { GuildInfo = Guild }; yield return new InitMemberInfo_S2C { MemberChanges = Members.Keys.Select(k => Change(k, ChangeType.Default)).ToList() }; }
+        }
+
+        // Seed lines Item.<template>=count and Wujiang.<id>=level (player.txt or a test's own lines).
+        void SeedThing(string kind, int id, string value)
+        {
+            if (kind == "Item") Items.Add(new Item { GUID = nextGuid++, TemplateID = id, Count = int.Parse(value), Quality = 1 });
+            if (kind == "Wujiang") Heroes.Add(new Wujiang { ID = id, Level = int.Parse(value) });
+            var v = value.Split(',');
+            if (kind == "Payment") { Payments.Add(new UserPayInfo { OrderId = id, IsProcessed = true, AmountYuanbao = int.Parse(value) }); U2.LeiJiChongZhiYuanBaoShu += int.Parse(value); }
+            if (kind == "OtherGuild") SeedGuild(id, value);
+            if (kind == "Jinyan") Jinyans.Add(new Jinyan { ChannelType = id, TillTime = DateTime.Now.AddMinutes(int.Parse(value)).ToBinary() });
+            if (kind == "Task") Tasks.Add(new Task { ID = id, Xuhao = int.Parse(v[0]), Data = v.Length > 1 ? int.Parse(v[1]) : 0 });
         }
 
         static List<T> L<T>(params T[] a) { return a.ToList(); }

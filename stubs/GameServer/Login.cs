@@ -18,7 +18,7 @@ namespace GameServer
             On<Login_C2S>((s, m) =>
             {
                 bool created = !string.IsNullOrEmpty(State<UserInfo_S2C>().Name);
-                s.Send(new LoginReturn_S2C { ErrCode = created ? 1 : 2, ServerTime = DateTime.Now.Ticks });
+                s.Send(new LoginReturn_S2C { ErrCode = created ? 1 : 2, ServerTime = (Seed.ContainsKey("ServerHour") ? DateTime.Today.AddHours(SeedInt("ServerHour", 0)) : DateTime.Now).Ticks });
                 if (created) SendLoginData(s);
             });
             On<UserChangeHead_C2S>((s, m) =>

@@ -25,7 +25,7 @@ namespace GameServer
         bool ModeFight(Session s, Dictionary<string, string> row, int id, bool count)
         {
             if (!GuildFight(s, id, count)) return false;
-            var sz = Table("sanzudingli").FirstOrDefault(r => row != null && N(r, "ZhangjieName") == N(row, "ZhangjieName"));
+            var sz = Table("sanzudingli").FirstOrDefault(r => row != null && N(r, "SanJuDingLiIDHao") == N(row, "fubeilei"));
             var lz = Row("LiezhuanConfig", "ID", id);
             if (sz != null)
             {
@@ -47,6 +47,26 @@ namespace GameServer
 
         ArenaUser Enemy() { string id = Others.Keys.Skip(U2.GuoguanZhanjiangID % Math.Max(1, Others.Count)).FirstOrDefault(); return id == null ? null : ArenaOf(id); }
 
+        // The day's training-ground bosses (the first stage of each drawn chapter).
+        void DrawLianwuchang()
+        {
+            Lianwuchang.Clear();
+            Lianwuchang.AddRange(Table("FubenConfig").Where(r => N(r, "fubeilei") == SeedInt("LianwuchangFubenType", 3) && N(r, "Cishu") == -2).Select(r => N(r, "ID")).OrderBy(i => rng.Next()).Take(Canshu(208, 3)));
+        }
+
+        // Mode state from the seed (Sanzudingli.<type>=used, LiezhuanFuben.<stage>=fought today, LadderFuben.<floor>=stars, LadderBuffBuy=ids), read at login.
+        bool modesSeeded;
+        void SeedModes()
+        {
+            if (modesSeeded) return;
+            modesSeeded = true;
+            if (Lianwuchang.Count == 0) DrawLianwuchang();
+            foreach (var p in Seed.Where(p => p.Key.StartsWith("Sanzudingli."))) SanzuOf(int.Parse(p.Key.Substring(12))).Count = int.Parse(p.Value);
+            foreach (var p in Seed.Where(p => p.Key.StartsWith("LadderFuben."))) Ladder.Add(new LadderFuben { fubenID = int.Parse(p.Key.Substring(12)), CurStar = int.Parse(p.Value), RecordStar = int.Parse(p.Value) });
+            foreach (var p in Seed.Where(p => p.Key.StartsWith("LiezhuanFuben."))) Liezhuan[int.Parse(p.Key.Substring(14))] = new LiezhuanFuben { LiezhuanId = int.Parse(p.Key.Substring(14)), CishuToday = int.Parse(p.Value) };
+            if (Seed.TryGetValue("LadderBuffBuy", out var b)) buffOffer = b.Split(',').Select(int.Parse).ToList();
+        }
+
         void SendLadder(Session s)
         {
             s.Send(new InitLadderFuben_S2C { Fubens = Ladder });
@@ -58,14 +78,13 @@ namespace GameServer
             On<ShuaxinLianwuchang_C2S>((s, m) =>
             {
                 if (Lianwuchang.Count > 0 && !Pay(s, 10002, Canshu(206, 10))) return;
-                Lianwuchang.Clear();
-                Lianwuchang.AddRange(Table("FubenConfig").Where(r => N(r, "fubeilei") == SeedInt("LianwuchangFubenType", 3)).Select(r => N(r, "ID")).OrderBy(i => rng.Next()).Take(Canshu(208, 3)));
+                DrawLianwuchang();
                 s.Send(new InitLianwuchang_S2C { FubenIDList = Lianwuchang });
             });
             On<ResetSanzudingli_C2S>((s, m) =>
             {
-                var e = SanzuOf(m.FubenID);
-                if (e.Count == 0 || !Pay(s, 10002, Cost(SeedInt("SanzuCostFunction", 5), e.Reset + 1, 20))) return;
+                var e = SanzuOf(N(Row("FubenConfig", "ID", m.FubenID), "fubeilei"));
+                if (e.Count == 0 || !Pay(s, 10002, Cost(SeedInt("SanzuCostFunction", 1), e.Reset + 1, 20))) return;
                 e.Count = 0; e.Reset++;
                 s.Send(new InitSanzudingli_S2C { SanzudingliList = L(e) });
             });
@@ -93,7 +112,7 @@ namespace GameServer
             On<GuoguanZhanjiangQuit_C2S>((s, m) => { });
             On<GuoguanZhanjiangResetCiShu_C2S>((s, m) =>
             {
-                if (U2.GuoGuanZhanJiangResetNum >= Vip("GuoguanzhanjiangCishu", 1)) return;
+                if (U2.GuoGuanZhanJiangResetNum >= Vip("GuoguanzhanjiangCishu", 1) || !Pay(s, 10002, Cost(10, U2.GuoGuanZhanJiangResetNum + 1, 0))) return;
                 Add2(s, "GuoGuanZhanJiangResetNum", 1);
                 Set2(s, "GuoguanZhanjiangID", 0);
                 expSelf.Clear(); expEnemy.Clear();
@@ -102,7 +121,7 @@ namespace GameServer
             On<LadderFubenBattleRequest_C2S>((s, m) =>
             {
                 var row = Row("LadderfubenConfig", "ID", m.FuBenID);
-                if (row == null || Ladder.Any(f => f.fubenID == m.FuBenID && f.CurStar > 0) || (m.FuBenID > 1 && Ladder.All(f => f.fubenID != m.FuBenID - 1 || f.CurStar <= 0))) return;
+                if (row == null || Ladder.Any(f => f.fubenID == m.FuBenID && f.CurStar > 0) || (Row("LadderfubenConfig", "ID", m.FuBenID - 1) != null && Ladder.All(f => f.fubenID != m.FuBenID - 1 || f.CurStar <= 0))) return;
                 ladderFloor = m.FuBenID;
                 s.Send(new LadderFubenBattleRequestResult_S2C());
             });
@@ -138,7 +157,7 @@ namespace GameServer
             });
             On<ResetLadderRequest_C2S>((s, m) =>
             {
-                if (U2.ResetLadderFubenCount >= Vip("LadderCishu", 1)) return;
+                if (U2.ResetLadderFubenCount >= Vip("LadderCishu", 1) || !Pay(s, 10002, Cost(5, U2.ResetLadderFubenCount + 1, 0))) return;
                 Add2(s, "ResetLadderFubenCount", 1);
                 foreach (var f in Ladder) f.CurStar = 0;
                 LadderBuffs.Clear(); buffOffer = new List<int>();

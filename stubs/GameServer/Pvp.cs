@@ -23,7 +23,9 @@ namespace GameServer
 
         List<ArenaWuJiang> Team(string id)
         {
-            return Heroes.Take(3).Select((h, i) => new ArenaWuJiang { WuJiang = new Wujiang { ID = h.ID, Level = Math.Max(1, h.Level - 1 + i) } }).ToList();
+            if (id == MyId) return Heroes.Take(3).Select(h => new ArenaWuJiang { WuJiang = new Wujiang { ID = h.ID, Level = h.Level } }).ToList();
+            // The other players field the first three heroes of the hero attribute table, at that row's level.
+            return Table("PawnAttribConfig").Take(3).Select(r => new ArenaWuJiang { WuJiang = new Wujiang { ID = N(r, "ID"), Level = N(r, "Level") } }).ToList();
         }
 
         ArenaUser ArenaOf(string id) { var o = Others[id]; return new ArenaUser { UserInfo = o.UserInfo, UserID = id, Paiming = o.JingjichangPaiming, WujiangList = Team(id) }; }
@@ -33,6 +35,7 @@ namespace GameServer
         UserPaihangbang Board(int board, string id, OtherUserInfo o)
         {
             int v = o == null ? (board == 1 ? U1.Weiming : MyPower) : (board == 1 ? o.UserInfo.Weiming : o.Zongzhandouli);
+            if (o != null) o.UserInfo.JingJiChangPaiMing = o.JingjichangPaiming; else U1.JingJiChangPaiMing = MyRank;
             return new UserPaihangbang { UserID = id, UserInfo = o == null ? U1 : o.UserInfo, PaimingValue = v, WujiangList = Team(id) };
         }
 

@@ -50,6 +50,7 @@ namespace GameServer
             Type t = dot > 0 ? typeof(Packet).Assembly.GetType("ixtador." + key.Substring(0, dot)) : null;
             if (t != null && t.GetProperty(key.Substring(dot + 1)) != null) Set(State(t), key.Substring(dot + 1), value);
             if (key.StartsWith("Huobi.")) Huobi[int.Parse(key.Substring(6))] = int.Parse(value);
+            if (dot > 0 && int.TryParse(key.Substring(dot + 1), out int id)) SeedThing(key.Substring(0, dot), id, value);
         }
 
         public T State<T>() where T : new() { return (T)State(typeof(T)); }
@@ -72,12 +73,17 @@ namespace GameServer
 
         public void Start(int port)
         {
-            listener = new TcpListener(IPAddress.Loopback, port);
-            listener.Start();
-            Port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            http = new HttpListener();
-            http.Prefixes.Add("http://127.0.0.1:" + HttpPort + "/");
-            http.Start();
+            SeedSocial();
+            for (int tries = 0; ; tries++)
+            {
+                listener = new TcpListener(IPAddress.Loopback, port);
+                listener.Start();
+                Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+                http = new HttpListener();
+                http.Prefixes.Add("http://127.0.0.1:" + HttpPort + "/");
+                try { http.Start(); break; }
+                catch (HttpListenerException) when (port == 0 && tries < 20) { listener.Stop(); }
+            }
             running = true;
             new Thread(AcceptLoop) { IsBackground = true }.Start();
             new Thread(HttpLoop) { IsBackground = true }.Start();

@@ -105,7 +105,7 @@ namespace GameServer
             On<BuyShopItem_C2S>((s, m) =>
             {
                 var row = Row("ShangChengConfig", "ID", m.ID);
-                if (row == null || m.Count <= 0 || !Pay(s, N(row, "SellType", 10002), N(row, "ChanJia") * m.Count)) return;
+                if (row == null || m.Count <= 0 || !Pay(s, N(row, "SellType") == 2 ? 10001 : 10002, N(row, "ChanJia") * m.Count)) return;
                 GiveItem(s, N(row, "DaoJuIDHao"), m.Count, N(row, "PinZhi", 1), N(row, "DengJi"));
             });
             On<RefreshXianliangShop_C2S>((s, m) =>
@@ -136,12 +136,14 @@ namespace GameServer
             });
             On<YuanbaoHuanJinqian_C2S>((s, m) =>
             {
-                var row = Row("YuanbaoHuanTongqian", "DuiHuanCiShu", U2.YuanbaohuanjinqianTodayCount + 1);
-                if (row == null || U2.YuanbaohuanjinqianTodayCount >= Vip("YuanbaoHuanQianCishu", 99) || !Pay(s, 10002, N(row, "YuanBaoShuLiang"))) return;
+                var row = Row("YuanbaoHuanTongqian", "DuiHuanCiShu", U2.DianjinshouCishu + 1);
+                if (row == null || U2.DianjinshouCishu >= Vip("YuanbaoHuanQianCishu", 99) || !Pay(s, 10002, N(row, "YuanBaoShuLiang"))) return;
                 int roll = rng.Next(Math.Max(1, N(row, "TongqianRate1") + N(row, "TongqianRate2") + N(row, "TongqianRate3"))), k = 1;
                 if (roll >= N(row, "TongqianRate1")) k = roll >= N(row, "TongqianRate1") + N(row, "TongqianRate2") ? 3 : 2;
-                Add2(s, "YuanbaohuanjinqianTodayCount", 1);
-                Gain(s, 10001, N(row, "Tongqian" + k) > 0 ? N(row, "Tongqian" + k) : N(row, "Tongqian1"));
+                int coins = N(row, "Tongqian" + k) > 0 ? N(row, "Tongqian" + k) : N(row, "Tongqian1");
+                Add2(s, "DianjinshouCishu", 1);
+                Add2(s, "YuanbaohuanjinqianTodayCount", coins);
+                Gain(s, 10001, coins);
             });
         }
     }

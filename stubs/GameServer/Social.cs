@@ -13,6 +13,7 @@ namespace GameServer
         public readonly Dictionary<string, OtherUserInfo> Others = new Dictionary<string, OtherUserInfo>();
         public readonly List<Friend> Friends = new List<Friend>();
         public readonly List<Mail> Mails = new List<Mail>();
+        public readonly List<Jinyan> Jinyans = new List<Jinyan>();
         public readonly List<MailHuobi> MailHuobis = new List<MailHuobi>();
         public readonly List<MailItem> MailItems = new List<MailItem>();
         readonly List<string> given = new List<string>(), canGet = new List<string>(), got = new List<string>(), requests = new List<string>();
@@ -44,7 +45,7 @@ namespace GameServer
             {
                 string[] v = p.Value.Split('|');
                 int Part(int i) { return v.Length > i && int.TryParse(v[i], out int n) ? n : 0; }
-                Others[p.Key.Substring(6)] = new OtherUserInfo { UserInfo = new UserInfo_S2C { Name = v[0], Head = 1, Modle = 1, Weiming = Part(1), VIP = Part(2), PositionX = rng.Next(-10, 10), PositionZ = rng.Next(-10, 10) }, Zongzhandouli = Part(3), JingjichangPaiming = Others.Count + 2 };
+                Others[p.Key.Substring(6)] = new OtherUserInfo { UserInfo = new UserInfo_S2C { Name = v[0], Head = 1, Modle = 1, Weiming = Part(1), VIP = Part(2), PositionX = rng.Next(-10, 10), PositionZ = rng.Next(-10, 10) }, Zongzhandouli = Part(3), JingjichangPaiming = Others.Count + 1 };
             }
             if (Seed.TryGetValue("FriendRequests", out var reqs)) requests.AddRange(reqs.Split(',').Where(Others.ContainsKey));
             foreach (var p in Seed.Where(p => p.Key.StartsWith("Mail.")))
@@ -63,7 +64,6 @@ namespace GameServer
 
         void RegisterSocial()
         {
-            SeedSocial();
             On<RequestFriend_C2S>((s, m) =>
             {
                 var o = Other(m.FriendID);
@@ -95,7 +95,7 @@ namespace GameServer
             {
                 bool ok = !string.IsNullOrEmpty(m.ChatContent) && (m.ChatType != ChatType.PrivateChat || Other(m.TartgetUserStrId) != null);
                 s.Send(new ChatResult_S2C { ChatType = m.ChatType, Result = ok });
-                if (ok && m.ChatType != ChatType.PrivateChat) s.Send(new Chat_S2C { ChatType = m.ChatType, SourceUserStrId = MyId, SourceUserName = U1.Name, ChatContent = m.ChatContent });
+                if (ok && m.ChatType == ChatType.World) s.Send(new Chat_S2C { ChatType = m.ChatType, SourceUserStrId = MyId, SourceUserName = U1.Name, ChatContent = m.ChatContent });
             });
             On<LingquMail_C2S>((s, m) =>
             {

@@ -19,9 +19,20 @@ namespace UnityEngine
     {
         public const int DefaultRaycastLayers = -5, AllLayers = -1, IgnoreRaycastLayer = 4;
         public static bool Raycast(Vector3 origin, Vector3 dir, float dist = Mathf.Infinity, int mask = DefaultRaycastLayers) => false;
-        public static bool Raycast(Vector3 origin, Vector3 dir, out RaycastHit hit, float dist = Mathf.Infinity, int mask = DefaultRaycastLayers) { hit = default; return false; }
+        public static bool Raycast(Vector3 origin, Vector3 dir, out RaycastHit hit, float dist = Mathf.Infinity, int mask = DefaultRaycastLayers) => Raycast(new Ray(origin, dir), out hit, dist, mask);
         public static bool Raycast(Ray ray, float dist = Mathf.Infinity, int mask = DefaultRaycastLayers) => false;
-        public static bool Raycast(Ray ray, out RaycastHit hit, float dist = Mathf.Infinity, int mask = DefaultRaycastLayers) { hit = default; return false; }
+        // Only flat ground: a MeshCollider stands for a level ground (missing art) at its object's height.
+        public static bool Raycast(Ray ray, out RaycastHit hit, float dist = Mathf.Infinity, int mask = DefaultRaycastLayers)
+        {
+            hit = default;
+            foreach (MeshCollider c in Object.FindObjectsOfType(typeof(MeshCollider)))
+            {
+                float t = ray.direction.y == 0 ? -1 : (c.transform.position.y - ray.origin.y) / ray.direction.y;
+                if (!c.enabled || (mask & (1 << c.gameObject.layer)) == 0 || t < 0 || t > dist || (hit.collider != null && t >= hit.distance)) continue;
+                hit = new RaycastHit { point = ray.GetPoint(t), normal = Vector3.up, distance = t, collider = c };
+            }
+            return hit.collider != null;
+        }
         public static RaycastHit[] RaycastAll(Ray ray, float dist = Mathf.Infinity, int mask = DefaultRaycastLayers) => new RaycastHit[0];
         public static bool SphereCast(Vector3 origin, float radius, Vector3 dir, out RaycastHit hit, float dist = Mathf.Infinity, int mask = DefaultRaycastLayers) { hit = default; return false; }
         public static bool SphereCast(Ray ray, float radius, out RaycastHit hit, float dist = Mathf.Infinity, int mask = DefaultRaycastLayers) { hit = default; return false; }

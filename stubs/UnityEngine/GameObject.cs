@@ -71,6 +71,14 @@ namespace UnityEngine
             if (found != null || !isPlaceholder || !typeof(Component).IsAssignableFrom(t) || t.IsAbstract || t.IsInterface) return found;
             var c = AddComponent(t);
             if (!c.awoken && !isAsset && !destroyed) { c.awoken = true; Engine.Message(c, "Awake"); } // a prefab's own component woke at Instantiate
+            if (!isAsset) // the prefab's references to other art are blank placeholders too
+                foreach (var f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+                    if ((f.IsPublic || f.IsDefined(typeof(SerializeField), true)) && f.GetValue(c) == null && !f.FieldType.IsAbstract
+                        && (f.FieldType == typeof(GameObject) || (typeof(Component).IsAssignableFrom(f.FieldType) && f.FieldType != typeof(Transform))))
+                    {
+                        var art = Engine.MakeRoot(f.Name, true);
+                        f.SetValue(c, f.FieldType == typeof(GameObject) ? (object)art : art.GetComponent(f.FieldType));
+                    }
             return c;
         }
         public T GetComponent<T>() => (T)(object)GetComponent(typeof(T));

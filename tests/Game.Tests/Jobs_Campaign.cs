@@ -7,21 +7,38 @@ using Xunit;
 
 public class CampaignJobs
 {
-    static readonly string[] Heroes = { "Wujiang.381=10", "Wujiang.382=10" };
+    static readonly string[] Heroes = { "Wujiang.381=10", "Wujiang.382=10", "Wujiang.384=10" };
     const string Stage1 = "UIFuben/bg/GuanKa/BG1/ScrollView/GuankaItems/pre_guanka_fuben(Clone)";
 
     [Fact]
     public void Explore()
     {
         using var s = GameSession.InTown(Heroes);
+        var d = (System.Collections.IDictionary)typeof(WujiangManager).GetField("m_PawnObjDict", System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Instance).GetValue(PawnManager.MainPlayer.WujiangManager);
+        foreach (PawnObj o in d.Values) Console.WriteLine("PAWN " + o.PawnID + " " + (o.Pawn == null) + " " + (o.Pawn?.InfoConfig == null));
         s.Click("UIMainHUD/Buttons/BtnZhanChang");
         s.WaitFor("初出茅廬");
         s.Click(Stage1);
         s.WaitFor("== UIEnemyInfo");
+        foreach (PawnObj o in d.Values) Console.WriteLine("PAWN2 " + o.PawnID + " " + (o.Pawn == null) + " " + (o.Pawn?.InfoConfig == null));
         s.Click("UIEnemyInfo/bg/BtnNext");
         s.WaitFor("== UIFightSelect");
-        GameClient.WaitFor("zzz", 1);
+        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)/Bt");
+        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)#2/Bt");
+        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)#3/Bt");
+        GameClient.WaitFor("zzz", 0.5f);
         Console.WriteLine(s.Screen.Substring(s.Screen.IndexOf("== UIFightSelect")));
+        var bf = System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Instance;
+        Console.WriteLine("DBG " + PawnManager.MainPlayer.UserInfo2.Xingdongli + " " + PawnManager.MainPlayer.FubenManager.SelectFuben.CostXingdongli + " " + typeof(SUIFightSelectPanel).GetField("_isClickedBtnFight", bf).GetValue(SUIFightSelectPanel.Instance) + " " + PawnManager.MainPlayer.m_FightType + " " + LocalLogic.LocalGame);
+        s.Click("UIFightSelect/BtBegin");
+        Console.WriteLine("DBG2 " + typeof(SUIFightSelectPanel).GetField("_isClickedBtnFight", bf).GetValue(SUIFightSelectPanel.Instance) + string.Join(",", s.Server.Received.Select(m => m.GetType().Name)));
+        s.WaitFor("UIFightSelect/BtnAuto");
+        s.Click("UIFightSelect/BtnAuto");
+        s.Click("UIFightSelect/BtBegin");
+        for (int k = 0; k < 6; k++) { GameClient.WaitFor("== UIBattleResult", 3);
+        foreach (var pd in BattleManager.ListPlayer.Concat(BattleManager.ListMonster)) Console.WriteLine("PD " + pd.WuJiang.ID + " hp=" + pd.CurHP + " pos=" + pd.Position + " st=" + pd.m_stateMachine.CurStateEnum + " att=" + pd.RealPawnAttrib.PAtt + " def=" + pd.RealPawnAttrib.PDef + " maxhp=" + pd.RealPawnAttrib.MaxHP); }
+        Console.WriteLine(s.Screen);
+        foreach (var m in s.Server.Received) Console.WriteLine("RECV " + m.GetType().Name + " " + System.Text.Json.JsonSerializer.Serialize(m, m.GetType()));
         Console.WriteLine(string.Join("\n", UnityHost.Errors));
     }
 }

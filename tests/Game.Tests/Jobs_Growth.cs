@@ -10,8 +10,10 @@ public class ScratchGrowth
     public void Open()
     {
         string b = System.Environment.GetEnvironmentVariable("BTN") ?? "BtnGuoku";
-        using var s = new GameSession("UserInfo_S2C.Name=Hero", "Wujiang.101=5", "Item.900100=3");
-        GameClient.Wait(2); s.Click("UILogin/Buttons/BtnQuickGame"); s.WaitFor("== UIMainHUD");
+        using var s = GameSession.InTown("Wujiang.101=5", "Item.900100=3");
+        var c = DataTemplate<PawnAttribConfig>.GetData(383, 1);
+        var w = new Wujiang { ID = 383, Level = 1 };
+        System.IO.File.WriteAllText("/tmp/me/dbg.txt", (c != null) + " " + (w.AttributeConfig != null) + " " + (GameTool.DeepCloneConfig(c) != null));
         UnityHost.Errors.Clear();
         s.Click("UIMainHUD/Buttons/" + b); GameClient.Wait(1);
         System.IO.File.WriteAllText("/tmp/me/" + b.Replace("/", "_") + ".txt", string.Join("\n", UnityHost.Errors) + "\n" + s.Screen);

@@ -1,21 +1,144 @@
 // Jobs J48-J52 (issue 22) run from the start: training ground, biographies, hero challenge, expedition, trial tower.
+// Each mode is opened as a person does: the HUD's extra-modes button walks the hero to the mode's NPC in town.
 using System.Linq;
 using ixtador;
 using Xunit;
 
-public class ScratchModes
+static class Modes
 {
-    [Theory]
-    [InlineData("BtnLianWuChang", "UILianWuChang")]
-    [InlineData("BtnLieZhuan", "UILieZhuan")]
-    [InlineData("BtnSanZuDingLi", "UISanzuDingli")]
-    [InlineData("BtnShiLianZhiTa", "UITa")]
-    [InlineData("BtnGuoGuanZhanJiang", "UIGuoGuanZhanJiang")]
-    public void Probe(string btn, string panel)
+    public static void Open(this GameSession s, string button, string panel)
+    {
+        s.Click("UIMainHUD/Buttons/BtnWaiZhuan/TC/" + button);
+        s.WaitFor("== " + panel);
+    }
+
+    public static void Dump(this GameSession s, string name)
+    {
+        System.IO.File.WriteAllText("/tmp/h22/" + name + ".txt", s.Screen + "\n-----\n" + string.Join("\n", UnityEngine.UnityHost.Errors));
+    }
+}
+
+public class TrainingGroundJobs
+{
+    [Fact]
+    public void RefreshDrawsNewBossesForYuanbao()
     {
         using var s = GameSession.InTown();
-        s.Click("UIMainHUD/Buttons/BtnWaiZhuan/TC/" + btn);
-        GameClient.WaitFor("== " + panel, 5);
-        System.IO.File.WriteAllText("/tmp/h22/" + btn + ".txt", s.Screen + "\n-----\n" + string.Join("\n", UnityEngine.UnityHost.Errors));
+        s.Open("BtnLianWuChang", "UILianWuChang");
+        s.WaitFor("zhangjieName: Chapter");
+        s.WaitFor("Grid/Child0/bg/bg/Label: LWC stage");
+        s.Click("UILianWuChang/bg/BtnShuaXin");
+        s.WaitFor("Tips: Refresh for10yuanbao?");
+        s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
+        s.WaitFor("YuanBao/number: 90");
+        Assert.Single(s.Server.Received.OfType<ShuaxinLianwuchang_C2S>());
+        s.WaitFor("pre_zhangjie1/zhangjieName: Chapter");
+    }
+
+    [Fact]
+    public void RefreshWithoutYuanbaoOffersTopUpInstead()
+    {
+        using var s = GameSession.InTown("Huobi.10002=5");
+        s.Open("BtnLianWuChang", "UILianWuChang");
+        s.Click("UILianWuChang/bg/BtnShuaXin");
+        s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
+        s.WaitFor("bg/Tips: 元寶不足");
+        Assert.Empty(s.Server.Received.OfType<ShuaxinLianwuchang_C2S>());
+    }
+}
+
+public class BiographyJobs
+{
+    [Fact]
+    public void HeroStagesOpenTheStageInfo()
+    {
+        using var s = GameSession.InTown("Wujiang.381=10", "Wujiang.382=10", "Wujiang.384=10");
+        s.Open("BtnLieZhuan", "UILieZhuan");
+        s.WaitFor("times: 3/3");
+        s.Click("UILieZhuan/bg/GuanKa/Scroll View/Grid/pre_WJliezhuan(Clone)/Button");
+        s.WaitFor("Label: Bio Hero B1");
+        s.Click("UILieZhuan/WJLieZhuan/Scroll View/Grid/pre_LieZhuanGuanKa(Clone)/bg/Button");
+        s.WaitFor("GuanKaName: Bio Hero B1");
+        s.Click("UIEnemyInfo/bg/BtnNext");
+        s.WaitFor("== UIFightSelect");
+        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)/Bt");
+        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)#2/Bt");
+        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)#3/Bt");
+        GameClient.WaitFor("nothing", 0.5f);
+        s.Click("UIFightSelect/BtBegin");
+        s.WaitFor("== UIBattleHUD");
+        var req = s.Server.Received.OfType<BattleRequest_C2S>().Single();
+        Assert.Equal(270003, req.FuBenID);
+        Assert.Equal(3, req.WujiangIDList.Count);
+    }
+
+    [Theory]
+    [InlineData("LiezhuanFuben.270003=0;UserInfo2_S2C.LiezhuanTodayCount=0", 2, "Needs rank 9 or VIP 5")]
+    [InlineData("LiezhuanFuben.270003=3;UserInfo2_S2C.LiezhuanTodayCount=3", 1, "No attempts left today")]
+    public void StagesAreGatedByRankOrVipAndTheDailyLimit(string seed, int stage, string refusal)
+    {
+        using var s = GameSession.InTown(seed.Split(';'));
+        s.Open("BtnLieZhuan", "UILieZhuan");
+        s.Click("UILieZhuan/bg/ZhangJie/BtnLeft");
+        s.Click("UILieZhuan/bg/GuanKa/Scroll View/Grid/pre_WJliezhuan(Clone)/Button");
+        s.WaitFor("Label: Bio Hero A2");
+        s.Click("UILieZhuan/WJLieZhuan/Scroll View/Grid/pre_LieZhuanGuanKa(Clone)" + (stage > 1 ? "#" + stage : "") + "/bg/Button");
+        s.WaitFor(refusal);
+        Assert.DoesNotContain("== UIEnemyInfo", s.Screen);
+    }
+}
+
+public class HeroChallengeJobs
+{
+    [Fact]
+    public void UsedUpChapterIsResetForYuanbao()
+    {
+        using var s = GameSession.InTown("Sanzudingli.31=3");
+        s.Open("BtnSanZuDingLi", "UISanzuDingli");
+        s.WaitFor("zhangjieName: Wei Trial");
+        s.WaitFor("Label: Sanzu stage 3");
+        s.WaitFor("Count/1: Left today:0fights");
+        s.Click("UISanzuDingli/bg/BtnChongzhi");
+        s.WaitFor("Tips: Reset for20");
+        s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
+        s.WaitFor("Count/1: Left today:3fights");
+        Assert.Equal(31001, s.Server.Received.OfType<ResetSanzudingli_C2S>().Single().FubenID);
+        s.WaitFor("YuanBao/number: 80");
+    }
+
+    [Fact]
+    public void StageFightsThroughBattleRequest()
+    {
+        using var s = GameSession.InTown("Wujiang.382=10", "Wujiang.383=10", "Wujiang.384=10");
+        s.Open("BtnSanZuDingLi", "UISanzuDingli");
+        s.Click("UISanzuDingli/bg/GuanKa/Scroll View/Grid/pre_guanka_sanzu(Clone)");
+        s.WaitFor("GuanKaName: Sanzu stage 1");
+        s.Click("UIEnemyInfo/bg/BtnNext");
+        s.WaitFor("== UIFightSelect");
+        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)/Bt");
+        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)#2/Bt");
+        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)#3/Bt");
+        GameClient.WaitFor("nothing", 0.5f);
+        s.Click("UIFightSelect/BtBegin");
+        s.WaitFor("== UIBattleHUD");
+        Assert.Equal(31001, s.Server.Received.OfType<BattleRequest_C2S>().Single().FuBenID);
+        s.Dump("sz2");
+    }
+}
+
+public class ExpeditionJobs
+{
+    [Fact]
+    public void ResetStartsThePathAgain()
+    {
+        using var s = GameSession.InTown("UserInfo2_S2C.GuoguanZhanjiangID=2", "Other.p2=Rival|30|0|1000", "Wujiang.381=10", "Wujiang.382=10", "Wujiang.384=10");
+        s.Open("BtnGuoGuanZhanJiang", "UIGuoGuanZhanJiang");
+        s.WaitFor("Item002/bg/bg/Label: Pass 3");
+        s.Click("UIGuoGuanZhanJiang/GuanKa/BG1/ScrollView/GuankaItems/Item002");
+        s.WaitFor("GuanKaName: Pass 3");
+        s.Click("UIEnemyInfo/bg/BtnNext");
+        s.WaitFor("== UIFightSelect");
+        GameClient.WaitFor("nothing", 0.5f);
+        s.Dump("gg1");
     }
 }

@@ -6,31 +6,142 @@ using Xunit;
 
 public class SessionJobs
 {
-    static void Dump(string f, GameSession s) { System.IO.File.WriteAllText("/tmp/h12/p/" + f, s.Screen + "\n" + string.Join("\n\n", UnityHost.Errors.Select(e => e.ToString()))); }
+    const string Quick = "UILogin/Buttons/BtnQuickGame";
+
+    static GameSession AtLogin(params string[] seed)
+    {
+        var s = new GameSession(seed);
+        Assert.True(UnityHost.RunUntil(() => SUILoginPanel.currentSelectItem != null && s.Screen.Contains(Quick + "\n"), 20), s.Screen);
+        return s;
+    }
+
+    static void NoErrors() { Assert.True(UnityHost.Errors.Count == 0, string.Join("\n", UnityHost.Errors)); }
+
     [Fact]
-    public void Probe()
+    public void J01_LaunchShowsLoginWithServerAndBackAsksToQuit()
+    {
+        using var s = AtLogin();
+        Assert.Contains("label UILogin/BG1/version: 版本：1.0.0", s.Screen);
+        Assert.Equal("Local", SUILoginPanel.currentSelectItem.Name);
+        Assert.Equal(s.Server.Port, SUILoginPanel.currentSelectItem.Port);
+        UnityHost.PressKey(KeyCode.Escape);
+        s.WaitFor("確定要退出遊戲嗎？");
+        s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
+        Assert.True(UnityHost.IsStopped);
+        NoErrors();
+    }
+
+    [Fact]
+    public void J02_QuickGameLogsInToTown()
     {
         using var s = GameSession.InTown();
-        s.WaitFor("XingDongLi");
-        Dump("hud.txt", s);
+        var login = s.Server.Received.OfType<Login_C2S>().Single();
+        Assert.Equal(Globals.UserStrID, login.UserStrID);
+        Assert.Equal(s.Server.Port, Globals.Instance.NetManager.m_client.Port);
+        Assert.Equal("Local", Globals.ServerName);
+        NoErrors();
     }
+
     [Fact]
-    public void Probe2()
+    public void J02_J04_NoServerOffersRetryWhileLoadingShowsTips()
     {
-        using var s = new GameSession();
-        UnityHost.RunUntil(() => SUILoginPanel.currentSelectItem != null && s.Screen.Contains("UILogin/Buttons/BtnQuickGame\n"), 5);
-        Dump("login.txt", s);
-        s.Click("UILogin/Buttons/BtnQuickGame");
+        using var s = AtLogin();
+        s.Server.Stop();
+        s.Click(Quick);
+        s.WaitFor("連接伺服器失敗，是否重試？");
+        Assert.Contains("== UILoading", s.Screen);
+        s.WaitFor("label UILoading/bg/tips: 提示：", 10);
+        s.Click("GUI/pre_TC01(Clone)/bg/BtnCancel");
+        GameClient.Wait(0.5f);
+        Assert.DoesNotContain("== UILoading", s.Screen);
+        Assert.Contains(Quick + "\n", s.Screen);
+    }
+
+    [Fact]
+    public void J03_CreateCharacterRefusesEmptyAndTakenNamesThenEntersTown()
+    {
+        using var s = AtLogin();
+        s.Click(Quick);
         s.WaitFor("UISelectBody/BtnStartGame");
         s.Click("UISelectBody/BtnStartGame");
-        GameClient.Wait(1);
-        Dump("empty.txt", s);
+        s.WaitFor("UISelectBody/pre_WeiKaiFang/BG/Label: 名字不能為空");
+        Assert.Empty(s.Server.Received.OfType<UserChangeName_C2S>());
+        s.Click("UISelectBody/pre_WeiKaiFang/BG/BtnQueRen");
+        GameClient.Type("UISelectBody/NameInput", "Taken");
+        s.Click("UISelectBody/BtnStartGame");
+        s.WaitFor("UISelectBody/pre_WeiKaiFang/BG/Label: 名字已被使用");
+        s.Click("UISelectBody/pre_WeiKaiFang/BG/BtnQueRen");
         GameClient.Type("UISelectBody/NameInput", "Zhao");
         s.Click("UISelectBody/ToggleNan");
-        Dump("nan.txt", s);
         s.Click("UISelectBody/BtnStartGame");
         s.WaitFor("== UIMainHUD");
-        GameClient.Wait(1);
-        Dump("hud2.txt", s);
+        Assert.Contains("label UIMainHUD/Buttons/BtnJunZhu/Name: Zhao", s.Screen);
+        Assert.DoesNotContain("== UISelectBody", s.Screen);
+        var head = s.Server.Received.OfType<UserChangeHead_C2S>().Last();
+        Assert.Equal((int)ConfigHelper.GetCommonConfigValue(CommonConfig.XingxiangDefaultNan), head.NewModle);
+        Assert.Equal("Zhao", s.Server.State<UserInfo_S2C>().Name);
+        NoErrors();
+    }
+
+    [Fact]
+    public void J04_LoadingShowsOnLoginAndHidesInTown()
+    {
+        using var s = AtLogin("UserInfo_S2C.Name=Hero");
+        Assert.DoesNotContain("== UILoading", s.Screen);
+        s.Click(Quick);
+        Assert.Contains("== UILoading", s.Screen);
+        s.WaitFor("== UIMainHUD");
+        Assert.DoesNotContain("== UILoading", s.Screen);
+    }
+
+    [Fact]
+    public void J05_NoticeShowsServerTextAtLoginAndFromHud()
+    {
+        using var s = AtLogin("UserInfo_S2C.Name=Hero", "Notice=Server upkeep at noon.");
+        const string text = "label TC_GongGao(Clone)/BG/BGXiTong/Scroll View/XiTongText: Server upkeep at noon.";
+        s.WaitFor(text);
+        s.Click("TC_GongGao(Clone)/BG/BtnQueRen");
+        GameClient.Wait(0.2f);
+        Assert.DoesNotContain("TC_GongGao", s.Screen);
+        s.Click(Quick);
+        s.WaitFor("== UIMainHUD");
+        s.Click("UIMainHUD/Buttons/BtnGongGao");
+        s.WaitFor(text);
+        NoErrors();
+    }
+
+    [Fact]
+    public void J06_HudShowsWhatTheServerSent()
+    {
+        using var s = GameSession.InTown("UserInfo_S2C.Name=Liu Bei", "UserInfo_S2C.Weiming=1500", "UserInfo_S2C.VIP=150",
+            "Huobi.10001=2345678", "Huobi.10002=321", "UserInfo2_S2C.Xingdongli=42");
+        string screen = s.Screen;
+        Assert.Contains("label UIMainHUD/Buttons/BtnJunZhu/Name: Liu Bei", screen);
+        Assert.Contains("label UIMainHUD/Buttons/BtnJunZhu/WeiMing/Label: 伍長", screen);
+        Assert.Contains("label UIMainHUD/Buttons/BtnJunZhu/BtnVIP/Label: 1", screen);
+        Assert.Contains("label UIMainHUD/Buttons/BtnPlusTongQian/JinBi/number: 234萬", screen);
+        Assert.Contains("label UIMainHUD/Buttons/BtnPlusYuanBao/YuanBao/number: 321", screen);
+        Assert.Contains("label UIMainHUD/XingDongLi/Label: 42/120", screen);
+        NoErrors();
+    }
+}
+public class ProbeH12
+{
+    [Fact]
+    public void P()
+    {
+        using var s = GameSession.InTown();
+        var p = PawnManager.MainPlayer;
+        var cam = Camera.main;
+        string o = "player " + p.transform.position + " cam " + cam.transform.position + " fwd " + cam.transform.forward + " fall " + UICamera.fallThrough;
+        var target = p.transform.position + new Vector3(4, 0, 3);
+        target.y = 0;
+        var sp = cam.WorldToScreenPoint(target);
+        o += "\nscreen " + sp;
+        o += "\nclick " + GameClient.ClickScreen(new Vector2(sp.x, sp.y));
+        GameClient.Wait(3);
+        o += "\nplayer " + p.transform.position + "\nrecv " + string.Join(",", s.Server.Received.Select(m => m.GetType().Name));
+        o += "\n" + string.Join("\n", UnityHost.Errors);
+        System.IO.File.WriteAllText("/tmp/h12/p/walk.txt", o);
     }
 }

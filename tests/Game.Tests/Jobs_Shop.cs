@@ -43,3 +43,75 @@ public class RechargeJobs
         Assert.Empty(s.Server.Received.OfType<RequestOrderId_C2S>());
     }
 }
+
+public class VipJobs
+{
+    const string Vip = "UIVIP/TC_VIPTeQuan/";
+
+    // A VIP1 player opens the privileges from the HUD and buys the VIP1 pack.
+    [Fact]
+    public void VipPackIsBoughtOnce()
+    {
+        using var s = GameSession.InTown("UserInfo_S2C.VIP=100", "Huobi.10002=120");
+        s.Click("UIMainHUD/Buttons/BtnJunZhu/BtnVIP");
+        s.WaitFor("每日可購買體力2次");
+        s.Click(Vip + "part2/BtnBuy");
+        s.WaitFor("購買成功");
+        Assert.Equal(1, s.Server.Received.OfType<BuyVIPXiangouLibao_C2S>().Single().VipID);
+        Assert.Equal(70, s.Server.Money(10002));
+        Assert.Equal(5888, s.Server.Money(10001));
+        Assert.Contains("button " + Vip + "part2/BtnBuy [disabled]", s.Screen);
+    }
+
+    // A VIP0 player sees the next tier's pack but the panel refuses to buy it.
+    [Fact]
+    public void PackAboveOwnTierIsRefused()
+    {
+        using var s = GameSession.InTown("Huobi.10002=120");
+        s.Click("UIMainHUD/Buttons/BtnJunZhu/BtnVIP");
+        s.WaitFor("每日可購買體力2次");
+        s.Click(Vip + "part2/BtnBuy");
+        s.WaitFor("VIP等級不足");
+        GameClient.Wait(1);
+        Assert.Empty(s.Server.Received.OfType<BuyVIPXiangouLibao_C2S>());
+        Assert.Equal(120, s.Server.Money(10002));
+    }
+}
+
+public class GiftCodeJobs
+{
+    static GameSession OpenGiftCode()
+    {
+        var s = GameSession.InTown("GiftCode.HERO2026=10002:100", "GiftCodeOkMsg=70491", "GiftCodeBadMsg=70492");
+        s.Click("UIMainHUD/Buttons/BtnJunZhu");
+        s.Click("UIJunZhu/BG/Buttons/BtnJiHuoMa");
+        s.WaitFor("UIJiHuoMa/TC_JiHuoMa/BtnDuiHuan");
+        return s;
+    }
+
+    // The lord's panel opens the code entry; a valid code is redeemed for its goods.
+    [Fact]
+    public void GiftCodeIsRedeemed()
+    {
+        using var s = OpenGiftCode();
+        Assert.True(GameClient.Type("UIJiHuoMa/TC_JiHuoMa/Input", "HERO2026"));
+        s.Click("UIJiHuoMa/TC_JiHuoMa/BtnDuiHuan");
+        s.WaitFor("兌換成功");
+        s.WaitFor("BtnPlusYuanBao/YuanBao/number: 200");
+        Assert.Equal("HERO2026", s.Server.Received.OfType<UseGiftCode_C2S>().Single().GiftCode);
+    }
+
+    // An empty code is refused by the panel; an unknown one by the server, and nothing is granted.
+    [Fact]
+    public void EmptyOrUnknownCodeGrantsNothing()
+    {
+        using var s = OpenGiftCode();
+        s.Click("UIJiHuoMa/TC_JiHuoMa/BtnDuiHuan");
+        s.WaitFor("請輸入激活碼");
+        Assert.Empty(s.Server.Received.OfType<UseGiftCode_C2S>());
+        Assert.True(GameClient.Type("UIJiHuoMa/TC_JiHuoMa/Input", "NOPE"));
+        s.Click("UIJiHuoMa/TC_JiHuoMa/BtnDuiHuan");
+        s.WaitFor("激活碼無效");
+        Assert.Equal(100, s.Server.Money(10002));
+    }
+}

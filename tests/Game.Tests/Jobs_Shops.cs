@@ -16,9 +16,8 @@ public class LotteryJob
         s.WaitFor("== UIChouJiang");
         UnityHost.Errors.Clear();
         s.Click(Silver + "BtnKaiQi1");
-        GameClient.Wait(3);
-        Assert.Equal(1, s.Server.Received.OfType<Choujiang_C2S>().Single().ChoujiangType);
         s.WaitFor("TC_goumai/ItemGrid/pre_item_get(Clone)");
+        Assert.Equal(1, s.Server.Received.OfType<Choujiang_C2S>().Single().ChoujiangType);
         Assert.Equal(1, s.Server.Items.Single(i => i.TemplateID == 900100).Count);
     }
 
@@ -30,7 +29,152 @@ public class LotteryJob
         s.WaitFor("== UIChouJiang");
         UnityHost.Errors.Clear();
         s.Click(Gold + "BtnKaiQi1");
-        GameClient.Wait(3);
-        System.IO.File.WriteAllText("/tmp/me/cj.txt", string.Join("\n", UnityHost.Errors) + "\n" + s.Screen);
+        s.WaitFor("== UIHuoDeWuJiang");
+        Assert.NotNull(s.Server.Heroes.SingleOrDefault(h => h.ID == 383));
+        s.Click("UIHuoDeWuJiang/BG/BtnQueRen");
+        int sent = s.Server.Received.Count;
+        s.Click(Gold + "BtnKaiQi10");
+        s.WaitFor("元寶不足，是否前往儲值？");
+        Assert.Equal(sent, s.Server.Received.Count);
+        s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
+        s.WaitFor("== UIChongZhi");
+        Assert.Empty(UnityHost.Errors);
+    }
+}
+
+public class MerchantShopJob
+{
+    public const string Tile = "UIShangren/BG/Shangren/Scroll View1/ItemGrid/pre_ShangrenItem(Clone)";
+
+    [Fact]
+    public void BuyATileFromTheCoinShop()
+    {
+        using var s = GameSession.InTown();
+        UnityHost.Errors.Clear();
+        s.Click("UIMainHUD/Buttons/BtnPlusTongQian");
+        s.WaitFor(Tile + "/ItemName: 初級經驗丹");
+        s.Click(Tile);
+        s.WaitFor("GUI/pre_ItemBuy(Clone)/BtnBuy");
+        s.Click("GUI/pre_ItemBuy(Clone)/BtnBuy");
+        s.WaitFor("BtnPlusTongQian/JinBi/number: 4500");
+        var buy = s.Server.Received.OfType<BuyXianliangShopItem_C2S>().Single();
+        Assert.Equal(ShopType.Shangcheng, buy.ShopType);
+        Assert.Equal(5, s.Server.Items.Single(x => x.TemplateID == 900100).Count);
+        // The sold tile no longer answers a click.
+        s.Click(Tile);
+        GameClient.Wait(0.5f);
+        Assert.DoesNotContain("pre_ItemBuy(Clone)/BtnBuy", s.Screen);
+        Assert.Single(s.Server.Received.OfType<BuyXianliangShopItem_C2S>());
+        Assert.Empty(UnityHost.Errors);
+    }
+
+    [Fact]
+    public void RefreshingTheBlackMarketCostsYuanbaoAndIsRefusedWhenShort()
+    {
+        using var s = GameSession.InTown("Huobi.10002=30");
+        s.Click("UIMainHUD/Buttons/BtnPlusYuanBao");
+        s.WaitFor(Tile + "/ItemName: 初級經驗丹");
+        s.Click("UIShangren/BG/Shangren/bg1/BtnShuaXin");
+        s.WaitFor("GUI/pre_TC01(Clone)/bg/BtnQueRen");
+        s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
+        s.WaitFor("BtnPlusYuanBao/YuanBao/number: 10");
+        Assert.Equal(ShopType.Heishi, s.Server.Received.OfType<RefreshXianliangShop_C2S>().Single().ShopType);
+        // The second refresh costs 40: more than is left, so the panel offers recharge and sends nothing.
+        s.Click("UIShangren/BG/Shangren/bg1/BtnShuaXin");
+        s.WaitFor("元寶不足，是否前往儲值？");
+        Assert.Single(s.Server.Received.OfType<RefreshXianliangShop_C2S>());
+        Assert.Empty(UnityHost.Errors);
+    }
+}
+
+public class BuyCoinsJob
+{
+    [Fact]
+    public void CoinShortPromptOpensDianjinshouWhichBuysCoinsUntilTheDayLimit()
+    {
+        using var s = GameSession.InTown("Huobi.10001=100", "UserInfo2_S2C.DianjinshouCishu=1");
+        s.Click("UIMainHUD/Buttons/BtnPlusTongQian");
+        s.WaitFor(MerchantShopJob.Tile + "/ItemName: 初級經驗丹");
+        UnityHost.Errors.Clear();
+        s.Click(MerchantShopJob.Tile);
+        s.WaitFor("GUI/pre_TC01(Clone)/bg/BtnQueRen");
+        s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
+        const string Dj = "GUI/pre_DianJinShou(Clone)/bg/";
+        s.WaitFor(Dj + "Count: 1/2");
+        Assert.Contains(Dj + "bg2/yuanbao: 20", s.Screen);
+        s.Click(Dj + "BtnUse");
+        s.WaitFor("BtnPlusTongQian/JinBi/number: 1300");
+        s.WaitFor(Dj + "Count: 0/2");
+        Assert.Equal(80, s.Server.Money(10002));
+        // At the day's limit the widget refuses and sends nothing.
+        s.Click(Dj + "BtnUse");
+        s.WaitFor("GUI/pre_TC01(Clone)/bg/Tips: " + NameManager.FindNameById(10000279));
+        Assert.Single(s.Server.Received.OfType<YuanbaoHuanJinqian_C2S>());
+        Assert.Empty(UnityHost.Errors);
+    }
+}
+
+public class TavernJob
+{
+    [Fact]
+    public void TavernNpcRefreshesAndRecruitsAHero()
+    {
+        using var s = GameSession.InTown("Wujiang.384=1", "JiuguanCount=2");
+        UnityHost.Errors.Clear();
+        UICamera.Click(PawnManager.Instance.FindNPC(ENPCFucType.ENPCFT_JiuGuan).gameObject);
+        s.WaitFor("== UIJiuGuan");
+        s.Click("UIJiuGuan/BG/BtnShuaXin");
+        s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
+        s.WaitFor("/YuanBao/Number: 1001");
+        Assert.Single(s.Server.Received.OfType<ShuaXinJiuguan_C2S>());
+        // The owned hero (384, price 1002) shows as got; 383 (price 1001) is recruited for coins.
+        string Slot(int price) => s.Screen.Split('\n').First(l => l.EndsWith("/YuanBao/Number: " + price)).Split(' ')[3].Replace("/YuanBao/Number:", "");
+        Assert.Contains("button " + Slot(1002) + "/BtnZhaoMu [disabled]", s.Screen);
+        string slot = Slot(1001);
+        s.Click(slot + "/BtnZhaoMu");
+        s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
+        s.WaitFor("button " + slot + "/BtnZhaoMu [disabled]");
+        Assert.Equal(383, s.Server.Received.OfType<JiuguanBuy_C2S>().Single().WujiangID);
+        Assert.NotNull(s.Server.Heroes.SingleOrDefault(h => h.ID == 383));
+        s.WaitFor("BtnPlusTongQian/JinBi/number: 3999");
+        Assert.Empty(UnityHost.Errors);
+    }
+}
+
+// Nothing in the code opens the mall (the HUD's ShangCheng button walks to the merchants' NPC instead), so it stays
+// an orphan: SUIManager.ShowUIPanel is its only entry.
+public class MallJob
+{
+    const string Slot = "UIShangCheng/BG/ShangCheng/Scroll View/ItemGrid/ItemSlot0/BtnItem", Buy = "UIShangCheng/BG/ItemBuy/";
+
+    static GameSession OpenMallAndPickTwo(params string[] seed)
+    {
+        var s = GameSession.InTown(seed);
+        SUIManager.Instance.ShowUIPanel(typeof(SUIShangChengPanel));
+        s.WaitFor(Slot + "/Price: 300");
+        s.Click(Slot);
+        s.Click(Buy + "bg1/Sell/BtnJianTouUp");
+        s.WaitFor(Buy + "bg1/Sell/InputBuyNum = \"2\"");
+        s.Click(Buy + "BtnGouMai");
+        return s;
+    }
+
+    [Fact]
+    public void BuyTwoFromTheMall()
+    {
+        using var s = OpenMallAndPickTwo();
+        s.WaitFor("BtnPlusTongQian/JinBi/number: 4400");
+        var m = s.Server.Received.OfType<BuyShopItem_C2S>().Single();
+        Assert.Equal((1, 2), (m.ID, m.Count));
+        Assert.Equal(2, s.Server.Items.Single(x => x.TemplateID == 900100).Count);
+        Assert.Empty(UnityHost.Errors);
+    }
+
+    [Fact]
+    public void ShortOfCoinsTheMallOffersBuyingCoinsInstead()
+    {
+        using var s = OpenMallAndPickTwo("Huobi.10001=500");
+        s.WaitFor("GUI/pre_TC01(Clone)/bg/Tips: " + NameManager.FindNameById(10000171));
+        Assert.Empty(s.Server.Received.OfType<BuyShopItem_C2S>());
     }
 }

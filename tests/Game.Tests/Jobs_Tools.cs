@@ -1,0 +1,179 @@
+// Jobs J58-J63 (issue 24): settings, feedback, become stronger, beginner tutorial, GM menu, test tools, run from the start.
+using System.Linq;
+using ixtador;
+using UnityEngine;
+using Xunit;
+
+public class ToolsJobs
+{
+    static void NoErrors() { Assert.True(UnityHost.Errors.Count == 0, string.Join("\n", UnityHost.Errors)); }
+
+    static void OpenSettings(GameSession s)
+    {
+        s.Click("UIMainHUD/Buttons/BtnSheZhi");
+        s.WaitFor("== UISheZhi");
+    }
+
+    [Fact]
+    public void J58_SettingsTurnsMusicOffKeepsItAndChangingPasswordLogsOut()
+    {
+        using var s = GameSession.InTown();
+        OpenSettings(s);
+        s.WaitFor("button UISheZhi/BG/BtnYinYue \"音樂：開\"");
+        s.Click("UISheZhi/BG/BtnYinYue");
+        s.WaitFor("button UISheZhi/BG/BtnYinYue \"音樂：關\"");
+        Assert.False(SoundManager.BGMOn);
+        Assert.True(SoundManager.SoundOn);
+        Assert.False(PlayerPrefsEx.GetBool("YinYue", true));
+
+        s.Click("UISheZhi/BtnXiuGaiMiMa");
+        s.WaitFor("UILogin/Buttons/BtnQuickGame");
+        Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains("== UIMainHUD"), 5), s.Screen);
+        Assert.False(SUIManager.LoginDataFinished);
+        NoErrors();
+    }
+
+    [Fact]
+    public void J58_ResumingTheAppBringsBackTheSavedSwitchesAndTheFeedbackEntryReplacesSettings()
+    {
+        using var s = GameSession.InTown();
+        OpenSettings(s);
+        s.Click("UISheZhi/BG/BtnYinXiao");
+        s.WaitFor("button UISheZhi/BG/BtnYinXiao \"音效：關\"");
+        var start = GameObject.Find("StartGame");
+        start.SendMessage("OnApplicationPause", true);
+        Assert.False(SUISheZhiPanel.YinYue || SUISheZhiPanel.YinXiao);
+        start.SendMessage("OnApplicationPause", false);
+        Assert.True(SUISheZhiPanel.YinYue && SoundManager.BGMOn);
+        Assert.False(SUISheZhiPanel.YinXiao || SoundManager.SoundOn);
+
+        s.Click("UISheZhi/BtnKeFu");
+        s.WaitFor("== UIFanKui");
+        Assert.DoesNotContain("== UISheZhi", s.Screen);
+        NoErrors();
+    }
+
+    [Fact]
+    public void J59_FeedbackIsSentAndTheServerAnswerIsShown()
+    {
+        using var s = GameSession.InTown();
+        s.Click("UIMainHUD/Buttons/BtnFanKui");
+        s.WaitFor("== UIFanKui");
+        Assert.True(GameClient.Type("UIFanKui/Input", "The arena rewards arrive late."));
+        s.Click("UIFanKui/BtnFaSong");
+        s.WaitFor("回饋已提交，感謝您的意見");
+        var sent = s.Server.Received.OfType<UserFeedback_C2S>().Single();
+        Assert.Equal("The arena rewards arrive late.", sent.Feedback.SubmitMsg);
+        Assert.Single(s.Server.Feedback);
+        NoErrors();
+    }
+
+    [Fact]
+    public void J59_ShortTextAndASecondSendWithinThreeMinutesAreRefused()
+    {
+        using var s = GameSession.InTown();
+        s.Click("UIMainHUD/Buttons/BtnFanKui");
+        s.WaitFor("== UIFanKui");
+        s.Click("UIFanKui/BtnFaSong");
+        s.WaitFor("回饋內容需要10到100個字");
+        GameClient.Type("UIFanKui/Input", "Too short");
+        s.Click("UIFanKui/BtnFaSong");
+        GameClient.Wait(1);
+        Assert.Empty(s.Server.Received.OfType<UserFeedback_C2S>());
+
+        GameClient.Type("UIFanKui/Input", "Please add more stages.");
+        s.Click("UIFanKui/BtnFaSong");
+        s.WaitFor("回饋已提交");
+        s.Click("UIFanKui/BtnFaSong");
+        s.WaitFor("回饋太頻繁，請三分鐘後再試");
+        Assert.Single(s.Server.Received.OfType<UserFeedback_C2S>());
+    }
+
+    [Fact]
+    public void J60_BecomeStrongerShowsTheScoreAndTipsAndGoOpensThePanelOfTheTip()
+    {
+        using var s = GameSession.InTown();
+        s.Click("UIMainHUD/Buttons/BtnPowerUp");
+        s.WaitFor("== UIBianQiang");
+        GameClient.Wait(1); System.IO.File.WriteAllText("/tmp/h24/bq.txt", s.Screen + string.Join("\n", UnityHost.Errors));
+        s.WaitFor("toggle UIBianQiang/BG/LeiBie/ScrollView/BtnBianQiang/Subs/BtnShouJiWuJiang [on]");
+        int heroes = PawnManager.MainPlayer.WujiangManager.GetPlayers().Count(p => p.PawnID < 1000);
+        Assert.Contains("label UIBianQiang/BG/my/PingFen: " + heroes * 100 / 30 + "\n", s.Screen);
+        Assert.Contains("Item000/Discrib: 去招賢納士招募更多武將", s.Screen);
+        Assert.Contains("Item001/Discrib: 爵位提升後開啟", s.Screen);
+        Assert.DoesNotContain("Item001/BtnGoto", s.Screen);
+
+        s.Click("UIBianQiang/BG/PowerUp/ScrollView/Grid/Item000/BtnGoto");
+        s.WaitFor("== UIChouJiang");
+        Assert.DoesNotContain("== UIBianQiang", s.Screen);
+        NoErrors();
+    }
+
+    [Fact]
+    public void J60_EachCategoryScoresFromThePlayersState()
+    {
+        using var s = GameSession.InTown("UserInfo2_S2C.LueduoCount=7");
+        s.Click("UIMainHUD/Buttons/BtnPowerUp");
+        s.WaitFor("== UIBianQiang");
+        s.Click("UIBianQiang/BG/LeiBie/ScrollView/BtnZhuanQian");
+        s.Click("UIBianQiang/BG/LeiBie/ScrollView/BtnZhuanQian/Subs/BtnZiZhong");
+        s.WaitFor("label UIBianQiang/BG/my/PingFen: 70\n");
+        NoErrors();
+    }
+
+    [Fact]
+    public void J61_AnUndoneGroupRunsItsStepsAndItsEndIsSentToTheServer()
+    {
+        using var s = GameSession.InTown("UserInfo2_S2C.Xinshouzhiyin=-2");
+        s.WaitFor("Hero主公，董卓大軍已到城下！");
+        Assert.True(GameLogic.IsDoingXinshouZhiyin);
+        Assert.Equal(NoobGuideGroup.Duihua, GameLogic.CurNoobGroup);
+        s.Click("UIHighLight/pre_TCGuanKaLabel(Clone)/BtnEnter");
+        s.WaitFor("末將願隨主公出戰！");
+        Assert.Empty(s.Server.Received.OfType<UpdateXinshouzhiyin_C2S>());
+        s.Click("UIHighLight/pre_TCGuanKaLabel(Clone)/BtnEnter");
+        Assert.True(UnityHost.RunUntil(() => s.Server.Received.OfType<UpdateXinshouzhiyin_C2S>().Any(), 5));
+        Assert.Equal((long)NoobGuideGroup.Duihua, s.Server.Received.OfType<UpdateXinshouzhiyin_C2S>().Single().Step);
+        Assert.Equal(-1L, s.Server.State<UserInfo2_S2C>().Xinshouzhiyin);
+        Assert.False(GameLogic.IsDoingXinshouZhiyin);
+        Assert.False(GameLogic.IsNoobGuideUndone(NoobGuideGroup.Duihua));
+        NoErrors();
+    }
+
+    [Fact]
+    public void J61_APlayerWithEveryGroupDoneGetsNoGuide()
+    {
+        using var s = GameSession.InTown("UserInfo2_S2C.Xinshouzhiyin=-1");
+        GameClient.Wait(1);
+        Assert.False(GameLogic.IsDoingXinshouZhiyin);
+        Assert.DoesNotContain("pre_TCGuanKaLabel", s.Screen);
+        Assert.Empty(s.Server.Received.OfType<UpdateXinshouzhiyin_C2S>());
+    }
+
+    static void OpenGm(GameSession s)
+    {
+        GameClient.UIRoot.Find("UIMainHUD/Buttons/BtnGmOrder").gameObject.SetActive(true);
+        s.Click("UIMainHUD/Buttons/BtnGmOrder");
+        s.WaitFor("== UIGmOrder");
+    }
+
+    const string GmParams = "UIGmOrder/BG/Container_SecondMenu/GM_SecondMenu(Clone)/Container_Parameters/GM_Sprite_Parameters(Clone)/";
+
+    [Fact]
+    public void J62_GmMenuAddsCurrencyThroughTheServer()
+    {
+        using var s = GameSession.InTown();
+        Assert.DoesNotContain("BtnGmOrder", s.Screen);
+        OpenGm(s);
+        GameClient.Wait(1); System.IO.File.WriteAllText("/tmp/h24/gm.txt", s.Screen + string.Join("\n", UnityHost.Errors));
+        Assert.Contains("Grid_Menu/BtnGmMenu(Clone)/Label: AddHuobi", s.Screen);
+        Assert.True(GameClient.Type(GmParams + "ScrollView_Item/Grid_Item/GmItem_Input(Clone)/Input", "10002"));
+        Assert.True(GameClient.Type(GmParams + "ScrollView_Item/Grid_Item/GmItem_Input(Clone)#2/Input", "500"));
+        s.Click(GmParams + "Button_OK");
+        s.WaitFor("label UIMainHUD/Buttons/BtnPlusYuanBao/YuanBao/number: 600");
+        var gm = s.Server.Received.OfType<GM_C2S>().Single();
+        Assert.Equal(1, gm.ID);
+        Assert.Equal(new[] { 10002, 500 }, gm.Parameters);
+        NoErrors();
+    }
+}
