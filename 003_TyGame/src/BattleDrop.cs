@@ -55,7 +55,8 @@ class BattleDrop
             PawnManager.MainPlayer.m_FightType == EFightType.JJCFangShou ||
             PawnManager.MainPlayer.m_FightType == EFightType.WorldBoss ||
             PawnManager.MainPlayer.m_FightType == EFightType.GuoguanZhanjiang ||
-            PawnManager.MainPlayer.m_FightType == EFightType.ShiLian)
+            PawnManager.MainPlayer.m_FightType == EFightType.ShiLian ||
+            PawnManager.MainPlayer.m_FightType == EFightType.Lueduo)
         {
             m_DicDropItems.Clear();
             m_DicDropDaojus.Clear();

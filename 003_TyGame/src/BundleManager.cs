@@ -15,7 +15,7 @@ public class BundleManager
     }
 
     // Scripts that a prefab carries and that no caller adds or gets (a placeholder adds them on GetComponent).
-    static readonly Dictionary<string, Type> prefabScripts = new Dictionary<string, Type> { { "TC_GongGao", typeof(SUIGongGaoSprite) }, { "pre_DianJinShou", typeof(SUIDianjinshou) }, { "TC_FightTarget", typeof(SUIFightTarget) } };
+    static readonly Dictionary<string, Type> prefabScripts = new Dictionary<string, Type> { { "TC_GongGao", typeof(SUIGongGaoSprite) }, { "pre_DianJinShou", typeof(SUIDianjinshou) }, { "TC_FightTarget", typeof(SUIFightTarget) }, { "TC_PlayerInfo", typeof(SUIPlayerInfo) }, { "pre_BuyBuff", typeof(SUIBuyBuffSprite) } };
     // Inputs that a prefab carries and that its panel looks up only when it reads them.
     static readonly Dictionary<string, string> prefabInputs = new Dictionary<string, string> { { "GmItem_Input", "Input" } };
 

@@ -1,14 +1,15 @@
 // Extension helpers on components and game objects: NGUI-aware activation and child component lookup.
+using System.Linq;
 using UnityEngine;
 
 public static class ComponentExtention
 {
-    // includeChildren: also (re)activates the children, as NGUITools does for whole widget trees.
+    // includeChildren: also activates the children when none is active, as NGUITools does in compatibility mode.
     public static void SetActiveByNGUITools(this GameObject go, bool active = true, bool includeChildren = false)
     {
         if (go == null)
             return;
-        if (includeChildren && active)
+        if (includeChildren && active && !go.transform.Cast<Transform>().Any(t => t.gameObject.activeSelf))
             foreach (Transform t in go.transform)
                 t.gameObject.SetActive(true);
         NGUITools.SetActive(go, active);

@@ -413,6 +413,7 @@ public class PlayerPawn : OtherPlayer
 	{
 		this.WujiangManager.InitLoginDataFinish();
 		MingPanManager.InitLoginDataFinish();
+		this.SetJingliAndLastRecoverTimeFirstLogin();
 		foreach (EFightType t in System.Enum.GetValues(typeof(EFightType))) DicAutoFight[t] = SUIBattleHUDPanel.GetLocalDataAutoFight(t);
 		if (BattleSystem.Instance != null)
 			BattleSystem.Instance.InitLoginDataFinish();
@@ -972,7 +973,7 @@ public class PlayerPawn : OtherPlayer
 			EventManager.Notify(SCEvent.JJC_WinCountReceived, new object[0]);
 			break;
 		case 44:
-			EventManager.Notify(SCEvent.Arena_CanpengyouCountChanged, new object[0]);
+			EventManager.Notify(SCEvent.GuildFubenCishu_Refresh, new object[0]);
 			break;
 		case 47:
 			EventManager.Notify(SCEvent.User_Jingli1_TimeChanged, new object[0]);

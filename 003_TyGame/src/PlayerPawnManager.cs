@@ -32,6 +32,7 @@ using UnityEngine;
         m_DictOtherPlayers = new Dictionary<string, OtherPlayer>();
         m_DictPlayersTime = new Dictionary<string, long>();
         SyncOtherUsers_S2C.Received += SyncOtherUsers_S2C_Received;
+        Diconnect_S2C.Received += Diconnect_S2C_Received;
 
         //保证玩家之前缓存的玩家可以刚进游戏用的时候传送就能出现
         EventManager.Subscribe(SCEvent.Scene_Loaded, SceneLoadedHandler);

@@ -78,7 +78,7 @@ namespace GameServer
                 var row = StageRow(m.FuBenID);
                 var st = Stage(m.FuBenID);
                 int n = Math.Max(1, m.SaodangCishu);
-                if (st.CishuToday + n > N(row, "meitiancishu", 999) || !ModeFight(s, row, m.FuBenID, false)) { s.Send(new BattleRequestResult_S2C { Result = 3 }); return; }
+                if ((N(row, "meitiancishu") > 0 && st.CishuToday + n > N(row, "meitiancishu")) || !ModeFight(s, row, m.FuBenID, false)) { s.Send(new BattleRequestResult_S2C { Result = 3 }); return; }
                 if (U2.Xingdongli < n * N(row, "CostXingdongli")) { s.Send(new BattleRequestResult_S2C { Result = 0 }); return; }
                 if (m.SaodangCishu <= 0)
                 {

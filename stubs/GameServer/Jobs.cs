@@ -39,7 +39,7 @@ namespace GameServer
                 new InitFubenStarAwards_S2C { AwardIDList = StarAwards }, new BossFuben_S2C { BossFubenIDList = Stages.Values.ToList() },
                 new InitJunshiJineng_S2C { List = Junshi }, new InitChenghao_S2C { Chenghaos = Titles }, new InitZhenfa_S2C { ZhenfaList = Zhenfas },
                 new InitMail_S2C { MailList = Mails, MailItemList = MailItems, MailHuobiList = MailHuobis }, new InitTask_S2C { Tasks = Tasks },
-                new InitDuiwu_S2C { Duiwus = Duiwus }, new InitSkill_S2C { Skills = Skills }, new InitFriend_S2C { FriendList = Friends }, new InitJinyan_S2C { Jinyans = Jinyans },
+                new InitDuiwu_S2C { Duiwus = Duiwus }, new InitSkill_S2C { Skills = Skills }, new InitFriend_S2C { FriendList = Friends }, new InitJinyan_S2C { Jinyans = Jinyans }, Recommended(),
                 new InitFriendRequest_S2C { FriendRequestList = requests.Select(r => MakeFriend(r, 0)).ToList() },
                 new InitUserLevelRewards_S2C { LevelRewardList = LevelRewards.Select(r => new UserLevelReward { RewardID = r }).ToList() },
                 new InitYueQiandaoLeijiLingqu_S2C { YueQiandaoLeijiLingquIDList = SignPrizes }, new InitVIPXiangouLibao_S2C { List = Table("VIPConfig").Select(r => VipPacks.FirstOrDefault(p => p.Level == N(r, "Level")) ?? new VIPXiangouLibao { Level = N(r, "Level") }).ToList() },
@@ -56,6 +56,8 @@ namespace GameServer
                 if (((System.Collections.IList)m.GetType().GetProperties().First(p => typeof(System.Collections.IList).IsAssignableFrom(p.PropertyType)).GetValue(m))?.Count > 0) yield return m;
             yield return new JinjichangInfo_S2C { NumToday = Arena.NumToday, IsVictory = Arena.IsVictory, Time = Arena.Time, IsGetReward = Arena.IsGetReward };
             yield return new Init_UserShiJieBoss_S2C { UserShiJieBoss = BossUser };
+            yield return Rankings();
+            if (buffOffer.Count > 0) yield return new InitLadderBuffBuy_S2C { BuffIDList = buffOffer };
             if (Enemy() != null) yield return new InitGuoguanZhanjiang_S2C { EnemyUser = Enemy(), ListWujiang = expSelf, ListEnemyWujiang = expEnemy };
             if (Boss.BossPawnID != 0) yield return new InitShiJieBoss_S2C { BossID = Boss.BossPawnID, BossCurHP = Boss.BossCurHP, BossMaxHP = Boss.BossMaxHP };
             if (Guild.GuildId != 0) { MyPosition.ToString(); yield return new InitGuildInfo_S2C { GuildInfo = Guild }; yield return new InitMemberInfo_S2C { MemberChanges = Members.Keys.Select(k => Change(k, ChangeType.Default)).ToList() }; }

@@ -40,6 +40,12 @@ namespace GameServer
             RegisterJobs();
         }
 
+        // Another player leaves the game: the connected client is told to drop them.
+        public void OtherLeaves(string id)
+        {
+            lock (sync) { Others.Remove(id); last?.Send(new Diconnect_S2C { UserStrID = id }); }
+        }
+
         public InitHuobi_S2C HuobiMessage()
         {
             return new InitHuobi_S2C { Huobis = Huobi.Select(p => new Huobi { ID = p.Key, Count = p.Value }).ToList() };

@@ -67,6 +67,17 @@ namespace GameServer
             if (Seed.TryGetValue("LadderBuffBuy", out var b)) buffOffer = b.Split(',').Select(int.Parse).ToList();
         }
 
+        // The player's own place on every board (Paihangbang 135-148), which the panels read from the login push.
+        InitPaiming_S2C Rankings()
+        {
+            return new InitPaiming_S2C { UserPaimingList = Enumerable.Range(135, 14).Select(id =>
+            {
+                var all = Others.Select(p => Board(id, p.Key, p.Value)).Concat(new[] { Board(id, MyId, null) }).OrderByDescending(b => b.PaimingValue).ToList();
+                int rank = all.FindIndex(b => b.UserID == MyId) + 1;
+                return new UserPaiming { PaimingID = id, JinriPaiming = rank, ZuoriPaiming = rank, PaimingValue = all[rank - 1].PaimingValue, UpdateTime = DateTime.Now.Ticks };
+            }).ToList() };
+        }
+
         void SendLadder(Session s)
         {
             s.Send(new InitLadderFuben_S2C { Fubens = Ladder });

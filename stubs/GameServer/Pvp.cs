@@ -41,6 +41,7 @@ namespace GameServer
 
         void RegisterPvp()
         {
+            U2.JingliHuifuTime = DateTime.Now.Ticks; // energy (10012) is not regained here: its recovery clock starts now
             On<RequestArenaTargets_C2S>((s, m) => s.Send(new RequestArenaTargets_S2C { Targets = Others.Keys.Where(k => Others[k].JingjichangPaiming < MyRank).OrderBy(k => -Others[k].JingjichangPaiming).Take(4).Select(ArenaOf).ToList() }));
             On<RequestArenaFuChou_C2S>((s, m) => { if (IsOther(m.TargetPlayerID)) s.Send(new RequestArenaFuChou_S2C { Target = ArenaOf(m.TargetPlayerID) }); });
             On<RequestArenaFight_C2S>((s, m) =>
@@ -52,7 +53,7 @@ namespace GameServer
             });
             On<ArenaFightResult_C2S>((s, m) =>
             {
-                if (arenaTarget == null) return;
+                if (arenaTarget == null) { s.Send(new ArenaFightResult_S2C()); return; } // a spar with a friend (J32) stakes nothing
                 var o = Others[arenaTarget];
                 Pay(s, 10012, Canshu(166, 0));
                 Arena.NumToday++; Arena.IsVictory = m.IsWin;

@@ -31,6 +31,7 @@ namespace GameServer
         TcpListener listener;
         HttpListener http;
         volatile bool running;
+        Session last;
 
         public Server(string seedFile = null)
         {
@@ -103,7 +104,7 @@ namespace GameServer
             {
                 TcpClient c;
                 try { c = listener.AcceptTcpClient(); } catch { return; }
-                var s = new Session(this, c);
+                var s = last = new Session(this, c);
                 new Thread(s.ReadLoop) { IsBackground = true }.Start();
             }
         }

@@ -28,7 +28,7 @@ namespace GameServer
         string OtherId(OtherUserInfo o) { return Others.First(p => p.Value == o).Key; }
         string MyId { get { return Received.OfType<Login_C2S>().Select(l => l.UserStrID).LastOrDefault() ?? "me"; } }
 
-        Friend MakeFriend(string id, int type) { return new Friend { FriendID = id, FriendType = type, UserInfo = Others[id] }; }
+        Friend MakeFriend(string id, int type) { return new Friend { FriendID = id, FriendType = type, UserInfo = Others[id], WujiangList = Team(id) }; }
 
         void AddFriend(Session s, string id, int type)
         {
@@ -45,7 +45,7 @@ namespace GameServer
             {
                 string[] v = p.Value.Split('|');
                 int Part(int i) { return v.Length > i && int.TryParse(v[i], out int n) ? n : 0; }
-                Others[p.Key.Substring(6)] = new OtherUserInfo { UserInfo = new UserInfo_S2C { Name = v[0], Head = 1, Modle = 1, Weiming = Part(1), VIP = Part(2), PositionX = rng.Next(-10, 10), PositionZ = rng.Next(-10, 10) }, Zongzhandouli = Part(3), JingjichangPaiming = Others.Count + 1 };
+                Others[p.Key.Substring(6)] = new OtherUserInfo { UserInfo = new UserInfo_S2C { Name = v[0], Head = 1, Modle = 1, Weiming = Part(1), VIP = Part(2), PositionX = -8 + 4 * Others.Count, PositionZ = 4 }, Zongzhandouli = Part(3), JingjichangPaiming = Others.Count + 1, GuildName = "" };
             }
             if (Seed.TryGetValue("FriendRequests", out var reqs)) requests.AddRange(reqs.Split(',').Where(Others.ContainsKey));
             foreach (var p in Seed.Where(p => p.Key.StartsWith("Mail.")))
@@ -62,6 +62,9 @@ namespace GameServer
             }
         }
 
+        // Pushed at login too (the HUD's red dot), so the friend panel has them when it opens.
+        InitRecommendedFriend_S2C Recommended() { return new InitRecommendedFriend_S2C { FriendList = Others.Keys.Where(k => Friends.All(f => f.FriendID != k)).Select(k => MakeFriend(k, 0)).ToList() }; }
+
         void RegisterSocial()
         {
             On<RequestFriend_C2S>((s, m) =>
@@ -71,7 +74,7 @@ namespace GameServer
                 AddFriend(s, OtherId(o), m.FriendType);
                 s.Send(new ServerFankui_S2C { MsgID = 70194, MsgType = 1 });
             });
-            On<RequestRecommendedFriend_C2S>((s, m) => s.Send(new InitRecommendedFriend_S2C { FriendList = Others.Keys.Where(k => Friends.All(f => f.FriendID != k)).Select(k => MakeFriend(k, 0)).ToList() }));
+            On<RequestRecommendedFriend_C2S>((s, m) => s.Send(Recommended()));
             On<HandleRequestFriend_C2S>((s, m) =>
             {
                 if (!requests.Contains(m.FriendID)) return;
@@ -121,6 +124,7 @@ namespace GameServer
             foreach (var id in ids.Where(id => Friends.Any(f => f.FriendID == id) && !given.Contains(id))) { given.Add(id); if (!got.Contains(id)) canGet.Add(id); }
             s.Send(new InitFriendActivityGiven_S2C { FriendUserIds = given });
             s.Send(new InitFriendActivityCanGet_S2C { FriendUserIds = canGet });
+            s.Send(new InitFriend_S2C { FriendList = Friends.Where(f => ids.Contains(f.FriendID)).ToList() }); // the panel redraws on friend changes
         }
 
         void Receive(Session s, string[] ids)

@@ -221,7 +221,7 @@ public class UIInput : MonoBehaviour
 
     void FindLabel()
     {
-        if (label != null) return;
+        if (label != null && label.transform.IsChildOf(transform)) return;
         foreach (var l in GetComponentsInChildren<UILabel>(true)) { label = l; break; }
     }
 

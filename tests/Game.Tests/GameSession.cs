@@ -58,6 +58,7 @@ public sealed class GameSession : IDisposable
         Server.Stop();
         if (PawnManager.MainPlayer != null) PawnManager.MainPlayer.LogOutClearData();
         ChenghaoManager.DicClientChenghao.Clear();
+        ixtador.GuildManager.LogOutClearData();
         NoobGuideManager._dicNoobGuide.Clear();
         UnityHost.Reset();
     }

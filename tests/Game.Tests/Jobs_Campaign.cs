@@ -7,8 +7,8 @@ using Xunit;
 
 public class CampaignJobs
 {
-    static readonly string[] Heroes = { "Wujiang.381=10", "Wujiang.382=10", "Wujiang.384=10" };
-    const string Stage1 = "UIFuben/bg/GuanKa/BG1/ScrollView/GuankaItems/pre_guanka_fuben(Clone)";
+    static readonly string[] Heroes = { "Wujiang.381=10", "Wujiang.382=10", "Wujiang.384=10", "UserInfo2_S2C.MaxFubenID=10004" };
+    const string Stage1 = "UIFuben/bg/GuanKa/BG1/ScrollView/GuankaItems/pre_guanka_fuben(Clone)#2";
 
     [Fact]
     public void Explore()
@@ -17,8 +17,10 @@ public class CampaignJobs
         var d = (System.Collections.IDictionary)typeof(WujiangManager).GetField("m_PawnObjDict", System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Instance).GetValue(PawnManager.MainPlayer.WujiangManager);
         foreach (PawnObj o in d.Values) Console.WriteLine("PAWN " + o.PawnID + " " + (o.Pawn == null) + " " + (o.Pawn?.InfoConfig == null));
         s.Click("UIMainHUD/Buttons/BtnZhanChang");
-        s.WaitFor("初出茅廬");
-        s.Click(Stage1);
+        s.WaitFor("虎牢關");
+        Console.WriteLine("MAX " + PawnManager.MainPlayer.FubenManager.MaxFuben?.ID + " " + PawnManager.MainPlayer.UserInfo2.MaxFubenID);
+        var w2 = UICamera.FindByPath(GameClient.UIRoot, Stage1).GetComponent<SUIGuankaFubenWidget>(); Console.WriteLine("W2 " + (typeof(SUIGuankaFubenWidget).GetField("_fuben", System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Instance).GetValue(w2) as FubenConfig)?.ID + " " + (w2.GuankaClick != null) + " valid=" + SUIGuankaFubenWidget.CheckGuankaIsValide(DataTemplate<FubenConfig>.GetData(10011)) + " elite=" + FubenManager.IsEliteFuben(10011));
+        s.Click(Stage1); Console.WriteLine("AFTER " + PawnManager.MainPlayer.FubenManager.SelectFuben?.ID + " jw=" + PawnManager.MainPlayer.Juewei?.ID + "\n" + string.Join("\n", UnityHost.Errors));
         s.WaitFor("== UIEnemyInfo");
         foreach (PawnObj o in d.Values) Console.WriteLine("PAWN2 " + o.PawnID + " " + (o.Pawn == null) + " " + (o.Pawn?.InfoConfig == null));
         s.Click("UIEnemyInfo/bg/BtnNext");
@@ -36,8 +38,9 @@ public class CampaignJobs
         s.Click("UIFightSelect/BtnAuto");
         s.Click("UIFightSelect/BtBegin");
         for (int k = 0; k < 6; k++) { GameClient.WaitFor("== UIBattleResult", 3);
-        foreach (var pd in BattleManager.ListPlayer.Concat(BattleManager.ListMonster)) Console.WriteLine("PD " + pd.WuJiang.ID + " hp=" + pd.CurHP + " pos=" + pd.Position + " st=" + pd.m_stateMachine.CurStateEnum + " att=" + pd.RealPawnAttrib.PAtt + " def=" + pd.RealPawnAttrib.PDef + " maxhp=" + pd.RealPawnAttrib.MaxHP); }
-        Console.WriteLine(s.Screen);
+        foreach (var pd in BattleManager.ListPlayer.Concat(BattleManager.ListMonster)) Console.WriteLine("PD " + pd.WuJiang.ID + " hp=" + pd.CurHP + " pos=" + pd.Position + " st=" + pd.m_stateMachine.CurStateEnum + " att=" + pd.RealPawnAttrib.PAtt + " def=" + pd.RealPawnAttrib.PDef + " maxhp=" + pd.RealPawnAttrib.MaxHP + " arr=" + pd.m_stateMachine.BattleArrive + " tgt=" + pd.m_stateMachine.AttackTarget?.WuJiang.ID + " ad=" + pd.m_stateMachine.AttackDistance + " sk=" + (pd.PawnSkill == null ? "null" : pd.PawnSkill.Length + ":" + pd.PawnSkill[0]?.PawnSkillConfig?.ID) + " rbs=" + BattleStage.RealBattleStart + " fight=" + BattleManager.ListFightPlayer.Count); }
+        GameClient.Wait(3);
+        Console.WriteLine(s.Screen.Substring(s.Screen.IndexOf("== UIBattleResult")));
         foreach (var m in s.Server.Received) Console.WriteLine("RECV " + m.GetType().Name + " " + System.Text.Json.JsonSerializer.Serialize(m, m.GetType()));
         Console.WriteLine(string.Join("\n", UnityHost.Errors));
     }

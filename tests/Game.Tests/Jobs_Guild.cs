@@ -52,13 +52,103 @@ public class GuildJobs
         if (created)
         {
             s.WaitFor("YuanBao/number: 300");
-            Assert.Equal("Wu", s.Server.State<GuildInfo>().GuildName);
-            Assert.True(UnityHost.RunUntil(() => GuildManager.CurrentGuildMemberInfo?.MemberPosition == (int)GuildPositionType.President, 5));
+            Assert.True(UnityHost.RunUntil(() => GuildManager.CurrentGuildInfo?.GuildName == "Wu" && GuildManager.CurrentGuildMemberInfo?.MemberPosition == (int)GuildPositionType.President, 5));
+            Assert.Equal("Jiangdong", s.Server.Received.OfType<GuildCreateRequest_C2S>().Single().GuildLocation);
         }
         else
         {
-            s.WaitFor(Ok);
+            s.WaitFor("元寶不足");
             Assert.Empty(s.Server.Received.OfType<GuildCreateRequest_C2S>());
+        }
+        NoErrors(s);
+    }
+
+    [Fact]
+    public void J54_HubClaimsTheDailyExpReward()
+    {
+        using var s = Hub("GuildInfo.Exp=1200", "GuildInfo.TodayGuildExp=600");
+        s.WaitFor("Progress Bar/exp: 600/1000");
+        Assert.Single(s.Server.Received.OfType<RequestGuildInfo_C2S>());
+        Assert.DoesNotContain("Progress Bar/3/Button", s.Screen);
+        s.Click("UIGHScene/bg/Progress Bar/1/Button");
+        Assert.True(UnityHost.RunUntil(() => GuildManager.ListGuildExpReward.Contains(GuildExpRewardType.TwentyPercentReward), 5));
+        Assert.Equal(GuildExpRewardType.TwentyPercentReward, s.Server.Received.OfType<GuildRequestExpReward_C2S>().Single().RewardType);
+        Assert.Equal(50, s.Server.Huobi[10007]);
+        NoErrors(s);
+    }
+
+    [Fact]
+    public void J55_HallOfferingOncePerDay()
+    {
+        using var s = Hub("GuildInfo.Exp=1200", "GuildInfo.TodayGuildExp=600");
+        s.Click("UIGHScene/bg/BtnDaTing");
+        s.WaitFor("mian/part1/GHName: Shu");
+        s.Click("UIGongHui/mian/part4/ScrollView1/BtnGHJiSi");
+        s.WaitFor("TC_JiSi/cishu: 1/1");
+        s.Click("UIGongHui/TC_JiSi/Item1/BtnLingQu");
+        s.WaitFor("TongQian/JinBi/number: 4000");
+        s.WaitFor("TC_JiSi/cishu: 0/1");
+        Assert.Contains("UIGongHui/TC_JiSi/Item2/BtnLingQu [disabled]", s.Screen);
+        Assert.Equal(1, s.Server.Received.OfType<GuildPray_C2S>().Single().PrayId);
+        s.WaitFor("Progress Bar/exp: 610/1000");
+        NoErrors(s);
+    }
+
+    [Fact]
+    public void J55_PresidentInvitesAMember()
+    {
+        using var s = Hub("Other.u2=Bob|10|1|500");
+        s.Click("UIGHScene/bg/BtnDaTing");
+        s.WaitFor("mian/part1/GHNumber: 1/");
+        s.Click("UIGongHui/mian/part1/BtnGHGuanLi");
+        s.Click("UIGongHui/TC_GuanLi/bg/btn/BtnGongHuiYaoQing");
+        Assert.True(GameClient.Type("UIGongHui/TC_GongHuiYaoQing/bg/Input", "Bob"));
+        s.Click("UIGongHui/TC_GongHuiYaoQing/bg/BtnQueDing");
+        s.WaitFor("Grid3/pre_GHChengYuan(Clone)#2/bg/name: Bob");
+        s.WaitFor("TC_ChengYuanGuanLi/bg/number: 2/");
+        Assert.Equal("Bob", s.Server.Received.OfType<GuildInvite_C2S>().Single().TargetUserName);
+        NoErrors(s);
+    }
+
+    [Fact]
+    public void J56_DungeonBuysAnAttemptThenPicksTheTeam()
+    {
+        using var s = Hub("UserInfo2_S2C.GuildFubenNum=0");
+        s.Click("UIGHScene/bg/BtnFuBen");
+        s.WaitFor("bg1/part1/cishu: 0/3");
+        Assert.True(UnityHost.RunUntil(() => s.Server.Received.OfType<RequestBattleMonsterHp_C2S>().Any(), 5));
+        s.Click("UIGongHuiFuBen/bg1/part1/BtnBattle");
+        s.Click(Ok);
+        s.WaitFor("YuanBao/number: 480");
+        s.WaitFor("bg1/part1/cishu: 1/3");
+        s.Click("UIGongHuiFuBen/bg1/part1/BtnBattle");
+        s.WaitFor("== UIFightSelect");
+        Assert.Equal(EFightType.GongHuiFuben, PawnManager.MainPlayer.m_FightType);
+        NoErrors(s);
+    }
+
+    [Theory]
+    [InlineData("Huobi.10002=500", true)]
+    [InlineData("Huobi.10002=50", false)]
+    public void J57_BidForTheCityWithYuanbao(string money, bool placed)
+    {
+        using var s = Hub("ServerHour=12", money);
+        s.Click("UIGHScene/bg/BtnDaTing");
+        s.Click("UIGongHui/mian/part1/BtnGHGuanLi");
+        s.Click("UIGongHui/TC_GuanLi/bg/btn/BtnJingJiaPaiMing");
+        s.WaitFor("bg3/Input/Label: 100");
+        s.Click("UIJingJia/bg/bg3/BtnJiaoJia");
+        if (placed)
+        {
+            s.Click(Ok);
+            s.WaitFor("bg2/WoDeGongHui: 100");
+            s.WaitFor("YuanBao/number: 400");
+            Assert.Contains("bg3/Input/Label: 110", s.Screen);
+        }
+        else
+        {
+            s.WaitFor("元寶不足");
+            Assert.Empty(s.Server.Received.OfType<GuildBidRequest_C2S>());
         }
         NoErrors(s);
     }

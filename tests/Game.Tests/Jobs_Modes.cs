@@ -12,6 +12,8 @@ static class Modes
         s.WaitFor("== " + panel);
     }
 
+    public static void DumpAll(string name) { System.IO.File.AppendAllText("/tmp/h22/errors.txt", "#### " + name + "\n" + string.Join("\n", UnityEngine.UnityHost.Errors) + "\n"); }
+
     public static void Dump(this GameSession s, string name)
     {
         System.IO.File.WriteAllText("/tmp/h22/" + name + ".txt", s.Screen + "\n-----\n" + string.Join("\n", UnityEngine.UnityHost.Errors));
@@ -33,6 +35,7 @@ public class TrainingGroundJobs
         s.WaitFor("YuanBao/number: 90");
         Assert.Single(s.Server.Received.OfType<ShuaxinLianwuchang_C2S>());
         s.WaitFor("pre_zhangjie1/zhangjieName: Chapter");
+        Modes.DumpAll("t1 " + System.Environment.StackTrace.Split('\n')[1]);
     }
 
     [Fact]
@@ -44,6 +47,7 @@ public class TrainingGroundJobs
         s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
         s.WaitFor("bg/Tips: 元寶不足");
         Assert.Empty(s.Server.Received.OfType<ShuaxinLianwuchang_C2S>());
+        Modes.DumpAll("t2 " + System.Environment.StackTrace.Split('\n')[1]);
     }
 }
 
@@ -70,6 +74,7 @@ public class BiographyJobs
         var req = s.Server.Received.OfType<BattleRequest_C2S>().Single();
         Assert.Equal(270003, req.FuBenID);
         Assert.Equal(3, req.WujiangIDList.Count);
+        Modes.DumpAll("t3 " + System.Environment.StackTrace.Split('\n')[1]);
     }
 
     [Theory]
@@ -85,6 +90,7 @@ public class BiographyJobs
         s.Click("UILieZhuan/WJLieZhuan/Scroll View/Grid/pre_LieZhuanGuanKa(Clone)" + (stage > 1 ? "#" + stage : "") + "/bg/Button");
         s.WaitFor(refusal);
         Assert.DoesNotContain("== UIEnemyInfo", s.Screen);
+        Modes.DumpAll("t4 " + System.Environment.StackTrace.Split('\n')[1]);
     }
 }
 
@@ -104,6 +110,7 @@ public class HeroChallengeJobs
         s.WaitFor("Count/1: Left today:3fights");
         Assert.Equal(31001, s.Server.Received.OfType<ResetSanzudingli_C2S>().Single().FubenID);
         s.WaitFor("YuanBao/number: 80");
+        Modes.DumpAll("t5 " + System.Environment.StackTrace.Split('\n')[1]);
     }
 
     [Fact]
@@ -123,13 +130,14 @@ public class HeroChallengeJobs
         s.WaitFor("== UIBattleHUD");
         Assert.Equal(31001, s.Server.Received.OfType<BattleRequest_C2S>().Single().FuBenID);
         s.Dump("sz2");
+        Modes.DumpAll("t6 " + System.Environment.StackTrace.Split('\n')[1]);
     }
 }
 
 public class ExpeditionJobs
 {
     [Fact]
-    public void ResetStartsThePathAgain()
+    public void NextPassFightsTheRivalsTeam()
     {
         using var s = GameSession.InTown("UserInfo2_S2C.GuoguanZhanjiangID=2", "Other.p2=Rival|30|0|1000", "Wujiang.381=10", "Wujiang.382=10", "Wujiang.384=10");
         s.Open("BtnGuoGuanZhanJiang", "UIGuoGuanZhanJiang");
@@ -138,7 +146,76 @@ public class ExpeditionJobs
         s.WaitFor("GuanKaName: Pass 3");
         s.Click("UIEnemyInfo/bg/BtnNext");
         s.WaitFor("== UIFightSelect");
+        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)/Bt");
+        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)#2/Bt");
+        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)#3/Bt");
         GameClient.WaitFor("nothing", 0.5f);
-        s.Dump("gg1");
+        s.Click("UIFightSelect/BtBegin");
+        s.WaitFor("== UIBattleHUD");
+        Assert.Equal(3, s.Server.Received.OfType<GuoguanZhanjiangRequest_C2S>().Single().WujiangIDList.Count);
+        Modes.DumpAll("t7 " + System.Environment.StackTrace.Split('\n')[1]);
+    }
+
+    [Theory]
+    [InlineData(2, "YuanBao/number: 75")]
+    [InlineData(0, "Nothing to reset yet")]
+    public void ResetStartsThePathAgainOnceItHasBegun(int passed, string shown)
+    {
+        using var s = GameSession.InTown("UserInfo2_S2C.GuoguanZhanjiangID=" + passed);
+        s.Open("BtnGuoGuanZhanJiang", "UIGuoGuanZhanJiang");
+        s.WaitFor("cishu: 0/1");
+        s.Click("UIGuoGuanZhanJiang/GuanKa/BtnChongZhi");
+        if (passed > 0)
+        {
+            s.WaitFor("Tips: Reset for25");
+            s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
+        }
+        s.WaitFor(shown);
+        Assert.Equal(0, s.Server.State<UserInfo2_S2C>().GuoguanZhanjiangID);
+        Assert.Equal(passed > 0 ? 1 : 0, s.Server.Received.OfType<GuoguanZhanjiangResetCiShu_C2S>().Count());
+        Modes.DumpAll("t8 " + System.Environment.StackTrace.Split('\n')[1]);
+    }
+}
+
+public class TrialTowerJobs
+{
+    [Fact]
+    public void PickedDifficultyFightsTheCurrentFloor()
+    {
+        using var s = GameSession.InTown("Wujiang.381=10", "Wujiang.382=10", "Wujiang.384=10");
+        s.Open("BtnShiLianZhiTa", "UITa");
+        s.WaitFor("CondInfo: Keep one alive");
+        s.Click("UITa/bg/Position/Item000/BtnBG");
+        s.WaitFor("Item2/zhandouli: 361");
+        s.Click("UITa/TC_Select/Item2/BtnTiaoZhan2");
+        s.WaitFor("== UIFightSelect");
+        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)/Bt");
+        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)#2/Bt");
+        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)#3/Bt");
+        GameClient.WaitFor("nothing", 0.5f);
+        s.Click("UIFightSelect/BtBegin");
+        s.WaitFor("UIBattleHUD/BtnPause");
+        Assert.Equal(600001, s.Server.Received.OfType<LadderFubenBattleRequest_C2S>().Single().FuBenID);
+        s.Click("UIBattleHUD/BtnPause");
+        s.Click("UIBattleHUD/PauseDialogBG/Grid/Btn2");
+        s.WaitFor("== UIMainHUD");
+        GameClient.WaitFor("nothing", 0.5f);
+        Assert.Equal(-1, s.Server.Received.OfType<LadderFubenBattleResult_C2S>().Single().StarNum);
+        s.Dump("ta1");
+        Modes.DumpAll("t9 " + System.Environment.StackTrace.Split('\n')[1]);
+    }
+
+    [Theory]
+    [InlineData(1, "StarNum: 0/3")]
+    [InlineData(2, "Not enough stars")]
+    public void BuffCostsStarsAndIsRefusedWithoutThem(int item, string shown)
+    {
+        using var s = GameSession.InTown("LadderFuben.600001=3", "LadderBuffBuy=1,2,3");
+        s.Open("BtnShiLianZhiTa", "UITa");
+        s.WaitFor("buff2: HP up");
+        s.Click("pre_BuyBuff(Clone)/Item" + item + "/BtnGouMai" + item);
+        s.WaitFor(shown);
+        Assert.Equal(item == 1 ? 1 : 0, s.Server.Received.OfType<BuyLadderBuff_C2S>().Count(m => m.BuffIID == item));
+        Modes.DumpAll("t10 " + System.Environment.StackTrace.Split('\n')[1]);
     }
 }

@@ -41,22 +41,106 @@ public class RankingJobs
 
 public class PlunderJobs
 {
+    const string Targets = "UILueDuo/BG/JJC/wanjia/PlayerGrid/";
+
+    // The HUD opens plunder; the lord challenges a target with three heroes, the fight runs and the result is reported.
     [Fact]
-    public void Probe()
+    public void PlunderFightIsReportedAndCostsStamina()
     {
         using var s = GameSession.InTown("Wujiang.381=10", "Wujiang.382=10", "Wujiang.383=10");
         s.Click("UIMainHUD/Buttons/BtnLueDuo");
-        s.WaitFor("== UILueDuo");
-        s.WaitFor("Target000/Name: ");
-        s.Click("UILueDuo/BG/JJC/wanjia/PlayerGrid/Target000/BtnTiaoZhan");
+        s.WaitFor(Targets + "Target000/Name: ");
+        s.Click(Targets + "Target000/BtnTiaoZhan");
         s.Click("TC_FightTarget(Clone)/BG/BtnTiaoZhan");
         s.WaitFor("== UIFightSelect");
-        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)/Bt");
-        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)#2/Bt");
-        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)#3/Bt");
+        foreach (var slot in new[] { "", "#2", "#3" })
+            s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)" + slot + "/Bt");
         s.Click("UIFightSelect/BtBegin");
-        GameClient.Wait(3);
-        System.IO.File.WriteAllText("/tmp/h2021/ld0.txt", string.Join(",", s.Server.Received.Select(m => m.GetType().Name)));
-        System.IO.File.WriteAllText("/tmp/h2021/ld.txt", s.Screen + string.Join("\n", UnityHost.Errors));
+        s.WaitFor("UIFightSelect/BtnAuto");
+        s.Click("UIFightSelect/BtnAuto");
+        s.Click("UIFightSelect/BtBegin");
+        s.WaitFor("== UIBattleResult", 60);
+        var target = s.Server.Received.OfType<LueduoRequest_C2S>().Single().TargetUserID;
+        Assert.Contains(target, new[] { "bot1", "bot2" });
+        Assert.Single(s.Server.Received.OfType<LueduoResult_C2S>());
+        Assert.Equal(target, s.Server.LueduoLog.Single().Jilu.TargetPlayerID);
+        Assert.Equal(1, s.Server.State<UserInfo2_S2C>().LueduoCount);
+        Assert.Equal(55, s.Server.State<UserInfo2_S2C>().Xingdongli);
+    }
+
+    // With the free raids used up and too little stamina, the confirmed raid goes no further.
+    [Fact]
+    public void RaidBeyondFreeCountNeedsStamina()
+    {
+        using var s = GameSession.InTown("UserInfo2_S2C.LueduoCount=5", "UserInfo2_S2C.Xingdongli=3");
+        s.Click("UIMainHUD/Buttons/BtnLueDuo");
+        s.WaitFor(Targets + "Target000/Name: ");
+        Assert.Contains("UILueDuo/BG/JJC/bg3/Label: 0/5", s.Screen);
+        s.Click(Targets + "Target000/BtnTiaoZhan");
+        s.WaitFor("免費掠奪次數已用完，是否消耗5點體力進行掠奪?");
+        s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
+        GameClient.Wait(1);
+        Assert.DoesNotContain("TC_FightTarget(Clone)/BG/BtnTiaoZhan", s.Screen);
+        Assert.Empty(s.Server.Received.OfType<LueduoRequest_C2S>());
+    }
+}
+
+public class ArenaJobs
+{
+    const string Jjc = "UIJJC/BG/JJC/";
+
+    static GameSession OpenArena(params string[] seed)
+    {
+        var s = GameSession.InTown(new[] { "Wujiang.381=10", "Wujiang.382=10", "Wujiang.383=10" }.Concat(seed).ToArray());
+        s.Click("UIMainHUD/Buttons/BtnJJC");
+        s.WaitFor(Jjc + "wanjia/PlayerGrid/Target000/Name: ");
+        return s;
+    }
+
+    // The HUD walks the lord to the arena NPC; a challenge is computed off-screen and reported, costing energy and an attempt.
+    [Fact]
+    public void ArenaChallengeIsComputedAndRecorded()
+    {
+        using var s = OpenArena("Huobi.10012=10");
+        Assert.Contains(Jjc + "bg3/JingLi: 10/10", s.Screen);
+        s.Click(Jjc + "wanjia/PlayerGrid/Target000/BtnTiaoZhan");
+        s.Click("TC_FightTarget(Clone)/BG/BtnTiaoZhan");
+        s.WaitFor("== UIFightSelect");
+        foreach (var slot in new[] { "", "#2", "#3" })
+            s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)" + slot + "/Bt");
+        s.Click("UIFightSelect/BtBegin");
+        s.WaitFor("== UIBattleResult", 150);
+        var request = s.Server.Received.OfType<RequestArenaFight_C2S>().Single();
+        Assert.Equal("bot1", request.targetID);
+        var result = s.Server.Received.OfType<ArenaFightResult_C2S>().Single();
+        Assert.Equal(result.IsWin, s.Server.ArenaLog.Single().Jilu.IsWin);
+        Assert.Equal(1, s.Server.State<JinjichangInfo_S2C>().NumToday);
+        Assert.Equal(8, s.Server.Money(10012));
+    }
+
+    // Without energy the challenge turns into the buy-energy offer, and buying adds the energy.
+    [Fact]
+    public void ChallengeWithoutEnergyOffersToBuyIt()
+    {
+        using var s = OpenArena();
+        s.Click(Jjc + "wanjia/PlayerGrid/Target000/BtnTiaoZhan");
+        s.WaitFor("是否花費20元寶購買10點精力？（今日已購買0/2次）");
+        s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
+        s.WaitFor(Jjc + "bg3/JingLi: 10/10");
+        Assert.Equal(80, s.Server.Money(10002));
+        Assert.Empty(s.Server.Received.OfType<RequestArenaFight_C2S>());
+    }
+}
+
+public class WorldBossJobs
+{
+    [Fact]
+    public void Probe()
+    {
+        using var s = GameSession.InTown("Wujiang.381=10", "Wujiang.382=10", "Wujiang.383=10", "ShiJieBoss.BossPawnID=1", "ShiJieBoss.BossCurHP=50000", "ShiJieBoss.BossMaxHP=50000");
+        Assert.True(UICamera.Click(PawnManager.Instance.FindNPC(ENPCFucType.ENPCFT_WorldBoss).gameObject));
+        s.WaitFor("== UIShiJieBoss");
+        GameClient.Wait(1);
+        System.IO.File.WriteAllText("/tmp/h2021/boss.txt", s.Screen + string.Join("\n", UnityHost.Errors));
     }
 }

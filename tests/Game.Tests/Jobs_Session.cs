@@ -125,23 +125,3 @@ public class SessionJobs
         NoErrors();
     }
 }
-public class ProbeH12
-{
-    [Fact]
-    public void P()
-    {
-        using var s = GameSession.InTown();
-        var p = PawnManager.MainPlayer;
-        var cam = Camera.main;
-        string o = "player " + p.transform.position + " cam " + cam.transform.position + " fwd " + cam.transform.forward + " fall " + UICamera.fallThrough;
-        var target = p.transform.position + new Vector3(4, 0, 3);
-        target.y = 0;
-        var sp = cam.WorldToScreenPoint(target);
-        o += "\nscreen " + sp;
-        o += "\nclick " + GameClient.ClickScreen(new Vector2(sp.x, sp.y));
-        GameClient.Wait(3);
-        o += "\nplayer " + p.transform.position + "\nrecv " + string.Join(",", s.Server.Received.Select(m => m.GetType().Name));
-        o += "\n" + string.Join("\n", UnityHost.Errors);
-        System.IO.File.WriteAllText("/tmp/h12/p/walk.txt", o);
-    }
-}

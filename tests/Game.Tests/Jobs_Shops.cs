@@ -60,7 +60,8 @@ public class MerchantShopJob
         var buy = s.Server.Received.OfType<BuyXianliangShopItem_C2S>().Single();
         Assert.Equal(ShopType.Shangcheng, buy.ShopType);
         Assert.Equal(5, s.Server.Items.Single(x => x.TemplateID == 900100).Count);
-        // The sold tile no longer answers a click.
+        // Once the reply is in, the sold tile no longer answers a click.
+        GameClient.Wait(0.5f);
         s.Click(Tile);
         GameClient.Wait(0.5f);
         Assert.DoesNotContain("pre_ItemBuy(Clone)/BtnBuy", s.Screen);
@@ -69,10 +70,13 @@ public class MerchantShopJob
     }
 
     [Fact]
-    public void RefreshingTheBlackMarketCostsYuanbaoAndIsRefusedWhenShort()
+    public void StoreNpcOpensTheBlackMarketWhoseRefreshCostsYuanbaoAndIsRefusedWhenShort()
     {
         using var s = GameSession.InTown("Huobi.10002=30");
-        s.Click("UIMainHUD/Buttons/BtnPlusYuanBao");
+        // The HUD's shop button walks the hero to the store NPC, whose merchants list opens the black market.
+        s.Click("UIMainHUD/Buttons/BtnShangCheng");
+        s.WaitFor("== UIAllShangRen");
+        s.Click("UIAllShangRen/BG/Grid/BtnHeishi");
         s.WaitFor(Tile + "/ItemName: 初級經驗丹");
         s.Click("UIShangren/BG/Shangren/bg1/BtnShuaXin");
         s.WaitFor("GUI/pre_TC01(Clone)/bg/BtnQueRen");

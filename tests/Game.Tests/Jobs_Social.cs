@@ -88,19 +88,54 @@ public class ChatJob
 
 public class FriendJob
 {
+    const string Bob = "UIHaoYou/FriendList/Scroll View/Grid/pre_haoyou(Clone)/friend/";
+
     [Fact]
-    public void AddsARecommendedPlayerGivesAndCollectsStaminaAndDeletesHim()
+    public void AddsAPlayerGivesAndCollectsStaminaAndDeletesHim()
     {
-        using var s = GameSession.InTown("Other.2=Bob|10|1|500", "Other.3=Ann|10|1|400");
+        using var s = GameSession.InTown("Other.2=Bob|10|1|500");
         s.Click("UIMainHUD/Buttons/BtnHaoYou");
-        s.WaitFor("== UIHaoYou");
-        GameClient.Wait(1);
-        System.IO.File.WriteAllText("/tmp/h1819/f1.txt", string.Join(",", UIToggle.list.ToArray().Select(t => t.name + t.group)) + typeof(BundleManager).GetField("prefabTabs", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)?.GetValue(null) + " " + typeof(BundleManager).Assembly.Location + s.Screen + "\nERR:\n" + string.Join("\n", UnityHost.Errors));
+        s.WaitFor("/name: Bob");
         Assert.True(GameClient.Type("UIHaoYou/FriendAdd/Input", "2"));
         s.Click("UIHaoYou/FriendAdd/BtnAddFriend");
-        GameClient.Wait(1);
+        s.WaitFor("BtnShuoMing/Label: 1/");
+        Assert.Equal("2", s.Server.Received.OfType<RequestFriend_C2S>().Single().FriendID);
         s.Click("UIHaoYou/Buttons/BtnLieBiao");
-        GameClient.Wait(1);
-        System.IO.File.WriteAllText("/tmp/h1819/f2.txt", s.Screen + "\nERR:\n" + string.Join("\n", UnityHost.Errors));
+        s.WaitFor(Bob + "BtnZengSong");
+        s.Click(Bob + "BtnZengSong");
+        s.WaitFor(Bob + "BtnLingQu");
+        s.Click(Bob + "BtnLingQu");
+        s.WaitFor("XingDongLi/Label: 62/");
+        Assert.Equal("2", s.Server.Received.OfType<GetFriendGiftActivity_C2S>().Single().FriendUserId);
+        s.Click(Bob + "BtnInfo");
+        s.WaitFor("TC_FightTarget(Clone)/BG/JJCPlayer/Name: Bob");
+        s.Click("TC_FightTarget(Clone)/BG/BtnShanChuHaoYou");
+        s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
+        s.WaitFor("BtnShuoMing/Label: 0/");
+        Assert.Equal("2", s.Server.Received.OfType<DeleteFriend_C2S>().Single().FriendID);
+        Assert.DoesNotContain("name: Bob", s.Screen);
+        Assert.Empty(UnityHost.Errors);
+    }
+
+    [Fact]
+    public void SparsWithAFriend()
+    {
+        using var s = GameSession.InTown("Other.2=Bob|10|1|500", "Wujiang.381=10", "Wujiang.382=10", "Wujiang.383=10");
+        s.Server.SeedLine("x=y");
+        s.Click("UIMainHUD/Buttons/BtnHaoYou");
+        s.WaitFor("/name: Bob");
+        Assert.True(GameClient.Type("UIHaoYou/FriendAdd/Input", "2"));
+        s.Click("UIHaoYou/FriendAdd/BtnAddFriend");
+        s.WaitFor("BtnShuoMing/Label: 1/");
+        s.Click("UIHaoYou/Buttons/BtnLieBiao");
+        s.Click(Bob + "BtnInfo");
+        s.Click("TC_FightTarget(Clone)/BG/BtnQieCuo");
+        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)/Bt");
+        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)#2/Bt");
+        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)#3/Bt");
+        s.Click("UIFightSelect/BtBegin");
+        var t0 = System.DateTime.Now; GameClient.WaitFor("== UIBattleResult", 40);
+        System.IO.File.WriteAllText("/tmp/h1819/s2.txt", (System.DateTime.Now - t0) + " " + UnityEngine.Application.loadedLevelName + string.Join("\n", UnityHost.Errors));
+        System.IO.File.WriteAllText("/tmp/h1819/s1.txt", string.Join(",", s.Server.Received.Select(m => m.GetType().Name)) + s.Screen + "\nERR:\n" + string.Join("\n", UnityHost.Errors));
     }
 }

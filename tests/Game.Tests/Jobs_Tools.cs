@@ -49,7 +49,7 @@ public class ToolsJobs
 
         s.Click("UISheZhi/BtnKeFu");
         s.WaitFor("== UIFanKui");
-        Assert.DoesNotContain("== UISheZhi", s.Screen);
+        Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains("== UISheZhi"), 5), s.Screen);
         NoErrors();
     }
 
@@ -92,20 +92,18 @@ public class ToolsJobs
     [Fact]
     public void J60_BecomeStrongerShowsTheScoreAndTipsAndGoOpensThePanelOfTheTip()
     {
-        using var s = GameSession.InTown();
+        using var s = GameSession.InTown("Wujiang.381=10", "Wujiang.382=10", "Wujiang.383=10");
         s.Click("UIMainHUD/Buttons/BtnPowerUp");
         s.WaitFor("== UIBianQiang");
-        GameClient.Wait(1); System.IO.File.WriteAllText("/tmp/h24/bq.txt", s.Screen + string.Join("\n", UnityHost.Errors));
         s.WaitFor("toggle UIBianQiang/BG/LeiBie/ScrollView/BtnBianQiang/Subs/BtnShouJiWuJiang [on]");
-        int heroes = PawnManager.MainPlayer.WujiangManager.GetPlayers().Count(p => p.PawnID < 1000);
-        Assert.Contains("label UIBianQiang/BG/my/PingFen: " + heroes * 100 / 30 + "\n", s.Screen);
+        Assert.Contains("label UIBianQiang/BG/my/PingFen: 10\n", s.Screen);
         Assert.Contains("Item000/Discrib: 去招賢納士招募更多武將", s.Screen);
         Assert.Contains("Item001/Discrib: 爵位提升後開啟", s.Screen);
         Assert.DoesNotContain("Item001/BtnGoto", s.Screen);
 
         s.Click("UIBianQiang/BG/PowerUp/ScrollView/Grid/Item000/BtnGoto");
         s.WaitFor("== UIChouJiang");
-        Assert.DoesNotContain("== UIBianQiang", s.Screen);
+        Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains("== UIBianQiang"), 5), s.Screen);
         NoErrors();
     }
 
@@ -114,7 +112,7 @@ public class ToolsJobs
     {
         using var s = GameSession.InTown("UserInfo2_S2C.LueduoCount=7");
         s.Click("UIMainHUD/Buttons/BtnPowerUp");
-        s.WaitFor("== UIBianQiang");
+        s.WaitFor("BtnShouJiWuJiang [on]");
         s.Click("UIBianQiang/BG/LeiBie/ScrollView/BtnZhuanQian");
         s.Click("UIBianQiang/BG/LeiBie/ScrollView/BtnZhuanQian/Subs/BtnZiZhong");
         s.WaitFor("label UIBianQiang/BG/my/PingFen: 70\n");
@@ -165,8 +163,7 @@ public class ToolsJobs
         using var s = GameSession.InTown();
         Assert.DoesNotContain("BtnGmOrder", s.Screen);
         OpenGm(s);
-        GameClient.Wait(1); System.IO.File.WriteAllText("/tmp/h24/gm.txt", s.Screen + string.Join("\n", UnityHost.Errors));
-        Assert.Contains("Grid_Menu/BtnGmMenu(Clone)/Label: AddHuobi", s.Screen);
+        s.WaitFor("Grid_Menu/BtnGmMenu(Clone)/Label: AddHuobi");
         Assert.True(GameClient.Type(GmParams + "ScrollView_Item/Grid_Item/GmItem_Input(Clone)/Input", "10002"));
         Assert.True(GameClient.Type(GmParams + "ScrollView_Item/Grid_Item/GmItem_Input(Clone)#2/Input", "500"));
         s.Click(GmParams + "Button_OK");
@@ -174,6 +171,31 @@ public class ToolsJobs
         var gm = s.Server.Received.OfType<GM_C2S>().Single();
         Assert.Equal(1, gm.ID);
         Assert.Equal(new[] { 10002, 500 }, gm.Parameters);
+        NoErrors();
+    }
+
+    [Fact]
+    public void J62_ATableParameterIsPickedFromItsFilteredListAndAnEmptyNumberSendsNothing()
+    {
+        using var s = GameSession.InTown();
+        OpenGm(s);
+        s.WaitFor("Label: AddItem");
+        s.Click("UIGmOrder/BG/Sprite_Menu/ScrollView_Menu/Grid_Menu/BtnGmMenu(Clone)#2");
+        string item = "UIGmOrder/BG/Container_SecondMenu/GM_SecondMenu(Clone)#2/Container_Parameters/GM_Sprite_Parameters(Clone)/";
+        s.Click(item + "ScrollView_Item/Grid_Item/GmItem_Btn(Clone)/BtnItem");
+        s.WaitFor("button UIGmOrder/BG/SpriteFilter/Container_Items/GM_ScrollView_ItemFilter(Clone)/Grid_ItemFilter/BtnGmItemFilter(Clone)#2 \"行動力卡\"");
+        s.Click("UIGmOrder/BG/SpriteFilter/Container_Items/GM_ScrollView_ItemFilter(Clone)/Grid_ItemFilter/BtnGmItemFilter(Clone)#2");
+        s.WaitFor("GmItem_Btn(Clone)/BtnItem \"行動力卡\"");
+        Assert.DoesNotContain("SpriteFilter", s.Screen);
+        s.Click(item + "Button_OK");
+        GameClient.Wait(0.5f);
+        Assert.Empty(s.Server.Received.OfType<GM_C2S>());
+
+        GameClient.Type(item + "ScrollView_Item/Grid_Item/GmItem_Input(Clone)/Input", "2");
+        s.Click(item + "Button_OK");
+        Assert.True(UnityHost.RunUntil(() => PawnManager.MainPlayer.GetItemOrHuobiNum(34001) == 2, 5));
+        var gm = s.Server.Received.OfType<GM_C2S>().Single();
+        Assert.Equal((2, new[] { 34001, 2 }), (gm.ID, gm.Parameters.ToArray()));
         NoErrors();
     }
 }

@@ -8,6 +8,75 @@ public class TownJobs
 {
     const string Ok = "GUI/pre_TC01(Clone)/bg/BtnQueRen", Tip = "label GUI/pre_TC02(Clone)/bg/Tips: ";
 
+    // A tap on the town's ground where the world point shows on screen.
+    static void TapGround(float x, float z)
+    {
+        var p = Camera.main.WorldToScreenPoint(new Vector3(x, 0, z));
+        Assert.True(GameClient.ClickScreen(new Vector2(p.x, p.y)));
+    }
+
+    static bool Near(Vector3 a, float x, float z) { return Mathf.Abs(a.x - x) < 0.5f && Mathf.Abs(a.z - z) < 0.5f; }
+
+    [Fact]
+    public void J07_TapOnGroundWalksAndSendsPositionAtMostEveryFiveSeconds()
+    {
+        using var s = GameSession.InTown();
+        var me = PawnManager.MainPlayer;
+        TapGround(4, 15);
+        Assert.True(UnityHost.RunUntil(() => Near(me.transform.position, 4, 15), 5));
+        GameClient.Wait(0.5f);
+        var move = s.Server.Received.OfType<UserMove_C2S>().Single();
+        Assert.Equal(4f, move.PositionX, 1);
+        Assert.Equal(15f, move.PositionZ, 1);
+        TapGround(6, 10);
+        Assert.True(UnityHost.RunUntil(() => Near(me.transform.position, 6, 10), 5));
+        GameClient.Wait(0.5f);
+        Assert.Single(s.Server.Received.OfType<UserMove_C2S>());
+        GameClient.Wait(5);
+        TapGround(2, 10);
+        Assert.True(UnityHost.RunUntil(() => s.Server.Received.OfType<UserMove_C2S>().Count() == 2, 5));
+        Assert.Empty(UnityHost.Errors);
+    }
+
+    [Theory]
+    [InlineData(ENPCFucType.ENPCFT_Talk, "== UINPC")]
+    [InlineData(ENPCFucType.ENPCFT_Bag, "== UIGuoKu")]
+    [InlineData(ENPCFucType.ENPCFT_Task, "== UIRenWu")]
+    [InlineData(ENPCFucType.ENPCFT_Store, "== UIAllShangRen")]
+    [InlineData(ENPCFucType.ENPCFT_ZhanLiuJiang, "功能尚未開放")]
+    public void J07_ClickNpcWalksThereAndOpensItsFunction(ENPCFucType fuc, string shown)
+    {
+        using var s = GameSession.InTown();
+        var npc = PawnManager.Instance.FindNPC(fuc);
+        Assert.True(UICamera.Click(npc.gameObject));
+        s.WaitFor(shown, 10);
+        Assert.True(Vector3.Distance(PawnManager.MainPlayer.transform.position, npc.transform.position) < 2);
+    }
+
+    [Fact]
+    public void J08_OtherPlayersInTownOfferFriendAndGuildInviteAndLeave()
+    {
+        using var s = GameSession.InTown("GuildInfo.GuildId=9", "GuildInfo.GuildName=Shu", "Other.bot1=Bot One|300|0|2000", "Other.bot2=Bot Two|150|0|1200");
+        TapGround(4, 15);
+        s.WaitFor("label NameManager/Bot Two/");
+        var bot = PlayerPawnManager.FindOtherPlayer("bot1");
+        Assert.True(UICamera.Press(bot.gameObject, true));
+        s.WaitFor("label TC_PlayerInfo(Clone)/bg/PlayerName: Bot One", 10);
+        Assert.Contains("label TC_PlayerInfo(Clone)/zhandouli: 2000", s.Screen);
+        s.Click("TC_PlayerInfo(Clone)/BtnFriend");
+        s.Click(Ok);
+        GameClient.Wait(0.5f);
+        Assert.Equal("bot1", s.Server.Received.OfType<RequestFriend_C2S>().Single().FriendID);
+        s.Click("TC_PlayerInfo(Clone)/BtnGHYaoQing");
+        GameClient.Wait(0.5f);
+        Assert.Equal("Bot One", s.Server.Received.OfType<GuildInvite_C2S>().Single().TargetUserName);
+        s.Server.OtherLeaves("bot2");
+        Assert.True(UnityHost.RunUntil(() => PlayerPawnManager.FindOtherPlayer("bot2") == null, 5));
+        GameClient.Wait(0.2f);
+        Assert.DoesNotContain("Bot Two", s.Screen);
+        Assert.Empty(UnityHost.Errors);
+    }
+
     [Fact]
     public void J09_BuyStaminaFromHudPlus()
     {
