@@ -206,6 +206,8 @@ public class FubenManager
     }
     public void InitDataCompleted()
     {
+        // The static lists are rebuilt from the tables each time they are loaded.
+        _listZhangjies.Clear(); _dicFubenOrdinary.Clear(); _dicFubenElite.Clear(); _dicFubenXingxingConfig.Clear();
         List<FubenConfig> listTmp;
         Dictionary<int, List<FubenConfig>> dicTemp;
         // LINQ OrderBy is a stable sort, so the last key wins. The result is ordered by

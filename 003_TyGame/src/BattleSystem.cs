@@ -1001,7 +1001,7 @@ public class BattleSystem : MonoBehaviour {
                 PawnManager.MainPlayer.FubenManager.SetBossFubenStar(PawnManager.MainPlayer.SelectFubenID, starNum);
             }
         }
-        else if (fightType == EFightType.JingJiChang || fightType == EFightType.GuildWar || fightType == EFightType.WorldBoss)
+        else if (fightType == EFightType.JingJiChang || fightType == EFightType.GuildWar || fightType == EFightType.WorldBoss || fightType == EFightType.Qiecuo)
         {
             SUIManager.Instance.ShowUIPanel<SUIBattleResultPanel>();
         }

@@ -27,12 +27,32 @@ namespace GameServer
             if (got.Count > 0) s.Send(new InitChoujiangItem_S2C { ItemList = got });
         }
 
+        int SignedDays { get { return U2.YueQiandaoCishu + U2.YueQiandaoBuqianCishu; } }
+
         void Sign(Session s, bool makeUp)
         {
-            Add2(s, "YueQiandaoCishu", 1);
-            if (makeUp) Add2(s, "YueQiandaoBuqianCishu", 1); else Set2(s, "YueQiandaoLingjiangToday", 1);
-            var row = Row("lianxudenglu", "ID", U2.YueQiandaoCishu);
+            Add2(s, makeUp ? "YueQiandaoBuqianCishu" : "YueQiandaoCishu", 1); // the client counts signed days as both together
+            if (!makeUp) Set2(s, "YueQiandaoLingjiangToday", 1);
+            s.Send(U2); // the sign-in panel recounts the days on the whole UserInfo2
+            var row = Row("lianxudenglu", "ID", SignedDays);
             Reward(s, N(row, "SuiJiJiangLiDiaoLaBiaoID"), N(row, "VIPJiJiShuangBei") > 0 && VipLevel >= N(row, "VIPJiJiShuangBei") ? 2 : 1);
+        }
+
+        // The month's sign-in prizes (lianxudenglu: days 1..N, the 10/20/30-day tiers 40-42) as the JSON HuodongManager parses.
+        HuodongData_S2C SignAwards()
+        {
+            var awards = Table("lianxudenglu").Select(r =>
+            {
+                var g = DropRows(N(r, "SuiJiJiangLiDiaoLaBiaoID")).Select(x => Pick(L(x), rng)).FirstOrDefault() ?? new ChoujiangItem();
+                return new
+                {
+                    AwardsType = N(r, "ID"), VipShuangbeiLevel = N(r, "VIPJiJiShuangBei"),
+                    RewardMoneys = g.HuobiID > 0 ? new[] { new { ID = g.HuobiID, g.Count } } : new object[0],
+                    RewardItems = g.TemplateID > 0 ? new[] { new { TemplateId = g.TemplateID, g.Count, g.Level, g.Quality } } : new object[0],
+                    RewardWujiangs = g.WujiangID > 0 ? new[] { new { ID = g.WujiangID, g.Level, Jinjie = 0 } } : new object[0],
+                };
+            });
+            return new HuodongData_S2C { JsonType = 2, JsonData = System.Text.Json.JsonSerializer.Serialize(new { Awards = awards }) };
         }
 
         void RegisterActivities()
@@ -53,12 +73,12 @@ namespace GameServer
             On<LianxuDengluLingjiang_C2S>((s, m) => { if (U2.YueQiandaoLingjiangToday <= 0) Sign(s, false); });
             On<YueQiandaoBuqian_C2S>((s, m) =>
             {
-                if (U2.YueQiandaoLingjiangToday <= 0 || U2.YueQiandaoCishu >= DateTime.Now.Day || !Pay(s, 10002, Canshu(317, 10))) return;
+                if (U2.YueQiandaoLingjiangToday <= 0 || SignedDays >= DateTime.Now.Day || !Pay(s, 10002, Canshu(317, 10))) return;
                 Sign(s, true);
             });
             On<YueQianDaoLeijiLingjiang_C2S>((s, m) =>
             {
-                if (SignPrizes.Contains(m.ID) || U2.YueQiandaoCishu < (m.ID + 1) * 10) return;
+                if (SignPrizes.Contains(m.ID) || SignedDays < (m.ID + 1) * 10) return;
                 SignPrizes.Add(m.ID);
                 Reward(s, N(Row("lianxudenglu", "ID", 40 + m.ID), "SuiJiJiangLiDiaoLaBiaoID"));
                 s.Send(new InitYueQiandaoLeijiLingqu_S2C { YueQiandaoLeijiLingquIDList = SignPrizes });

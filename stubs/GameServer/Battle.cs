@@ -68,7 +68,8 @@ namespace GameServer
             Stage(id).CishuToday++;
             ModeFight(s, row, id, true);
             Add2(s, "FinishFubenCountToday", 1);
-            if (id > U2.MaxFubenID && Row("FubenConfig", "ID", id) != null && N(row, "Cishu") >= 0) Set2(s, "MaxFubenID", id);
+            // campaign stages only (fubeilei 1), not elite ones (Cishu -1 with a daily cap), as FubenManager.IsEliteFuben reads them
+            if (id > U2.MaxFubenID && Row("FubenConfig", "ID", id) != null && N(row, "fubeilei") == 1 && !(N(row, "Cishu") == -1 && N(row, "meitiancishu") > 0)) Set2(s, "MaxFubenID", id);
         }
 
         void RegisterBattle()

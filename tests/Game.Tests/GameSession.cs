@@ -60,6 +60,7 @@ public sealed class GameSession : IDisposable
         ChenghaoManager.DicClientChenghao.Clear();
         ixtador.GuildManager.LogOutClearData();
         NoobGuideManager._dicNoobGuide.Clear();
+        typeof(PlayerCamera).GetProperty("MainCamMode").SetValue(null, null);
         UnityHost.Reset();
     }
 }

@@ -1,47 +1,140 @@
-// Jobs J10-J14 (issue 14) from the start: campaign map, stage info and sweep, lineup, battle, result.
+// Jobs J10-J14 (issue 14) from the start: campaign map and star chests, stage info and sweep, lineup, battle, result.
+// The player has cleared the tutorial stage 10004; 10011 is the next stage, 10012 is locked, 20001 is elite.
 using System;
 using System.Linq;
 using ixtador;
-using UnityEngine;
 using Xunit;
 
 public class CampaignJobs
 {
-    static readonly string[] Heroes = { "Wujiang.381=10", "Wujiang.382=10", "Wujiang.384=10", "UserInfo2_S2C.MaxFubenID=10004" };
-    const string Stage1 = "UIFuben/bg/GuanKa/BG1/ScrollView/GuankaItems/pre_guanka_fuben(Clone)#2";
+    static readonly string[] Player = { "Wujiang.381=10", "Wujiang.382=10", "Wujiang.384=10", "UserInfo2_S2C.MaxFubenID=10004" };
+    const string Stages = "UIFuben/bg/GuanKa/BG1/ScrollView/GuankaItems/pre_guanka_fuben(Clone)";
+    const string Heroes = "UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)";
 
-    [Fact]
-    public void Explore()
+    static void OpenStage(GameSession s, string stage)
     {
-        using var s = GameSession.InTown(Heroes);
-        var d = (System.Collections.IDictionary)typeof(WujiangManager).GetField("m_PawnObjDict", System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Instance).GetValue(PawnManager.MainPlayer.WujiangManager);
-        foreach (PawnObj o in d.Values) Console.WriteLine("PAWN " + o.PawnID + " " + (o.Pawn == null) + " " + (o.Pawn?.InfoConfig == null));
         s.Click("UIMainHUD/Buttons/BtnZhanChang");
         s.WaitFor("虎牢關");
-        Console.WriteLine("MAX " + PawnManager.MainPlayer.FubenManager.MaxFuben?.ID + " " + PawnManager.MainPlayer.UserInfo2.MaxFubenID);
-        var w2 = UICamera.FindByPath(GameClient.UIRoot, Stage1).GetComponent<SUIGuankaFubenWidget>(); Console.WriteLine("W2 " + (typeof(SUIGuankaFubenWidget).GetField("_fuben", System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Instance).GetValue(w2) as FubenConfig)?.ID + " " + (w2.GuankaClick != null) + " valid=" + SUIGuankaFubenWidget.CheckGuankaIsValide(DataTemplate<FubenConfig>.GetData(10011)) + " elite=" + FubenManager.IsEliteFuben(10011));
-        s.Click(Stage1); Console.WriteLine("AFTER " + PawnManager.MainPlayer.FubenManager.SelectFuben?.ID + " jw=" + PawnManager.MainPlayer.Juewei?.ID + "\n" + string.Join("\n", UnityHost.Errors));
+        s.Click(stage);
         s.WaitFor("== UIEnemyInfo");
-        foreach (PawnObj o in d.Values) Console.WriteLine("PAWN2 " + o.PawnID + " " + (o.Pawn == null) + " " + (o.Pawn?.InfoConfig == null));
+    }
+
+    [Fact]
+    public void J10_CampaignMapShowsTheReachedStagesAndClaimsAStarChest()
+    {
+        using var s = GameSession.InTown(Player.Concat(new[] { "BossFuben.10004=3" }).ToArray());
+        s.Click("UIMainHUD/Buttons/BtnZhanChang");
+        s.WaitFor("label UIFuben/bg/GuanKa/BG1/StarNumber:  3/3");
+        Assert.Contains("\"汜水關\"", s.Screen);
+        s.Click("UIFuben/bg/GuanKa/Progress Bar/1/Button");
+        s.Click("UIFuben/bg/GuanKa/TC_JiangLi/BtnLingQu");
+        s.WaitFor("\"5100\"");
+        Assert.Equal(1, s.Server.Received.OfType<GetFubenStarAwards_C2S>().Single().AwardID);
+        Assert.True(PawnManager.MainPlayer.FubenManager.IsFubenStarAwardsYilingqu(1));
+    }
+
+    [Fact]
+    public void J10_LockedNormalAndEliteStagesRefuseWithTheirMessage()
+    {
+        using var s = GameSession.InTown(Player);
+        s.Click("UIMainHUD/Buttons/BtnZhanChang");
+        s.WaitFor("汜水關");
+        s.Click(Stages + "#3");
+        s.WaitFor("關卡尚未開啟");
+        s.Click("UIFuben/bg/GuanKa/BG1/BtnJingYing");
+        s.WaitFor("精英·虎牢關");
+        Assert.DoesNotContain("== UIEnemyInfo", s.Screen);
+    }
+
+    [Fact]
+    public void J11_StageInfoSweepsOnceWithATicket()
+    {
+        using var s = GameSession.InTown(Player.Concat(new[] { "BossFuben.10011=3", "Item.36001=2" }).ToArray());
+        OpenStage(s, Stages + "#2");
+        Assert.Contains("UIEnemyInfo/bg/ScrollView/GridEnemy/Item001", s.Screen);
+        s.Click("UIEnemyInfo/bg/TC_SaoDang/BtnSaoDang");
+        s.WaitFor("UIEnemyInfo/TC_SaoDangResult/Scroll View");
+        var req = s.Server.Received.OfType<BattleRequest_C2S>().Single();
+        Assert.Equal(10011, req.FuBenID);
+        Assert.Equal(1, req.SaodangCishu);
+        Assert.Equal(54, s.Server.State<UserInfo2_S2C>().Xingdongli);
+    }
+
+    [Fact]
+    public void J11_SweepingAStageWithoutThreeStarsRefuses()
+    {
+        using var s = GameSession.InTown(Player.Concat(new[] { "Item.36001=2" }).ToArray());
+        OpenStage(s, Stages + "#2");
+        s.Click("UIEnemyInfo/bg/TC_SaoDang/BtnSaoDang");
+        s.WaitFor("三星通關後才能掃蕩");
+        Assert.Empty(s.Server.Received.OfType<BattleRequest_C2S>());
+    }
+
+    static void ToLineup(GameSession s)
+    {
+        OpenStage(s, Stages + "#2");
         s.Click("UIEnemyInfo/bg/BtnNext");
-        s.WaitFor("== UIFightSelect");
-        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)/Bt");
-        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)#2/Bt");
-        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)#3/Bt");
-        GameClient.WaitFor("zzz", 0.5f);
-        Console.WriteLine(s.Screen.Substring(s.Screen.IndexOf("== UIFightSelect")));
-        var bf = System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Instance;
-        Console.WriteLine("DBG " + PawnManager.MainPlayer.UserInfo2.Xingdongli + " " + PawnManager.MainPlayer.FubenManager.SelectFuben.CostXingdongli + " " + typeof(SUIFightSelectPanel).GetField("_isClickedBtnFight", bf).GetValue(SUIFightSelectPanel.Instance) + " " + PawnManager.MainPlayer.m_FightType + " " + LocalLogic.LocalGame);
+        s.WaitFor(Heroes + "#3/Bt");
+    }
+
+    [Fact]
+    public void J12_BeginWithFewerThanThreeHeroesRefuses()
+    {
+        using var s = GameSession.InTown(Player);
+        ToLineup(s);
+        s.Click(Heroes + "/Bt");
         s.Click("UIFightSelect/BtBegin");
-        Console.WriteLine("DBG2 " + typeof(SUIFightSelectPanel).GetField("_isClickedBtnFight", bf).GetValue(SUIFightSelectPanel.Instance) + string.Join(",", s.Server.Received.Select(m => m.GetType().Name)));
+        s.WaitFor("至少需要三名武將出戰");
+        Assert.Empty(s.Server.Received.OfType<BattleRequest_C2S>());
+    }
+
+    [Fact]
+    public void J12_J13_J14_WinTheStageAndSeeItsResult()
+    {
+        using var s = GameSession.InTown(Player);
+        ToLineup(s);
+        s.Click(Heroes + "/Bt");
+        s.Click(Heroes + "#2/Bt");
+        s.Click(Heroes + "#3/Bt");
+        s.Click("UIFightSelect/BtBegin");
+        s.WaitFor("UIFightSelect/BtnAuto");
+        var req = s.Server.Received.OfType<BattleRequest_C2S>().Single();
+        Assert.Equal(new[] { 381, 382, 384 }, req.WujiangIDList.OrderBy(i => i));
+        s.Click("UIFightSelect/BtnAuto");
+        s.Click("UIFightSelect/BtBegin");
+        s.WaitFor("== UIBattleHUD");
+        s.WaitFor("UIBattleResult/BackGround/BtQueRen", 60);
+        var result = s.Server.Received.OfType<BattleResult_C2S>().Single();
+        Assert.True(result.Result);
+        Assert.Equal(3, result.StarNum);
+        s.WaitFor("ItemNumber: 100");
+        Assert.Contains("jingyantiao1/shuzi: 50", s.Screen);
+        s.Click("UIBattleResult/BackGround/BtQueRen");
+        s.WaitFor("== UIMainHUD");
+        Assert.Equal(10011, s.Server.State<UserInfo2_S2C>().MaxFubenID);
+        Assert.Equal(10011, PawnManager.MainPlayer.UserInfo2.MaxFubenID);
+        Assert.Equal(3, PawnManager.MainPlayer.FubenManager.GetBossFubenStar(10011));
+        Assert.Equal(5100, s.Server.Money(10001));
+    }
+
+    [Fact]
+    public void J13_PauseAndQuitSendsBattleQuitAndGoesBackToTown()
+    {
+        using var s = GameSession.InTown(Player);
+        ToLineup(s);
+        s.Click(Heroes + "/Bt");
+        s.Click(Heroes + "#2/Bt");
+        s.Click(Heroes + "#3/Bt");
+        s.Click("UIFightSelect/BtBegin");
         s.WaitFor("UIFightSelect/BtnAuto");
         s.Click("UIFightSelect/BtnAuto");
         s.Click("UIFightSelect/BtBegin");
-        for (int k = 0; k < 6; k++) { GameClient.WaitFor("== UIBattleResult", 3);
-        foreach (var pd in BattleManager.ListPlayer.Concat(BattleManager.ListMonster)) Console.WriteLine("PD " + pd.WuJiang.ID + " hp=" + pd.CurHP + " pos=" + pd.Position + " st=" + pd.m_stateMachine.CurStateEnum + " att=" + pd.RealPawnAttrib.PAtt + " def=" + pd.RealPawnAttrib.PDef + " maxhp=" + pd.RealPawnAttrib.MaxHP + " arr=" + pd.m_stateMachine.BattleArrive + " tgt=" + pd.m_stateMachine.AttackTarget?.WuJiang.ID + " ad=" + pd.m_stateMachine.AttackDistance + " sk=" + (pd.PawnSkill == null ? "null" : pd.PawnSkill.Length + ":" + pd.PawnSkill[0]?.PawnSkillConfig?.ID) + " rbs=" + BattleStage.RealBattleStart + " fight=" + BattleManager.ListFightPlayer.Count); }
-        GameClient.Wait(3);
-        Console.WriteLine(s.Screen.Substring(s.Screen.IndexOf("== UIBattleResult")));
-        foreach (var m in s.Server.Received) Console.WriteLine("RECV " + m.GetType().Name + " " + System.Text.Json.JsonSerializer.Serialize(m, m.GetType()));
-        Console.WriteLine(string.Join("\n", UnityHost.Errors));
+        s.WaitFor("== UIBattleHUD");
+        s.Click("UIBattleHUD/BtnPause");
+        Assert.True(ClientTime.IsPause);
+        s.Click("UIBattleHUD/PauseDialogBG/Grid/Btn2");
+        s.WaitFor("== UIMainHUD");
+        Assert.Single(s.Server.Received.OfType<BattleQuit_C2S>());
+        Assert.Empty(s.Server.Received.OfType<BattleResult_C2S>());
     }
 }

@@ -93,6 +93,100 @@ public class FateWheelJob
     }
 }
 
+public class StrategistJob
+{
+    const string Skill = "UIJunShiJiNeng/bg/ScrollView/Grid/SkillJunshi(Clone)/bg/";
+
+    [Fact]
+    public void UnlockWithFragmentsThenEnableForBattle()
+    {
+        using var s = GameSession.InTown("UserInfo_S2C.Weiming=3000", "Item.30001=10");
+        s.Click("UIMainHUD/Buttons/BtnYangCheng/TC/BtnYuanFen");
+        s.WaitFor("UIJunShiJiNeng/bg/Lock/need: 10");
+        s.Click("UIJunShiJiNeng/bg/Lock/BtnLock");
+        s.WaitFor(Skill + "SkillLevel/LabelSkill: 1/30");
+        Assert.Equal(70001, s.Server.Received.OfType<JunshiJinengLevelUp_C2S>().Single().Id);
+        Assert.Equal(0, s.Server.Items.Where(x => x.TemplateID == 30001).Sum(x => x.Count));
+        s.Click(Skill + "BtnOn");
+        GameClient.Wait(0.5f);
+        Assert.Equal(70001, s.Server.Received.OfType<JunshiJinengQiyong_C2S>().Single().Id);
+        Assert.Equal(70001, s.Server.State<UserInfo2_S2C>().JunshiJinengId);
+        Assert.Empty(UnityHost.Errors);
+    }
+
+    [Fact]
+    public void BelowItsRankTheHudOpensCombosAndTheStrategistTabIsLocked()
+    {
+        using var s = GameSession.InTown();
+        s.Click("UIMainHUD/Buttons/BtnYangCheng/TC/BtnYuanFen");
+        s.WaitFor("== UIZuHeJiNeng");
+        s.Click("UIZuHeJiNeng/bg/BtnJunShi");
+        s.WaitFor(NameManager.FindNameById(10000071) + "3" + NameManager.FindNameById(10000039));
+        Assert.DoesNotContain("== UIJunShiJiNeng", s.Screen);
+    }
+}
+
+public class CombosJob
+{
+    [Fact]
+    public void OwnedHeroesCompleteTheirComboBond()
+    {
+        using var s = GameSession.InTown("Wujiang.381=10", "Wujiang.382=10");
+        s.Click("UIMainHUD/Buttons/BtnYangCheng/TC/BtnYuanFen");
+        s.WaitFor("UIZuHeJiNeng/bg/ScrollView/Grid/Item000/Button");
+        s.Click("UIZuHeJiNeng/bg/ScrollView/Grid/Item000/Button");
+        Assert.Equal(new[] { 9382 }, YuanFenManager.CurZuHeJiList.Select(c => c.ID));
+        s.WaitFor("UIZuHeJiNeng/bg/WJHeadGrid/WujiangSelectItem(Clone)#2");
+        Assert.Empty(UnityHost.Errors);
+    }
+}
+
+public class EnchantJob
+{
+    const string Mat = "UIFuMo/bg/ScrollView/Grid/pre_item_vs(Clone)/bgk", Part = "UIFuMo/bg/part3/";
+
+    static GameObject At(string path) { return UICamera.FindByPath(SUIManager.Instance.transform, path); }
+
+    // The panel shows the level the queued materials reach at once; this waits for the server's answer to be in.
+    static void Enchanted(GameSession s, int exp)
+    {
+        Assert.True(UnityHost.RunUntil(() => s.Server.Items.Single(x => x.TemplateID == 51001).Exp == exp, 10));
+        GameClient.Wait(0.5f);
+    }
+
+    [Fact]
+    public void FeedMaterialsToTheFirstHerosItemUntilTheMaximumLevel()
+    {
+        using var s = GameSession.InTown("Wujiang.385=1", "Equip.51001=385", "Item.52001=5", "Item.20001=5");
+        s.Click("UIMainHUD/Buttons/BtnYangCheng/TC/BtnFuMo");
+        s.WaitFor(Part + "Label: 0/2");
+        // A tap queues one unit of the material.
+        UICamera.Press(At(Mat), true);
+        UICamera.Press(At(Mat), false);
+        s.Click(Mat);
+        s.Click(Part + "BtnFuMo");
+        Enchanted(s, 10);
+        s.WaitFor(Part + "Label: 1/2");
+        var first = s.Server.Received.OfType<ZhuangbeiFumo_C2S>().Single();
+        Assert.Equal(1, first.ListCailiao.Single().Count);
+        // Holding it queues more until the maximum level is reached.
+        UICamera.Press(At(Mat), true);
+        GameClient.Wait(1.5f);
+        UICamera.Press(At(Mat), false);
+        s.Click(Part + "BtnFuMo");
+        Enchanted(s, 30);
+        s.WaitFor(Part + "Label: 2/2");
+        Assert.Equal(2, s.Server.Items.Single(x => x.TemplateID == 52001).Count);
+        // At the maximum level the panel refuses more.
+        UICamera.Press(At(Mat), true);
+        UICamera.Press(At(Mat), false);
+        s.Click(Mat);
+        s.WaitFor(NameManager.FindNameById(70350));
+        Assert.Equal(2, s.Server.Received.OfType<ZhuangbeiFumo_C2S>().Count());
+        Assert.Empty(UnityHost.Errors);
+    }
+}
+
 public class ScratchGrowth
 {
     [Fact]
@@ -100,7 +194,7 @@ public class ScratchGrowth
     {
         string b = System.Environment.GetEnvironmentVariable("BTN") ?? "BtnGuoku";
         string[] then = (System.Environment.GetEnvironmentVariable("THEN") ?? "").Split('|', System.StringSplitOptions.RemoveEmptyEntries);
-        using var s = GameSession.InTown("Wujiang.381=10", "Wujiang.382=10", "Item.900100=3", "Item.22001=1");
+        using var s = GameSession.InTown("Item.900100=3", "Item.22001=1", "Item.30001=10", "UserInfo_S2C.Weiming=3000", "Wujiang.385=1", "Equip.51001=385", "Item.52001=5", "Item.20001=5");
         UnityHost.Errors.Clear();
         var it = PawnManager.MainPlayer.ItemManager.m_DicItems.Values.First();
         System.IO.File.WriteAllText("/tmp/me/dbg.txt", it.TemplateID + " L" + it.Level + " " + (DataTemplate<ItemAttribConfig>.GetData(900100, 0) != null) + " " + (it.ItemAttributeConfig != null) + " " + DataTemplate<ItemAttribConfig>.GetAllData().Count());

@@ -68,12 +68,12 @@ public class GuildJobs
     {
         using var s = Hub("GuildInfo.Exp=1200", "GuildInfo.TodayGuildExp=600");
         s.WaitFor("Progress Bar/exp: 600/1000");
-        Assert.Single(s.Server.Received.OfType<RequestGuildInfo_C2S>());
         Assert.DoesNotContain("Progress Bar/3/Button", s.Screen);
         s.Click("UIGHScene/bg/Progress Bar/1/Button");
         Assert.True(UnityHost.RunUntil(() => GuildManager.ListGuildExpReward.Contains(GuildExpRewardType.TwentyPercentReward), 5));
         Assert.Equal(GuildExpRewardType.TwentyPercentReward, s.Server.Received.OfType<GuildRequestExpReward_C2S>().Single().RewardType);
         Assert.Equal(50, s.Server.Huobi[10007]);
+        Assert.Single(s.Server.Received.OfType<RequestGuildInfo_C2S>());
         NoErrors(s);
     }
 
@@ -111,19 +111,31 @@ public class GuildJobs
     }
 
     [Fact]
-    public void J56_DungeonBuysAnAttemptThenPicksTheTeam()
+    public void J56_DungeonBuysAnAttemptAndWinsAFight()
     {
-        using var s = Hub("UserInfo2_S2C.GuildFubenNum=0");
+        const string Heroes = "UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)";
+        using var s = Hub("UserInfo2_S2C.GuildFubenNum=0", "Wujiang.381=10", "Wujiang.382=10", "Wujiang.384=10");
         s.Click("UIGHScene/bg/BtnFuBen");
         s.WaitFor("bg1/part1/cishu: 0/3");
-        Assert.True(UnityHost.RunUntil(() => s.Server.Received.OfType<RequestBattleMonsterHp_C2S>().Any(), 5));
         s.Click("UIGongHuiFuBen/bg1/part1/BtnBattle");
         s.Click(Ok);
         s.WaitFor("YuanBao/number: 480");
         s.WaitFor("bg1/part1/cishu: 1/3");
+        Assert.Single(s.Server.Received.OfType<RequestBattleMonsterHp_C2S>());
         s.Click("UIGongHuiFuBen/bg1/part1/BtnBattle");
-        s.WaitFor("== UIFightSelect");
-        Assert.Equal(EFightType.GongHuiFuben, PawnManager.MainPlayer.m_FightType);
+        s.WaitFor(Heroes + "#3/Bt");
+        s.Click(Heroes + "/Bt");
+        s.Click(Heroes + "#2/Bt");
+        s.Click(Heroes + "#3/Bt");
+        s.Click("UIFightSelect/BtBegin");
+        s.WaitFor("UIFightSelect/BtnAuto");
+        s.Click("UIFightSelect/BtnAuto");
+        s.Click("UIFightSelect/BtBegin");
+        s.WaitFor("UIBattleResult/BackGround/BtQueRen", 30);
+        Assert.Contains("jingyantiao1/shuzi: 20", s.Screen);
+        Assert.NotEmpty(s.Server.Received.OfType<BattleResultMonsterHp_C2S>().Single().BattleMonsterHps);
+        Assert.True(UnityHost.RunUntil(() => PawnManager.MainPlayer.UserInfo2.GuildFubenNum == 0, 5));
+        Assert.Equal(50, s.Server.State<GuildInfo>().Exp);
         NoErrors(s);
     }
 

@@ -12,11 +12,13 @@ static class Modes
         s.WaitFor("== " + panel);
     }
 
-    public static void DumpAll(string name) { System.IO.File.AppendAllText("/tmp/h22/errors.txt", "#### " + name + "\n" + string.Join("\n", UnityEngine.UnityHost.Errors) + "\n"); }
-
-    public static void Dump(this GameSession s, string name)
+    public static void PickThreeAndBegin(this GameSession s)
     {
-        System.IO.File.WriteAllText("/tmp/h22/" + name + ".txt", s.Screen + "\n-----\n" + string.Join("\n", UnityEngine.UnityHost.Errors));
+        s.WaitFor("== UIFightSelect");
+        for (int i = 1; i <= 3; i++) s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)" + (i > 1 ? "#" + i : "") + "/Bt");
+        GameClient.WaitFor("nothing", 0.5f);
+        s.Click("UIFightSelect/BtBegin");
+        s.WaitFor("== UIBattleHUD");
     }
 }
 
@@ -35,7 +37,6 @@ public class TrainingGroundJobs
         s.WaitFor("YuanBao/number: 90");
         Assert.Single(s.Server.Received.OfType<ShuaxinLianwuchang_C2S>());
         s.WaitFor("pre_zhangjie1/zhangjieName: Chapter");
-        Modes.DumpAll("t1 " + System.Environment.StackTrace.Split('\n')[1]);
     }
 
     [Fact]
@@ -47,14 +48,13 @@ public class TrainingGroundJobs
         s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
         s.WaitFor("bg/Tips: 元寶不足");
         Assert.Empty(s.Server.Received.OfType<ShuaxinLianwuchang_C2S>());
-        Modes.DumpAll("t2 " + System.Environment.StackTrace.Split('\n')[1]);
     }
 }
 
 public class BiographyJobs
 {
     [Fact]
-    public void HeroStagesOpenTheStageInfo()
+    public void HeroStageFightsThroughBattleRequest()
     {
         using var s = GameSession.InTown("Wujiang.381=10", "Wujiang.382=10", "Wujiang.384=10");
         s.Open("BtnLieZhuan", "UILieZhuan");
@@ -64,17 +64,10 @@ public class BiographyJobs
         s.Click("UILieZhuan/WJLieZhuan/Scroll View/Grid/pre_LieZhuanGuanKa(Clone)/bg/Button");
         s.WaitFor("GuanKaName: Bio Hero B1");
         s.Click("UIEnemyInfo/bg/BtnNext");
-        s.WaitFor("== UIFightSelect");
-        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)/Bt");
-        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)#2/Bt");
-        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)#3/Bt");
-        GameClient.WaitFor("nothing", 0.5f);
-        s.Click("UIFightSelect/BtBegin");
-        s.WaitFor("== UIBattleHUD");
+        s.PickThreeAndBegin();
         var req = s.Server.Received.OfType<BattleRequest_C2S>().Single();
         Assert.Equal(270003, req.FuBenID);
         Assert.Equal(3, req.WujiangIDList.Count);
-        Modes.DumpAll("t3 " + System.Environment.StackTrace.Split('\n')[1]);
     }
 
     [Theory]
@@ -90,7 +83,6 @@ public class BiographyJobs
         s.Click("UILieZhuan/WJLieZhuan/Scroll View/Grid/pre_LieZhuanGuanKa(Clone)" + (stage > 1 ? "#" + stage : "") + "/bg/Button");
         s.WaitFor(refusal);
         Assert.DoesNotContain("== UIEnemyInfo", s.Screen);
-        Modes.DumpAll("t4 " + System.Environment.StackTrace.Split('\n')[1]);
     }
 }
 
@@ -110,7 +102,6 @@ public class HeroChallengeJobs
         s.WaitFor("Count/1: Left today:3fights");
         Assert.Equal(31001, s.Server.Received.OfType<ResetSanzudingli_C2S>().Single().FubenID);
         s.WaitFor("YuanBao/number: 80");
-        Modes.DumpAll("t5 " + System.Environment.StackTrace.Split('\n')[1]);
     }
 
     [Fact]
@@ -121,16 +112,8 @@ public class HeroChallengeJobs
         s.Click("UISanzuDingli/bg/GuanKa/Scroll View/Grid/pre_guanka_sanzu(Clone)");
         s.WaitFor("GuanKaName: Sanzu stage 1");
         s.Click("UIEnemyInfo/bg/BtnNext");
-        s.WaitFor("== UIFightSelect");
-        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)/Bt");
-        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)#2/Bt");
-        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)#3/Bt");
-        GameClient.WaitFor("nothing", 0.5f);
-        s.Click("UIFightSelect/BtBegin");
-        s.WaitFor("== UIBattleHUD");
+        s.PickThreeAndBegin();
         Assert.Equal(31001, s.Server.Received.OfType<BattleRequest_C2S>().Single().FuBenID);
-        s.Dump("sz2");
-        Modes.DumpAll("t6 " + System.Environment.StackTrace.Split('\n')[1]);
     }
 }
 
@@ -145,15 +128,8 @@ public class ExpeditionJobs
         s.Click("UIGuoGuanZhanJiang/GuanKa/BG1/ScrollView/GuankaItems/Item002");
         s.WaitFor("GuanKaName: Pass 3");
         s.Click("UIEnemyInfo/bg/BtnNext");
-        s.WaitFor("== UIFightSelect");
-        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)/Bt");
-        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)#2/Bt");
-        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)#3/Bt");
-        GameClient.WaitFor("nothing", 0.5f);
-        s.Click("UIFightSelect/BtBegin");
-        s.WaitFor("== UIBattleHUD");
+        s.PickThreeAndBegin();
         Assert.Equal(3, s.Server.Received.OfType<GuoguanZhanjiangRequest_C2S>().Single().WujiangIDList.Count);
-        Modes.DumpAll("t7 " + System.Environment.StackTrace.Split('\n')[1]);
     }
 
     [Theory]
@@ -173,7 +149,6 @@ public class ExpeditionJobs
         s.WaitFor(shown);
         Assert.Equal(0, s.Server.State<UserInfo2_S2C>().GuoguanZhanjiangID);
         Assert.Equal(passed > 0 ? 1 : 0, s.Server.Received.OfType<GuoguanZhanjiangResetCiShu_C2S>().Count());
-        Modes.DumpAll("t8 " + System.Environment.StackTrace.Split('\n')[1]);
     }
 }
 
@@ -188,21 +163,13 @@ public class TrialTowerJobs
         s.Click("UITa/bg/Position/Item000/BtnBG");
         s.WaitFor("Item2/zhandouli: 361");
         s.Click("UITa/TC_Select/Item2/BtnTiaoZhan2");
-        s.WaitFor("== UIFightSelect");
-        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)/Bt");
-        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)#2/Bt");
-        s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)#3/Bt");
-        GameClient.WaitFor("nothing", 0.5f);
-        s.Click("UIFightSelect/BtBegin");
-        s.WaitFor("UIBattleHUD/BtnPause");
+        s.PickThreeAndBegin();
         Assert.Equal(600001, s.Server.Received.OfType<LadderFubenBattleRequest_C2S>().Single().FuBenID);
         s.Click("UIBattleHUD/BtnPause");
         s.Click("UIBattleHUD/PauseDialogBG/Grid/Btn2");
         s.WaitFor("== UIMainHUD");
         GameClient.WaitFor("nothing", 0.5f);
         Assert.Equal(-1, s.Server.Received.OfType<LadderFubenBattleResult_C2S>().Single().StarNum);
-        s.Dump("ta1");
-        Modes.DumpAll("t9 " + System.Environment.StackTrace.Split('\n')[1]);
     }
 
     [Theory]
@@ -216,6 +183,5 @@ public class TrialTowerJobs
         s.Click("pre_BuyBuff(Clone)/Item" + item + "/BtnGouMai" + item);
         s.WaitFor(shown);
         Assert.Equal(item == 1 ? 1 : 0, s.Server.Received.OfType<BuyLadderBuff_C2S>().Count(m => m.BuffIID == item));
-        Modes.DumpAll("t10 " + System.Environment.StackTrace.Split('\n')[1]);
     }
 }

@@ -8,7 +8,7 @@ public class RankingJobs
 {
     const string Grid = "UIPaiHangBang/BG/PaiHangBang/ScrollView/Grid/";
 
-    // The HUD opens the power ranking: every player, strongest first, the lord among them.
+    // The HUD opens the power ranking: every player, strongest first, and the lord's own rank.
     [Fact]
     public void PowerRankingListsPlayersStrongestFirst()
     {
@@ -17,8 +17,8 @@ public class RankingJobs
         s.WaitFor(Grid + "YXBItem000/headbg/Name: Guan");
         Assert.Contains(s.Server.Received.OfType<RequestPaihangbang_C2S>(), m => m.PaihangbangID == (int)Paihangbang.Zhandouli_Zong);
         var names = s.Screen.Split('\n').Where(l => l.Contains(Grid) && l.Contains("/headbg/Name: ")).Select(l => l.Substring(l.IndexOf(": ") + 2)).ToList();
-        Assert.Equal("Guan", names[0]);
-        Assert.Contains("Hero", names);
+        Assert.Equal(new[] { "Guan", "Bot One", "Hero", "Bot Two" }, names);
+        Assert.Contains("UIPaiHangBang/BG/my/PaiMing: 3", s.Screen);
     }
 
     // The arena board is asked for again on every visit and is ordered by arena rank.
@@ -35,7 +35,7 @@ public class RankingJobs
         GameClient.Wait(1);
         Assert.Contains(Grid + "YXBItem000/headbg/Name: Bot One", s.Screen);
         Assert.Contains(Grid + "YXBItem003/headbg/Name: Hero", s.Screen);
-        Assert.True(s.Server.Received.OfType<RequestPaihangbang_C2S>().Count(m => m.PaihangbangID == (int)Paihangbang.Jingjichang_Jifen) >= 3);
+        Assert.Equal(3, s.Server.Received.OfType<RequestPaihangbang_C2S>().Count(m => m.PaihangbangID == (int)Paihangbang.Jingjichang_Jifen));
     }
 }
 
@@ -134,13 +134,41 @@ public class ArenaJobs
 
 public class WorldBossJobs
 {
-    [Fact]
-    public void Probe()
+    static GameSession OpenBoss(int hp)
     {
-        using var s = GameSession.InTown("Wujiang.381=10", "Wujiang.382=10", "Wujiang.383=10", "ShiJieBoss.BossPawnID=1", "ShiJieBoss.BossCurHP=50000", "ShiJieBoss.BossMaxHP=50000");
+        var s = GameSession.InTown("Wujiang.381=10", "Wujiang.382=10", "Wujiang.383=10", "ShiJieBoss.BossPawnID=1", "ShiJieBoss.BossCurHP=" + hp, "ShiJieBoss.BossMaxHP=50000");
+        // The boss stands in town as an NPC: tapping it walks the lord there and opens the panel.
         Assert.True(UICamera.Click(PawnManager.Instance.FindNPC(ENPCFucType.ENPCFT_WorldBoss).gameObject));
-        s.WaitFor("== UIShiJieBoss");
-        GameClient.Wait(1);
-        System.IO.File.WriteAllText("/tmp/h2021/boss.txt", s.Screen + string.Join("\n", UnityHost.Errors));
+        s.WaitFor("UIShiJieBoss/bg/Fight/BossHP: " + hp + "/50000");
+        return s;
+    }
+
+    // The boss is challenged in an automatic fight whose damage the server takes off its HP.
+    [Fact]
+    public void BossFightDamageIsReported()
+    {
+        using var s = OpenBoss(50000);
+        s.Click("UIShiJieBoss/bg/Fight/BtnTiaoZhan");
+        s.WaitFor("== UIFightSelect");
+        foreach (var slot in new[] { "", "#2", "#3" })
+            s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)" + slot + "/Bt");
+        s.Click("UIFightSelect/BtBegin");
+        s.WaitFor("== UIBattleResult", 120);
+        Assert.Single(s.Server.Received.OfType<ShiJieBossFightRequest_C2S>());
+        long damage = s.Server.Received.OfType<ShiJieBossFightResult_C2S>().Single().Damage;
+        Assert.True(damage > 0);
+        Assert.Equal(50000 - damage, s.Server.State<ShiJieBoss>().BossCurHP);
+        Assert.Equal(1, s.Server.State<UserShiJieBoss>().TiaoZhanCiShu);
+    }
+
+    // A boss already killed cannot be challenged.
+    [Fact]
+    public void KilledBossIsNotChallenged()
+    {
+        using var s = OpenBoss(0);
+        s.Click("UIShiJieBoss/bg/Fight/BtnTiaoZhan");
+        s.WaitFor("BOSS已被擊殺");
+        Assert.DoesNotContain("== UIFightSelect", s.Screen);
+        Assert.Empty(s.Server.Received.OfType<ShiJieBossFightRequest_C2S>());
     }
 }

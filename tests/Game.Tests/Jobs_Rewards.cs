@@ -49,3 +49,72 @@ public class FirstRechargeJob
         Assert.Empty(UnityHost.Errors);
     }
 }
+
+public class MonthlySignInJob
+{
+    [Fact]
+    public void OpensAfterLoginWhenUnclaimedAndSignsTodayOnce()
+    {
+        using var s = GameSession.InTown("UserInfo2_S2C.YueQiandaoLingjiangToday=0");
+        s.Click("TC_GongGao(Clone)/BG/BtnQueRen");
+        s.WaitFor("UIYueQianDao/BtnQianDao\n");
+        s.Click("UIYueQianDao/BtnQianDao");
+        s.WaitFor("JinBi/number: 6000");
+        s.WaitFor("QianDaoCiShu: 1/10");
+        Assert.DoesNotContain("UIYueQianDao/BtnQianDao\n", s.Screen);
+        Assert.Single(s.Server.Received.OfType<LianxuDengluLingjiang_C2S>());
+        Assert.Empty(UnityHost.Errors);
+    }
+
+    [Fact]
+    public void MakesUpAMissedDayForYuanbaoAndClaimsTheTenDayPrize()
+    {
+        using var s = GameSession.InTown("UserInfo2_S2C.YueQiandaoCishu=9");
+        s.Click("UIMainHUD/Buttons/BtnYueQianDao");
+        s.WaitFor("QianDaoCiShu: 9/10");
+        Assert.Contains("UIYueQianDao/JiangLi/BtnLingQu [disabled]", s.Screen);
+        s.Click("UIYueQianDao/BtnBuQian");
+        s.WaitFor("花費10元寶補簽一天");
+        s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
+        s.WaitFor("QianDaoCiShu: 10/10");
+        Assert.Contains("YuanBao/number: 90", s.Screen);
+        s.Click("UIYueQianDao/JiangLi/BtnLingQu");
+        s.WaitFor("QianDaoCiShu: 10/20");
+        Assert.Contains("YuanBao/number: 190", s.Screen);
+        Assert.Equal(0, s.Server.Received.OfType<YueQianDaoLeijiLingjiang_C2S>().Single().ID);
+        Assert.Empty(UnityHost.Errors);
+    }
+}
+
+public class TaskJob
+{
+    const string Row = "UIRenWu/BG/RenWu/Scroll View/RenWuGrid/PreTemplate(Clone)";
+
+    [Fact]
+    public void ClaimsAFinishedAchievementAndItsNextStageFollows()
+    {
+        using var s = GameSession.InTown("Task.200001=1,5", "Task.200002=1,1");
+        s.Click("UIMainHUD/Buttons/BtnRenWu");
+        s.WaitFor(Row + "/bg2/info: 累計通關副本5次");
+        s.Click(Row);
+        s.WaitFor("YuanBao/number: 120");
+        s.WaitFor("累計通關副本10次");
+        Assert.Equal(200001, s.Server.Received.OfType<GetTaskReward_C2S>().Single().ID);
+        Assert.Equal(11, s.Server.State<UserInfo_S2C>().Weiming);
+        Assert.Empty(UnityHost.Errors);
+    }
+
+    [Fact]
+    public void AnUnfinishedTaskIsNotClaimedAndGoOpensItsPanel()
+    {
+        using var s = GameSession.InTown("Task.200002=1,1");
+        s.Click("UIMainHUD/Buttons/BtnRenWu");
+        s.WaitFor(Row + "/LabelNum: 1/3");
+        s.Click(Row);
+        GameClient.Wait(1);
+        Assert.Empty(s.Server.Received.OfType<GetTaskReward_C2S>());
+        s.Click(Row + "/BtnGoTo");
+        s.WaitFor("== UIChouJiang");
+        Assert.Empty(UnityHost.Errors);
+    }
+}

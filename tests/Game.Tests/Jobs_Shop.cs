@@ -14,8 +14,8 @@ public class RechargeJobs
     {
         using var s = GameSession.InTown();
         var cancel = Sdk.AndroidBridge.PayCancel;
-        bool unpaid = false;
-        Sdk.AndroidBridge.PayCancel = j => { unpaid = true; cancel(j); };
+        bool unpaid = false, busyWhilePaying = false;
+        Sdk.AndroidBridge.PayCancel = j => { unpaid = true; busyWhilePaying = SUIProcessing.IsShowing; cancel(j); };
         s.Click("UIMainHUD/Buttons/BtnPlusYuanBao/Background");
         s.WaitFor("label UIChongZhi/BG/ChongZhi/bg1/VIP2: 1");
         s.Click(Offers + "pre_SCItem(Clone)/BtnItem");
@@ -24,6 +24,7 @@ public class RechargeJobs
         Assert.True(UnityHost.RunUntil(() => unpaid, 10), s.Screen);
         GameClient.Wait(1);
         Assert.Equal(1, s.Server.Received.OfType<RequestOrderId_C2S>().Single().ProductId);
+        Assert.True(busyWhilePaying);
         Assert.False(SUIProcessing.IsShowing);
         Assert.Empty(s.Server.Received.OfType<RequestPay_C2S>());
         Assert.Equal(100, s.Server.Money(10002));

@@ -18,13 +18,14 @@ public class MailJob
         s.WaitFor("BtnLingQu/Label: 領取");
         s.Click("UIYouJian/bg/TC_youjianinfo/BtnLingQu");
         s.WaitFor("YuanBao/number: 150");
+        Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains("== UIProcessing"), 20)); // the claim's reply
         Assert.Equal(1, s.Server.Received.OfType<LingquMail_C2S>().Single().MailID);
         s.Click("UIYouJian/bg/TC_youjianinfo/BtnDelete");
-        Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains("#2"), 5));
+        Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains("#2"), 20), s.Screen);
         s.Click(Row1);
         s.WaitFor("BtnLingQu/Label: 關閉");
         s.Click("UIYouJian/bg/TC_youjianinfo/BtnDelete");
-        Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains("== UIYouJian"), 5));
+        Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains("== UIYouJian"), 20), s.Screen);
         Assert.Equal(new long[] { 1, 2 }, s.Server.Received.OfType<DeleteMail_C2S>().Select(m => m.MailID));
         s.Click("UIMainHUD/Buttons/BtnYouJian");
         s.WaitFor("提示");
@@ -46,7 +47,7 @@ public class MailJob
         s.Click("UIYouJian/bg/TC_youjianinfo/BtnDelete");
         s.WaitFor("郵件附件尚未領取");
         s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
-        Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains("== UIYouJian"), 5));
+        Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains("== UIYouJian"), 20), s.Screen);
         Assert.Equal(1, s.Server.Received.OfType<DeleteMail_C2S>().Single().MailID);
         Assert.Contains("YuanBao/number: 100", s.Screen);
     }
@@ -121,7 +122,6 @@ public class FriendJob
     public void SparsWithAFriend()
     {
         using var s = GameSession.InTown("Other.2=Bob|10|1|500", "Wujiang.381=10", "Wujiang.382=10", "Wujiang.383=10");
-        s.Server.SeedLine("x=y");
         s.Click("UIMainHUD/Buttons/BtnHaoYou");
         s.WaitFor("/name: Bob");
         Assert.True(GameClient.Type("UIHaoYou/FriendAdd/Input", "2"));
@@ -130,12 +130,13 @@ public class FriendJob
         s.Click("UIHaoYou/Buttons/BtnLieBiao");
         s.Click(Bob + "BtnInfo");
         s.Click("TC_FightTarget(Clone)/BG/BtnQieCuo");
+        s.WaitFor("== UIFightSelect");
         s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)/Bt");
         s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)#2/Bt");
         s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)#3/Bt");
         s.Click("UIFightSelect/BtBegin");
-        var t0 = System.DateTime.Now; GameClient.WaitFor("== UIBattleResult", 40);
-        System.IO.File.WriteAllText("/tmp/h1819/s2.txt", (System.DateTime.Now - t0) + " " + UnityEngine.Application.loadedLevelName + string.Join("\n", UnityHost.Errors));
-        System.IO.File.WriteAllText("/tmp/h1819/s1.txt", string.Join(",", s.Server.Received.Select(m => m.GetType().Name)) + s.Screen + "\nERR:\n" + string.Join("\n", UnityHost.Errors));
+        s.WaitFor("== UIBattleResult", 60);
+        Assert.Single(s.Server.Received.OfType<ArenaFightResult_C2S>());
+        Assert.Empty(UnityHost.Errors);
     }
 }

@@ -195,7 +195,31 @@ public class ToolsJobs
         s.Click(item + "Button_OK");
         Assert.True(UnityHost.RunUntil(() => PawnManager.MainPlayer.GetItemOrHuobiNum(34001) == 2, 5));
         var gm = s.Server.Received.OfType<GM_C2S>().Single();
-        Assert.Equal((2, new[] { 34001, 2 }), (gm.ID, gm.Parameters.ToArray()));
+        Assert.Equal(2, gm.ID);
+        Assert.Equal(new[] { 34001, 2 }, gm.Parameters);
         NoErrors();
+    }
+
+    [Fact]
+    public void J63_TheArenaFightIsComputedOffScreenAndALossLeadsToBecomeStronger()
+    {
+        using var s = GameSession.InTown("Wujiang.381=10", "Wujiang.382=10", "Wujiang.383=10", "Huobi.10012=10");
+        s.Click("UIMainHUD/Buttons/BtnJJC");
+        s.WaitFor("UIJJC/BG/JJC/wanjia/PlayerGrid/Target000/Name: ");
+        s.Click("UIJJC/BG/JJC/wanjia/PlayerGrid/Target000/BtnTiaoZhan");
+        s.Click("TC_FightTarget(Clone)/BG/BtnTiaoZhan");
+        s.WaitFor("== UIFightSelect");
+        foreach (var slot in new[] { "", "#2", "#3" })
+            s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)" + slot + "/Bt");
+        s.Click("UIFightSelect/BtBegin");
+        s.WaitFor("button UIBattleResult/BackGround/BattleResult/fu/BtnPowerUP\n");
+        Assert.InRange(BattleTest.Timer, 0.1f, BattleTest.TotalTime);
+        Assert.False(BattleTest.ComputeWin);
+        Assert.False(s.Server.Received.OfType<ArenaFightResult_C2S>().Single().IsWin);
+
+        s.Click("UIBattleResult/BackGround/BattleResult/fu/BtnPowerUP");
+        s.WaitFor("label UIBianQiang/BG/my/PingFen: 10\n");
+        Assert.Contains("== UIMainHUD", s.Screen);
+        Assert.False(SUIBianQiangPanel.ShowByBattleFailed);
     }
 }

@@ -15,10 +15,13 @@ namespace ixtador
             return m_rows.AsReadOnly();
         }
 
+        // A lone leading key part on a composite-key table (ItemInfoConfig.GetData(id)) gives the first row under it.
         public static T GetData(long key)
         {
             T row;
-            m_byKey.TryGetValue(key, out row);
+            if (!m_byKey.TryGetValue(key, out row) && key > 0 && key < 1000000000L)
+                foreach (T r in m_rows)
+                    if (r.Key / 1000000000L == key) return r;
             return row;
         }
 
