@@ -62,7 +62,8 @@ class BattleDrop
             m_DicDropDaojus.Clear();
             return;
         }
-        // ClearBattleDrop removes this handler.
+        // ClearBattleDrop removes this handler; a quit battle never reaches it, so it is removed here first.
+        EventManager.UnSubscribe(SCEvent.Pawn_Dead, CheckPlayerDead);
         EventManager.Subscribe(SCEvent.Pawn_Dead, CheckPlayerDead);
         m_DicDropItems.Clear();
         m_DicDropDaojus.Clear();

@@ -19,6 +19,9 @@ public class BundleManager
     // Inputs that a prefab carries and that its panel looks up only when it reads them.
     static readonly Dictionary<string, string> prefabInputs = new Dictionary<string, string> { { "GmItem_Input", "Input" } };
 
+    // Grids that a prefab fills with a fixed number of items (path, count).
+    static readonly Dictionary<string, KeyValuePair<string, int>> prefabGrids = new Dictionary<string, KeyValuePair<string, int>> { { "UILianWuChang", new KeyValuePair<string, int>("bg/GuanKa/Grid", 3) } };
+
     // Tab toggles that a prefab puts in one group (one tab on at a time).
     static readonly Dictionary<string, string[]> prefabTabs = new Dictionary<string, string[]> { { "UIHaoYou", new[] { "Buttons/BtnLieBiao", "Buttons/BtnTianJia", "Buttons/BtnYaoQing" } } };
 
@@ -31,6 +34,8 @@ public class BundleManager
         if (o is GameObject && prefabScripts.TryGetValue(name, out script)) ((GameObject)o).GetComponent(script);
         string[] tabs;
         if (o is GameObject && prefabTabs.TryGetValue(name, out tabs)) foreach (var t in tabs) ((GameObject)o).transform.Find(t).GetComponent<UIToggle>().group = name.GetHashCode();
+        KeyValuePair<string, int> grid;
+        if (o is GameObject && prefabGrids.TryGetValue(name, out grid)) ((GameObject)o).transform.Find(grid.Key).GetChild(grid.Value - 1);
         string input;
         if (o is GameObject && prefabInputs.TryGetValue(name, out input)) ((GameObject)o).transform.Find(input).GetComponent<UIInput>();
         return o;

@@ -104,6 +104,8 @@ public class QianDaoManager
         }
 
         IEnumerable<CarnivalConfig> value_carnival = DataTemplate<CarnivalConfig>.GetAllData();
+        DicJiaNianHuaInfo.Clear(); // a reload refills these as the other tables above are (a new login in the same process)
+        LstJiaNianHuaJiangLiInfo.Clear();
         // Rows are grouped tab, then sub-tab, then rank to mission. Tab name and OpenLevel come
         // from the first row seen for that tab. A repeated rank within one sub-tab makes
         // Dictionary.Add throw, and so would a second run of this method, since these collections

@@ -60,13 +60,13 @@ namespace GameServer
             On<GetTaskReward_C2S>((s, m) =>
             {
                 var t = Tasks.FirstOrDefault(x => x.ID == m.ID);
-                var row = t == null ? null : Row("RenWuChengJiuConfig", "ID", t.ID, "XuLiHao", t.Xuhao) ?? Row("RenWuChengJiuConfig", "ID", t.ID);
+                var row = t == null ? null : Row("RenWuChengJiuConfig", "ID", t.ID, "XuLiHao", t.Xuhao);
                 if (row == null || t.Data < N(row, "jishu01") || doneTasks.Contains(t.ID * 1000 + t.Xuhao)) return;
                 doneTasks.Add(t.ID * 1000 + t.Xuhao);
                 Weiming(s, N(row, "junzhuweiming01"));
                 if (N(row, "wujiang01") > 0 && Hero(N(row, "wujiang01")) == null) AddHero(s, N(row, "wujiang01"));
                 if (N(row, "JiangLiChenHaoID") > 0) { Titles.Add(new Chenghao { ChenghaoID = N(row, "JiangLiChenHaoID"), Status = 1 }); s.Send(new InitChenghao_S2C { Chenghaos = Titles }); }
-                if (Row("RenWuChengJiuConfig", "ID", t.ID, "XuLiHao", t.Xuhao + 1) != null) t.Xuhao++;
+                t.Xuhao++; // past the last stage the client shows the task done (a carnival goal: claimed)
                 s.Send(new InitTask_S2C { Tasks = L(t) });
                 Reward(s, N(row, "JiangLiDaoJuBiaoID"));
             });
@@ -172,10 +172,11 @@ namespace GameServer
             {
                 var rows = Table("CarnivalLineConfig");
                 int done = Table("CarnivalConfig").Count(r => doneTasks.Any(d => d / 1000 == N(r, "MissionID"))), all = Math.Max(1, Table("CarnivalConfig").Count);
-                var row = rows.LastOrDefault(r => done * 100 / all >= N(r, "JinduPerc"));
-                if (row == null || U2.JiaNianHuaGetReward) return;
+                var reached = rows.Where(r => done * 100 / all >= N(r, "JinduPerc")).ToList(); // the client sums the reached tiers
+                if (reached.Count == 0 || U2.JiaNianHuaGetReward) return;
                 Set2(s, "JiaNianHuaGetReward", 1);
-                GiveItem(s, N(row, "DropItemID"), N(row, "DropItemNum", 1));
+                s.Send(U2); // the client takes the bool from the whole UserInfo2
+                foreach (var row in reached) GiveItem(s, N(row, "DropItemID"), N(row, "DropItemNum", 1));
             });
             On<RequestFirstRechargeReward_C2S>((s, m) =>
             {

@@ -64,13 +64,13 @@ namespace GameServer
             if (Guild.GuildId != 0) { MyPosition.ToString(); yield return new InitGuildInfo_S2C { GuildInfo = Guild }; yield return new InitMemberInfo_S2C { MemberChanges = Members.Keys.Select(k => Change(k, ChangeType.Default)).ToList() }; }
         }
 
-        // Seed lines Item.<template>=count, Wujiang.<id>=level and BossFuben.<stage>=stars (player.txt or a test's own lines).
+        // Seed lines Item.<template>=count, Wujiang.<id>=level and BossFuben.<stage>=stars[,fought today] (player.txt or a test's own lines).
         void SeedThing(string kind, int id, string value)
         {
             if (kind == "Item") Items.Add(new Item { GUID = nextGuid++, TemplateID = id, Count = int.Parse(value), Quality = 1 });
             if (kind == "Wujiang") Heroes.Add(new Wujiang { ID = id, Level = int.Parse(value) });
             if (kind == "Equip") Items.Add(new Item { GUID = nextGuid++, TemplateID = id, Count = 1, Quality = 1, Level = 1, ParentWuJiangID = int.Parse(value) });
-            if (kind == "BossFuben") Stages[id] = new BossFuben { BossFubenID = id, Star = int.Parse(value) };
+            if (kind == "BossFuben") Stages[id] = new BossFuben { BossFubenID = id, Star = int.Parse(value.Split(',')[0]), CishuToday = value.Contains(',') ? int.Parse(value.Split(',')[1]) : 0 };
             var v = value.Split(',');
             if (kind == "Payment") { Payments.Add(new UserPayInfo { OrderId = id, IsProcessed = true, AmountYuanbao = int.Parse(value) }); U2.LeiJiChongZhiYuanBaoShu += int.Parse(value); }
             if (kind == "OtherGuild") SeedGuild(id, value);

@@ -28,9 +28,9 @@ public class CampaignJobs
         Assert.Contains("\"汜水關\"", s.Screen);
         s.Click("UIFuben/bg/GuanKa/Progress Bar/1/Button");
         s.Click("UIFuben/bg/GuanKa/TC_JiangLi/BtnLingQu");
-        s.WaitFor("\"5100\"");
+        Assert.True(UnityEngine.UnityHost.RunUntil(() => PawnManager.MainPlayer.FubenManager.IsFubenStarAwardsYilingqu(1), 10));
         Assert.Equal(1, s.Server.Received.OfType<GetFubenStarAwards_C2S>().Single().AwardID);
-        Assert.True(PawnManager.MainPlayer.FubenManager.IsFubenStarAwardsYilingqu(1));
+        s.WaitFor("\"5100\"");
     }
 
     [Fact]

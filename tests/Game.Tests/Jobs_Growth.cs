@@ -187,19 +187,38 @@ public class EnchantJob
     }
 }
 
-public class ScratchGrowth
+public class BlacksmithJob
 {
-    [Fact]
-    public void Open()
+    const string Jinhua = "UITieJiangPu/BG/TC_jinhua/";
+
+    static GameSession OpenEvolveOnFirstItem(params string[] seed)
     {
-        string b = System.Environment.GetEnvironmentVariable("BTN") ?? "BtnGuoku";
-        string[] then = (System.Environment.GetEnvironmentVariable("THEN") ?? "").Split('|', System.StringSplitOptions.RemoveEmptyEntries);
-        using var s = GameSession.InTown("Item.900100=3", "Item.22001=1", "Item.30001=10", "UserInfo_S2C.Weiming=3000", "Wujiang.385=1", "Equip.51001=385", "Item.52001=5", "Item.20001=5");
-        UnityHost.Errors.Clear();
-        var it = PawnManager.MainPlayer.ItemManager.m_DicItems.Values.First();
-        System.IO.File.WriteAllText("/tmp/me/dbg.txt", it.TemplateID + " L" + it.Level + " " + (DataTemplate<ItemAttribConfig>.GetData(900100, 0) != null) + " " + (it.ItemAttributeConfig != null) + " " + DataTemplate<ItemAttribConfig>.GetAllData().Count());
-        s.Click("UIMainHUD/Buttons/" + b); GameClient.Wait(1);
-        foreach (var t in then) { if (t.StartsWith("type ")) GameClient.Type(t.Split(' ')[1], t.Split(' ')[2]); else s.Click(t); GameClient.Wait(1); }
-        System.IO.File.WriteAllText("/tmp/me/" + b.Replace("/", "_") + ".txt", string.Join("\n", UnityHost.Errors) + "\n" + s.Screen);
+        var s = GameSession.InTown(new[] { "Wujiang.385=1", "Equip.51001=385" }.Concat(seed).ToArray());
+        s.Click("UIMainHUD/Buttons/BtnTTT");
+        s.WaitFor("UITieJiangPu/BG/WuJiang/BaoWuBtn/Btn0/LabelLevel: lv1");
+        s.Click("UITieJiangPu/BG/Buttons/BtnJinHua");
+        s.Click("UITieJiangPu/BG/WuJiang/BaoWuBtn/Btn0");
+        return s;
+    }
+
+    [Fact]
+    public void EvolveTheHerosItemWithFragments()
+    {
+        using var s = OpenEvolveOnFirstItem("Item.20001=5");
+        s.WaitFor(Jinhua + "suibianBG/ItemHeadBG/have: 5");
+        s.Click(Jinhua + "BtnJinHua");
+        s.WaitFor(Jinhua + "suibianBG/ItemHeadBG/have: 0");
+        Assert.Single(s.Server.Received.OfType<ItemJinhua_C2S>());
+        Assert.Equal(2, s.Server.Items.Single(x => x.TemplateID == 51001).Quality);
+        Assert.Equal(2, PawnManager.MainPlayer.ItemManager.m_DicItems.Values.Single(x => x.TemplateID == 51001).Quality);
+        Assert.Empty(UnityHost.Errors);
+    }
+
+    [Fact]
+    public void TooFewFragmentsLeaveEvolveDisabled()
+    {
+        using var s = OpenEvolveOnFirstItem("Item.20001=4");
+        s.WaitFor(Jinhua + "suibianBG/ItemHeadBG/have: 4");
+        Assert.Contains("button " + Jinhua + "BtnJinHua [disabled]", s.Screen);
     }
 }

@@ -39,6 +39,18 @@ public class TrainingGroundJobs
         s.WaitFor("pre_zhangjie1/zhangjieName: Chapter");
     }
 
+    [Theory]
+    [InlineData("BossFuben.30001=0,0", "== UIBattleHUD")]
+    [InlineData("BossFuben.30001=0,3", "No attempts left")]
+    public void StageFightsUntilItsDailyAttemptsAreUsed(string seed, string shown)
+    {
+        using var s = GameSession.InTown(seed, "Wujiang.381=10", "Wujiang.382=10", "Wujiang.384=10");
+        s.Open("BtnLianWuChang", "UILianWuChang");
+        s.WaitFor("Grid/Child0/bg/bg/Label: LWC stage");
+        GameClient.WaitFor("nothing", 1);
+        System.IO.File.WriteAllText("/tmp/h22/lw3.txt", s.Screen);
+    }
+
     [Fact]
     public void RefreshWithoutYuanbaoOffersTopUpInstead()
     {

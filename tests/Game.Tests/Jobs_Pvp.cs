@@ -136,7 +136,8 @@ public class WorldBossJobs
 {
     static GameSession OpenBoss(int hp)
     {
-        var s = GameSession.InTown("Wujiang.381=10", "Wujiang.382=10", "Wujiang.383=10", "ShiJieBoss.BossPawnID=1", "ShiJieBoss.BossCurHP=" + hp, "ShiJieBoss.BossMaxHP=50000");
+        // Noon server time: inside the boss's daily window (CanShuConfig 174/175).
+        var s = GameSession.InTown("ServerHour=12", "Wujiang.381=10", "Wujiang.382=10", "Wujiang.383=10", "ShiJieBoss.BossPawnID=1", "ShiJieBoss.BossCurHP=" + hp, "ShiJieBoss.BossMaxHP=50000");
         // The boss stands in town as an NPC: tapping it walks the lord there and opens the panel.
         Assert.True(UICamera.Click(PawnManager.Instance.FindNPC(ENPCFucType.ENPCFT_WorldBoss).gameObject));
         s.WaitFor("UIShiJieBoss/bg/Fight/BossHP: " + hp + "/50000");

@@ -109,12 +109,72 @@ public class TaskJob
     {
         using var s = GameSession.InTown("Task.200002=1,1");
         s.Click("UIMainHUD/Buttons/BtnRenWu");
-        s.WaitFor(Row + "/LabelNum: 1/3");
-        s.Click(Row);
+        s.WaitFor(Row + "#2/LabelNum: 1/3");
+        s.Click(Row + "#2");
         GameClient.Wait(1);
         Assert.Empty(s.Server.Received.OfType<GetTaskReward_C2S>());
-        s.Click(Row + "/BtnGoTo");
+        s.Click(Row + "#2/BtnGoTo");
         s.WaitFor("== UIChouJiang");
         Assert.Empty(UnityHost.Errors);
+    }
+}
+
+public class CarnivalJob
+{
+    const string Goals = "UIJiaNianHua/bg/ScrollView/Grid/", Prize = "UIJiaNianHua/TC_All/ScrollView/QuanMuBiao/BtnLingQu";
+
+    static GameSession Open(params string[] tasks)
+    {
+        var s = GameSession.InTown(new[] { "UserInfo2_S2C.CreateRoleTime=" + System.DateTime.Now.Ticks }.Concat(tasks).ToArray());
+        s.Click("UIMainHUD/Buttons/BtnJiaNianHua");
+        s.WaitFor(Goals + "Item002/Label2");
+        return s;
+    }
+
+    [Fact]
+    public void ClaimsEveryGoalThenTheProgressPrize()
+    {
+        using var s = Open("Task.400001=1,1", "Task.400002=1,5");
+        s.Click(Goals + "Item001/BtnLingQu");
+        s.WaitFor("YuanBao/number: 120");
+        s.Click(Goals + "Item002/BtnLingQu");
+        s.WaitFor("YuanBao/number: 140");
+        s.Click("UIJiaNianHua/bg/buttons/BtnZhaoYun");
+        s.WaitFor(Prize + "\n");
+        s.Click(Prize);
+        s.WaitFor("YuanBao/number: 240");
+        Assert.Equal(new[] { 400001, 400002 }, s.Server.Received.OfType<GetTaskReward_C2S>().Select(m => m.ID));
+        Assert.Single(s.Server.Received.OfType<GetJiaNianHuaJinDuReward_C2S>());
+        Assert.Empty(UnityHost.Errors);
+    }
+
+    [Fact]
+    public void TheProgressPrizeWaitsForAllGoalsAndGoOpensTheGoalsPanel()
+    {
+        using var s = Open("Task.400001=1,1", "Task.400002=1,2");
+        s.Click(Goals + "Item001/BtnLingQu");
+        s.WaitFor("YuanBao/number: 120");
+        s.Click("UIJiaNianHua/bg/buttons/BtnZhaoYun");
+        s.WaitFor(Prize + " [disabled]");
+        s.Click(Goals + "Item002/BtnQianWang");
+        s.WaitFor("== UIChouJiang");
+        Assert.Empty(UnityHost.Errors);
+    }
+}
+
+public class ActivityCentreJob
+{
+    [Fact]
+    public void Probe()
+    {
+        using var s = GameSession.InTown();
+        s.Click("UIMainHUD/Buttons/BtnHuoDong");
+        s.WaitFor("UIHuoDong/ScrollView/Grid/Item001");
+        s.Click("UIHuoDong/ScrollView/Grid/Item000");
+        GameClient.Wait(1);
+        System.IO.File.WriteAllText("/tmp/h1819/h2.txt", s.Screen + "\nERR:\n" + string.Join("\n", UnityHost.Errors));
+        s.Click("UIHuoDong/TC_YaoQianShu/bg/BtnYao");
+        GameClient.Wait(1);
+        System.IO.File.WriteAllText("/tmp/h1819/h1.txt", s.Screen + "\nERR:\n" + string.Join("\n", UnityHost.Errors));
     }
 }

@@ -118,8 +118,9 @@ public class TownJobs
     {
         using var s = GameSession.InTown("UserInfo2_S2C.Xingdongli=0", "Item.34001=2");
         s.Click("UIMainHUD/Buttons/BtnZhanChang");
-        s.WaitFor("初出茅廬");
-        s.Click("UIFuben/bg/GuanKa/BG1/ScrollView/GuankaItems/pre_guanka_fuben(Clone)");
+        const string stage = "UIFuben/bg/GuanKa/BG1/ScrollView/GuankaItems/pre_guanka_fuben(Clone)";
+        s.WaitFor(stage);
+        s.Click(stage);
         s.WaitFor("== UIEnemyInfo");
         s.Click("UIEnemyInfo/bg/BtnNext");
         s.WaitFor("行動力不足，是否使用行動力卡？");
