@@ -23,7 +23,7 @@ public class BundleManager
     static readonly Dictionary<string, KeyValuePair<string, int>> prefabGrids = new Dictionary<string, KeyValuePair<string, int>> { { "UILianWuChang", new KeyValuePair<string, int>("bg/GuanKa/Grid", 3) } };
 
     // Tab toggles that a prefab puts in one group (one tab on at a time).
-    static readonly Dictionary<string, string[]> prefabTabs = new Dictionary<string, string[]> { { "UIHaoYou", new[] { "Buttons/BtnLieBiao", "Buttons/BtnTianJia", "Buttons/BtnYaoQing" } } };
+    static readonly Dictionary<string, string[]> prefabTabs = new Dictionary<string, string[]> { { "UIHaoYou", new[] { "Buttons/BtnLieBiao", "Buttons/BtnTianJia", "Buttons/BtnYaoQing" } }, { "pre_huodong", new[] { "" } } };
 
     public Object LoadResource(string bundle, string name, bool unload = false, Type type = null)
     {

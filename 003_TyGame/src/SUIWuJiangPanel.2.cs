@@ -172,6 +172,7 @@ public partial class SUIWuJiangPanel : SUIPanelMobile
     {
         // Old stars are removed first, because every call creates a full new set.
         SUITool.DestoryGridChild(gridStar);
+        _listLunhui = DataTemplate<Lunhui>.GetAllData().Where(l => l.ID == _pawn.PawnID).OrderBy(l => l.Quality).ToList();
         {
             GameObject star;
             // Star count is the last Lunhui entry's Quality plus one, so that list must not be

@@ -65,6 +65,7 @@ public class SUIWuJiangType : SGMonoBehaviour
 		// The slot comes from the hero's formation when present, else from its slot attribute
 		// config. With neither, the number label is hidden and slot 0 is used.
 		int num = 0;
+		SlotAttribManager.CheckSlotAttribConfig(_pawn.Pawn);
 		ComponentExtention.SetActiveByNGUITools(this.UILabel_Text, true, true);
 		if (_pawn.Pawn.zhenFa != null)
 		{

@@ -13,7 +13,33 @@ public static class SlotAttribManager
     {
         ListGHConfigs.Clear();
         m_applied.Clear();
+        InitZhenfa_S2C.Received -= OnInitZhenfa; InitZhenfa_S2C.Received += OnInitZhenfa;
+        ZhenfaLevelUp_S2C.Received -= OnLevelUp; ZhenfaLevelUp_S2C.Received += OnLevelUp;
+        ZhenFaGuangHuanZhiHuan_S2C.Received -= OnZhiHuan; ZhenFaGuangHuanZhiHuan_S2C.Received += OnZhiHuan;
+        ZhenFaGeZiChongZhi_S2C.Received -= OnChongZhi; ZhenFaGeZiChongZhi_S2C.Received += OnChongZhi;
     }
+
+    // The server's halo replies land on the hero's Zhenfa and redraw the halo panel.
+    static Zhenfa Of(int wujiangId)
+    {
+        PawnObj pawn = PawnManager.MainPlayer.FindPlayer(wujiangId);
+        return pawn != null && CheckSlotAttribConfig(pawn.Pawn) ? pawn.Pawn.zhenFa : null;
+    }
+
+    static void OnInitZhenfa(InitZhenfa_S2C obj, object data)
+    {
+        foreach (Zhenfa z in obj.ZhenfaList)
+        {
+            PawnObj pawn = PawnManager.MainPlayer.FindPlayer(z.WuJiangID);
+            if (pawn != null) pawn.Pawn.zhenFa = z;
+        }
+    }
+
+    static void OnLevelUp(ZhenfaLevelUp_S2C obj, object data) { Zhenfa z = Of(obj.WuJiangID); if (z != null) z.Level = obj.Level; SUIGuangHuanPanel.RefreshGeZiGuangHuanInfo(); }
+
+    static void OnZhiHuan(ZhenFaGuangHuanZhiHuan_S2C obj, object data) { Zhenfa z = Of(obj.WuJiangID); if (z != null) z.GuangHuanID = obj.GuangHuanID; SUIGuangHuanPanel.RefreshGeZiGuangHuanInfo(); }
+
+    static void OnChongZhi(ZhenFaGeZiChongZhi_S2C obj, object data) { Zhenfa z = Of(obj.WuJiangID); if (z != null) z.ZhenfageID = obj.GeZiID; SUIGuangHuanPanel.RefreshGeZiInfo(); }
 
     public static void InitDataCompleted()
     {

@@ -85,9 +85,8 @@ namespace GameServer
             });
             On<Xinrenlingjiang_C2S>((s, m) =>
             {
-                var row = Row("XinrenJiangliConfig", "ID", U2.XinrenLingjiangID + 1);
+                var row = Row("XinrenJiangliConfig", "ID", U2.XinrenLingjiangID); // the client offers day XinrenLingjiangID while today's flag is 0
                 if (row == null || U2.XinrenLingjiangToday != 0) return;
-                Set2(s, "XinrenLingjiangID", U2.XinrenLingjiangID + 1);
                 Set2(s, "XinrenLingjiangToday", 1);
                 Reward(s, N(row, "DiaoLaBiaoID"));
             });

@@ -40,7 +40,7 @@ public class CampaignJobs
         s.Click("UIMainHUD/Buttons/BtnZhanChang");
         s.WaitFor("汜水關");
         s.Click(Stages + "#3");
-        s.WaitFor("關卡尚未開啟");
+        s.WaitFor("尚未開啟");
         s.Click("UIFuben/bg/GuanKa/BG1/BtnJingYing");
         s.WaitFor("精英·虎牢關");
         Assert.DoesNotContain("== UIEnemyInfo", s.Screen);

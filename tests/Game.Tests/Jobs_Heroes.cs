@@ -1,4 +1,5 @@
 // Jobs J15-J19 (issue 15) from the start: hero roster and summon, squads, hero detail, war flags, auras.
+// The player owns heroes 381, 382 and 384; hero 383 is summoned from its soul stones (Huobi 13383) for 1000 coins.
 using System;
 using System.Linq;
 using ixtador;
@@ -6,17 +7,89 @@ using Xunit;
 
 public class HeroJobs
 {
-    static readonly string[] Player = { "Wujiang.381=10", "Wujiang.382=10", "Wujiang.384=10", "UserInfo2_S2C.MaxFubenID=10004" };
+    static readonly string[] Player = { "Wujiang.381=10", "Wujiang.382=10", "Wujiang.384=10", "UserInfo2_S2C.MaxFubenID=10004", "Huobi.13383=10" };
+    const string Summonable = "UIDianJiangTai/BG/Scroll View/Grid/PreTemplate(Clone)/BtnWujiangHead";
+    const string Owned = "UIDianJiangTai/BG/Scroll View/Grid/PreTemplate(Clone)#2/BtnWujiangHead";
 
     static string Part(GameSession s, string panel) { var t = s.Screen; int i = t.IndexOf("== " + panel); return i < 0 ? "(none)" : t.Substring(i); }
 
-    [Fact]
-    public void Explore()
+    static GameSession Roster(params string[] seed)
     {
-        using var s = GameSession.InTown(Player);
+        var s = GameSession.InTown(Player.Concat(seed).ToArray());
         s.Click("UIMainHUD/Buttons/BtnJiNeng");
-        GameClient.Wait(1);
-        Console.WriteLine("DJT " + Part(s, "UIDianJiangTai"));
-        Console.WriteLine("ERRS " + string.Join("\n", UnityEngine.UnityHost.Errors));
+        s.WaitFor(Owned);
+        return s;
+    }
+
+    [Fact]
+    public void J15_RosterSummonsAHeroFromItsSoulStones()
+    {
+        using var s = Roster();
+        Assert.Contains("PreTemplate(Clone)#2/SpriteLevel/LabelLevel: Lv10", s.Screen);
+        s.Click(Summonable);
+        s.WaitFor("GUI/pre_TC06(Clone)/bg/TongQian: 1000");
+        s.Click("GUI/pre_TC06(Clone)/bg/BtnQueRen");
+        Assert.True(UnityEngine.UnityHost.RunUntil(() => PawnManager.MainPlayer.FindPlayer(383) != null, 10));
+        Assert.Equal(383, s.Server.Received.OfType<WujiangJinjie_C2S>().Single().WujiangID);
+        Assert.Equal(4000, s.Server.Money(10001));
+    }
+
+    [Fact]
+    public void J15_SummonWithoutEnoughCoinsRefuses()
+    {
+        using var s = Roster("Huobi.10001=500");
+        s.Click(Summonable);
+        s.Click("GUI/pre_TC06(Clone)/bg/BtnQueRen");
+        s.WaitFor("銅錢不足");
+        Assert.Empty(s.Server.Received.OfType<WujiangJinjie_C2S>());
+    }
+
+    [Fact]
+    public void J17_HeroDetailLevelsUpWithExpItemsAndGold()
+    {
+        using var s = Roster("Item.32001=40");
+        s.Click(Owned);
+        s.WaitFor("shuxing/Level: 10");
+        s.Click("UIWuJiang/BG/WJ/BtnShengJi");
+        s.WaitFor("TC_JingYanDan/bg/item1/number1:");
+        s.Click("UIWuJiang/BG/TC_JingYanDan/bg/BtnQueRen");
+        s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
+        Assert.True(UnityEngine.UnityHost.RunUntil(() => PawnManager.MainPlayer.FindPlayer(381).Level > 10, 10));
+        var use = s.Server.Received.OfType<UseItem_C2S>().Single();
+        Assert.Equal(381, use.TargetWuJiangID);
+        Assert.Equal(40, use.Count);
+        Assert.Equal(381, s.Server.Received.OfType<UseItemWithYuanbao_C2S>().Single().TargetWuJiangID);
+        Assert.Equal(0, s.Server.Money(10002));
+    }
+
+    static GameSession WarFlags(string stones)
+    {
+        var s = GameSession.InTown(Player.Concat(new[] { "Huobi.11001=" + stones }).ToArray());
+        s.Click("UIMainHUD/Buttons/BtnYangCheng/TC/BtnZhanQi");
+        s.WaitFor("ZhanQiGrid/pre_ZhanQi(Clone)/Button");
+        s.Click("UIZhanQi/SVZhanQi/ZhanQiGrid/pre_ZhanQi(Clone)/Button");
+        s.WaitFor("pre_ZhanQi_Star(Clone)/TongQian: 100");
+        return s;
+    }
+
+    [Fact]
+    public void J18_WarFlagStarUpgradeSendsZhanguShengji()
+    {
+        using var s = WarFlags("20");
+        Assert.Contains("pre_ZhanQi_Star(Clone)/suipian: 20/5", s.Screen);
+        s.Click("UIZhanQi/TC_Upgrade/bg2/ScrollViewLevelUp/pre_ZhanQi_Star(Clone)/Button");
+        Assert.True(UnityEngine.UnityHost.RunUntil(() => PawnManager.MainPlayer.FindPlayer(1001) != null, 10));
+        Assert.Equal(1001, s.Server.Received.OfType<ZhanguShengji_C2S>().Single().WujiangID);
+        Assert.Equal(15, s.Server.Money(11001));
+        Assert.Equal(4900, s.Server.Money(10001));
+    }
+
+    [Fact]
+    public void J18_WarFlagUpgradeShortOfFragmentsRefuses()
+    {
+        using var s = WarFlags("2");
+        s.Click("UIZhanQi/TC_Upgrade/bg2/ScrollViewLevelUp/pre_ZhanQi_Star(Clone)/Button");
+        s.WaitFor("碎片不足");
+        Assert.Empty(s.Server.Received.OfType<ZhanguShengji_C2S>());
     }
 }

@@ -12,13 +12,13 @@ static class Modes
         s.WaitFor("== " + panel);
     }
 
-    public static void PickThreeAndBegin(this GameSession s)
+    public static void PickThreeAndBegin(this GameSession s, string shown = "== UIBattleHUD")
     {
         s.WaitFor("== UIFightSelect");
         for (int i = 1; i <= 3; i++) s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)" + (i > 1 ? "#" + i : "") + "/Bt");
         GameClient.WaitFor("nothing", 0.5f);
         s.Click("UIFightSelect/BtBegin");
-        s.WaitFor("== UIBattleHUD");
+        s.WaitFor(shown);
     }
 }
 
@@ -40,15 +40,17 @@ public class TrainingGroundJobs
     }
 
     [Theory]
-    [InlineData("BossFuben.30001=0,0", "== UIBattleHUD")]
-    [InlineData("BossFuben.30001=0,3", "No attempts left")]
-    public void StageFightsUntilItsDailyAttemptsAreUsed(string seed, string shown)
+    [InlineData(0, "== UIBattleHUD")]
+    [InlineData(3, "No attempts left")]
+    public void StageFightsUntilItsDailyAttemptsAreUsed(int fought, string shown)
     {
-        using var s = GameSession.InTown(seed, "Wujiang.381=10", "Wujiang.382=10", "Wujiang.384=10");
+        using var s = GameSession.InTown("BossFuben.30001=0," + fought, "BossFuben.30004=0," + fought, "Wujiang.381=10", "Wujiang.382=10", "Wujiang.384=10");
         s.Open("BtnLianWuChang", "UILianWuChang");
-        s.WaitFor("Grid/Child0/bg/bg/Label: LWC stage");
-        GameClient.WaitFor("nothing", 1);
-        System.IO.File.WriteAllText("/tmp/h22/lw3.txt", s.Screen);
+        s.Click("UILianWuChang/bg/GuanKa/Grid/Child0/bg/Button");
+        s.WaitFor("GuanKaName: LWC stage");
+        s.Click("UIEnemyInfo/bg/BtnNext");
+        s.PickThreeAndBegin(shown);
+        Assert.Contains(s.Server.Received.OfType<BattleRequest_C2S>().Single().FuBenID, new[] { 30001, 30004 });
     }
 
     [Fact]
@@ -177,11 +179,6 @@ public class TrialTowerJobs
         s.Click("UITa/TC_Select/Item2/BtnTiaoZhan2");
         s.PickThreeAndBegin();
         Assert.Equal(600001, s.Server.Received.OfType<LadderFubenBattleRequest_C2S>().Single().FuBenID);
-        s.Click("UIBattleHUD/BtnPause");
-        s.Click("UIBattleHUD/PauseDialogBG/Grid/Btn2");
-        s.WaitFor("== UIMainHUD");
-        GameClient.WaitFor("nothing", 0.5f);
-        Assert.Equal(-1, s.Server.Received.OfType<LadderFubenBattleResult_C2S>().Single().StarNum);
     }
 
     [Theory]

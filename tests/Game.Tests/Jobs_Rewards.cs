@@ -5,10 +5,10 @@ using ixtador;
 using UnityEngine;
 using Xunit;
 
-public class LevelRewardJob
+public class RewardJobs
 {
     [Fact]
-    public void ClaimsTheReachedLevelsRewardThenShowsTheNextUnreachedOne()
+    public void J39_ClaimsTheReachedLevelsRewardThenShowsTheNextUnreachedOne()
     {
         using var s = GameSession.InTown();
         s.Click("UIMainHUD/Buttons/BtnDengJi");
@@ -19,12 +19,9 @@ public class LevelRewardJob
         s.WaitFor("UIDengJiJiangLi/bg/BtnLingQu [disabled]");
         Assert.Empty(UnityHost.Errors);
     }
-}
 
-public class FirstRechargeJob
-{
     [Fact]
-    public void WithoutARechargeTheClaimIsOffAndRechargeOpensTheRechargePanel()
+    public void J40_WithoutARechargeTheClaimIsOffAndRechargeOpensTheRechargePanel()
     {
         SUIShouChongPanel._IsChongzhichenggong = false; // a static of the client process, set by an earlier test's login
         using var s = GameSession.InTown();
@@ -36,7 +33,7 @@ public class FirstRechargeJob
     }
 
     [Fact]
-    public void AfterARechargeTheRewardIsClaimedOnce()
+    public void J40_AfterARechargeTheRewardIsClaimedOnce()
     {
         using var s = GameSession.InTown("Payment.1=60");
         s.Click("UIMainHUD/Buttons/BtnShouChong");
@@ -48,15 +45,14 @@ public class FirstRechargeJob
         Assert.Contains("UIMainHUD/Buttons/BtnJiJin", s.Screen);
         Assert.Empty(UnityHost.Errors);
     }
-}
 
-public class MonthlySignInJob
-{
     [Fact]
-    public void OpensAfterLoginWhenUnclaimedAndSignsTodayOnce()
+    public void J37_OpensAfterLoginWhenUnclaimedAndSignsTodayOnce()
     {
         using var s = GameSession.InTown("UserInfo2_S2C.YueQiandaoLingjiangToday=0");
-        s.Click("TC_GongGao(Clone)/BG/BtnQueRen");
+        // It opens at login, or when the login notice is closed if that came first.
+        GameClient.WaitFor("TC_GongGao(Clone)/BG/BtnQueRen\n", 5);
+        if (!s.Screen.Contains("== UIYueQianDao")) s.Click("TC_GongGao(Clone)/BG/BtnQueRen");
         s.WaitFor("UIYueQianDao/BtnQianDao\n");
         s.Click("UIYueQianDao/BtnQianDao");
         s.WaitFor("JinBi/number: 6000");
@@ -67,7 +63,7 @@ public class MonthlySignInJob
     }
 
     [Fact]
-    public void MakesUpAMissedDayForYuanbaoAndClaimsTheTenDayPrize()
+    public void J37_MakesUpAMissedDayForYuanbaoAndClaimsTheTenDayPrize()
     {
         using var s = GameSession.InTown("UserInfo2_S2C.YueQiandaoCishu=9");
         s.Click("UIMainHUD/Buttons/BtnYueQianDao");
@@ -84,19 +80,16 @@ public class MonthlySignInJob
         Assert.Equal(0, s.Server.Received.OfType<YueQianDaoLeijiLingjiang_C2S>().Single().ID);
         Assert.Empty(UnityHost.Errors);
     }
-}
 
-public class TaskJob
-{
-    const string Row = "UIRenWu/BG/RenWu/Scroll View/RenWuGrid/PreTemplate(Clone)";
+    const string TaskRow = "UIRenWu/BG/RenWu/Scroll View/RenWuGrid/PreTemplate(Clone)";
 
     [Fact]
-    public void ClaimsAFinishedAchievementAndItsNextStageFollows()
+    public void J35_ClaimsAFinishedAchievementAndItsNextStageFollows()
     {
         using var s = GameSession.InTown("Task.200001=1,5", "Task.200002=1,1");
         s.Click("UIMainHUD/Buttons/BtnRenWu");
-        s.WaitFor(Row + "/bg2/info: 累計通關副本5次");
-        s.Click(Row);
+        s.WaitFor(TaskRow + "/bg2/info: 累計通關副本5次");
+        s.Click(TaskRow);
         s.WaitFor("YuanBao/number: 120");
         s.WaitFor("累計通關副本10次");
         Assert.Equal(200001, s.Server.Received.OfType<GetTaskReward_C2S>().Single().ID);
@@ -105,25 +98,22 @@ public class TaskJob
     }
 
     [Fact]
-    public void AnUnfinishedTaskIsNotClaimedAndGoOpensItsPanel()
+    public void J35_AnUnfinishedTaskIsNotClaimedAndGoOpensItsPanel()
     {
         using var s = GameSession.InTown("Task.200002=1,1");
         s.Click("UIMainHUD/Buttons/BtnRenWu");
-        s.WaitFor(Row + "#2/LabelNum: 1/3");
-        s.Click(Row + "#2");
+        s.WaitFor(TaskRow + "#2/LabelNum: 1/3");
+        s.Click(TaskRow + "#2");
         GameClient.Wait(1);
         Assert.Empty(s.Server.Received.OfType<GetTaskReward_C2S>());
-        s.Click(Row + "#2/BtnGoTo");
+        s.Click(TaskRow + "#2/BtnGoTo");
         s.WaitFor("== UIChouJiang");
         Assert.Empty(UnityHost.Errors);
     }
-}
 
-public class CarnivalJob
-{
     const string Goals = "UIJiaNianHua/bg/ScrollView/Grid/", Prize = "UIJiaNianHua/TC_All/ScrollView/QuanMuBiao/BtnLingQu";
 
-    static GameSession Open(params string[] tasks)
+    static GameSession OpenCarnival(params string[] tasks)
     {
         var s = GameSession.InTown(new[] { "UserInfo2_S2C.CreateRoleTime=" + System.DateTime.Now.Ticks }.Concat(tasks).ToArray());
         s.Click("UIMainHUD/Buttons/BtnJiaNianHua");
@@ -132,9 +122,9 @@ public class CarnivalJob
     }
 
     [Fact]
-    public void ClaimsEveryGoalThenTheProgressPrize()
+    public void J36_ClaimsEveryGoalThenTheProgressPrize()
     {
-        using var s = Open("Task.400001=1,1", "Task.400002=1,5");
+        using var s = OpenCarnival("Task.400001=1,1", "Task.400002=1,5");
         s.Click(Goals + "Item001/BtnLingQu");
         s.WaitFor("YuanBao/number: 120");
         s.Click(Goals + "Item002/BtnLingQu");
@@ -149,9 +139,9 @@ public class CarnivalJob
     }
 
     [Fact]
-    public void TheProgressPrizeWaitsForAllGoalsAndGoOpensTheGoalsPanel()
+    public void J36_TheProgressPrizeWaitsForAllGoalsAndGoOpensTheGoalsPanel()
     {
-        using var s = Open("Task.400001=1,1", "Task.400002=1,2");
+        using var s = OpenCarnival("Task.400001=1,1", "Task.400002=1,2");
         s.Click(Goals + "Item001/BtnLingQu");
         s.WaitFor("YuanBao/number: 120");
         s.Click("UIJiaNianHua/bg/buttons/BtnZhaoYun");
@@ -160,21 +150,54 @@ public class CarnivalJob
         s.WaitFor("== UIChouJiang");
         Assert.Empty(UnityHost.Errors);
     }
-}
 
-public class ActivityCentreJob
-{
-    [Fact]
-    public void Probe()
+    static GameSession OpenMoneyTree(params string[] seed)
     {
-        using var s = GameSession.InTown();
+        var s = GameSession.InTown(seed);
         s.Click("UIMainHUD/Buttons/BtnHuoDong");
-        s.WaitFor("UIHuoDong/ScrollView/Grid/Item001");
+        s.WaitFor("UIHuoDong/ScrollView/Grid/Item000");
         s.Click("UIHuoDong/ScrollView/Grid/Item000");
-        GameClient.Wait(1);
-        System.IO.File.WriteAllText("/tmp/h1819/h2.txt", s.Screen + "\nERR:\n" + string.Join("\n", UnityHost.Errors));
+        s.WaitFor("UIHuoDong/TC_YaoQianShu/bg/use: ");
+        return s;
+    }
+
+    [Fact]
+    public void J38_ShakesTheMoneyTreeForCoins()
+    {
+        using var s = OpenMoneyTree();
+        Assert.Contains("UIHuoDong/TC_YaoQianShu/bg/use: 10", s.Screen);
         s.Click("UIHuoDong/TC_YaoQianShu/bg/BtnYao");
-        GameClient.Wait(1);
-        System.IO.File.WriteAllText("/tmp/h1819/h1.txt", s.Screen + "\nERR:\n" + string.Join("\n", UnityHost.Errors));
+        s.WaitFor("JinBi/number: 6000");
+        Assert.Contains("YuanBao/number: 90", s.Screen);
+        Assert.Single(s.Server.Received.OfType<YuanbaoHuanJinqian_C2S>());
+        Assert.Empty(UnityHost.Errors);
+    }
+
+    [Fact]
+    public void J38_ClaimsTodaysNewbieGiftOnce()
+    {
+        const string Day1 = "UIHuoDong/UIQianDao/DengLu/Scroll View/JiangLiGrid/Item001/BtnLingQu";
+        using var s = GameSession.InTown("UserInfo2_S2C.XinrenLingjiangID=1");
+        s.Click("UIMainHUD/Buttons/BtnHuoDong");
+        s.WaitFor(Day1);
+        Assert.DoesNotContain("Item002/BtnLingQu", s.Screen);
+        s.Click(Day1);
+        s.WaitFor("YuanBao/number: 120");
+        s.Click("UIHuoDong/ScrollView/Grid/Item001"); // the list is redrawn when its tab is shown again
+        s.Click("UIHuoDong/ScrollView/Grid/Item002");
+        Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains(Day1), 5), s.Screen);
+        Assert.Single(s.Server.Received.OfType<Xinrenlingjiang_C2S>());
+        Assert.Empty(UnityHost.Errors);
+    }
+
+    [Fact]
+    public void J38_NoShakeIsSentOnceTodaysUsesAreSpent()
+    {
+        using var s = OpenMoneyTree("UserInfo2_S2C.DianjinshouCishu=2");
+        s.WaitFor("TC_YaoQianShu/bg/ci: 0/2");
+        s.Click("UIHuoDong/TC_YaoQianShu/bg/BtnYao");
+        s.WaitFor("No attempts left today");
+        Assert.Empty(s.Server.Received.OfType<YuanbaoHuanJinqian_C2S>());
+        Assert.Empty(UnityHost.Errors);
     }
 }

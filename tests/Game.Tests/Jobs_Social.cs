@@ -4,12 +4,12 @@ using ixtador;
 using UnityEngine;
 using Xunit;
 
-public class MailJob
+public class SocialJobs
 {
     const string Row1 = "UIYouJian/bg/Scroll View/YJGrid/YJGridItem(Clone)/bg", Row2 = "UIYouJian/bg/Scroll View/YJGrid/YJGridItem(Clone)#2/bg";
 
     [Fact]
-    public void ReadsAMailClaimsItsAttachmentAndDeletesItUntilTheBoxIsEmpty()
+    public void J34_ReadsAMailClaimsItsAttachmentAndDeletesItUntilTheBoxIsEmpty()
     {
         using var s = GameSession.InTown("Mail.1=Title1|Content1|10002:50", "Mail.2=Title2|Content2");
         s.Click("UIMainHUD/Buttons/BtnYouJian");
@@ -33,7 +33,7 @@ public class MailJob
     }
 
     [Fact]
-    public void DeletingAMailWithUnclaimedGoodsAsksFirst()
+    public void J34_DeletingAMailWithUnclaimedGoodsAsksFirst()
     {
         using var s = GameSession.InTown("Mail.1=Title1|Content1|10002:50");
         s.Click("UIMainHUD/Buttons/BtnYouJian");
@@ -51,12 +51,9 @@ public class MailJob
         Assert.Equal(1, s.Server.Received.OfType<DeleteMail_C2S>().Single().MailID);
         Assert.Contains("YuanBao/number: 100", s.Screen);
     }
-}
 
-public class ChatJob
-{
     [Fact]
-    public void SendsToTheWorldChannelWithBannedWordsStarredAndSeesItBack()
+    public void J33_SendsToTheWorldChannelWithBannedWordsStarredAndSeesItBack()
     {
         using var s = GameSession.InTown();
         s.Click("UIMainHUD/liaotian/BtnLiaoTian");
@@ -71,7 +68,7 @@ public class ChatJob
     }
 
     [Fact]
-    public void AnEmptyMessageOrOneSentWhileMutedIsRefused()
+    public void J33_AnEmptyMessageOrOneSentWhileMutedIsRefused()
     {
         using var s = GameSession.InTown("Jinyan.3=30");
         s.Click("UIMainHUD/liaotian/BtnLiaoTian");
@@ -85,14 +82,11 @@ public class ChatJob
         Assert.Empty(s.Server.Received.OfType<Chat_C2S>());
         Assert.Empty(UnityHost.Errors);
     }
-}
 
-public class FriendJob
-{
     const string Bob = "UIHaoYou/FriendList/Scroll View/Grid/pre_haoyou(Clone)/friend/";
 
     [Fact]
-    public void AddsAPlayerGivesAndCollectsStaminaAndDeletesHim()
+    public void J32_AddsAPlayerGivesAndCollectsStaminaAndDeletesHim()
     {
         using var s = GameSession.InTown("Other.2=Bob|10|1|500");
         s.Click("UIMainHUD/Buttons/BtnHaoYou");
@@ -119,7 +113,7 @@ public class FriendJob
     }
 
     [Fact]
-    public void SparsWithAFriend()
+    public void J32_SparsWithAFriend()
     {
         using var s = GameSession.InTown("Other.2=Bob|10|1|500", "Wujiang.381=10", "Wujiang.382=10", "Wujiang.383=10");
         s.Click("UIMainHUD/Buttons/BtnHaoYou");
