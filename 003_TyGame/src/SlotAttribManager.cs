@@ -35,7 +35,7 @@ public static class SlotAttribManager
         }
     }
 
-    static void OnLevelUp(ZhenfaLevelUp_S2C obj, object data) { Zhenfa z = Of(obj.WuJiangID); if (z != null) z.Level = obj.Level; SUIGuangHuanPanel.RefreshGeZiGuangHuanInfo(); }
+    static void OnLevelUp(ZhenfaLevelUp_S2C obj, object data) { Zhenfa z = Of(obj.WuJiangID); if (z != null) z.Level = obj.Level; SUIGuangHuanPanel.RefreshGeZiInfo(); }
 
     static void OnZhiHuan(ZhenFaGuangHuanZhiHuan_S2C obj, object data) { Zhenfa z = Of(obj.WuJiangID); if (z != null) z.GuangHuanID = obj.GuangHuanID; SUIGuangHuanPanel.RefreshGeZiGuangHuanInfo(); }
 

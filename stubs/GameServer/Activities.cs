@@ -102,7 +102,7 @@ namespace GameServer
             {
                 if (U2.LingquVIPLibao != 0) return;
                 Set2(s, "LingquVIPLibao", 1);
-                Reward(s, SeedInt("VipDailyDrop." + VipLevel, 0));
+                Reward(s, N(Row("VIPConfig", "Level", VipLevel), "dalibao2")); // the pack the client shows for the VIP level
             });
             On<LingquXingdongli_C2S>((s, m) =>
             {

@@ -25,7 +25,8 @@ namespace GameServer
         Zhenfa Slot(int hero)
         {
             var z = Zhenfas.FirstOrDefault(x => x.WuJiangID == hero);
-            if (z == null) Zhenfas.Add(z = new Zhenfa { WuJiangID = hero, Level = 0 });
+            var c = Row("SlotAttribConfig", "PawnID", hero); // the client's default: its own slot and first halo at level 1
+            if (z == null) Zhenfas.Add(z = new Zhenfa { WuJiangID = hero, ZhenfageID = N(c, "SlotID"), GuangHuanID = N(c, "InitialGuanghuanID"), Level = 1 });
             return z;
         }
 

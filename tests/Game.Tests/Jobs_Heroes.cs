@@ -11,8 +11,6 @@ public class HeroJobs
     const string Summonable = "UIDianJiangTai/BG/Scroll View/Grid/PreTemplate(Clone)/BtnWujiangHead";
     const string Owned = "UIDianJiangTai/BG/Scroll View/Grid/PreTemplate(Clone)#2/BtnWujiangHead";
 
-    static string Part(GameSession s, string panel) { var t = s.Screen; int i = t.IndexOf("== " + panel); return i < 0 ? "(none)" : t.Substring(i); }
-
     static GameSession Roster(params string[] seed)
     {
         var s = GameSession.InTown(Player.Concat(seed).ToArray());
@@ -91,5 +89,75 @@ public class HeroJobs
         s.Click("UIZhanQi/TC_Upgrade/bg2/ScrollViewLevelUp/pre_ZhanQi_Star(Clone)/Button");
         s.WaitFor("碎片不足");
         Assert.Empty(s.Server.Received.OfType<ZhanguShengji_C2S>());
+    }
+
+    static GameSession Auras(params string[] seed)
+    {
+        var s = GameSession.InTown(Player.Concat(seed).ToArray());
+        s.Click("UIMainHUD/Buttons/BtnYangCheng/TC/BtnGuangHuan");
+        s.WaitFor("UIGuangHuan/bg/part1/BtnSelect");
+        s.Click("UIGuangHuan/bg/part1/BtnSelect");
+        s.WaitFor("UIFightSelectSub(Clone)/BG/Scroll View/Grid/WujiangSelectItem(Clone)/Bt");
+        s.Click("UIFightSelectSub(Clone)/BG/Scroll View/Grid/WujiangSelectItem(Clone)/Bt");
+        s.WaitFor("UIGuangHuan/bg/part3/WeiZhiDengJi: Lv.1");
+        return s;
+    }
+
+    [Fact]
+    public void J19_AuraSlotLevelsUpWithZhenfaLevelUp()
+    {
+        using var s = Auras();
+        Assert.Contains("BtnShengJi/tongqian: 100", s.Screen);
+        s.Click("UIGuangHuan/bg/part3/BtnShengJi");
+        s.WaitFor("UIGuangHuan/bg/part3/WeiZhiDengJi: Lv.2");
+        Assert.Equal(381, s.Server.Received.OfType<ZhenfaLevelUp_C2S>().Single().WuJiangID);
+        Assert.Equal(4900, s.Server.Money(10001));
+    }
+
+    [Fact]
+    public void J19_AuraSwapIsSentAndLandsOnTheHero()
+    {
+        using var s = Auras();
+        s.Click("UIGuangHuan/bg/ScrollView/Grid/Item001/Button");
+        s.Click("UIGuangHuan/bg/part2/BtnOn");
+        Assert.True(UnityEngine.UnityHost.RunUntil(() => PawnManager.MainPlayer.FindPlayer(381).Pawn.zhenFa.GuangHuanID == 2, 10));
+        var swap = s.Server.Received.OfType<ZhenFaGuangHuanZhiHuan_C2S>().Single();
+        Assert.Equal(2, swap.GuangHuanID);
+    }
+
+    static GameSession NewSquad()
+    {
+        var s = Roster();
+        s.Click("UIDianJiangTai/BG/Buttons/BtnBianDui");
+        s.Click("UIDianJiangTai/BtnBianJiDuiWu");
+        const string heroes = "UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)";
+        s.WaitFor(heroes + "#3/Bt");
+        s.Click(heroes + "/Bt");
+        s.Click(heroes + "#2/Bt");
+        s.Click(heroes + "#3/Bt");
+        s.Click("UIFightSelect/BtBegin");
+        s.WaitFor("input UIDianJiangTai/TC_name/Input");
+        return s;
+    }
+
+    [Fact]
+    public void J16_ANewSquadIsNamedAndSavedWithBianduiAdd()
+    {
+        using var s = NewSquad();
+        Assert.True(GameClient.Type("UIDianJiangTai/TC_name/Input", "Wei"));
+        s.Click("UIDianJiangTai/TC_name/bg/BtnQueRen");
+        Assert.True(UnityEngine.UnityHost.RunUntil(() => BianduiManager.ListBiandui.Any(b => b.BianduiName == "Wei"), 10));
+        var add = s.Server.Received.OfType<BianduiAdd_C2S>().Single();
+        Assert.Equal(new[] { 381, 382, 384 }, add.ListWujiangID.OrderBy(i => i));
+    }
+
+    [Fact]
+    public void J16_AnEmptySquadNameIsRefused()
+    {
+        using var s = NewSquad();
+        GameClient.Type("UIDianJiangTai/TC_name/Input", "");
+        s.Click("UIDianJiangTai/TC_name/bg/BtnQueRen");
+        s.WaitFor("編隊名稱不合法");
+        Assert.Empty(s.Server.Received.OfType<BianduiAdd_C2S>());
     }
 }

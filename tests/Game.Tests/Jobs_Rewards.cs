@@ -191,6 +191,21 @@ public class RewardJobs
     }
 
     [Fact]
+    public void J38_ClaimsTheVipDailyPackOfTheVipLevel()
+    {
+        const string Vip1 = "UIHuoDong/UIQianDao/DengLu/Scroll View/JiangLiGrid/Item001/";
+        using var s = GameSession.InTown("UserInfo_S2C.VIP=100");
+        s.Click("UIMainHUD/Buttons/BtnHuoDong");
+        s.WaitFor("UIHuoDong/ScrollView/Grid/Item001");
+        s.Click("UIHuoDong/ScrollView/Grid/Item001");
+        s.WaitFor(Vip1 + "Tital: VIP1");
+        s.Click(Vip1 + "BtnLingQu");
+        s.WaitFor("YuanBao/number: 120");
+        Assert.Single(s.Server.Received.OfType<LingquVIPMeitianLibao_C2S>());
+        Assert.Empty(UnityHost.Errors);
+    }
+
+    [Fact]
     public void J38_NoShakeIsSentOnceTodaysUsesAreSpent()
     {
         using var s = OpenMoneyTree("UserInfo2_S2C.DianjinshouCishu=2");

@@ -19,6 +19,7 @@ public class LotteryJob
         s.WaitFor("TC_goumai/ItemGrid/pre_item_get(Clone)");
         Assert.Equal(1, s.Server.Received.OfType<Choujiang_C2S>().Single().ChoujiangType);
         Assert.Equal(1, s.Server.Items.Single(i => i.TemplateID == 900100).Count);
+        Assert.Empty(UnityHost.Errors);
     }
 
     [Fact]
