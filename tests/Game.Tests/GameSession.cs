@@ -3,6 +3,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -15,6 +16,7 @@ public sealed class GameSession : IDisposable
     public GameSession(params string[] seed)
     {
         UnityHost.Reset();
+        ClearStaticEvents();
         UnityHost.Speed = 5;
         UnityHost.AssetFolder = GameClient.FindAssets();
         UnityHost.PlayerPrefsPath = Path.Combine(Path.GetTempPath(), "game-tests-prefs-" + Guid.NewGuid().ToString("N") + ".txt");
@@ -28,6 +30,9 @@ public sealed class GameSession : IDisposable
         configs.ToolsUrl = http;
         Configs.Instance = configs;
         SUILoginPanel.currentSelectItem = null;
+        // A PlayerPawn's FubenManager subscribes per instance; drop the ones of earlier sessions (the stale ones throw).
+        typeof(ixtador.BossFuben_S2C).GetField("receivedHandlers", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+        typeof(ixtador.InitFubenStarAwards_S2C).GetField("_received", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
         GameClient.BuildLoginScene();
     }
 
@@ -51,6 +56,18 @@ public sealed class GameSession : IDisposable
     public void Click(string path)
     {
         Assert.True(GameClient.Click(path), "no enabled object at " + path + "\n" + Screen);
+    }
+
+    // Each test is a new start of the game in one process: handlers that an earlier session's objects left on the
+    // static game events and message events are dropped, as a process exit would drop them.
+    static void ClearStaticEvents()
+    {
+        const BindingFlags statics = BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+        ((System.Collections.IDictionary)typeof(EventManager).GetField("m_handlers", statics).GetValue(null)).Clear();
+        foreach (var t in typeof(ixtador.Packet).Assembly.GetTypes())
+            if (!t.ContainsGenericParameters)
+                foreach (var f in t.GetFields(statics))
+                    if (typeof(Delegate).IsAssignableFrom(f.FieldType) && !f.IsInitOnly) f.SetValue(null, null);
     }
 
     public void Dispose()
