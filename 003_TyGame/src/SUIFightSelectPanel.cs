@@ -370,8 +370,9 @@ public class SUIFightSelectPanel : SUIPanelMobile
         }
 
         // The default fight time is 90. A world boss fight uses the boss active at the current
-        // server time and takes its BattleTime.
+        // server time and takes its BattleTime; any other fight has no boss.
         BattleTest.Timer = 90;
+        FubenManager.SelectWorldBoss = null;
         if (PawnManager.MainPlayer.m_FightType == EFightType.WorldBoss)
         {
             FubenManager.SelectWorldBoss = ConfigHelper.GetWorldBossWithTime(ServerTime.CurentServerTime);
