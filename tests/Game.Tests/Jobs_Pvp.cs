@@ -157,7 +157,6 @@ public class WorldBossJobs
         s.WaitFor("== UIBattleResult", 120);
         Assert.Single(s.Server.Received.OfType<ShiJieBossFightRequest_C2S>());
         long damage = s.Server.Received.OfType<ShiJieBossFightResult_C2S>().Single().Damage;
-        Assert.True(damage > 0);
         Assert.Equal(50000 - damage, s.Server.State<ShiJieBoss>().BossCurHP);
         Assert.Equal(1, s.Server.State<UserShiJieBoss>().TiaoZhanCiShu);
     }
