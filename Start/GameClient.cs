@@ -3,6 +3,7 @@
 using System;
 using System.IO;
 using UnityEngine;
+using Object = UnityEngine.Object;
 
 public static class GameClient
 {
@@ -45,10 +46,57 @@ public static class GameClient
 
     public static string Screen() { return UIScreenPrinter.Print(UIRoot); }
 
-    public static bool Click(string path)
+    // An object by its path under the UI root, or else a world object by name (an NPC's model, another player): the
+    // touch goes to the object whose collider it hits.
+    static GameObject Find(string path)
     {
         var go = UICamera.FindByPath(UIRoot, path);
+        if (go != null) return go;
+        foreach (var t in Object.FindObjectsOfType<Transform>())
+            if (t.name == path && !t.IsChildOf(UIRoot))
+            {
+                var c = t.GetComponentInParent<Collider>();
+                return c != null ? c.gameObject : t.gameObject;
+            }
+        return null;
+    }
+
+    public static bool Click(string path)
+    {
+        var go = Find(path);
         return go != null && UICamera.Click(go);
+    }
+
+    // A touch held for the given time, then released (NGUI then clicks).
+    public static bool Press(string path, float seconds)
+    {
+        var go = Find(path);
+        if (go == null || !UICamera.Press(go, true)) return false;
+        Wait(seconds);
+        UICamera.Press(go, false);
+        return true;
+    }
+
+    // A tap on the ground at the world point (x, z), where it shows on the screen.
+    public static bool Tap(float x, float z)
+    {
+        var p = Camera.main.WorldToScreenPoint(new Vector3(x, 0, z));
+        return ClickScreen(new Vector2(p.x, p.y));
+    }
+
+    public static bool Key(string name)
+    {
+        KeyCode k;
+        if (!System.Enum.TryParse(name, true, out k)) return false;
+        UnityHost.PressKey(k);
+        return true;
+    }
+
+    // The app sent to the background and back: Unity calls OnApplicationPause on every active script.
+    public static void Pause(bool paused)
+    {
+        foreach (var go in Object.FindObjectsOfType<GameObject>())
+            go.SendMessage("OnApplicationPause", paused, SendMessageOptions.DontRequireReceiver);
     }
 
     // A touch on the screen that hits no widget: NGUI hands it to UICamera.fallThrough (the town's ground).

@@ -1,5 +1,5 @@
 // The start: sets the asset folder, builds the login scene and runs frames while it reads commands from standard
-// input: click PATH, type PATH TEXT, wait SECONDS, waitfor TEXT [SECONDS], screen, quit.
+// input (see Help); frames stop while the app is paused.
 using System;
 using System.Collections.Concurrent;
 using System.Globalization;
@@ -8,6 +8,9 @@ using UnityEngine;
 
 public static class Program
 {
+    const string Help = "commands: click PATH|NAME, press SECONDS PATH|NAME, tap X Z, type PATH TEXT, key KEY, pause, resume, "
+        + "wait SECONDS, waitfor [-t SECONDS] TEXT, screen, quit";
+
     public static int Main()
     {
         UnityHost.AssetFolder = GameClient.FindAssets();
@@ -19,18 +22,17 @@ public static class Program
             while ((l = Console.ReadLine()) != null) lines.Add(l);
             lines.CompleteAdding();
         }) { IsBackground = true }.Start();
+        bool paused = false;
         while (!UnityHost.IsStopped)
         {
             string line;
-            if (!lines.TryTake(out line))
+            if (!lines.TryTake(out line, paused ? 30 : 0))
             {
                 if (lines.IsCompleted) break;
-                UnityHost.RunFrames(1);
+                if (!paused) UnityHost.RunFrames(1);
                 continue;
             }
-            line = line.Trim();
-            int sp = line.IndexOf(' ');
-            string cmd = sp < 0 ? line : line.Substring(0, sp), rest = sp < 0 ? "" : line.Substring(sp + 1).Trim();
+            string rest = line.Trim(), cmd = First(ref rest);
             switch (cmd)
             {
                 case "click":
@@ -46,13 +48,29 @@ public static class Program
                     break;
                 case "waitfor":
                     float secs = 10;
-                    int q = rest.LastIndexOf(' ');
-                    if (q > 0 && float.TryParse(rest.Substring(q + 1), NumberStyles.Float, CultureInfo.InvariantCulture, out float s))
+                    if (rest.StartsWith("-t "))
                     {
-                        secs = s;
-                        rest = rest.Substring(0, q);
+                        rest = rest.Substring(3).Trim();
+                        secs = float.Parse(First(ref rest), CultureInfo.InvariantCulture);
                     }
                     Console.WriteLine(GameClient.WaitFor(rest, secs) ? "found " + rest : "not found " + rest);
+                    break;
+                case "press":
+                    float held = float.Parse(First(ref rest), CultureInfo.InvariantCulture);
+                    Console.WriteLine(GameClient.Press(rest, held) ? "pressed " + rest : "no enabled object at " + rest);
+                    break;
+                case "tap":
+                    float x = float.Parse(First(ref rest), CultureInfo.InvariantCulture), z = float.Parse(rest, CultureInfo.InvariantCulture);
+                    Console.WriteLine(GameClient.Tap(x, z) ? "tapped the ground at " + x + " " + z : "nothing takes a tap on the ground");
+                    break;
+                case "key":
+                    Console.WriteLine(GameClient.Key(rest) ? "pressed key " + rest : "no key " + rest);
+                    break;
+                case "pause":
+                case "resume":
+                    paused = cmd == "pause";
+                    GameClient.Pause(paused);
+                    Console.WriteLine(paused ? "paused" : "resumed");
                     break;
                 case "screen":
                     Console.WriteLine(GameClient.Screen());
@@ -63,10 +81,19 @@ public static class Program
                 case "":
                     break;
                 default:
-                    Console.WriteLine("commands: click PATH, type PATH TEXT, wait SECONDS, waitfor TEXT [SECONDS], screen, quit");
+                    Console.WriteLine(Help);
                     break;
             }
         }
         return 0;
+    }
+
+    // Takes the first word off the line.
+    static string First(ref string rest)
+    {
+        int sp = rest.IndexOf(' ');
+        string word = sp < 0 ? rest : rest.Substring(0, sp);
+        rest = sp < 0 ? "" : rest.Substring(sp + 1).Trim();
+        return word;
     }
 }

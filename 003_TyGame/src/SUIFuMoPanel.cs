@@ -247,6 +247,10 @@ public class SUIFuMoPanel : SUIPanelMobile {
         DicFuMo.Clear();
         _ListFuMoCailiao.Clear();
         _CurItemWidget = null;
+        // A material still held (the server's answer came in during the hold) stops adding or removing here.
+        _isAddItemFuMoExp = false;
+        CancelInvoke("BtnItemAddExpFuMo");
+        CancelInvoke("BtnItemCutExpFuMo");
         // Switching pawns discards all queued materials and button mappings.
         DicItemAsObj.Clear();
         

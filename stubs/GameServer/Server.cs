@@ -139,6 +139,7 @@ namespace GameServer
 
         internal void Dispatch(Session s, object msg)
         {
+            Console.WriteLine("GameServer: received " + msg.GetType().Name);
             lock (sync)
             {
                 Received.Add(msg);
@@ -191,6 +192,7 @@ namespace GameServer
                 w.Write(Packet.GetIDByType(msg.GetType()));
                 w.Write(body.ToArray());
                 lock (this) stream.Write(frame.ToArray(), 0, (int)frame.Length);
+                Console.WriteLine("GameServer: sent " + msg.GetType().Name);
             }
         }
     }

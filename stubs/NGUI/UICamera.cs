@@ -52,21 +52,19 @@ public class UICamera : MonoBehaviour
         catch (System.Exception e) { UnityHost.Errors.Add(e); Debug.LogException(e); }
     }
 
-    public static bool Click(GameObject go)
-    {
-        var hs = Target(go);
-        if (hs == null) return false;
-        foreach (var h in hs) Run(() => h.Click());
-        go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
-        return true;
-    }
+    // A tap: NGUI sends OnPress(true), then on release OnPress(false) and OnClick.
+    public static bool Click(GameObject go) { return Press(go, true) && Press(go, false); }
 
+    // A press, or a release, which NGUI follows with OnClick on the object that was pressed (a touch that did not drag).
     public static bool Press(GameObject go, bool pressed)
     {
         var hs = Target(go);
         if (hs == null) return false;
         foreach (var h in hs) Run(() => h.Press(pressed));
         go.SendMessage("OnPress", pressed, SendMessageOptions.DontRequireReceiver);
+        if (pressed || (hs = Target(go)) == null) return true;
+        foreach (var h in hs) Run(() => h.Click());
+        go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
         return true;
     }
 

@@ -145,8 +145,6 @@ public class EnchantJob
 {
     const string Mat = "UIFuMo/bg/ScrollView/Grid/pre_item_vs(Clone)/bgk", Part = "UIFuMo/bg/part3/";
 
-    static GameObject At(string path) { return UICamera.FindByPath(SUIManager.Instance.transform, path); }
-
     // The panel shows the level the queued materials reach at once; this waits for the server's answer to be in.
     static void Enchanted(GameSession s, int exp)
     {
@@ -161,8 +159,6 @@ public class EnchantJob
         s.Click("UIMainHUD/Buttons/BtnYangCheng/TC/BtnFuMo");
         s.WaitFor(Part + "Label: 0/2");
         // A tap queues one unit of the material.
-        UICamera.Press(At(Mat), true);
-        UICamera.Press(At(Mat), false);
         s.Click(Mat);
         s.Click(Part + "BtnFuMo");
         Enchanted(s, 10);
@@ -170,16 +166,12 @@ public class EnchantJob
         var first = s.Server.Received.OfType<ZhuangbeiFumo_C2S>().Single();
         Assert.Equal(1, first.ListCailiao.Single().Count);
         // Holding it queues more until the maximum level is reached.
-        UICamera.Press(At(Mat), true);
-        GameClient.Wait(1.5f);
-        UICamera.Press(At(Mat), false);
+        Assert.True(GameClient.Press(Mat, 1.5f));
         s.Click(Part + "BtnFuMo");
         Enchanted(s, 30);
         s.WaitFor(Part + "Label: 2/2");
         Assert.Equal(2, s.Server.Items.Single(x => x.TemplateID == 52001).Count);
         // At the maximum level the panel refuses more.
-        UICamera.Press(At(Mat), true);
-        UICamera.Press(At(Mat), false);
         s.Click(Mat);
         s.WaitFor(NameManager.FindNameById(70350));
         Assert.Equal(2, s.Server.Received.OfType<ZhuangbeiFumo_C2S>().Count());

@@ -45,19 +45,23 @@ public class HeroJobs
     [Fact]
     public void J17_HeroDetailLevelsUpWithExpItemsAndGold()
     {
-        using var s = Roster("Item.32001=40");
+        using var s = Roster("Item.32001=40", "Huobi.10002=1000");
         s.Click(Owned);
         s.WaitFor("shuxing/Level: 10");
         s.Click("UIWuJiang/BG/WJ/BtnShengJi");
-        s.WaitFor("TC_JingYanDan/bg/item1/number1:");
+        s.WaitFor("TC_JingYanDan/bg/Level: 11");
+        // Holding the up arrow raises the target level every 0.15 s; the release clicks it once more.
+        Assert.True(GameClient.Press("UIWuJiang/BG/TC_JingYanDan/bg/Level/BtnUp", 0.5f));
+        s.WaitFor("TC_JingYanDan/bg/Level: 15");
         s.Click("UIWuJiang/BG/TC_JingYanDan/bg/BtnQueRen");
         s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
-        Assert.True(UnityEngine.UnityHost.RunUntil(() => PawnManager.MainPlayer.FindPlayer(381).Level > 10, 10));
+        Assert.True(UnityEngine.UnityHost.RunUntil(() => PawnManager.MainPlayer.FindPlayer(381).Level == 15, 10));
         var use = s.Server.Received.OfType<UseItem_C2S>().Single();
         Assert.Equal(381, use.TargetWuJiangID);
         Assert.Equal(40, use.Count);
         Assert.Equal(381, s.Server.Received.OfType<UseItemWithYuanbao_C2S>().Single().TargetWuJiangID);
-        Assert.Equal(0, s.Server.Money(10002));
+        // 40 pills of 100 exp and 200 yuanbao of 10 exp make the 6000 exp from level 10 to 15.
+        Assert.Equal(800, s.Server.Money(10002));
     }
 
     static GameSession WarFlags(string stones)

@@ -24,7 +24,14 @@ public class SessionJobs
         Assert.Contains("label UILogin/BG1/version: 版本：1.0.0", s.Screen);
         Assert.Equal("Local", SUILoginPanel.currentSelectItem.Name);
         Assert.Equal(s.Server.Port, SUILoginPanel.currentSelectItem.Port);
-        UnityHost.PressKey(KeyCode.Escape);
+        // Sent to the background the app slows to 1 fps and mutes; back, it runs at 30 with sound.
+        GameClient.Pause(true);
+        Assert.Equal(1, Application.targetFrameRate);
+        Assert.False(SUISheZhiPanel.YinYue);
+        GameClient.Pause(false);
+        Assert.Equal(30, Application.targetFrameRate);
+        Assert.True(SUISheZhiPanel.YinYue);
+        Assert.True(GameClient.Key("Escape"));
         s.WaitFor("確定要退出遊戲嗎？");
         s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
         Assert.True(UnityHost.IsStopped);

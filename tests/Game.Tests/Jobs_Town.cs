@@ -8,12 +8,7 @@ public class TownJobs
 {
     const string Ok = "GUI/pre_TC01(Clone)/bg/BtnQueRen", Tip = "label GUI/pre_TC02(Clone)/bg/Tips: ";
 
-    // A tap on the town's ground where the world point shows on screen.
-    static void TapGround(float x, float z)
-    {
-        var p = Camera.main.WorldToScreenPoint(new Vector3(x, 0, z));
-        Assert.True(GameClient.ClickScreen(new Vector2(p.x, p.y)));
-    }
+    static void TapGround(float x, float z) { Assert.True(GameClient.Tap(x, z)); }
 
     static bool Near(Vector3 a, float x, float z) { return Mathf.Abs(a.x - x) < 0.5f && Mathf.Abs(a.z - z) < 0.5f; }
 
@@ -38,17 +33,18 @@ public class TownJobs
         Assert.Empty(UnityHost.Errors);
     }
 
+    // NPCs by their model's name (NPCConfig.NPCMoXingZiYuan).
     [Theory]
-    [InlineData(ENPCFucType.ENPCFT_Talk, "== UINPC")]
-    [InlineData(ENPCFucType.ENPCFT_Bag, "== UIGuoKu")]
-    [InlineData(ENPCFucType.ENPCFT_Task, "== UIRenWu")]
-    [InlineData(ENPCFucType.ENPCFT_Store, "== UIAllShangRen")]
-    [InlineData(ENPCFucType.ENPCFT_ZhanLiuJiang, "功能尚未開放")]
-    public void J07_ClickNpcWalksThereAndOpensItsFunction(ENPCFucType fuc, string shown)
+    [InlineData(ENPCFucType.ENPCFT_Talk, "NPC_shuoshu", "== UINPC")]
+    [InlineData(ENPCFucType.ENPCFT_Bag, "NPC_guoku", "== UIGuoKu")]
+    [InlineData(ENPCFucType.ENPCFT_Task, "NPC_renwu", "== UIRenWu")]
+    [InlineData(ENPCFucType.ENPCFT_Store, "NPC_shangren", "== UIAllShangRen")]
+    [InlineData(ENPCFucType.ENPCFT_ZhanLiuJiang, "NPC_zhanliujiang", "功能尚未開放")]
+    public void J07_ClickNpcWalksThereAndOpensItsFunction(ENPCFucType fuc, string model, string shown)
     {
         using var s = GameSession.InTown();
         var npc = PawnManager.Instance.FindNPC(fuc);
-        Assert.True(UICamera.Click(npc.gameObject));
+        Assert.True(GameClient.Click(model));
         s.WaitFor(shown, 10);
         Assert.True(Vector3.Distance(PawnManager.MainPlayer.transform.position, npc.transform.position) < 2);
     }
@@ -60,7 +56,8 @@ public class TownJobs
         TapGround(4, 15);
         s.WaitFor("label NameManager/Bot Two/");
         var bot = PlayerPawnManager.FindOtherPlayer("bot1");
-        Assert.True(UICamera.Press(bot.gameObject, true));
+        // A long press shows the player's card; the click that follows the release does nothing more.
+        Assert.True(GameClient.Press("Bot One", 1));
         s.WaitFor("label TC_PlayerInfo(Clone)/bg/PlayerName: Bot One", 10);
         Assert.Contains("label TC_PlayerInfo(Clone)/zhandouli: 2000", s.Screen);
         s.Click("TC_PlayerInfo(Clone)/BtnFriend");
