@@ -1,5 +1,6 @@
 // The engine's part of the start: builds the login scene that Unity would load from the scene file, and drives
-// the UI the way a person does (click, type, wait, read the screen). Used by Program and by the tests.
+// the UI and the world the way a person does (click, press, tap, type, keys, pause, wait, read the screen). Used
+// by Program and by the tests.
 using System;
 using System.IO;
 using UnityEngine;
