@@ -297,6 +297,7 @@ public class BattleTest
             // SkillGrowing is a percentage, so 25 becomes 0.25.
             pd.DamAddFactorPer = FubenManager.SelectWorldBoss.SkillGrowing / 100.0f;
         }
+        BattleStage.AllMonsterDead = false;
     }
     
     #endregion

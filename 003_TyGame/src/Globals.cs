@@ -123,11 +123,16 @@ public class Globals : MonoBehaviour
         ShowLogin();
     }
 
-    // Loads the notice icons (HuodongManager.GongGaoData.ItemIconList): new versions are fetched from the
-    // tools address and kept in PlayerPrefs as hex text, the others come from PlayerPrefs.
+    // Loads the activity notices (HuodongManager.GongGaoData, JSON from the tools address), then their icons
+    // (ItemIconList): new versions are fetched from the tools address and kept in PlayerPrefs as hex text, the
+    // others come from PlayerPrefs.
     public static IEnumerator RequestGongGaoData()
     {
         SUIGongGaoPanel.Started = true;
+        WWW data = new WWW(Configs.Instance.ToolsUrl + "GongGao/GongGaoData");
+        yield return data;
+        if (string.IsNullOrEmpty(data.error) && !string.IsNullOrEmpty(data.text))
+            HuodongManager.GongGaoData = LitJson.JsonMapper.ToObject<GongGaoReturn>(data.text);
         string changed = SUIGongGaoPanel.IconVersionCheck();
         var names = changed.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
         if (HuodongManager.GongGaoData == null || HuodongManager.GongGaoData.ItemIconList == null)

@@ -3,13 +3,14 @@ using UnityEngine;
 using ixtador;
 using Ty;
 
-// The store NPC's list of merchants; each button opens SUIShangrenPanel on that shop.
+// The store NPC's list of merchants; each button opens SUIShangrenPanel on that shop, and the mall button the mall.
 [PanelAttribute("UIAllShangRen")]
 public class SUIAllShangrenPanel : SUIPanelMobile
 {
     static readonly ShopType[] Shops = { ShopType.Heishi, ShopType.Rongyu, ShopType.Zizhong, ShopType.ShiLian, ShopType.Gongxian, ShopType.ShengWang };
 
     UIButton UIButton_BtnClose;
+    UIButton UIButton_BtnShangCheng;
     UIButton[] _btnShops = new UIButton[Shops.Length];
 
     protected override void Awake()
@@ -17,6 +18,8 @@ public class SUIAllShangrenPanel : SUIPanelMobile
         base.Awake();
         UIButton_BtnClose = this.GetComponentInChilds<UIButton>("BG/BtnClose");
         UIButton_BtnClose.Clicked += UIButton_BtnClose_Clicked;
+        UIButton_BtnShangCheng = this.GetComponentInChilds<UIButton>("BG/Grid/BtnShangCheng");
+        UIButton_BtnShangCheng.Clicked += UIButton_BtnShangCheng_Clicked;
         for (int i = 0; i < Shops.Length; i++)
         {
             _btnShops[i] = this.GetComponentInChilds<UIButton>("BG/Grid/Btn" + Shops[i]);
@@ -28,6 +31,7 @@ public class SUIAllShangrenPanel : SUIPanelMobile
     protected override void OnDestroy()
     {
         UIButton_BtnClose.Clicked -= UIButton_BtnClose_Clicked;
+        UIButton_BtnShangCheng.Clicked -= UIButton_BtnShangCheng_Clicked;
         foreach (var btn in _btnShops)
             btn.Clicked -= BtnShop_Clicked;
         base.OnDestroy();
@@ -36,6 +40,12 @@ public class SUIAllShangrenPanel : SUIPanelMobile
     void UIButton_BtnClose_Clicked(GameObject go)
     {
         ClosePanel();
+    }
+
+    void UIButton_BtnShangCheng_Clicked(GameObject go)
+    {
+        EnableClosePanel = this;
+        SUIManager.Instance.ShowUIPanel(typeof(SUIShangChengPanel));
     }
 
     void BtnShop_Clicked(GameObject go)

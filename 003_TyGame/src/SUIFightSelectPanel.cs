@@ -1013,6 +1013,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
                             if (_listFightPawns.Count < 3)
                             {
                                 SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(10000074), SUIAnchorType.Center);
+                                _isClickedBtnFight = false;
                             }
                             else
                             {

@@ -490,7 +490,6 @@ public partial class SUIWuJiangPanel : SUIPanelMobile
 
         EventManager.UnSubscribe((SCEvent)SCEvent.Wujiang_ExpUp, HandleWujiangLevelUp);
         EventManager.UnSubscribe((SCEvent)SCEvent.Wujiang_JinJie, HandleRefreshJinjie);
-        EventManager.UnSubscribe((SCEvent)SCEvent.Wujiang_JinJie, HandleRefreshJinjie);
         EventManager.UnSubscribe((SCEvent)(SCEvent.Wujiang_LevelUp), HandleWujiangLevelUp);
 
         _prefabWjType = null;

@@ -275,17 +275,16 @@ public partial class SUIWuJiangPanel : SUIPanelMobile
         ChangePawn(1);
     }
 
-    // Steps through the player's heroes (wrapping), at most once per ChangePawnTime.
+    // Steps through the roster's heroes in its order (wrapping), at most once per ChangePawnTime.
     void ChangePawn(int step)
     {
         if (Time.time - _tempChangePawnTime < ChangePawnTime)
             return;
         _tempChangePawnTime = Time.time;
-        List<PawnObj> players = PawnManager.MainPlayer.GetPlayers();
-        if (players == null || players.Count == 0)
+        SUIDianJiangTaiPanel roster = SUIDianJiangTaiPanel.Instance;
+        if (roster == null)
             return;
-        int index = players.IndexOf(_pawn);
-        _pawn = players[((index + step) % players.Count + players.Count) % players.Count];
+        _pawn = step < 0 ? roster.GetPrePawn(_pawn.PawnID, -step) : roster.GetNextPawn(_pawn.PawnID, step);
         _currentItem = null;
         ComponentExtention.SetActiveByNGUITools(UnityEngine_Transform_trItemInfo, false, true);
         InitWujiangYuanFen();

@@ -625,7 +625,6 @@ public partial class SUIWuJiangPanel : SUIPanelMobile
             ixtador.ZhuangbeiLevelupAllDone_S2C.Received += new ixtador.ZhuangbeiLevelupAllDone_S2C.ReceiveHandler(ZhuangbeiLevelupAllDone_S2C_Received);
 
         EventManager.Subscribe(SCEvent.Wujiang_JinJie, HandleRefreshJinjie);
-        EventManager.Subscribe(SCEvent.Wujiang_JinJie, HandleRefreshJinjie);
         // A snapshot of usable experience items taken once per panel. Both configs are
         // null-checked in the first filter so the second filter can read their fields. Items
         // gained later are not added here.

@@ -10,7 +10,7 @@ public class UIItemWidget : SGMonoBehaviour
     public Action<UIItemWidget, bool> OnPress;
     public Action<UIItemWidget> OnSelect;
 
-    public ItemInfoConfig m_ItemInfo;
+    public ItemInfoConfig m_ItemInfo = new ItemInfoConfig(); // as Unity's serializer makes it on a new widget
     public ItemAttribConfig m_ItemAttrib;
 
     public Item Item { get; private set; }
@@ -79,9 +79,10 @@ public class UIItemWidget : SGMonoBehaviour
     public void InitItemWidget(Item item)
     {
         Item = item;
-        m_ItemInfo = item == null ? null : (item.ItemInfoConfig ?? DataTemplate<ItemInfoConfig>.GetData(item.TemplateID, item.Quality));
+        ItemInfoConfig info = item == null ? null : (item.ItemInfoConfig ?? DataTemplate<ItemInfoConfig>.GetData(item.TemplateID, item.Quality));
+        m_ItemInfo = info ?? new ItemInfoConfig(); // a blank cell keeps the default instance, as on a new widget
         m_ItemAttrib = item == null ? null : (item.ItemAttributeConfig ?? DataTemplate<ItemAttribConfig>.GetData(item.TemplateID, item.Level));
-        if (m_ItemInfo == null)
+        if (info == null)
         {
             Clear();
             return;

@@ -120,6 +120,7 @@ namespace GameServer
                 if (path.EndsWith("serverlist")) body = ServerList();
                 else if (path.EndsWith("gonggao")) body = Encoding.UTF8.GetBytes(Seed.TryGetValue("Notice", out var n) ? n : "");
                 else if (path.EndsWith("Auth.aspx")) body = Encoding.UTF8.GetBytes(PayAuth(ctx.Request));
+                else if (path.Contains("/GongGao")) body = GongGao(path);
                 else { ctx.Response.StatusCode = 404; body = new byte[0]; }
                 ctx.Response.OutputStream.Write(body, 0, body.Length);
                 ctx.Response.Close();

@@ -78,6 +78,9 @@ public sealed class GameSession : IDisposable
         ixtador.GuildManager.LogOutClearData();
         NoobGuideManager._dicNoobGuide.Clear();
         typeof(PlayerCamera).GetProperty("MainCamMode").SetValue(null, null);
+        SUIGongGaoPanel.Started = false;
+        SUIGongGaoPanel.IconDataList.Clear();
+        SUIMainHUDPanel.IsShowHuoDongGonggao = true;
         UnityHost.Reset();
     }
 }

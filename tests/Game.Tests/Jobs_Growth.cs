@@ -28,14 +28,15 @@ public class BagJob
     [Fact]
     public void TabsShowOnlyTheirKind()
     {
-        using var s = GameSession.InTown("Item.900100=3");
+        using var s = GameSession.InTown("Item.900100=3", "Item.34001=2");
         s.Click("UIMainHUD/Buttons/BtnGuoku");
-        s.WaitFor(Slot + "/ItemNumber: 3");
+        s.WaitFor("ItemGrid/ItemSlot001/ItemNumber: ");
         s.Click("UIGuoKu/BG/bg2/Buttons/BtnSuiPian");
         GameClient.Wait(0.5f);
         Assert.DoesNotContain(Slot, s.Screen);
         s.Click("UIGuoKu/BG/bg2/Buttons/BtnXiaoHaoPin");
-        s.WaitFor(Slot + "/ItemNumber: 3");
+        s.WaitFor("/ItemNumber: 3");
+        s.WaitFor("/ItemNumber: 2");
         Assert.Empty(UnityHost.Errors);
     }
 }

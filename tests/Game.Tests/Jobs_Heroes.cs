@@ -134,6 +134,7 @@ public class HeroJobs
         s.WaitFor(heroes + "#3/Bt");
         s.Click(heroes + "/Bt");
         s.Click(heroes + "#2/Bt");
+        s.Click("UIFightSelect/BtBegin"); // two heroes: refused, and Begin must answer again
         s.Click(heroes + "#3/Bt");
         s.Click("UIFightSelect/BtBegin");
         s.WaitFor("input UIDianJiangTai/TC_name/Input");

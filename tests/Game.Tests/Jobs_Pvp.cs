@@ -149,6 +149,7 @@ public class WorldBossJobs
     public void BossFightDamageIsReported()
     {
         using var s = OpenBoss(50000);
+        BattleStage.AllMonsterDead = true; // as any won fight before leaves it
         s.Click("UIShiJieBoss/bg/Fight/BtnTiaoZhan");
         s.WaitFor("== UIFightSelect");
         foreach (var slot in new[] { "", "#2", "#3" })
@@ -157,6 +158,7 @@ public class WorldBossJobs
         s.WaitFor("== UIBattleResult", 120);
         Assert.Single(s.Server.Received.OfType<ShiJieBossFightRequest_C2S>());
         long damage = s.Server.Received.OfType<ShiJieBossFightResult_C2S>().Single().Damage;
+        Assert.True(damage > 0);
         Assert.Equal(50000 - damage, s.Server.State<ShiJieBoss>().BossCurHP);
         Assert.Equal(1, s.Server.State<UserShiJieBoss>().TiaoZhanCiShu);
     }

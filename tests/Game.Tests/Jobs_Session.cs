@@ -97,13 +97,21 @@ public class SessionJobs
     [Fact]
     public void J05_NoticeShowsServerTextAtLoginAndFromHud()
     {
-        using var s = AtLogin("UserInfo_S2C.Name=Hero", "Notice=Server upkeep at noon.");
+        using var s = AtLogin("UserInfo_S2C.Name=Hero", "Notice=Server upkeep at noon.", "GongGao.1=2|Drops|Double drops|All week|Stages drop twice|Daily");
         const string text = "label TC_GongGao(Clone)/BG/BGXiTong/Scroll View/XiTongText: Server upkeep at noon.";
         s.WaitFor(text);
+        // The activity notices and their pictures load while the login notice shows.
+        Assert.True(UnityEngine.UnityHost.RunUntil(() => SUIGongGaoPanel.IconDataList.Count == 1, 10));
         s.Click("TC_GongGao(Clone)/BG/BtnQueRen");
         GameClient.Wait(0.2f);
         Assert.DoesNotContain("TC_GongGao", s.Screen);
         s.Click(Quick);
+        // The activity notices open on the first HUD: a tab per notice, its text on a click.
+        s.WaitFor("UIGongGao/bg/ScrollView/Grid/Item000/bg/info: Drops");
+        s.Click("UIGongGao/bg/ScrollView/Grid/Item000/bg");
+        s.WaitFor("UIGongGao/bg/wenzi/Label1: Double drops");
+        Assert.Contains("UIGongGao/bg/wenzi/ScrollView/Label3: Stages drop twice", s.Screen);
+        s.Click("UIGongGao/bg/BtnClose");
         s.WaitFor("== UIMainHUD");
         s.Click("UIMainHUD/Buttons/BtnGongGao");
         s.WaitFor(text);

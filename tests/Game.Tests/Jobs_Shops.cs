@@ -146,8 +146,7 @@ public class TavernJob
     }
 }
 
-// Nothing in the code opens the mall (the HUD's ShangCheng button walks to the merchants' NPC instead), so it stays
-// an orphan: SUIManager.ShowUIPanel is its only entry.
+// The HUD's ShangCheng button walks to the store NPC, whose merchants list opens the mall.
 public class MallJob
 {
     const string Slot = "UIShangCheng/BG/ShangCheng/Scroll View/ItemGrid/ItemSlot0/BtnItem", Buy = "UIShangCheng/BG/ItemBuy/";
@@ -155,7 +154,9 @@ public class MallJob
     static GameSession OpenMallAndPickTwo(params string[] seed)
     {
         var s = GameSession.InTown(seed);
-        SUIManager.Instance.ShowUIPanel(typeof(SUIShangChengPanel));
+        s.Click("UIMainHUD/Buttons/BtnShangCheng");
+        s.WaitFor("== UIAllShangRen");
+        s.Click("UIAllShangRen/BG/Grid/BtnShangCheng");
         s.WaitFor(Slot + "/Price: 300");
         s.Click(Slot);
         s.Click(Buy + "bg1/Sell/BtnJianTouUp");
