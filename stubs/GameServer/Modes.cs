@@ -144,6 +144,7 @@ namespace GameServer
                     var f = Ladder.FirstOrDefault(x => x.fubenID == ladderFloor);
                     if (f == null) Ladder.Add(f = new LadderFuben { fubenID = ladderFloor });
                     f.CurStar = m.StarNum; f.RecordStar = Math.Max(f.RecordStar, m.StarNum);
+                    Reward(s, N(Row("LadderfubenConfig", "ID", ladderFloor), "QingLiJiangLi")); // the floor's clear reward, shown on the result panel
                     if (ladderFloor % 3 == 0) buffOffer = Table("LadderBuffConfig").OrderBy(r => rng.Next()).Take(3).Select(r => N(r, "ID")).ToList();
                 }
                 ladderFloor = 0;

@@ -61,6 +61,7 @@ namespace GameServer
                 int mine = MyRank;
                 if (m.IsWin && o.JingjichangPaiming < mine) { Set1(s, "JingJiChangPaiMing", o.JingjichangPaiming); o.JingjichangPaiming = mine; }
                 Gain(s, 10006, m.IsWin ? SeedInt("ArenaWinRongyu", 20) : SeedInt("ArenaLoseRongyu", 5));
+                Reward(s, Canshu(m.IsWin ? 301 : 304, 0)); // the drop the result panel shows (CommonConfig Jingjichang_*DropID)
                 Bump("ArenaJifen", m.IsWin ? 2 : 1);
                 ArenaLog.Insert(0, new ArenaJiluWithTargetUserInfo { Jilu = new ArenaJilu { Time = DateTime.Now.Ticks, TargetPlayerID = arenaTarget, IsWin = m.IsWin, IsAttack = true }, TargetUserInfo = o.UserInfo, Paiming = o.JingjichangPaiming });
                 arenaTarget = null;

@@ -20,6 +20,17 @@ static class Modes
         s.Click("UIFightSelect/BtBegin");
         s.WaitFor(shown);
     }
+
+    // Deploys on auto and fights to the end: the result panel shows a win (no defeat sign) and the reward line.
+    public static void FightToResult(this GameSession s, string reward)
+    {
+        s.WaitFor("UIFightSelect/BtnAuto");
+        s.Click("UIFightSelect/BtnAuto");
+        s.Click("UIFightSelect/BtBegin");
+        s.WaitFor("UIBattleResult/BackGround/BtQueRen", 90);
+        Assert.Contains("UIBattleResult/BackGround/GridItem/" + reward, s.Screen);
+        Assert.DoesNotContain("UIBattleResult/BackGround/BattleResult/fu/", s.Screen);
+    }
 }
 
 public class TrainingGroundJobs
@@ -51,6 +62,7 @@ public class TrainingGroundJobs
         s.Click("UIEnemyInfo/bg/BtnNext");
         s.PickThreeAndBegin(shown);
         Assert.Contains(s.Server.Received.OfType<BattleRequest_C2S>().Single().FuBenID, new[] { 30001, 30004 });
+        if (fought == 0) s.FightToResult("pre_item_vs(Clone)/ItemNumber: 100");
     }
 
     [Fact]
@@ -82,6 +94,8 @@ public class BiographyJobs
         var req = s.Server.Received.OfType<BattleRequest_C2S>().Single();
         Assert.Equal(270003, req.FuBenID);
         Assert.Equal(3, req.WujiangIDList.Count);
+        s.FightToResult("pre_item_vs(Clone)/ItemNumber: 100");
+        Assert.True(s.Server.Received.OfType<BattleResult_C2S>().Single().Result);
     }
 
     [Theory]
@@ -128,6 +142,7 @@ public class HeroChallengeJobs
         s.Click("UIEnemyInfo/bg/BtnNext");
         s.PickThreeAndBegin();
         Assert.Equal(31001, s.Server.Received.OfType<BattleRequest_C2S>().Single().FuBenID);
+        s.FightToResult("pre_item_vs(Clone)/ItemNumber: 100");
     }
 }
 
@@ -144,6 +159,7 @@ public class ExpeditionJobs
         s.Click("UIEnemyInfo/bg/BtnNext");
         s.PickThreeAndBegin();
         Assert.Equal(3, s.Server.Received.OfType<GuoguanZhanjiangRequest_C2S>().Single().WujiangIDList.Count);
+        s.FightToResult("pre_item_get(Clone)/bg/ItemNumber: 100");
     }
 
     [Theory]
@@ -179,6 +195,7 @@ public class TrialTowerJobs
         s.Click("UITa/TC_Select/Item2/BtnTiaoZhan2");
         s.PickThreeAndBegin();
         Assert.Equal(600001, s.Server.Received.OfType<LadderFubenBattleRequest_C2S>().Single().FuBenID);
+        s.FightToResult("pre_item_get(Clone)/bg/ItemNumber: 50");
     }
 
     [Theory]

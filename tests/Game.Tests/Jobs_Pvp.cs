@@ -59,10 +59,11 @@ public class PlunderJobs
         s.WaitFor("UIFightSelect/BtnAuto");
         s.Click("UIFightSelect/BtnAuto");
         s.Click("UIFightSelect/BtBegin");
-        s.WaitFor("== UIBattleResult", 60);
+        s.WaitFor("UIBattleResult/BackGround/BtQueRen", 60);
         var target = s.Server.Received.OfType<LueduoRequest_C2S>().Single().TargetUserID;
         Assert.Contains(target, new[] { "bot1", "bot2" });
-        Assert.Single(s.Server.Received.OfType<LueduoResult_C2S>());
+        // The panel shows the outcome: the defeat sign only after a lost raid.
+        Assert.Equal(!s.Server.Received.OfType<LueduoResult_C2S>().Single().Result, s.Screen.Contains("BattleResult/fu/BtnPowerUP"));
         Assert.Equal(target, s.Server.LueduoLog.Single().Jilu.TargetPlayerID);
         Assert.Equal(1, s.Server.State<UserInfo2_S2C>().LueduoCount);
         Assert.Equal(55, s.Server.State<UserInfo2_S2C>().Xingdongli);
@@ -109,7 +110,9 @@ public class ArenaJobs
         foreach (var slot in new[] { "", "#2", "#3" })
             s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)" + slot + "/Bt");
         s.Click("UIFightSelect/BtBegin");
-        s.WaitFor("== UIBattleResult", 150);
+        s.WaitFor("UIBattleResult/BackGround/BtQueRen", 150);
+        // The result panel lists the arena drop (CommonConfig Jingjichang_ShengliDropID/ShibaiDropID) that the server grants.
+        Assert.Contains("UIBattleResult/BackGround/GridItem/pre_item_vs(Clone)/ItemNumber: 100", s.Screen);
         var request = s.Server.Received.OfType<RequestArenaFight_C2S>().Single();
         Assert.Equal("bot1", request.targetID);
         var result = s.Server.Received.OfType<ArenaFightResult_C2S>().Single();
