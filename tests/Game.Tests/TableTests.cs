@@ -72,4 +72,26 @@ public class TableTests
         Assert.NotNull(DataTemplate<zhandouchushiweizhi>.GetData(22));
         Assert.Equal(1, DataTemplate<UserConfig>.GetData(1).ID);
     }
+
+    // Every hero reaches every level up to the highest rank's cap, with stats that grow, a name, its soul stone,
+    // and the first battle's fixed heroes and foes exist; every gold-draw hero and stage recruit is a hero.
+    [Fact]
+    public void HeroesHaveRowsUpToTheLevelCap()
+    {
+        ShippedTablesLoadWithNoRowLost();
+        int cap = DataTemplate<UserConfig>.GetAllData().Max(u => u.WujiangMaxLevel);
+        Assert.NotNull(DataTemplate<PawnUpdateConfig>.GetData(cap));
+        foreach (var hero in DataTemplate<PawnInfoConfig>.GetAllData().Where(p => DataTemplate<AssistInfoConfig>.GetData(p.ID, 1) == null))
+        {
+            for (int level = 1; level <= cap; level++) Assert.True(DataTemplate<PawnAttribConfig>.GetData(hero.ID, level) != null, hero.ID + " at " + level);
+            Assert.True(DataTemplate<PawnAttribConfig>.GetData(hero.ID, cap).MaxHP > DataTemplate<PawnAttribConfig>.GetData(hero.ID, 1).MaxHP, hero.ID + " grows");
+            Assert.False(string.IsNullOrEmpty(DataTemplate<NameConfig>.GetData(hero.Name)?.Zhongwen), hero.ID + " name");
+            Assert.NotNull(DataTemplate<ItemDaojuConfig>.GetData(hero.HunBoDan));
+            Assert.NotNull(DataTemplate<Lunhui>.GetData(hero.ID, 1));
+            Assert.NotNull(DataTemplate<jinjie>.GetData(hero.ID, 1));
+        }
+        foreach (int id in new[] { 101, 399, 201, 202, 301, 102, 105, 1, 25, 32, 72 }) Assert.NotNull(DataTemplate<PawnInfoConfig>.GetData(id));
+        foreach (var drop in DataTemplate<ItemDropWujiangConfig>.GetAllData()) Assert.NotNull(DataTemplate<PawnInfoConfig>.GetData(drop.DiaoLaWuJiangID));
+        foreach (var stage in DataTemplate<FubenConfig>.GetAllData().Where(f => f.KeZhaomuWujiang > 0)) Assert.NotNull(DataTemplate<PawnInfoConfig>.GetData(stage.KeZhaomuWujiang));
+    }
 }
