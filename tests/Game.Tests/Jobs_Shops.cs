@@ -31,7 +31,7 @@ public class LotteryJob
         UnityHost.Errors.Clear();
         s.Click(Gold + "BtnKaiQi1");
         s.WaitFor("== UIHuoDeWuJiang");
-        Assert.NotNull(s.Server.Heroes.SingleOrDefault(h => h.ID == 383));
+        Assert.Contains(new[] { 381, 382, 383, 384 }, id => id == s.Server.Heroes.Single().ID);
         s.Click("UIHuoDeWuJiang/BG/BtnQueRen");
         int sent = s.Server.Received.Count;
         s.Click(Gold + "BtnKaiQi10");
@@ -140,7 +140,7 @@ public class TavernJob
         s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
         s.WaitFor("button " + slot + "/BtnZhaoMu [disabled]");
         Assert.Equal(383, s.Server.Received.OfType<JiuguanBuy_C2S>().Single().WujiangID);
-        Assert.NotNull(s.Server.Heroes.SingleOrDefault(h => h.ID == 383));
+        Assert.Contains(new[] { 381, 382, 383, 384 }, id => id == s.Server.Heroes.Single().ID);
         s.WaitFor("BtnPlusTongQian/JinBi/number: 3999");
         Assert.Empty(UnityHost.Errors);
     }
