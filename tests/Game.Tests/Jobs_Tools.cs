@@ -139,6 +139,20 @@ public class ToolsJobs
     }
 
     [Fact]
+    public void J61_AfterTheFirstBattleTheTownPlaysTheNextGroupFromItsTableRows()
+    {
+        using var s = GameSession.InTown("UserInfo2_S2C.Xinshouzhiyin=3");
+        s.WaitFor("主公初臨戰陣，這位將軍願追隨主公！");
+        Assert.Equal(NoobGuideGroup.HuodeXiaoJiao, GameLogic.CurNoobGroup);
+        s.Click("UIHighLight/pre_TCGuanKaLabel(Clone)/BtnEnter");
+        s.WaitFor("末將願為主公效犬馬之勞！");
+        s.Click("UIHighLight/pre_TCGuanKaLabel(Clone)/BtnEnter");
+        Assert.True(UnityHost.RunUntil(() => s.Server.Received.OfType<UpdateXinshouzhiyin_C2S>().Any(), 5));
+        Assert.Equal((long)NoobGuideGroup.HuodeXiaoJiao, s.Server.Received.OfType<UpdateXinshouzhiyin_C2S>().Single().Step);
+        NoErrors();
+    }
+
+    [Fact]
     public void J61_APlayerWithEveryGroupDoneGetsNoGuide()
     {
         using var s = GameSession.InTown("UserInfo2_S2C.Xinshouzhiyin=-1");
