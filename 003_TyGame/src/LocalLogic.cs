@@ -42,8 +42,8 @@ public class LocalLogic
                 switch (CurGameState)
                 {
                     case GameState.GAME_IN_Public:
-                        player.InitPublicScene();
                         NPCManager.LoadAllNPCInMap(SceneManager.SceneName);
+                        player.InitPublicScene();
                         break;
                     case GameState.GAME_IN_FuBen_TEAM:
                         player.InitFubenGameTeam();

@@ -930,6 +930,14 @@ public class PlayerCamera : MonoBehaviour
         }
     }
 
+    // The camera object outlives scenes; the modes of the scene left behind are dropped, not re-entered.
+    void OnLevelWasLoaded(int level)
+    {
+        if (MainCamMode != null) MainCamMode.m_Activated = false;
+        MainCamMode = null;
+        m_prevModes.Clear();
+    }
+
     // A mode is entered once a target exists to look at; until then it waits.
     void Enter(CameraMode mode)
     {
