@@ -49,6 +49,8 @@ public class SUIPanelMobile : SGMonoBehaviour
     {
         if (this == null)
             return;
+        if (EnableClosePanel == this)
+            EnableClosePanel = null;
         if (SUIManager.Instance != null)
             SUIManager.Instance.Forget(this);
         if (m_showOnClose != null)
@@ -65,6 +67,8 @@ public class SUIPanelMobile : SGMonoBehaviour
     public void SetActiveByNGUITools(bool active = true, bool includeChildren = false)
     {
         ComponentExtention.SetActiveByNGUITools(gameObject, active, includeChildren);
+        if (active)
+            CloseEnableClosePanel();
     }
 
     public void HidePanel()
@@ -75,8 +79,20 @@ public class SUIPanelMobile : SGMonoBehaviour
 
     public void ShowPanel()
     {
-        if (this != null)
-            gameObject.SetActive(true);
+        if (this == null)
+            return;
+        gameObject.SetActive(true);
+        CloseEnableClosePanel();
+    }
+
+    // A panel that set EnableClosePanel and then showed its parent again closes as the parent shows.
+    void CloseEnableClosePanel()
+    {
+        SUIPanelMobile panel = EnableClosePanel;
+        if (panel == null || panel == this)
+            return;
+        EnableClosePanel = null;
+        panel.ClosePanel();
     }
 
     // A panel shown while the loading screen is up hides it once the panel is ready.
