@@ -212,6 +212,7 @@ public class ItemManager
 		{
 			AddItem(item2);
 		}
+		EventManager.Notify(SCEvent.Bag_Chang);
 		List<PawnObj> players = PawnManager.MainPlayer.GetPlayers();
 		IEnumerable<Item> enumerable = from item in obj.Items
 		where item.ParentWuJiangID > 0

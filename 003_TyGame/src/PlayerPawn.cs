@@ -913,6 +913,10 @@ public class PlayerPawn : OtherPlayer
 					{
 						propertyInfo.SetValue(this.UserInfo2, obj.PropertyValue, null);
 					}
+					else if (propertyInfo.PropertyType == typeof(bool))
+					{
+						propertyInfo.SetValue(this.UserInfo2, obj.PropertyValue != 0L, null);
+					}
 					else if (propertyInfo.PropertyType == typeof(string))
 					{
 					}
@@ -920,6 +924,7 @@ public class PlayerPawn : OtherPlayer
 				}
 			}
 		}
+		// Each case is the ProtoMember tag of the UserInfo2_S2C field that its event is named for.
 		switch (obj.PropertyID)
 		{
 		case 8:
@@ -927,71 +932,67 @@ public class PlayerPawn : OtherPlayer
 			break;
 		case 9:
 			this.FubenManager.UpdatePlayerMaxfuben((int)obj.PropertyValue);
+			EventManager.Notify(SCEvent.User_MaxFubenId, new object[0]);
 			break;
 		case 12:
 			break;
 		case 13:
-			EventManager.Notify(SCEvent.User_PosRandPointChanged, new object[0]);
+			EventManager.Notify(SCEvent.User_BuyXingdongliNumToday, new object[0]);
 			break;
 		case 14:
 			ItemManager.ItemSlotsNumberChange();
 			EventManager.Notify(SCEvent.User_MaxItemsCount, new object[0]);
 			break;
+		case 15:
 		case 16:
 		case 32:
-			EventManager.Notify(SCEvent.User_SlotChanged, new object[0]);
-			break;
-		case 19:
-			EventManager.Notify(SCEvent.User_ChoujiangLibaoCountChanged, new object[0]);
-			break;
-		case 21:
 			EventManager.Notify(SCEvent.User_QiandaoCountChanged, new object[0]);
 			break;
-		case 22:
-			EventManager.Notify(SCEvent.User_CampType, new object[0]);
+		case 21:
+			EventManager.Notify(SCEvent.User_LueDuoCount, new object[0]);
 			break;
 		case 23:
-			EventManager.Notify(SCEvent.User_MaxFubenId, new object[0]);
-			break;
 		case 29:
-			EventManager.Notify(SCEvent.User_GuildIDChanged, new object[0]);
+		case 34:
+			// A welfare prize (VIP daily pack, newbie gift, online reward) was claimed.
+			EventManager.Notify(SCEvent.UI_LOTTERY_BIG_SUCC, new object[0]);
 			break;
 		case 31:
-			EventManager.Notify(SCEvent.User_FubenPawnNumberChanged, new object[0]);
-			break;
-		case 34:
-			EventManager.Notify(SCEvent.User_Head, new object[0]);
+			EventManager.Notify(SCEvent.User_JunshiJinengChange, new object[0]);
 			break;
 		case 37:
-		case 38:
-			EventManager.Notify(SCEvent.User_ZidongGoumaiZiZhi, new object[0]);
+			EventManager.Notify(SCEvent.User_YuanZhenInfo, new object[0]);
 			break;
 		case 40:
-			EventManager.Notify(SCEvent.HunXiaChoujiangItem_Refresh, new object[0]);
+		case 41:
+			EventManager.Notify(SCEvent.YeKa_MainHUDUpdate, new object[0]);
 			break;
 		case 42:
-			EventManager.Notify(SCEvent.JJC_WinCountReceived, new object[0]);
+			EventManager.Notify(SCEvent.Huodong_LeiJiChongZhi, new object[0]);
 			break;
 		case 44:
 			EventManager.Notify(SCEvent.GuildFubenCishu_Refresh, new object[0]);
 			break;
 		case 47:
-			EventManager.Notify(SCEvent.User_Jingli1_TimeChanged, new object[0]);
+			EventManager.Notify(SCEvent.UserYaoqianshu_Change, new object[0]);
 			break;
 		case 48:
-			EventManager.Notify(SCEvent.JJC_DailyJiangliReceived, new object[0]);
+			EventManager.Notify(SCEvent.Huodong_ZhaocaijinbaoCishu, new object[0]);
 			break;
 		case 50:
 			MingPanManager.RefreshCurMingPanCount((int)obj.PropertyValue);
 			break;
 		case 53:
-			EventManager.Notify(SCEvent.Arena_NoCampjiangCountChanged, new object[0]);
+			EventManager.Notify(SCEvent.Huodong_ChengzhangJiHua, new object[0]);
 			break;
 		case 54:
-			EventManager.Notify(SCEvent.Bianshen_IDChanged, new object[0]);
+			EventManager.Notify(SCEvent.User_GuoGuanZhanJiangResetCiShu, new object[0]);
+			break;
+		case 55:
+			EventManager.Notify(SCEvent.HunXiaChoujiangItem_Refresh, new object[0]);
 			break;
 		case 56:
-			EventManager.Notify(SCEvent.Bianshen_Jifen, new object[0]);
+			EventManager.Notify(SCEvent.Huodong_JiaNianHua, new object[0]);
 			break;
 		}
 	}

@@ -187,7 +187,7 @@ public class SUIPaiHangBangPanel : SUIPanelMobile
         // list is stored.
         DictPHBTime[obj.PaihangbangID] = ServerTime.CurentServerTime;
         // This is raised for every board received, whether or not the panel exists.
-        EventManager.Notify(SCEvent.OpenPaiHangBang, obj.PaihangbangID);
+        EventManager.Notify(SCEvent.User_PaiHangBang, obj.PaihangbangID);
         //服务器有排行榜更新时：如果该排行报为当前显示中的排行榜：立即刷新显示。
         if (Instance != null && (int) CurShowPHBID == obj.PaihangbangID)
         {

@@ -31,9 +31,8 @@ namespace GameServer
 
         void Sign(Session s, bool makeUp)
         {
+            if (!makeUp) Set2(s, "YueQiandaoLingjiangToday", 1); // before the count: the sign-in panel redraws when the count changes
             Add2(s, makeUp ? "YueQiandaoBuqianCishu" : "YueQiandaoCishu", 1); // the client counts signed days as both together
-            if (!makeUp) Set2(s, "YueQiandaoLingjiangToday", 1);
-            s.Send(U2); // the sign-in panel recounts the days on the whole UserInfo2
             var row = Row("lianxudenglu", "ID", SignedDays);
             Reward(s, N(row, "SuiJiJiangLiDiaoLaBiaoID"), N(row, "VIPJiJiShuangBei") > 0 && VipLevel >= N(row, "VIPJiJiShuangBei") ? 2 : 1);
         }
@@ -106,10 +105,12 @@ namespace GameServer
             });
             On<LingquXingdongli_C2S>((s, m) =>
             {
-                string key = "Meal" + DateTime.Now.DayOfYear + "." + DateTime.Now.Hour / 6;
-                if (Count(key) > 0) return;
+                int hour = DateTime.Now.Hour; // the meal (HuodongConfig row) whose hours hold now
+                var row = Table("HuodongConfig").FirstOrDefault(r => hour >= N(r, "KaiShiShiJianDian") && hour < N(r, "JiShuShiJianDian"));
+                string key = "Meal" + DateTime.Now.DayOfYear + "." + N(row, "GuoDongID");
+                if (row == null || Count(key) > 0) return;
                 Bump(key);
-                Add2(s, "Xingdongli", SeedInt("MealXingdongli", 60));
+                Add2(s, "Xingdongli", N(row, "ShuZhi"));
             });
             On<DayDayRechageGetReward_C2S>((s, m) =>
             {
@@ -174,7 +175,6 @@ namespace GameServer
                 var reached = rows.Where(r => done * 100 / all >= N(r, "JinduPerc")).ToList(); // the client sums the reached tiers
                 if (reached.Count == 0 || U2.JiaNianHuaGetReward) return;
                 Set2(s, "JiaNianHuaGetReward", 1);
-                s.Send(U2); // the client takes the bool from the whole UserInfo2
                 foreach (var row in reached) GiveItem(s, N(row, "DropItemID"), N(row, "DropItemNum", 1));
             });
             On<RequestFirstRechargeReward_C2S>((s, m) =>

@@ -142,8 +142,8 @@ namespace GameServer
                 if (roll >= N(row, "TongqianRate1")) k = roll >= N(row, "TongqianRate1") + N(row, "TongqianRate2") ? 3 : 2;
                 int coins = N(row, "Tongqian" + k) > 0 ? N(row, "Tongqian" + k) : N(row, "Tongqian1");
                 Add2(s, "DianjinshouCishu", 1);
+                Gain(s, 10001, coins); // before the total: the money tree shows the coins gained when the total changes
                 Add2(s, "YuanbaohuanjinqianTodayCount", coins);
-                Gain(s, 10001, coins);
             });
         }
     }
