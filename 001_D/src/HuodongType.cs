@@ -94,6 +94,5 @@ public enum HuodongType
 		HuodongType_HuoDongZhongXin = 208,
 		ShuangBeiFanLi = 209,
 		XinchangjingChongzhi = 201,
-		XinRenLJ = 210,
 		YouXiJingCai = 211,
 	}

@@ -1061,7 +1061,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
         CustomGrid_customGridYuanfen.SetActiveByNGUITools(false);
         UIGrid_gridDisplayPawns.SetActiveByNGUITools(true);
 
-        _listCurrentPawns = _listAllPawns.Where(item => item.PawnInfo.MainType == ixtador.Enums.PawnMainType.PMT_Int).ToList();
+        _listCurrentPawns = _listAllPawns.Where(item => item.PawnInfo.MainType == ixtador.Enums.PawnMainType.PMT_Str).ToList();
         RefreshDisplayPawns();
     }
 
@@ -1081,7 +1081,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
         CustomGrid_customGridYuanfen.SetActiveByNGUITools(false);
         UIGrid_gridDisplayPawns.SetActiveByNGUITools(true);
 
-        _listCurrentPawns = _listAllPawns.Where(item => item.PawnInfo.MainType == ixtador.Enums.PawnMainType.PMT_Str).ToList();
+        _listCurrentPawns = _listAllPawns.Where(item => item.PawnInfo.MainType == ixtador.Enums.PawnMainType.PMT_Int).ToList();
         RefreshDisplayPawns();
     }
 

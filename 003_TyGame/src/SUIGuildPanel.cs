@@ -342,7 +342,7 @@ public class SUIGuildPanel : SUIPanelMobile
             case GuildCreateResult.NameDuplicate:
                 SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70013), SUIAnchorType.Center);
                 break;
-            case GuildCreateResult.MoneyNotEnough:
+            case GuildCreateResult.HasGuild:
                 SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70012), SUIAnchorType.Center);
                 break;
             case GuildCreateResult.Success:

@@ -365,7 +365,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
 
         if (QianDaoManager.IsHasXingDongLiLingQuNew())
         {
-            CurShowType = HuodongType.XinRenLJ;
+            CurShowType = HuodongType.XingDongLiLingQu;
             return;
         }
 
@@ -884,7 +884,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
         _listHuoDong.Add(new HuoDong()
         {
             HuoDongID = 11000,
-            HuoDongType = HuodongType.XinRenLJ,
+            HuoDongType = HuodongType.XingDongLiLingQu,
             HuoDongMing = NameManager.FindNameById(100001084),
             HuoDongMiaoShu = NameManager.FindNameById(100001086)
         });
@@ -1124,7 +1124,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
             case HuodongType.ChengZhangJiJin:
             case HuodongType.VipMeiRi:
             case HuodongType.XinRen:
-            case HuodongType.XinRenLJ:
+            case HuodongType.XingDongLiLingQu:
             case HuodongType.ZaiXian:
 
                 // Ranking requests are throttled to once a minute, using static timestamps shared
@@ -3561,7 +3561,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
                         pair.Value.SetTeXiao(false);
                     }
                     break;
-                case HuodongType.XinRenLJ:
+                case HuodongType.XingDongLiLingQu:
                     if (QianDaoManager.IsHasXingDongLiLingQuNew())
                     {
                         pair.Value.SetTeXiao(true);

@@ -165,7 +165,7 @@ public class SUIJoinGuildPanel : SUIPanelMobile
             case GuildCreateResult.NameDuplicate:
                 SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70013), SUIAnchorType.Center); // 创建失败，已有公会用了你起的名字。
                 break;
-            case GuildCreateResult.MoneyNotEnough:
+            case GuildCreateResult.HasGuild:
                 SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70012), SUIAnchorType.Center);
                 break;
             case GuildCreateResult.Success:

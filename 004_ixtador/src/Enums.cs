@@ -117,8 +117,8 @@ namespace ixtador
         [global::ProtoBuf.ProtoEnum(Name = @"NameDuplicate", Value = 3)]
         NameDuplicate = 3,
 
-        [global::ProtoBuf.ProtoEnum(Name = @"MoneyNotEnough", Value = 4)]
-        MoneyNotEnough = 4,
+        [global::ProtoBuf.ProtoEnum(Name = @"HasGuild", Value = 4)]
+        HasGuild = 4,
     }
 
     [global::System.Serializable, ProtoContract(Name = @"GuildExpRewardType")]
