@@ -63,8 +63,12 @@ public class CampaignJobs
     [Fact]
     public void J11_SweepingAStageWithoutThreeStarsRefuses()
     {
-        using var s = GameSession.InTown(Player.Concat(new[] { "Item.36001=2" }).ToArray());
-        OpenStage(s, Stages + "#2");
+        using var s = GameSession.InTown(Player.Concat(new[] { "UserInfo2_S2C.MaxFubenID=10011", "BossFuben.10011=3", "Item.36001=2" }).ToArray());
+        OpenStage(s, Stages + "#2"); // a three-star stage first, then back: the next stage shows its own info
+        s.Click("UIEnemyInfo/bg/BtnBack");
+        GameClient.Wait(0.2f);
+        s.Click(Stages + "#3");
+        s.WaitFor("GuanKaName: 汜水關");
         s.Click("UIEnemyInfo/bg/TC_SaoDang/BtnSaoDang");
         s.WaitFor("三星通關後才能掃蕩");
         Assert.Empty(s.Server.Received.OfType<BattleRequest_C2S>());
@@ -80,8 +84,11 @@ public class CampaignJobs
     [Fact]
     public void J12_BeginWithFewerThanThreeHeroesRefuses()
     {
-        using var s = GameSession.InTown(Player);
+        using var s = GameSession.InTown(Player.Select(x => x.Replace("381=10", "381=12")).ToArray());
         ToLineup(s);
+        s.Click("UIFightSelect/BG/Buttons/BtnWu"); // 武: only the strength hero 381 (Lv12) is listed
+        Assert.True(UnityEngine.UnityHost.RunUntil(() => !s.Screen.Contains(Heroes + "#2/Bt"), 5), s.Screen);
+        Assert.Contains(Heroes + "/Bt/WJLevel: Lv12", s.Screen);
         s.Click(Heroes + "/Bt");
         s.Click("UIFightSelect/BtBegin");
         s.WaitFor("至少需要三名武將出戰");
@@ -111,6 +118,7 @@ public class CampaignJobs
         Assert.Contains("jingyantiao1/shuzi: 50", s.Screen);
         s.Click("UIBattleResult/BackGround/BtQueRen");
         s.WaitFor("== UIMainHUD");
+        s.Open("BtnLianWuChang", "UILianWuChang"); // back in town the HUD walks to an NPC again
         Assert.Equal(10011, s.Server.State<UserInfo2_S2C>().MaxFubenID);
         Assert.Equal(10011, PawnManager.MainPlayer.UserInfo2.MaxFubenID);
         Assert.Equal(3, PawnManager.MainPlayer.FubenManager.GetBossFubenStar(10011));

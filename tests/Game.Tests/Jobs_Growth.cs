@@ -111,6 +111,7 @@ public class StrategistJob
         GameClient.Wait(0.5f);
         Assert.Equal(70001, s.Server.Received.OfType<JunshiJinengQiyong_C2S>().Single().Id);
         Assert.Equal(70001, s.Server.State<UserInfo2_S2C>().JunshiJinengId);
+        Assert.Equal(70001, SkillManager.CurJunshiJineng.ID); // the lineup takes the enabled skill
         Assert.Empty(UnityHost.Errors);
     }
 

@@ -133,6 +133,7 @@ public class RewardJobs
         s.WaitFor(Prize + "\n");
         s.Click(Prize);
         s.WaitFor("YuanBao/number: 240");
+        Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains(Prize + "\n"), 5), s.Screen); // claimed: the button goes
         Assert.Equal(new[] { 400001, 400002 }, s.Server.Received.OfType<GetTaskReward_C2S>().Select(m => m.ID));
         Assert.Single(s.Server.Received.OfType<GetJiaNianHuaJinDuReward_C2S>());
         Assert.Empty(UnityHost.Errors);
@@ -169,7 +170,8 @@ public class RewardJobs
         s.Click("UIHuoDong/TC_YaoQianShu/bg/BtnYao");
         s.WaitFor("JinBi/number: 6000");
         Assert.Contains("YuanBao/number: 90", s.Screen);
-        Assert.Single(s.Server.Received.OfType<YuanbaoHuanJinqian_C2S>());
+        s.Click("UIHuoDong/TC_YaoQianShu/bg/BtnYao"); // a second shake in the same opening
+        Assert.True(UnityHost.RunUntil(() => s.Server.Received.OfType<YuanbaoHuanJinqian_C2S>().Count() == 2, 5));
         Assert.Empty(UnityHost.Errors);
     }
 
@@ -183,9 +185,7 @@ public class RewardJobs
         Assert.DoesNotContain("Item002/BtnLingQu", s.Screen);
         s.Click(Day1);
         s.WaitFor("YuanBao/number: 120");
-        s.Click("UIHuoDong/ScrollView/Grid/Item001"); // the list is redrawn when its tab is shown again
-        s.Click("UIHuoDong/ScrollView/Grid/Item002");
-        Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains(Day1), 5), s.Screen);
+        Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains(Day1), 5), s.Screen); // the list is redrawn after the claim
         Assert.Single(s.Server.Received.OfType<Xinrenlingjiang_C2S>());
         Assert.Empty(UnityHost.Errors);
     }
@@ -202,6 +202,8 @@ public class RewardJobs
         s.Click(Vip1 + "BtnLingQu");
         s.WaitFor("YuanBao/number: 120");
         Assert.Single(s.Server.Received.OfType<LingquVIPMeitianLibao_C2S>());
+        s.Click("UIHuoDong/ScrollView/Grid/Item003"); // the meal-stamina tab lists its own rows
+        s.WaitFor(Vip1 + "Tital: 12:00~14:00");
         Assert.Empty(UnityHost.Errors);
     }
 
