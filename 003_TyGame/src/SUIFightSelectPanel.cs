@@ -1062,7 +1062,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
         CustomGrid_customGridYuanfen.SetActiveByNGUITools(false);
         UIGrid_gridDisplayPawns.SetActiveByNGUITools(true);
 
-        _listCurrentPawns = _listAllPawns.Where(item => item.PawnInfo.MainType == ixtador.Enums.PawnMainType.PMT_Int).ToList();
+        _listCurrentPawns = _listAllPawns.Where(item => item.PawnInfo.MainType == ixtador.Enums.PawnMainType.PMT_Str).ToList();
         RefreshDisplayPawns();
     }
 
@@ -1082,7 +1082,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
         CustomGrid_customGridYuanfen.SetActiveByNGUITools(false);
         UIGrid_gridDisplayPawns.SetActiveByNGUITools(true);
 
-        _listCurrentPawns = _listAllPawns.Where(item => item.PawnInfo.MainType == ixtador.Enums.PawnMainType.PMT_Str).ToList();
+        _listCurrentPawns = _listAllPawns.Where(item => item.PawnInfo.MainType == ixtador.Enums.PawnMainType.PMT_Int).ToList();
         RefreshDisplayPawns();
     }
 
