@@ -1,8 +1,10 @@
 // Stand-in for the game's server: tasks, sign-in, welfare and rewards (J35-J40, J42, J43) from RenWuChengJiuConfig,
 // lianxudenglu, XinrenJiangliConfig, ZaixianJiangliConfig, ZhaocaijinbaoConfig, NewChengzhangjijinConfig,
 // LevelRewardConfig, CarnivalLineConfig and VIPConfig; tasks are seeded as `Task.ID=Xuhao,Data` and gift codes as
-// `GiftCode.CODE=10002:100,900100:1`. Activities whose rewards only the server's activity data knows (HuodongLingqu,
-// the wheel) are marked claimed without a reward.
+// `GiftCode.CODE=10002:100,900100:1`. The server's own activities (the HuodongData type 1 list: cumulative sign-in,
+// level gift, hero collection, recharge, spend, rebate, flash sale, rankings, the wheel) are seeded as
+// `Huodong.ID=Type|Name|Batch:Value:Rewards;...` with Rewards `id*count+id*count` (a currency or an item template);
+// Value is what the row needs (level, yuanbao recharged or spent, hero id, rank) by its type.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -20,6 +22,73 @@ namespace GameServer
         readonly HashSet<string> usedCodes = new HashSet<string>();
         readonly List<int> doneTasks = new List<int>();
         int wheelIndex = -1;
+        public readonly List<int> Meals = new List<int>(), DayDayTaken = new List<int>();
+        DateTime ServerNow { get { return Seed.ContainsKey("ServerHour") ? DateTime.Today.AddHours(SeedInt("ServerHour", 0)) : DateTime.Now; } }
+
+        // The daily recharge: days recharged and the claimed days as the bit mask the client reads (bit i for day i).
+        InitDayDayRechage_S2C DayDay() { return new InitDayDayRechage_S2C { DoneData = Count("RechargeDays"), GetData = DayDayTaken.Aggregate(0L, (b, d) => b | (2L << (d - 1))) }; }
+        public readonly Dictionary<long, HuodongAct> Acts = new Dictionary<long, HuodongAct>();
+        readonly Dictionary<long, long[]> actData = new Dictionary<long, long[]>(); // per activity: claims in a row, last claim time (the client reads it as the last day done, today before any claim)
+
+        public class HuodongAct { public int Type; public string Name; public List<HuodongRow> Rows = new List<HuodongRow>(); }
+        public class HuodongRow { public int Batch, Value; public List<int[]> Rewards = new List<int[]>(); }
+
+        void SeedHuodong(int id, string value)
+        {
+            var v = value.Split('|');
+            var a = Acts[id] = new HuodongAct { Type = int.Parse(v[0]), Name = v.Length > 1 ? v[1] : "" };
+            foreach (var r in (v.Length > 2 ? v[2] : "").Split(';').Where(r => r.Contains(':')))
+            {
+                var c = r.Split(':');
+                a.Rows.Add(new HuodongRow { Batch = int.Parse(c[0]), Value = int.Parse(c[1]), Rewards = (c.Length > 2 ? c[2] : "").Split('+').Where(x => x.Contains('*')).Select(x => x.Split('*').Select(int.Parse).ToArray()).ToList() });
+            }
+        }
+
+        long[] ActData(long id) { if (!actData.TryGetValue(id, out var d)) actData[id] = d = new long[2]; return d; }
+
+        // What a row of the activity needs, as the client compares it (HuodongUserData index 0 for the totals).
+        long ActProgress(long id, HuodongAct a)
+        {
+            switch (a.Type)
+            {
+                case 2: return ActData(id)[0];
+                case 5: case 6: case 8: case 11: return U2.LeiJiChongZhiYuanBaoShu;
+                case 9: case 10: case 13: return Count("SpentYuanbao");
+                default: return Juewei();
+            }
+        }
+
+        HuodongUserData_S2C ActUserData()
+        {
+            return new HuodongUserData_S2C { HuodongUserDataList = Acts.SelectMany(p => new[] { new HuodongUserData { HuodongID = (int)p.Key, DataIndex = 0, DataValue = ActProgress(p.Key, p.Value) }, new HuodongUserData { HuodongID = (int)p.Key, DataIndex = 1, DataValue = ActData(p.Key)[1] != 0 ? ActData(p.Key)[1] : DateTime.Now.Ticks } }).ToList() };
+        }
+
+        // The activity list as the client's HuodongManager parses it: each row in the list its type reads.
+        HuodongData_S2C ActList()
+        {
+            long start = DateTime.Today.AddDays(-1).Ticks, end = DateTime.Today.AddDays(SeedInt("HuodongDays", 7)).Ticks;
+            var acts = Acts.Select(p =>
+            {
+                var a = p.Value;
+                var d = new Dictionary<string, object> { ["HuodongID"] = p.Key, ["Type"] = a.Type, ["Name"] = a.Name, ["Desc"] = a.Name, ["Level"] = 0, ["StartTime"] = start, ["FinishTime"] = end };
+                string list = a.Type == 2 ? "LeijiQiandaoDatas" : a.Type == 3 ? "DengjiLibaoDatas" : a.Type == 4 ? "WujiangShoujiDatas" : a.Type == 5 || a.Type == 6 ? "ChongzhiDatas"
+                    : a.Type == 8 || a.Type == 11 ? "ChongzhiFanliDatas" : a.Type == 9 || a.Type == 10 ? "LeijiXiaohaoDatas" : a.Type == 12 ? "XianshiXianliangDatas"
+                    : new[] { 0, 1, 7, 13, 15 }.Contains(a.Type) ? "PaihangbangDatas" : "SimpleHuodongDatas";
+                d[list] = a.Rows.Select(r =>
+                {
+                    var row = new Dictionary<string, object> { ["Batch"] = r.Batch, ["Dengji"] = r.Value, ["Dang"] = r.Value, ["Xiaohao"] = r.Value, ["WujiangIDList"] = new[] { r.Value },
+                        ["Fan"] = r.Rewards.Select(x => x[1]).FirstOrDefault(), ["StartTime"] = start, ["EndTime"] = end, ["MingciShanxian"] = r.Batch, ["MingciXiaxian"] = r.Value,
+                        ["RewardMoneys"] = r.Rewards.Where(x => IsCurrency(x[0])).Select(x => new { ID = x[0], Count = x[1] }).ToList(),
+                        ["RewardItems"] = r.Rewards.Where(x => !IsCurrency(x[0])).Select(x => new { TemplateId = x[0], Count = x[1], Level = 0, Quality = 1 }).ToList(), ["RewardWujiangs"] = new object[0] };
+                    return row;
+                }).ToList();
+                return d;
+            }).ToList();
+            return new HuodongData_S2C { JsonType = 1, JsonData = System.Text.Json.JsonSerializer.Serialize(new { Huodongs = acts }) };
+        }
+
+        void GrantRow(Session s, HuodongRow r) { foreach (var x in r.Rewards) GiveItem(s, x[0], x[1]); }
+        HuodongAct Wheel { get { return Acts.Values.FirstOrDefault(a => a.Type == 14); } }
 
         void Reward(Session s, int dropId, int times = 1)
         {
@@ -73,7 +142,7 @@ namespace GameServer
             On<LianxuDengluLingjiang_C2S>((s, m) => { if (U2.YueQiandaoLingjiangToday <= 0) Sign(s, false); });
             On<YueQiandaoBuqian_C2S>((s, m) =>
             {
-                if (U2.YueQiandaoLingjiangToday <= 0 || SignedDays >= DateTime.Now.Day || !Pay(s, 10002, Canshu(317, 10))) return;
+                if (U2.YueQiandaoLingjiangToday <= 0 || SignedDays >= DateTime.Now.Day || U2.YueQiandaoBuqianCishu >= 10 /* the panel's MaxBuQianDaoCiShu */ || !Pay(s, 10002, Canshu(317, 10))) return;
                 Sign(s, true);
             });
             On<YueQianDaoLeijiLingjiang_C2S>((s, m) =>
@@ -106,15 +175,17 @@ namespace GameServer
             });
             On<LingquXingdongli_C2S>((s, m) =>
             {
-                string key = "Meal" + DateTime.Now.DayOfYear + "." + DateTime.Now.Hour / 6;
-                if (Count(key) > 0) return;
-                Bump(key);
-                Add2(s, "Xingdongli", SeedInt("MealXingdongli", 60));
+                // The meal whose hours (HuodongConfig 1-3, start inclusive, end exclusive) hold the server's hour, once a day.
+                var row = Table("HuodongConfig").FirstOrDefault(r => ServerNow.Hour >= N(r, "KaiShiShiJianDian") && ServerNow.Hour < N(r, "JiShuShiJianDian"));
+                if (row == null || Meals.Contains(N(row, "GuoDongID")) || U2.Xingdongli + N(row, "ShuZhi") > Canshu(98, 999)) return;
+                Meals.Add(N(row, "GuoDongID"));
+                s.Send(new InitHuodong_S2C { HuodongList = L(new Huodong { HuodongID = N(row, "GuoDongID"), Flag = 1 }) });
+                Add2(s, "Xingdongli", N(row, "ShuZhi"));
             });
             On<DayDayRechageGetReward_C2S>((s, m) =>
             {
-                if (m.DayIndex >= Count("RechargeDays") || Count("DayDay" + m.DayIndex) > 0) return;
-                Bump("DayDay" + m.DayIndex);
+                if (m.DayIndex <= 0 || m.DayIndex > Count("RechargeDays") || DayDayTaken.Contains(m.DayIndex)) return; // DayIndex is the row's ChongZhiIDHao, from 1
+                DayDayTaken.Add(m.DayIndex);
                 Reward(s, N(Row("chengzhangjijinConfig", "ChongZhiIDHao", m.DayIndex), "JiangLiDiaoLaBiaoIDHao"));
                 s.Send(new DayDayRechageGetReward_S2C { DayIndex = m.DayIndex });
             });
@@ -142,22 +213,35 @@ namespace GameServer
             });
             On<HuodongLingqu_C2S>((s, m) =>
             {
-                if (HuodongClaims.Any(h => h.HuodongID == m.HuodongID && h.Batch == m.Batch)) return;
+                if (!Acts.TryGetValue(m.HuodongID, out var a) || HuodongClaims.Any(h => h.HuodongID == m.HuodongID && h.Batch == m.Batch)) return;
+                int i = a.Rows.FindIndex(r => r.Batch == m.Batch);
+                var d = ActData(m.HuodongID);
+                // The cumulative sign-in gives its rows in order, one a day; the others when the row's need is reached.
+                bool ok = i >= 0 && (a.Type == 2 ? i == d[0] && new DateTime(d[1]).Date < DateTime.Today
+                    : a.Type == 4 ? Hero(a.Rows[i].Value) != null : new[] { 3, 5, 6, 8, 9, 10, 11 }.Contains(a.Type) ? ActProgress(m.HuodongID, a) >= a.Rows[i].Value : a.Type != 14);
+                if (!ok) return;
+                if (a.Type == 2) { d[0]++; d[1] = DateTime.Now.Ticks; s.Send(ActUserData()); }
                 HuodongClaims.Add(new HuodongIsGetAwards { HuodongID = m.HuodongID, Batch = m.Batch });
+                GrantRow(s, a.Rows[i]);
                 s.Send(new HuodongIsGetAwards_S2C { HuodongIsGetAwardsList = HuodongClaims });
             });
-            On<RequestXianshiXianliangPaiming_C2S>((s, m) => s.Send(new RequestXianshiXianliangPaiming_S2C { Batch = m.Batch }));
+            // The flash sale's buyers of a batch: the lord, once a claim of that batch was made.
+            On<RequestXianshiXianliangPaiming_C2S>((s, m) => s.Send(new RequestXianshiXianliangPaiming_S2C { Batch = m.Batch,
+                RequestXianshiXianliangPaimingInfoList = HuodongClaims.Where(h => h.Batch == m.Batch && Acts.TryGetValue(h.HuodongID, out var a) && a.Type == 12).Select(h => new RequestXianshiXianliangPaimingInfo { UserName = U1.Name, Time = DateTime.Now.Ticks }).ToList() }));
+            // The wheel's slots are the wheel activity's rows (the client shows rows 0-7 as slots 1-8).
             On<RequestDuYuanbaoDropItem_C2S>((s, m) =>
             {
-                if (wheelIndex >= 0 || !Pay(s, 10002, Canshu(169, 10))) return;
-                wheelIndex = rng.Next(SeedInt("WheelSlots", 8));
+                if (wheelIndex >= 0 || Wheel == null || !Pay(s, 10002, Canshu(169, 10))) return;
+                wheelIndex = rng.Next(Math.Min(8, Wheel.Rows.Count));
                 s.Send(new RequestDuYuanbaoDropItem_S2C { DropIndex = wheelIndex });
             });
-            On<DuYuanbao_C2S>((s, m) => { if (wheelIndex < 0) return; wheelIndex = -1; s.Send(new DuYuanbao_S2C()); });
+            On<DuYuanbao_C2S>((s, m) => { if (wheelIndex < 0) return; GrantRow(s, Wheel.Rows[wheelIndex]); wheelIndex = -1; s.Send(new DuYuanbao_S2C()); });
             On<DuYuanbaoShiLian_C2S>((s, m) =>
             {
-                if (!Pay(s, 10002, Canshu(170, 90))) return;
-                s.Send(new DuYuanbao_S2C { DropIndexList = Enumerable.Range(0, 10).Select(i => rng.Next(SeedInt("WheelSlots", 8))).ToList() });
+                if (Wheel == null || !Pay(s, 10002, Canshu(170, 90))) return;
+                var got = Enumerable.Range(0, 10).Select(i => rng.Next(Math.Min(8, Wheel.Rows.Count))).ToList();
+                foreach (int i in got) GrantRow(s, Wheel.Rows[i]);
+                s.Send(new DuYuanbao_S2C { DropIndexList = got });
             });
             On<UserGetLevelReward_C2S>((s, m) =>
             {
@@ -186,7 +270,7 @@ namespace GameServer
             On<BuyVIPXiangouLibao_C2S>((s, m) =>
             {
                 var row = Row("VIPConfig", "Level", m.VipID);
-                if (row == null || VipLevel < m.VipID || VipPacks.Any(p => p.Level == m.VipID && p.IsBuy) || !Pay(s, 10002, N(row, "dalibao1price"))) return;
+                if (row == null || N(row, "dalibao1") == 0 || VipLevel < m.VipID || VipPacks.Any(p => p.Level == m.VipID && p.IsBuy) || !Pay(s, 10002, N(row, "dalibao1price"))) return;
                 VipPacks.Add(new VIPXiangouLibao { Level = m.VipID, IsBuy = true });
                 Reward(s, N(row, "dalibao1"));
                 s.Send(new InitVIPXiangouLibao_S2C { List = VipPacks });
@@ -198,7 +282,7 @@ namespace GameServer
                 if (ok)
                     foreach (var a in goods.Split(',').Where(a => a.Contains(':')))
                         GiveItem(s, int.Parse(a.Split(':')[0]), int.Parse(a.Split(':')[1]));
-                s.Send(new UseGiftTypeReturn_S2C { IsSuccess = ok, ReturnMsg = SeedInt(ok ? "GiftCodeOkMsg" : known ? "GiftCodeUsedMsg" : "GiftCodeBadMsg", 0) });
+                s.Send(new UseGiftTypeReturn_S2C { IsSuccess = ok, ReturnMsg = ok ? 70491 : 70492 }); // the client's texts: 兌換成功, 激活碼無效 (a used code is no longer valid)
             });
         }
     }

@@ -87,13 +87,13 @@ namespace GameServer
                     s.Send(new BattleRequestResult_S2C { Result = 1, DropSeed = fightSeed });
                     return;
                 }
+                if (st.Star < 3) { s.Send(new BattleRequestResult_S2C { Result = 3 }); return; } // sweeping needs the stage won with three stars
                 int free = Math.Max(0, Vip("saodang", 0) - U2.SaodangCishu);
                 if (!TakeTemplate(s, 36001, Math.Max(0, n - free))) { s.Send(new BattleRequestResult_S2C { Result = 0 }); return; }
                 Add2(s, "SaodangCishu", Math.Min(n, free));
                 for (int i = 0; i < n; i++)
                 {
-                    foreach (int d in DropIds(row)) SweepPair(s, Drop(s, d));
-                    SweepPair(s, Drop(s, N(row, "SaoDangEWaiJiangLi")));
+                    SweepPair(s, DropIds(row).Concat(new[] { N(row, "SaoDangEWaiJiangLi") }).SelectMany(d => Drop(s, d)).ToList()); // one run, one pair
                     StageReward(s, row, m.FuBenID, true, new int[0]);
                 }
                 s.Send(new BossFuben_S2C { BossFubenIDList = L(st) });
@@ -122,7 +122,7 @@ namespace GameServer
             On<ResetEliteFubenNum_C2S>((s, m) =>
             {
                 var st = Stage(m.FubenID);
-                if (st.Reset >= Vip("JingyingChongzhiCishu", 99) || !Pay(s, 10002, Cost(9, st.Reset + 1, 20))) return;
+                if (st.Reset >= Vip("JingyingChongzhiCishu", 0) || !Pay(s, 10002, Cost(9, st.Reset + 1, 20))) return;
                 st.Reset++; st.CishuToday = 0;
                 s.Send(new BossFuben_S2C { BossFubenIDList = L(st) });
             });

@@ -1,5 +1,5 @@
 // Stand-in for the game's server: guilds (J53-J57). The player's guild is GuildInfo (seedable as `GuildInfo.X=`
-// lines); other guilds are seeded as `OtherGuild.ID=Name|Level|Members` and accept join requests at once; seeded
+// lines); other guilds are seeded as `OtherGuild.ID=Name|Level|Members[|inviting player id]` and accept join requests at once; seeded
 // other players join when invited. Positions: 4 is the president (GuildPositionType), who holds every right (PositionRightConfig).
 using System;
 using System.Collections.Generic;
@@ -18,6 +18,7 @@ namespace GameServer
         public readonly List<GuildFubenNum> GuildFubenNums = new List<GuildFubenNum>();
         public readonly List<GuildBidInfo> Bids = new List<GuildBidInfo>();
         readonly List<GuildExpRewardType> expRewards = new List<GuildExpRewardType>();
+        readonly Dictionary<int, string> inviters = new Dictionary<int, string>();
         List<BattleMonsterHpInfo> lostHp = new List<BattleMonsterHpInfo>();
 
         GuildInfo Guild { get { return State<GuildInfo>(); } }
@@ -60,6 +61,7 @@ namespace GameServer
         {
             var v = value.Split('|');
             OtherGuilds[id] = new OtherGuildInfo { GuildId = id, GuildName = v[0], Level = v.Length > 1 ? int.Parse(v[1]) : 1, MemberCount = v.Length > 2 ? int.Parse(v[2]) : 1 };
+            if (v.Length > 3) inviters[id] = v[3];
         }
 
         void RegisterGuild()
@@ -77,12 +79,15 @@ namespace GameServer
             On<GuildJoinRequest_C2S>((s, m) =>
             {
                 if (Guild.GuildId != 0 || !OtherGuilds.TryGetValue(m.GuildId, out var g)) return;
-                s.Send(new GuildJoinVerifyResultToUser_S2C { VerifyResult = GuildJoinVerifyResultType.JoinVerified, AdminUserName = g.GuildName });
+                s.Send(new GuildJoinVerifyResultToUser_S2C { VerifyResult = GuildJoinVerifyResultType.JoinVerified, AdminUserName = g.GuildId.ToString() }); // the client reads the guild id there
                 JoinGuild(s, new GuildInfo { GuildId = g.GuildId, GuildName = g.GuildName, GuildLocation = g.GuildLocation, GuildIcon = g.GuildIcon }, SeedInt("GuildMemberPosition", 1));
             });
-            On<RequestGuildInviteRank_C2S>((s, m) => s.Send(new GuildInvites_S2C()));
+            // The other guilds whose seeded inviter (the 4th part of OtherGuild) asks a lord that has no guild.
+            On<RequestGuildInviteRank_C2S>((s, m) => s.Send(new GuildInvites_S2C { GuildInvites = Guild.GuildId != 0 ? new List<GuildInvite>()
+                : OtherGuilds.Where(g => inviters.TryGetValue(g.Key, out var who) && IsOther(who)).Select(g => new GuildInvite { UserName = Others[inviters[g.Key]].UserInfo.Name, GuildInfo = g.Value }).ToList() }));
             On<GuildInviteVerifyResult_C2S>((s, m) =>
             {
+                inviters.Remove(m.GuildId);
                 if (m.Verified && Guild.GuildId == 0 && OtherGuilds.TryGetValue(m.GuildId, out var g))
                     JoinGuild(s, new GuildInfo { GuildId = g.GuildId, GuildName = g.GuildName, GuildLocation = g.GuildLocation, GuildIcon = g.GuildIcon }, SeedInt("GuildMemberPosition", 1));
                 s.Send(new GuildInviteVerifyResult_S2C { GuildId = m.GuildId });
@@ -206,8 +211,9 @@ namespace GameServer
         {
             var row = Row("GuildfubenConfig", "ID", id);
             MonsterLost.TryGetValue(id, out var lost);
-            return new BattleRequestMonsterHp { FubenId = id, BattleMonsterHps = Enumerable.Range(0, 6).Where(k => N(row, "Enemy1" + (k + 1) + "Pro") != 0)
-                .Select(k => new BattleMonsterHpInfo { MonsterId = k, MonsterHp = Math.Max(0, SeedInt("GuildMonsterHp", 10000) - (lost != null && lost.TryGetValue(k, out int v) ? v : 0)) }).ToList() };
+            // Each monster's full HP is what the client computes for it (GuildManager.GetGuildFubenMonstersTotalHP): its real attributes at the dungeon's level.
+            return new BattleRequestMonsterHp { FubenId = id, BattleMonsterHps = Enumerable.Range(0, 6).Where(k => N(row, "FightCount") > 0 && N(row, "Enemy1" + (k + 1) + "Pro") > 0)
+                .Select(k => new BattleMonsterHpInfo { MonsterId = k, MonsterHp = Math.Max(0, (int)(RealAttr(N(row, "Enemy1" + (k + 1) + "Pro"), N(row, "Level"))?.GetValueOrDefault("MaxHP") ?? 0) - (lost != null && lost.TryGetValue(k, out int v) ? v : 0)) }).ToList() };
         }
 
         // A won guild dungeon fight: one attempt used, the monsters' lost HP kept and the end rewards of GuildfubenConfig.

@@ -37,17 +37,22 @@ namespace GameServer
                 var w = Hero(m.WujiangID);
                 if (w == null)
                 {
+                    // A summon takes the soul stones and the money of the hero's lowest Lunhui row, as the roster checks them.
                     var lh = Table("Lunhui").Where(r => N(r, "ID") == m.WujiangID).OrderBy(r => N(r, "Quality")).FirstOrDefault();
-                    if (!PayAny(s, N(lh, "LvUpMoneyType", 10001), N(lh, "LvUpMoney"))) return;
+                    int stone = N(Row("PawnInfoConfig", "ID", m.WujiangID), "HunBoDan");
+                    if (lh == null || Have(stone) < N(lh, "LunHuiRuQiuWuJiangHunBoDan") || Have(N(lh, "LvUpMoneyType", 10001)) < N(lh, "LvUpMoney")) return;
+                    PayAny(s, stone, N(lh, "LunHuiRuQiuWuJiangHunBoDan"));
+                    PayAny(s, N(lh, "LvUpMoneyType", 10001), N(lh, "LvUpMoney"));
                     AddHero(s, m.WujiangID);
                     return;
                 }
+                // The client's rule (WujiangLevelUpHelper): the advance material, every slot at the level the step asks, and the money.
                 var jj = Row("jinjie", "ID", w.ID, "WujiangJieShuID", w.Jinjie + 1);
-                var gear = Items.Where(i => i.ParentWuJiangID == w.ID).ToList();
-                if (jj == null || gear.Count < 6 || Have(N(jj, "LvUpMoneyType", 10001)) < N(jj, "LvUpMoney")) return;
+                int mat = N(Row("PawnInfoConfig", "ID", w.ID), "WuJiangJinJieDaoJuID");
+                bool gear = Enumerable.Range(0, 6).All(i => N(jj, "zhuangbei" + (i + 1)) <= 0 || Items.Any(it => it.ParentWuJiangID == w.ID && it.ChildIndex == i && it.Level >= N(jj, "zhuangbei" + (i + 1))));
+                if (jj == null || !gear || ItemCount(mat) < N(jj, "xuqiusuipian") || Have(N(jj, "LvUpMoneyType", 10001)) < N(jj, "LvUpMoney")) return;
+                TakeTemplate(s, mat, N(jj, "xuqiusuipian"));
                 PayAny(s, N(jj, "LvUpMoneyType", 10001), N(jj, "LvUpMoney"));
-                foreach (var g in gear) { Items.Remove(g); }
-                s.Send(new DeleteItem_S2C { GUID = gear.Select(g => g.GUID).ToList() });
                 SetHero(s, w, "Jinjie", w.Jinjie + 1);
             });
             On<WujiangLunhui_C2S>((s, m) =>
@@ -131,8 +136,9 @@ namespace GameServer
             {
                 var z = Slot(m.WuJiangID);
                 if (!Pay(s, 10002, Canshu(171, 0))) return;
-                z.ZhenfageID = m.GeZiID; z.GuangHuanID = 0;
+                z.ZhenfageID = m.GeZiID; z.GuangHuanID = N(Row("SlotAttribConfig", "PawnID", m.WuJiangID), "InitialGuanghuanID"); // the halo goes back to the hero's first
                 s.Send(new ZhenFaGeZiChongZhi_S2C { WuJiangID = m.WuJiangID, GeZiID = m.GeZiID });
+                s.Send(new ZhenFaGuangHuanZhiHuan_S2C { WuJiangID = m.WuJiangID, GuangHuanID = z.GuangHuanID });
             });
             On<JunshiJinengLevelUp_C2S>((s, m) =>
             {
@@ -152,7 +158,8 @@ namespace GameServer
             On<JunshiJinengQiyong_C2S>((s, m) => { if (m.Id == 0 || Junshi.Any(j => j.ID == m.Id)) Set2(s, "JunshiJinengId", m.Id); });
         }
 
-        int HeroCap() { return N(Row("UserConfig", "ID", Juewei()), "WujiangMaxLevel", 999); }
+        // The rank's hero level cap, and never past the last level PawnUpdateConfig holds.
+        int HeroCap() { return Math.Min(N(Row("UserConfig", "ID", Juewei()), "WujiangMaxLevel", 999), Table("PawnUpdateConfig").Select(r => N(r, "Level")).DefaultIfEmpty(999).Max()); }
 
         // One level (or as many as coins, fragments and the hero's level allow) for a piece of equipment.
         void GearUp(Session s, Item it, bool toMax)

@@ -104,16 +104,20 @@ namespace GameServer
             });
             On<ZhuangbeiFumo_C2S>((s, m) =>
             {
+                // Materials add their FumoValue and cost the coins the panel shows; one-key fills to the item's cap for the
+                // yuanbao the panel shows (ItemFumoAttrConfig, as SUIFuMoPanel computes both).
                 var it = FindItem(m.TargetItemGUID);
                 var mats = (m.ListCailiao ?? new List<ItemLevelUpCailiaoInfo>()).Select(c => Tuple.Create(FindItem(c.GUID), c.Count)).ToList();
-                bool ok = it != null && mats.All(c => c.Item1 != null && c.Item1 != it && c.Item1.Count >= c.Item2)
-                    && (mats.Count > 0 || PayAny(s, SeedInt("FumoOneKeyMoney", 10002), SeedInt("FumoOneKeyCost", 10)))
-                    && it.Exp < SeedInt("FumoMax", 100000);
+                var rows = it == null ? new List<Dictionary<string, string>>() : Table("ItemFumoAttrConfig").Where(r => N(r, "BaowuID") == it.TemplateID).ToList();
+                int max = rows.Where(r => N(r, "PinzhiLimit") <= it.Quality).Select(r => N(r, "FumoLevel")).LastOrDefault();
+                int maxExp = rows.Where(r => N(r, "FumoLevel") <= max).Sum(r => N(r, "NeedFumoValue"));
+                bool ok = it != null && rows.Count > 0 && it.Exp < maxExp && mats.All(c => c.Item1 != null && c.Item1 != it && c.Item2 > 0 && c.Item1.Count >= c.Item2);
+                int exp = !ok ? 0 : mats.Count == 0 ? maxExp : Math.Min(maxExp, it.Exp + mats.Sum(c => N(Attr(c.Item1), "FumoValue") * c.Item2));
+                ok = ok && (mats.Count == 0 ? Pay(s, 10002, FumoOneKey(rows, max, it.Exp)) : Pay(s, 10001, FumoCoins(rows, max, exp) - FumoCoins(rows, max, it.Exp)));
                 if (ok)
                 {
-                    int gain = mats.Count == 0 ? SeedInt("FumoOneKeyValue", 10) : mats.Sum(c => Math.Max(1, N(Attr(c.Item1), "FumoValue")) * c.Item2);
                     foreach (var c in mats) TakeItem(s, c.Item1, c.Item2);
-                    SetItem(s, it, "Exp", Math.Min(SeedInt("FumoMax", 100000), it.Exp + gain));
+                    SetItem(s, it, "Exp", exp);
                 }
                 s.Send(new ZhuangbeiFumo_S2C { Result = ok });
             });
@@ -125,6 +129,32 @@ namespace GameServer
                 Pay(s, 10001, N(row, "Tongqian"));
                 Add2(s, "MingpanCishu", 1);
             });
+        }
+
+        // The coins that an item's enchant exp costs in all (SUIFuMoPanel.GetFuMoExPNeedTongQianCount).
+        static int FumoCoins(List<Dictionary<string, string>> rows, int max, int exp)
+        {
+            if (exp == 0) return 0;
+            int rest = 0, level = 0, sum = 0;
+            for (int i = 0; i < rows.Count; i++)
+            {
+                if (exp >= N(rows[i], "NeedFumoValue")) { exp -= N(rows[i], "NeedFumoValue"); if (i == rows.Count - 1) level = N(rows[i], "FumoLevel"); }
+                else { rest = exp; level = i == 0 ? 0 : N(rows[i - 1], "FumoLevel"); break; }
+            }
+            var next = rows.FirstOrDefault(r => N(r, "FumoLevel") == level + 1);
+            if (level < max && next != null) sum += rest * N(next, "Tongqian") / Math.Max(1, N(next, "NeedFumoValue"));
+            for (int i = 0; i < (level < max ? level : max) && i < rows.Count; i++) sum += N(rows[i], "Tongqian");
+            return sum;
+        }
+
+        // The one-key price: QuickYuanbao of every level up to the cap, less the share of the next level already filled.
+        static int FumoOneKey(List<Dictionary<string, string>> rows, int max, int exp)
+        {
+            int level = 0, rest = exp;
+            foreach (var r in rows.OrderBy(r => N(r, "FumoLevel"))) { if (rest < N(r, "NeedFumoValue")) break; rest -= N(r, "NeedFumoValue"); level = N(r, "FumoLevel"); }
+            var next = rows.FirstOrDefault(r => N(r, "FumoLevel") == level + 1);
+            int cost = rows.Where(r => N(r, "FumoLevel") > level && N(r, "FumoLevel") <= max).Sum(r => N(r, "QuickYuanbao"));
+            return next == null ? cost : cost - (int)((float)rest / N(next, "NeedFumoValue") * N(next, "QuickYuanbao"));
         }
 
         // One piece off a stack (or the item itself when it is the last), for equipping or inlaying.

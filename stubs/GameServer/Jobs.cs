@@ -50,12 +50,14 @@ namespace GameServer
                 new InitJingjichangJifenIsget_S2C { JifenIsgetList = JifenTaken.Select(j => new JingjichangJifenIsget { Jifen = j }).ToList() },
                 new ArenaJilu_S2C { JiluList = ArenaLog }, new LueduoJilu_S2C { JiluList = LueduoLog }, new PayInfo_S2C { PayInfos = Payments.Where(p => p.IsProcessed).ToList() },
                 new InitUserChengzhangJijin_S2C { ChengzhangJijinList = Jijin.Select(l => new UserChengzhangJijin { Level = l }).ToList() },
-                new HuodongIsGetAwards_S2C { HuodongIsGetAwardsList = HuodongClaims }, new GuildFubenNum_S2C { GuildFubenNums = GuildFubenNums },
+                new HuodongIsGetAwards_S2C { HuodongIsGetAwardsList = HuodongClaims }, new InitHuodong_S2C { HuodongList = Meals.Select(id => new Huodong { HuodongID = id, Flag = 1 }).ToList() }, new GuildFubenNum_S2C { GuildFubenNums = GuildFubenNums },
             };
             foreach (var m in all)
                 if (((System.Collections.IList)m.GetType().GetProperties().First(p => typeof(System.Collections.IList).IsAssignableFrom(p.PropertyType)).GetValue(m))?.Count > 0) yield return m;
             yield return new JinjichangInfo_S2C { NumToday = Arena.NumToday, IsVictory = Arena.IsVictory, Time = Arena.Time, IsGetReward = Arena.IsGetReward };
             yield return SignAwards();
+            yield return DayDay();
+            if (Acts.Count > 0) { yield return ActList(); yield return ActUserData(); }
             yield return new Init_UserShiJieBoss_S2C { UserShiJieBoss = BossUser };
             yield return Rankings();
             if (buffOffer.Count > 0) yield return new InitLadderBuffBuy_S2C { BuffIDList = buffOffer };
@@ -72,9 +74,10 @@ namespace GameServer
             if (kind == "Equip") Items.Add(new Item { GUID = nextGuid++, TemplateID = id, Count = 1, Quality = 1, Level = 1, ParentWuJiangID = int.Parse(value) });
             if (kind == "BossFuben") Stages[id] = new BossFuben { BossFubenID = id, Star = int.Parse(value.Split(',')[0]), CishuToday = value.Contains(',') ? int.Parse(value.Split(',')[1]) : 0 };
             var v = value.Split(',');
-            if (kind == "Payment") { Payments.Add(new UserPayInfo { OrderId = id, IsProcessed = true, AmountYuanbao = int.Parse(value) }); U2.LeiJiChongZhiYuanBaoShu += int.Parse(value); }
+            if (kind == "Payment") { Payments.Add(new UserPayInfo { OrderId = id, IsProcessed = true, AmountYuanbao = int.Parse(value) }); U2.LeiJiChongZhiYuanBaoShu += int.Parse(value); Bump("RechargeDays"); }
             if (kind == "OtherGuild") SeedGuild(id, value);
             if (kind == "Jinyan") Jinyans.Add(new Jinyan { ChannelType = id, TillTime = DateTime.Now.AddMinutes(int.Parse(value)).ToBinary() });
+            if (kind == "Huodong") SeedHuodong(id, value);
             if (kind == "Task") Tasks.Add(new Task { ID = id, Xuhao = int.Parse(v[0]), Data = v.Length > 1 ? int.Parse(v[1]) : 0 });
         }
 
@@ -115,6 +118,7 @@ namespace GameServer
         {
             if (cost < 0 || Money(id) < cost) return false;
             Gain(s, id, -cost);
+            if (id == 10002) Bump("SpentYuanbao", cost); // the yuanbao spent board (147)
             return true;
         }
 
@@ -188,10 +192,12 @@ namespace GameServer
         // The weiming (rank points) and the rank it gives come from UserConfig, as the client reads them.
         void Weiming(Session s, int by) { if (by > 0) Set1(s, "Weiming", U1.Weiming + by); }
 
-        int Juewei()
+        int Juewei() { return JueweiOf(U1.Weiming); }
+
+        int JueweiOf(int weiming)
         {
             var rows = Table("UserConfig");
-            var row = rows.Where(r => N(r, "LevelUpNeedWeiming") <= U1.Weiming).LastOrDefault();
+            var row = rows.Where(r => N(r, "LevelUpNeedWeiming") <= weiming).LastOrDefault();
             return row == null ? 1 : N(row, "ID", 1);
         }
 

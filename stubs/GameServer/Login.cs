@@ -19,12 +19,17 @@ namespace GameServer
             {
                 bool created = !string.IsNullOrEmpty(State<UserInfo_S2C>().Name);
                 s.Send(new LoginReturn_S2C { ErrCode = created ? 1 : 2, ServerTime = (Seed.ContainsKey("ServerHour") ? DateTime.Today.AddHours(SeedInt("ServerHour", 0)) : DateTime.Now).Ticks });
+                if (created && U2.CreateRoleTime == 0) U2.CreateRoleTime = DateTime.Now.Ticks; // a seeded lord counts as created at its first login
                 if (created) SendLoginData(s);
             });
             On<UserChangeHead_C2S>((s, m) =>
             {
-                State<UserInfo_S2C>().Head = m.NewHead;
-                State<UserInfo_S2C>().Modle = m.NewModle;
+                // Free while the character is created and from the VIP level of CanShuConfig 297; else CanShuConfig 134 yuanbao.
+                if (string.IsNullOrEmpty(U1.Name)) { U1.Head = m.NewHead; U1.Modle = m.NewModle; return; }
+                if (Row("UserDefine", "GuanLianWuJiangIDHao", m.NewHead, "wujiangse", m.NewModle) == null || !Pay(s, 10002, VipLevel >= Canshu(297, 0) ? 0 : Canshu(134, 0))) return;
+                // Each change the client re-reads the look (UserDefine) from both, so only what changed is sent.
+                if (U1.Head != m.NewHead) Set1(s, "Head", m.NewHead);
+                if (U1.Modle != m.NewModle) Set1(s, "Modle", m.NewModle);
             });
             On<UserChangeName_C2S>((s, m) =>
             {
@@ -35,7 +40,7 @@ namespace GameServer
                 s.Send(new UserChangeResult_S2C { Result = ok ? 1 : 0 });
                 if (!ok) return;
                 State<UserInfo_S2C>().Name = m.NewName;
-                if (!renaming) SendLoginData(s);
+                if (!renaming) { U2.CreateRoleTime = DateTime.Now.Ticks; SendLoginData(s); }
             });
             RegisterJobs();
         }
@@ -55,9 +60,14 @@ namespace GameServer
         {
             s.Send(State<UserInfo_S2C>());
             s.Send(State<UserInfo2_S2C>());
+            if (!Huobi.ContainsKey(10011)) Huobi[10011] = Math.Max(0, Vip("JijichangTiaozhanCount", 5) - Arena.NumToday); // arena attempts left
             s.Send(HuobiMessage());
             foreach (var m in InitPushes()) s.Send(m);
             s.Send(new SendLoginDataFinish_S2C());
+            // The town's other players, kept by the client until the town scene shows them; then the rolling
+            // banner's lines (seed lines Banner.<n>=text).
+            if (Others.Count > 0) s.Send(new SyncOtherUsers_S2C { IDList = Others.Keys.ToList(), OtherUsers = Others.Values.ToList() });
+            foreach (var b in Seed.Where(p => p.Key.StartsWith("Banner.")).OrderBy(p => p.Key)) s.Send(new GonggaoString_S2C { Content = b.Value });
         }
     }
 }

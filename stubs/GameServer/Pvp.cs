@@ -16,25 +16,91 @@ namespace GameServer
         ShiJieBoss Boss { get { return State<ShiJieBoss>(); } }
         UserShiJieBoss BossUser { get { return State<UserShiJieBoss>(); } }
         string arenaTarget, lueduoTarget;
+        List<string> arenaShown;
 
         JinjichangInfo_S2C Arena { get { return State<JinjichangInfo_S2C>(); } }
         int MyRank { get { return U1.JingJiChangPaiMing > 0 ? U1.JingJiChangPaiMing : Others.Count + 1; } }
-        int MyPower { get { return Heroes.Sum(h => h.Level * 100 + h.Jinjie * 500); } }
+        int MyPower { get { return Heroes.Sum(h => Power(h.ID, h.Level, h.Lunhui, h.Jinjie)); } }
+
+        static double D(Dictionary<string, string> row, string col) { return row != null && row.TryGetValue(col, out var v) && double.TryParse(v, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out double d) ? d : 0; }
+
+        // A hero's attributes as the client's UserManager.GetArenaRealAttribConfig gives them without gear or skills: the
+        // attribute row at its level, the Lunhui and jinjie stat additions, then GameFormula.RefreshPawnAttrib.
+        Dictionary<string, float> RealAttr(int id, int level, int lunhui = 0, int jinjie = 0)
+        {
+            var r = Row("PawnAttribConfig", "ID", id, "Level", level);
+            if (r == null) return null;
+            var a = r.Keys.ToDictionary(k => k, k => (float)D(r, k));
+            float V(string k) { return a.TryGetValue(k, out float v) ? v : 0; }
+            var lh = Row("Lunhui", "ID", id, "Quality", lunhui);
+            var jj = Row("jinjie", "ID", id, "WujiangJieShuID", jinjie);
+            foreach (var st in new[] { "Str", "Dex", "Int" })
+            {
+                if (lh != null) a[st] = (int)((1000 + D(lh, st + "Add")) * (D(r, st + "PerLv") * (level - 1) + D(r, st)) / 1000f);
+                a[st] = V(st) + (float)D(jj, st + "Add");
+            }
+            string main = Row("PawnInfoConfig", "ID", id)?.GetValueOrDefault("MainType") ?? "";
+            float str = V("Str"), dex = V("Dex"), inte = V("Int");
+            a["MaxHP"] = V("MaxHP") + (int)str * 9;
+            a["PAtt"] = V("PAtt") + (main == "PMT_Str" || main == "1" ? str : main == "PMT_Dex" || main == "2" ? dex : inte);
+            a["PDef"] = V("PDef") + dex;
+            a["MDef"] = V("MDef") + (int)(dex * 0.2f + inte * 0.8f);
+            a["CritProp"] = V("CritProp") + (dex * 0.5f + 1000) / 10000;
+            return a;
+        }
+
+        // A hero's power as the client's GameFormula.GetPawnFightNum1 reads it from those attributes (gear not counted).
+        int Power(int id, int level, int lunhui = 0, int jinjie = 0)
+        {
+            var r = RealAttr(id, level, lunhui, jinjie);
+            if (r == null) return 1;
+            float critNum = r.GetValueOrDefault("CritNum"), att = r["PAtt"] * (1 + r["CritProp"] * (critNum > 1 ? critNum - 1 : critNum));
+            float pdef = (r["PDef"] + 200f) / (r["PDef"] + 3500f), mdef = (r["MDef"] + 200f) / (r["MDef"] + 3500f);
+            att = att / (1 - pdef * 0.5f - mdef * 0.5f);
+            return (int)Math.Sqrt(r["MaxHP"] * att);
+        }
 
         List<ArenaWuJiang> Team(string id)
         {
             if (id == MyId) return Heroes.Take(3).Select(h => new ArenaWuJiang { WuJiang = new Wujiang { ID = h.ID, Level = h.Level } }).ToList();
-            // The other players field the first three heroes of the hero attribute table, at that row's level.
-            return Table("PawnAttribConfig").Take(3).Select(r => new ArenaWuJiang { WuJiang = new Wujiang { ID = N(r, "ID"), Level = N(r, "Level") } }).ToList();
+            // Each other player fields three heroes of the tables (the k-th player from the k-th hero on), at the
+            // highest level row of each hero that the player's rank allows.
+            int k = Math.Max(0, Others.Keys.ToList().IndexOf(id)), cap = N(Row("UserConfig", "ID", JueweiOf(Others.TryGetValue(id, out var o) ? o.UserInfo.Weiming : 0)), "WujiangMaxLevel", 999);
+            var ids = Table("PawnAttribConfig").Select(r => N(r, "ID")).Distinct().Where(h => Row("PawnInfoConfig", "ID", h) != null).ToList();
+            return Enumerable.Range(0, Math.Min(3, ids.Count)).Select(i => ids[(k + i) % ids.Count]).Select(h => new ArenaWuJiang { WuJiang = new Wujiang { ID = h,
+                Level = Table("PawnAttribConfig").Where(r => N(r, "ID") == h).Select(r => N(r, "Level")).Where(l => l <= cap).DefaultIfEmpty(1).Max() } }).ToList();
         }
 
         ArenaUser ArenaOf(string id) { var o = Others[id]; return new ArenaUser { UserInfo = o.UserInfo, UserID = id, Paiming = o.JingjichangPaiming, WujiangList = Team(id) }; }
 
         void SendArena(Session s) { s.Send(new JinjichangInfo_S2C { NumToday = Arena.NumToday, IsVictory = Arena.IsVictory, Time = Arena.Time, IsGetReward = Arena.IsGetReward }); }
 
+        // Each board (Paihangbang 135-148) ranks its own value; the other players have only power, team, rank and level.
+        int BoardValue(int board, string id, OtherUserInfo o)
+        {
+            bool me = o == null;
+            switch (board)
+            {
+                case 135: return me ? MyPower : o.Zongzhandouli;
+                case 136: return Team(id).Sum(w => Power(w.WuJiang.ID, w.WuJiang.Level));
+                case 137: return me ? Count("ArenaJifen") : 0;
+                case 138: return me ? LueduoLog.Count(j => j.Jilu.IsAttack && j.Jilu.IsWin) : 0;
+                case 139: return me ? LueduoLog.Where(j => j.Jilu.IsAttack).Sum(j => j.Jilu.Lueduo) : 0;
+                case 140: return me ? LueduoLog.Count(j => j.Jilu.IsAttack) : 0;
+                case 141: return me ? Heroes.Sum(h => h.Lunhui) : 0;
+                case 142: return me ? Items.Where(i => i.ParentWuJiangID != 0).Sum(i => i.Level) : 0;
+                case 143: return JueweiOf(me ? U1.Weiming : o.UserInfo.Weiming);
+                case 144: return me ? Ladder.Sum(f => f.RecordStar) : 0;
+                case 145: case 148: return me ? (int)U2.LeiJiChongZhiYuanBaoShu : 0;
+                case 146: return me ? Money(10007) : 0;
+                case 147: return me ? Count("SpentYuanbao") : 0;
+            }
+            return 0;
+        }
+
         UserPaihangbang Board(int board, string id, OtherUserInfo o)
         {
-            int v = o == null ? (board == 1 ? U1.Weiming : MyPower) : (board == 1 ? o.UserInfo.Weiming : o.Zongzhandouli);
+            int v = BoardValue(board, id, o);
             if (o != null) o.UserInfo.JingJiChangPaiMing = o.JingjichangPaiming; else U1.JingJiChangPaiMing = MyRank;
             return new UserPaihangbang { UserID = id, UserInfo = o == null ? U1 : o.UserInfo, PaimingValue = v, WujiangList = Team(id) };
         }
@@ -42,11 +108,19 @@ namespace GameServer
         void RegisterPvp()
         {
             U2.JingliHuifuTime = DateTime.Now.Ticks; // energy (10012) is not regained here: its recovery clock starts now
-            On<RequestArenaTargets_C2S>((s, m) => s.Send(new RequestArenaTargets_S2C { Targets = Others.Keys.Where(k => Others[k].JingjichangPaiming < MyRank).OrderBy(k => -Others[k].JingjichangPaiming).Take(4).Select(ArenaOf).ToList() }));
+            On<RequestArenaTargets_C2S>((s, m) =>
+            {
+                // A new batch (after the first) costs CanShuConfig 308 coins and draws first among those not shown last time.
+                if (arenaShown != null && !Pay(s, 10001, Canshu(308, 0))) return;
+                var above = Others.Keys.Where(k => Others[k].JingjichangPaiming < MyRank).ToList();
+                var pick = (above.Count > 0 ? above : Others.Keys.ToList()).OrderBy(k => arenaShown != null && arenaShown.Contains(k) ? 1 : 0).ThenBy(k => rng.Next()).Take(4).ToList();
+                arenaShown = pick;
+                s.Send(new RequestArenaTargets_S2C { Targets = pick.OrderBy(k => Others[k].JingjichangPaiming).Select(ArenaOf).ToList() });
+            });
             On<RequestArenaFuChou_C2S>((s, m) => { if (IsOther(m.TargetPlayerID)) s.Send(new RequestArenaFuChou_S2C { Target = ArenaOf(m.TargetPlayerID) }); });
             On<RequestArenaFight_C2S>((s, m) =>
             {
-                bool ok = IsOther(m.targetID) && Arena.NumToday < Vip("JijichangTiaozhanCount", 5) && DateTime.Now.Ticks >= Arena.Time && Money(10012) >= Canshu(166, 0);
+                bool ok = IsOther(m.targetID) && Money(10011) > 0 && DateTime.Now.Ticks >= Arena.Time && Money(10012) >= Canshu(166, 0);
                 if (!ok) { s.Send(new ServerResult_S2C { MsgID = 9999999 }); return; }
                 arenaTarget = m.targetID;
                 s.Send(new RequestArenaFight_S2C { Result = true });
@@ -56,6 +130,7 @@ namespace GameServer
                 if (arenaTarget == null) { s.Send(new ArenaFightResult_S2C()); return; } // a spar with a friend (J32) stakes nothing
                 var o = Others[arenaTarget];
                 Pay(s, 10012, Canshu(166, 0));
+                Pay(s, 10011, 1); // the attempts left, the currency the panel shows
                 Arena.NumToday++; Arena.IsVictory = m.IsWin;
                 Arena.Time = DateTime.Now.AddSeconds(SeedInt("ArenaCDSeconds", 600)).Ticks;
                 int mine = MyRank;
@@ -88,7 +163,8 @@ namespace GameServer
             On<BuyArenaFightCount_C2S>((s, m) =>
             {
                 if (Arena.NumToday == 0 || !Pay(s, 10002, Canshu(311, 50))) return;
-                Arena.NumToday = 0;
+                Arena.NumToday = Math.Max(0, Arena.NumToday - Canshu(310, 5)); // as the client counts it
+                Gain(s, 10011, Canshu(310, 5));
                 SendArena(s);
                 s.Send(new BuyArenaFightCount_S2C());
             });

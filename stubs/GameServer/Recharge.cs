@@ -32,6 +32,7 @@ namespace GameServer
                 Gain(s, 10002, pay.AmountYuanbao);
                 Add2(s, "LeiJiChongZhiYuanBaoShu", pay.AmountYuanbao);
                 Bump("RechargeDays");
+                s.Send(new UpdateDayDayRechage_S2C { DoneData = Count("RechargeDays") });
                 Set1(s, "VIP", U1.VIP + pay.AmountYuanbao);
                 s.Send(new PayInfo_S2C { PayInfos = Payments.Where(p => p.IsProcessed).ToList() });
             });

@@ -133,6 +133,13 @@ namespace GameServer
             {
                 w.Write(1); w.Write(Seed.TryGetValue("ServerName", out var name) ? name : "Local");
                 w.Write("127.0.0.1"); w.Write(Port); w.Write(true); w.Write(0); w.Write(new byte[20]);
+                // More servers from seed lines Server.<id>=Name|State, each pointing at this one too.
+                foreach (var p in Seed.Where(p => p.Key.StartsWith("Server.") && int.TryParse(p.Key.Substring(7), out _)))
+                {
+                    string[] v = p.Value.Split('|');
+                    w.Write(int.Parse(p.Key.Substring(7))); w.Write(v[0]);
+                    w.Write("127.0.0.1"); w.Write(Port); w.Write(false); w.Write(v.Length > 1 ? int.Parse(v[1]) : 0); w.Write(new byte[20]);
+                }
             }
             return ms.ToArray();
         }

@@ -25,7 +25,8 @@ namespace GameServer
             });
             On<UserBuyHead_C2S>((s, m) =>
             {
-                if (!Pay(s, 10002, SeedInt("BuyHeadYuanbao", 100))) return;
+                var look = Row("UserDefine", "GuanLianWuJiangIDHao", m.Head, "wujiangse", m.Model); // its price: huobi, feiyong
+                if (look == null || !PayAny(s, N(look, "huobi", 10002), N(look, "feiyong"))) return;
                 s.Send(new BuyHeadInfo_S2C { HeadInfo = new UserHeadInfo { Head = m.Head, Model = m.Model } });
             });
             On<SaveDuiwu_C2S>((s, m) =>

@@ -1,5 +1,5 @@
 // Stand-in for the game's server: the other players and the social jobs (J08, J32-J34). The other players are
-// seeded as `Other.ID=Name|Weiming|VIP|Power` lines and act as simple bots: they accept friend requests and return
+// seeded as `Other.ID=Name|Weiming|VIP|Power[|minutes since last login]` lines and act as simple bots: they accept friend requests and return
 // gifted stamina. Mails are seeded as `Mail.ID=Title|Content|10002:50,900100:2` (currency or item id:count).
 using System;
 using System.Collections.Generic;
@@ -45,7 +45,7 @@ namespace GameServer
             {
                 string[] v = p.Value.Split('|');
                 int Part(int i) { return v.Length > i && int.TryParse(v[i], out int n) ? n : 0; }
-                Others[p.Key.Substring(6)] = new OtherUserInfo { UserInfo = new UserInfo_S2C { Name = v[0], Head = 1, Modle = 1, Weiming = Part(1), VIP = Part(2), PositionX = -8 + 4 * Others.Count, PositionZ = 4 }, Zongzhandouli = Part(3), JingjichangPaiming = Others.Count + 1, GuildName = "" };
+                Others[p.Key.Substring(6)] = new OtherUserInfo { UserInfo = new UserInfo_S2C { Name = v[0], Head = 1, Modle = 1, Weiming = Part(1), VIP = Part(2), PositionX = -8 + 4 * Others.Count, PositionZ = 4, LastLoginTime = DateTime.Now.AddMinutes(-Part(4)).Ticks }, Zongzhandouli = Part(3), JingjichangPaiming = Others.Count + 1, GuildName = "" };
             }
             if (Seed.TryGetValue("FriendRequests", out var reqs)) requests.AddRange(reqs.Split(',').Where(Others.ContainsKey));
             foreach (var p in Seed.Where(p => p.Key.StartsWith("Mail.")))
@@ -96,9 +96,9 @@ namespace GameServer
             On<GetAllFriendGiftActivity_C2S>((s, m) => Receive(s, canGet.ToArray()));
             On<Chat_C2S>((s, m) =>
             {
-                bool ok = !string.IsNullOrEmpty(m.ChatContent) && (m.ChatType != ChatType.PrivateChat || Other(m.TartgetUserStrId) != null);
+                bool ok = !string.IsNullOrEmpty(m.ChatContent) && (m.ChatType != ChatType.PrivateChat || Other(m.TartgetUserStrId) != null) && (m.ChatType != ChatType.Guild || Guild.GuildId != 0);
                 s.Send(new ChatResult_S2C { ChatType = m.ChatType, Result = ok });
-                if (ok && m.ChatType == ChatType.World) s.Send(new Chat_S2C { ChatType = m.ChatType, SourceUserStrId = MyId, SourceUserName = U1.Name, ChatContent = m.ChatContent });
+                if (ok && (m.ChatType == ChatType.World || m.ChatType == ChatType.Guild)) s.Send(new Chat_S2C { ChatType = m.ChatType, SourceUserStrId = MyId, SourceUserName = U1.Name, ChatContent = m.ChatContent });
             });
             On<LingquMail_C2S>((s, m) =>
             {

@@ -155,8 +155,8 @@ public class RewardJobs
     {
         var s = GameSession.InTown(seed);
         s.Click("UIMainHUD/Buttons/BtnHuoDong");
-        s.WaitFor("UIHuoDong/ScrollView/Grid/Item000");
-        s.Click("UIHuoDong/ScrollView/Grid/Item000");
+        s.WaitFor("UIHuoDong/ScrollView/Grid/Item001");
+        s.Click("UIHuoDong/ScrollView/Grid/Item001"); // after the online reward's tab
         s.WaitFor("UIHuoDong/TC_YaoQianShu/bg/use: ");
         return s;
     }
@@ -183,8 +183,8 @@ public class RewardJobs
         Assert.DoesNotContain("Item002/BtnLingQu", s.Screen);
         s.Click(Day1);
         s.WaitFor("YuanBao/number: 120");
-        s.Click("UIHuoDong/ScrollView/Grid/Item001"); // the list is redrawn when its tab is shown again
-        s.Click("UIHuoDong/ScrollView/Grid/Item002");
+        s.Click("UIHuoDong/ScrollView/Grid/Item002"); // the list is redrawn when its tab is shown again
+        s.Click("UIHuoDong/ScrollView/Grid/Item003");
         Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains(Day1), 5), s.Screen);
         Assert.Single(s.Server.Received.OfType<Xinrenlingjiang_C2S>());
         Assert.Empty(UnityHost.Errors);
@@ -196,8 +196,8 @@ public class RewardJobs
         const string Vip1 = "UIHuoDong/UIQianDao/DengLu/Scroll View/JiangLiGrid/Item001/";
         using var s = GameSession.InTown("UserInfo_S2C.VIP=100");
         s.Click("UIMainHUD/Buttons/BtnHuoDong");
-        s.WaitFor("UIHuoDong/ScrollView/Grid/Item001");
-        s.Click("UIHuoDong/ScrollView/Grid/Item001");
+        s.WaitFor("UIHuoDong/ScrollView/Grid/Item002");
+        s.Click("UIHuoDong/ScrollView/Grid/Item002");
         s.WaitFor(Vip1 + "Tital: VIP1");
         s.Click(Vip1 + "BtnLingQu");
         s.WaitFor("YuanBao/number: 120");

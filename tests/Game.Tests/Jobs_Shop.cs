@@ -83,14 +83,14 @@ public class GiftCodeJobs
 {
     static GameSession OpenGiftCode()
     {
-        var s = GameSession.InTown("GiftCode.HERO2026=10002:100", "GiftCodeOkMsg=70491", "GiftCodeBadMsg=70492");
+        var s = GameSession.InTown("GiftCode.HERO2026=10002:100");
         s.Click("UIMainHUD/Buttons/BtnJunZhu");
         s.Click("UIJunZhu/BG/Buttons/BtnJiHuoMa");
         s.WaitFor("UIJiHuoMa/TC_JiHuoMa/BtnDuiHuan");
         return s;
     }
 
-    // The lord's panel opens the code entry; a valid code is redeemed for its goods.
+    // The lord's panel opens the code entry; a valid code is redeemed for its goods, once.
     [Fact]
     public void GiftCodeIsRedeemed()
     {
@@ -100,6 +100,9 @@ public class GiftCodeJobs
         s.WaitFor("兌換成功");
         s.WaitFor("BtnPlusYuanBao/YuanBao/number: 200");
         Assert.Equal("HERO2026", s.Server.Received.OfType<UseGiftCode_C2S>().Single().GiftCode);
+        s.Click("UIJiHuoMa/TC_JiHuoMa/BtnDuiHuan"); // the same code again is used up
+        s.WaitFor("激活碼無效");
+        Assert.Equal(200, s.Server.Money(10002));
     }
 
     // An empty code is refused by the panel; an unknown one by the server, and nothing is granted.
