@@ -8,17 +8,22 @@ public class RankingJobs
 {
     const string Grid = "UIPaiHangBang/BG/PaiHangBang/ScrollView/Grid/";
 
-    // The HUD opens the power ranking: every player, strongest first, and the lord's own rank.
+    static string[] Names(GameSession s) { return s.Screen.Split('\n').Where(l => l.Contains(Grid) && l.Contains("/headbg/Name: ")).Select(l => l.Substring(l.IndexOf(": ") + 2)).ToArray(); }
+
+    // The HUD opens the power ranking: every player, strongest first, and the lord's own rank; the tower board
+    // ranks the tower stars instead.
     [Fact]
     public void PowerRankingListsPlayersStrongestFirst()
     {
-        using var s = GameSession.InTown("Other.u2=Guan|5|0|3000", "Wujiang.1001=10");
+        using var s = GameSession.InTown("Other.u2=Guan|5|0|30000", "Other.bot1=Bot One|300|0|20000", "Wujiang.381=10", "Wujiang.382=10", "LadderFuben.1=3");
         s.Click("UIMainHUD/Buttons/BtnPaiHangBang");
         s.WaitFor(Grid + "YXBItem000/headbg/Name: Guan");
         Assert.Contains(s.Server.Received.OfType<RequestPaihangbang_C2S>(), m => m.PaihangbangID == (int)Paihangbang.Zhandouli_Zong);
-        var names = s.Screen.Split('\n').Where(l => l.Contains(Grid) && l.Contains("/headbg/Name: ")).Select(l => l.Substring(l.IndexOf(": ") + 2)).ToList();
-        Assert.Equal(new[] { "Guan", "Bot One", "Hero", "Bot Two" }, names);
+        Assert.Equal(new[] { "Guan", "Bot One", "Hero", "Bot Two" }, Names(s));
         Assert.Contains("UIPaiHangBang/BG/my/PaiMing: 3", s.Screen);
+        s.Click("UIPaiHangBang/BG/LeiBie/Scroll View/Grid/BtnShiLian");
+        s.WaitFor(Grid + "YXBItem000/headbg/Name: Hero");
+        Assert.Contains(Grid + "YXBItem000/headbg/Number: 3", s.Screen);
     }
 
     // The arena board is asked for again on every visit and is ordered by arena rank.
@@ -103,6 +108,7 @@ public class ArenaJobs
     {
         using var s = OpenArena("Huobi.10012=10");
         Assert.Contains(Jjc + "bg3/JingLi: 10/10", s.Screen);
+        Assert.Contains(Jjc + "bg3/Label: 5", s.Screen); // the day's attempts (currency 10011, VIP 0's count)
         s.Click(Jjc + "wanjia/PlayerGrid/Target000/BtnTiaoZhan");
         s.Click("TC_FightTarget(Clone)/BG/BtnTiaoZhan");
         s.WaitFor("== UIFightSelect");
@@ -115,7 +121,22 @@ public class ArenaJobs
         var result = s.Server.Received.OfType<ArenaFightResult_C2S>().Single();
         Assert.Equal(result.IsWin, s.Server.ArenaLog.Single().Jilu.IsWin);
         Assert.Equal(1, s.Server.State<JinjichangInfo_S2C>().NumToday);
+        Assert.Equal(4, s.Server.Money(10011));
         Assert.Equal(8, s.Server.Money(10012));
+    }
+
+    static string[] Targets(GameSession s) { return s.Screen.Split('\n').Where(l => l.Contains(Jjc + "wanjia/PlayerGrid/Target") && l.Contains("/Name: ")).Select(l => l.Substring(l.IndexOf("/Name: ") + 7)).ToArray(); }
+
+    // "New opponents" draws players not shown before, and each opponent fields a team of its own.
+    [Fact]
+    public void NewOpponentsAreOthersWithTeamsOfTheirOwn()
+    {
+        using var s = OpenArena("Other.u3=Cao|5|0|900", "Other.u4=Sun|5|0|800", "Other.u5=Ma|5|0|700", "Other.u6=Yuan|5|0|600", "Other.u7=Dong|5|0|500", "Other.u8=Lu|5|0|400");
+        var first = Targets(s);
+        var targets = (System.Collections.Generic.List<ArenaUser>)typeof(SUIJJCPanel).GetField("ArenaUserList", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+        Assert.Equal(targets.Count, targets.Select(t => string.Join(",", t.WujiangList.Select(w => w.WuJiang.ID))).Distinct().Count());
+        s.Click(Jjc + "bg3/BtnHuanYiPi");
+        Assert.True(UnityHost.RunUntil(() => Targets(s).Length > 0 && !Targets(s).Intersect(first).Any(), 5), s.Screen);
     }
 
     // Without energy the challenge turns into the buy-energy offer, and buying adds the energy.

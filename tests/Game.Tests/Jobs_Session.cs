@@ -32,13 +32,20 @@ public class SessionJobs
     }
 
     [Fact]
-    public void J02_QuickGameLogsInToTown()
+    public void J02_PicksTheSecondServerAndQuickGameLogsInToTown()
     {
-        using var s = GameSession.InTown();
+        using var s = AtLogin("UserInfo_S2C.Name=Hero", "Server.2=Second|1");
+        s.WaitFor("XiTongText");
+        s.Click("TC_GongGao(Clone)/BG/BtnQueRen");
+        s.Click("UILogin/BG/QuBG/BtnQuSelect");
+        s.Click("UILogin/BG/QuGuid/Scroll View/Grid/GridItem(Clone)#2");
+        Assert.Equal("Second", SUILoginPanel.currentSelectItem.Name);
+        s.Click(Quick);
+        s.WaitFor("== UIMainHUD");
         var login = s.Server.Received.OfType<Login_C2S>().Single();
         Assert.Equal(Globals.UserStrID, login.UserStrID);
         Assert.Equal(s.Server.Port, Globals.Instance.NetManager.m_client.Port);
-        Assert.Equal("Local", Globals.ServerName);
+        Assert.Equal("Second", Globals.ServerName);
         NoErrors();
     }
 
@@ -95,9 +102,9 @@ public class SessionJobs
     }
 
     [Fact]
-    public void J05_NoticeShowsServerTextAtLoginAndFromHud()
+    public void J05_NoticeShowsServerTextAtLoginAndFromHudAndTheBannerRolls()
     {
-        using var s = AtLogin("UserInfo_S2C.Name=Hero", "Notice=Server upkeep at noon.");
+        using var s = AtLogin("UserInfo_S2C.Name=Hero", "Notice=Server upkeep at noon.", "Banner.1=Double drops tonight.");
         const string text = "label TC_GongGao(Clone)/BG/BGXiTong/Scroll View/XiTongText: Server upkeep at noon.";
         s.WaitFor(text);
         s.Click("TC_GongGao(Clone)/BG/BtnQueRen");
@@ -105,6 +112,7 @@ public class SessionJobs
         Assert.DoesNotContain("TC_GongGao", s.Screen);
         s.Click(Quick);
         s.WaitFor("== UIMainHUD");
+        s.WaitFor("label UIMainHUD/pre_GunDongGongGao/bg/Label: Double drops tonight.", 60); // the server's banner line rolls by
         s.Click("UIMainHUD/Buttons/BtnGongGao");
         s.WaitFor(text);
         NoErrors();

@@ -57,8 +57,7 @@ public class TownJobs
     public void J08_OtherPlayersInTownOfferFriendAndGuildInviteAndLeave()
     {
         using var s = GameSession.InTown("GuildInfo.GuildId=9", "GuildInfo.GuildName=Shu", "Other.bot1=Bot One|300|0|2000", "Other.bot2=Bot Two|150|0|1200");
-        TapGround(4, 15);
-        s.WaitFor("label NameManager/Bot Two/");
+        s.WaitFor("label NameManager/Bot Two/"); // shown on entering town, before any walk
         var bot = PlayerPawnManager.FindOtherPlayer("bot1");
         Assert.True(UICamera.Press(bot.gameObject, true));
         s.WaitFor("label TC_PlayerInfo(Clone)/bg/PlayerName: Bot One", 10);
