@@ -93,7 +93,8 @@ namespace GameServer
                 Add2(s, "SaodangCishu", Math.Min(n, free));
                 for (int i = 0; i < n; i++)
                 {
-                    SweepPair(s, DropIds(row).Concat(new[] { N(row, "SaoDangEWaiJiangLi") }).SelectMany(d => Drop(s, d)).ToList()); // one run, one pair
+                    // One run as the sweep panel counts it: one drop list per dropping enemy, then the extra one.
+                    foreach (int d in DropIds(row).Concat(new[] { N(row, "SaoDangEWaiJiangLi") })) s.Send(new InitChoujiangItem_S2C { ItemList = Drop(s, d) });
                     StageReward(s, row, m.FuBenID, true, new int[0]);
                 }
                 s.Send(new BossFuben_S2C { BossFubenIDList = L(st) });
@@ -152,12 +153,6 @@ namespace GameServer
                 else s.Send(new InitChoujiangItem_S2C { ItemList = Drop(s, N(row, "ZhaomuFail")) });
                 s.Send(new ZhaomuWujiang_S2C { Result = ok ? 1 : 0 });
             });
-        }
-
-        void SweepPair(Session s, List<ChoujiangItem> got)
-        {
-            s.Send(new InitChoujiangItem_S2C { ItemList = got.Where(g => g.HuobiID == 0).ToList() });
-            s.Send(new InitDropHuobi_S2C { Huobis = got.Where(g => g.HuobiID > 0).Select(g => new Huobi { ID = g.HuobiID, Count = g.Count }).ToList() });
         }
     }
 }

@@ -183,6 +183,7 @@ public class EnchantJob
         s.Click(Mat);
         s.WaitFor(NameManager.FindNameById(70350));
         Assert.Equal(2, s.Server.Received.OfType<ZhuangbeiFumo_C2S>().Count());
+        Assert.Equal(4800, s.Server.Money(10001)); // the coins the panel showed: the Tongqian of levels 0 and 1
         Assert.Empty(UnityHost.Errors);
     }
 }

@@ -30,6 +30,7 @@ public class HeroJobs
         Assert.True(UnityEngine.UnityHost.RunUntil(() => PawnManager.MainPlayer.FindPlayer(383) != null, 10));
         Assert.Equal(383, s.Server.Received.OfType<WujiangJinjie_C2S>().Single().WujiangID);
         Assert.Equal(4000, s.Server.Money(10001));
+        Assert.Equal(0, s.Server.Money(13383)); // the soul stones the lowest Lunhui row asks
     }
 
     [Fact]

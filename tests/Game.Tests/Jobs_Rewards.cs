@@ -205,6 +205,38 @@ public class RewardJobs
         Assert.Empty(UnityHost.Errors);
     }
 
+    // The server's activities are tabs after the built-in ones: a level gift is claimed once at its rank, a higher one is not offered.
+    [Fact]
+    public void J38_ServerActivityLevelGiftIsClaimedOnceAtItsRank()
+    {
+        const string Rows = "UIHuoDong/UIQianDao/DengLu/Scroll View/JiangLiGrid/";
+        using var s = GameSession.InTown("Huodong.102=3|Level gifts|1:1:10001*2000;2:5:10002*100");
+        s.Click("UIMainHUD/Buttons/BtnHuoDong");
+        s.WaitFor("Item008/name: Level gifts");
+        s.Click("UIHuoDong/ScrollView/Grid/Item008");
+        s.WaitFor(Rows + "Item001/BtnLingQu");
+        Assert.DoesNotContain(Rows + "Item002/BtnLingQu", s.Screen);
+        s.Click(Rows + "Item001/BtnLingQu");
+        s.WaitFor("JinBi/number: 7000");
+        Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains(Rows + "Item001/BtnLingQu"), 5), s.Screen);
+        Assert.Equal(1, s.Server.Received.OfType<HuodongLingqu_C2S>().Single().Batch);
+        Assert.Empty(UnityHost.Errors);
+    }
+
+    // The wheel's ten draws cost yuanbao and grant the rewards of the slots drawn.
+    [Fact]
+    public void J38_WheelTenDrawsGrantTheirSlots()
+    {
+        using var s = GameSession.InTown("Huodong.103=14|Wheel|" + string.Join(";", Enumerable.Range(1, 8).Select(i => i + ":0:10001*100")));
+        s.Click("UIMainHUD/Buttons/BtnHuoDong");
+        s.WaitFor("Item009/name: Wheel");
+        s.Click("UIHuoDong/ScrollView/Grid/Item009");
+        s.Click("UIHuoDong/TC_ZhuanPan/Btn10");
+        s.WaitFor("JinBi/number: 6000");
+        Assert.Contains("YuanBao/number: 10", s.Screen);
+        Assert.Single(s.Server.Received.OfType<DuYuanbaoShiLian_C2S>());
+    }
+
     [Fact]
     public void J38_NoShakeIsSentOnceTodaysUsesAreSpent()
     {
