@@ -36,6 +36,22 @@ public class GuildJobs
         NoErrors(s);
     }
 
+    // A guild whose member invited the lord is listed under invitations; accepting joins it.
+    [Fact]
+    public void J53_AcceptAGuildsInvitation()
+    {
+        using var s = GameSession.InTown("OtherGuild.8=Wei|2|5|bot1");
+        s.Click(Hud);
+        s.WaitFor("UIJiaRuGongHui/JiaRu/BtnGHYaoQing");
+        s.Click("UIJiaRuGongHui/JiaRu/BtnGHYaoQing");
+        Assert.True(UnityHost.RunUntil(() => GuildManager.ListGuildInvites.Count == 1, 5));
+        s.WaitFor("pre_GongHui(Clone)/name: Wei");
+        s.Click("UIJiaRuGongHui/JiaRu/ScrollView_JiaRu/Grid/pre_GongHui(Clone)/BtnJiaRu");
+        Assert.True(UnityHost.RunUntil(() => GuildManager.CurrentGuildInfo != null && GuildManager.CurrentGuildInfo.GuildId == 8, 5));
+        Assert.True(s.Server.Received.OfType<GuildInviteVerifyResult_C2S>().Single().Verified);
+        NoErrors(s);
+    }
+
     [Theory]
     [InlineData(500, true)]
     [InlineData(100, false)]
@@ -122,6 +138,8 @@ public class GuildJobs
         s.WaitFor("YuanBao/number: 480");
         s.WaitFor("bg1/part1/cishu: 1/3");
         Assert.Single(s.Server.Received.OfType<RequestBattleMonsterHp_C2S>());
+        // The monsters come at the full HP the client computes for them.
+        Assert.Equal(GuildManager.GetGuildFubenMonstersTotalHP(DataTemplate<GuildfubenConfig>.GetData(1)), GuildManager.GetGuildFubenMonstersCurrentHP(1));
         s.Click("UIGongHuiFuBen/bg1/part1/BtnBattle");
         s.WaitFor(Heroes + "#3/Bt");
         s.Click(Heroes + "/Bt");
