@@ -67,6 +67,21 @@ public class SocialJobs
         Assert.Empty(UnityHost.Errors);
     }
 
+    // In a guild, a message to the guild channel comes back on it.
+    [Fact]
+    public void J33_GuildMessageIsSeenBack()
+    {
+        using var s = GameSession.InTown("GuildInfo.GuildId=9", "GuildInfo.GuildName=Shu");
+        s.Click("UIMainHUD/liaotian/BtnLiaoTian");
+        s.WaitFor("== UILiaoTian");
+        s.Click("UILiaoTian/bg/BtnGongHui");
+        Assert.True(GameClient.Type("UILiaoTian/bg/Input", "to arms"));
+        s.Click("UILiaoTian/bg/BtnFaSong");
+        s.WaitFor("：to arms");
+        Assert.Equal(ChatType.Guild, s.Server.Received.OfType<Chat_C2S>().Single().ChatType);
+        Assert.Empty(UnityHost.Errors);
+    }
+
     [Fact]
     public void J33_AnEmptyMessageOrOneSentWhileMutedIsRefused()
     {
@@ -88,9 +103,10 @@ public class SocialJobs
     [Fact]
     public void J32_AddsAPlayerGivesAndCollectsStaminaAndDeletesHim()
     {
-        using var s = GameSession.InTown("Other.2=Bob|10|1|500");
+        using var s = GameSession.InTown("Other.2=Bob|10|1|500|4330");
         s.Click("UIMainHUD/Buttons/BtnHaoYou");
         s.WaitFor("/name: Bob");
+        Assert.Contains("pre_haoyou(Clone)/login: 3" + NameManager.FindNameById(10000294), s.Screen); // last seen three days ago
         Assert.True(GameClient.Type("UIHaoYou/FriendAdd/Input", "2"));
         s.Click("UIHaoYou/FriendAdd/BtnAddFriend");
         s.WaitFor("BtnShuoMing/Label: 1/");
