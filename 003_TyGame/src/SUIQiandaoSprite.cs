@@ -129,6 +129,7 @@ public class SUIQiandaoSprite : SGMonoBehaviour
                 ShowJiangli = JiangliType.DengjiLibao;
                 HuoDongID = 10002;
                 break;
+            case HuodongType.XinRenLJ: // the meal-stamina tab (its hint is IsHasXingDongLiLingQuNew)
             case HuodongType.XingDongLiLingQu:
                 ShowJiangli = JiangliType.XingDongLiLingQu;
                 HuoDongID = 10003;

@@ -223,6 +223,24 @@ public class RewardJobs
         Assert.Empty(UnityHost.Errors);
     }
 
+    // The meal stamina (HuodongConfig 1-3) is claimed inside its hours, once.
+    [Fact]
+    public void J38_MealStaminaIsClaimedInItsHoursOnce()
+    {
+        const string Rows = "UIHuoDong/UIQianDao/DengLu/Scroll View/JiangLiGrid/";
+        using var s = GameSession.InTown("ServerHour=12");
+        s.Click("UIMainHUD/Buttons/BtnHuoDong");
+        s.WaitFor("UIHuoDong/ScrollView/Grid/Item004");
+        s.Click("UIHuoDong/ScrollView/Grid/Item004");
+        s.WaitFor(Rows + "Item001/Tital: 12:00~14:00");
+        Assert.DoesNotContain(Rows + "Item002/BtnLingQu", s.Screen);
+        s.Click(Rows + "Item001/BtnLingQu");
+        s.WaitFor("XingDongLi/Label: 110/120");
+        Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains(Rows + "Item001/BtnLingQu"), 5), s.Screen);
+        Assert.Single(s.Server.Received.OfType<LingquXingdongli_C2S>());
+        Assert.Empty(UnityHost.Errors);
+    }
+
     // The wheel's ten draws cost yuanbao and grant the rewards of the slots drawn.
     [Fact]
     public void J38_WheelTenDrawsGrantTheirSlots()
