@@ -241,6 +241,31 @@ public class RewardJobs
         Assert.Empty(UnityHost.Errors);
     }
 
+    // After a recharge the daily-recharge tab pays its first day's reward (chengzhangjijinConfig); the invest tab
+    // (ZhaocaijinbaoConfig) takes its cost and returns between its least and most; the growth plan is bought.
+    [Fact]
+    public void J38_DailyRechargeInvestAndGrowthPlanPayOut()
+    {
+        const string Rows = "UIHuoDong/UIQianDao/DengLu/Scroll View/JiangLiGrid/";
+        using var s = GameSession.InTown("Payment.1=100", "Huobi.10002=200");
+        s.Click("UIMainHUD/Buttons/BtnHuoDong");
+        s.WaitFor("UIHuoDong/ScrollView/Grid/Item010");
+        s.Click("UIHuoDong/ScrollView/Grid/Item005");
+        s.Click(Rows + "Item001/BtnLingQu");
+        s.WaitFor("JinBi/number: 6000");
+        Assert.DoesNotContain(Rows + "Item002/BtnLingQu", s.Screen);
+        s.Click("UIHuoDong/ScrollView/Grid/Item010");
+        s.Click("UIHuoDong/TC_ZhaoCaiJinBao/BtnBuy");
+        Assert.True(UnityHost.RunUntil(() => PawnManager.MainPlayer.YuanBao.Count > 150, 5));
+        Assert.InRange(s.Server.Money(10002), 200 - 50 + 60, 200 - 50 + 100);
+        int left = s.Server.Money(10002);
+        s.Click("UIHuoDong/ScrollView/Grid/Item006");
+        s.Click("UIHuoDong/TC_JiJin/BtnBuy");
+        Assert.True(UnityHost.RunUntil(() => PawnManager.MainPlayer.UserInfo2.IsBuyChengzhangJijin == 1, 5));
+        Assert.Equal(left - 100, s.Server.Money(10002));
+        Assert.Empty(UnityHost.Errors);
+    }
+
     // The wheel's ten draws cost yuanbao and grant the rewards of the slots drawn.
     [Fact]
     public void J38_WheelTenDrawsGrantTheirSlots()
