@@ -116,7 +116,7 @@ public class HeroJobs
     }
 
     [Fact]
-    public void J19_AuraSwapIsSentAndLandsOnTheHero()
+    public void J19_AuraSwapLandsOnTheHeroAndASlotResetRestoresItsFirstHalo()
     {
         using var s = Auras();
         s.Click("UIGuangHuan/bg/ScrollView/Grid/Item001/Button");
@@ -124,6 +124,13 @@ public class HeroJobs
         Assert.True(UnityEngine.UnityHost.RunUntil(() => PawnManager.MainPlayer.FindPlayer(381).Pawn.zhenFa.GuangHuanID == 2, 10));
         var swap = s.Server.Received.OfType<ZhenFaGuangHuanZhiHuan_C2S>().Single();
         Assert.Equal(2, swap.GuangHuanID);
+        // Moving the hero to another slot puts the halo back to its first, and the client is told so.
+        s.Click("UIGuangHuan/bg/part3/BtnChongZhi");
+        s.Click("UIGuangHuan/TC/bg/position1/Item004/Button");
+        s.Click("UIGuangHuan/TC/bg/BtnQueRen");
+        Assert.True(UnityEngine.UnityHost.RunUntil(() => PawnManager.MainPlayer.FindPlayer(381).Pawn.zhenFa.ZhenfageID == 4, 10));
+        Assert.Equal(4, s.Server.Received.OfType<ZhenFaGeZiChongZhi_C2S>().Single().GeZiID);
+        Assert.True(UnityEngine.UnityHost.RunUntil(() => PawnManager.MainPlayer.FindPlayer(381).Pawn.zhenFa.GuangHuanID == 1, 5));
     }
 
     static GameSession NewSquad()
