@@ -169,6 +169,7 @@ namespace GameServer
 
         void AddHero(Session s, int id)
         {
+            if (Row("PawnInfoConfig", "ID", id) == null) return; // no hero the tables don't hold
             var w = new Wujiang { ID = id, Level = 1 };
             Heroes.Add(w);
             s.Send(new AddWujiang_S2C { wujiang = L(w) });

@@ -40,7 +40,8 @@ namespace GameServer
                 var w = Hero(m.WujiangID);
                 var sk = Skills.FirstOrDefault(x => x.ID == m.SkillID);
                 int level = sk == null ? 1 : sk.Level;
-                if (w == null || level >= w.Level || !Pay(s, 10001, N(Row("PawnUpdateConfig", "Level", level), "ZhuDongJiNengShengJiSuoRuTongJian"))) return;
+                var up = Row("PawnUpdateConfig", "Level", level); // no skill level past the table's
+                if (w == null || up == null || Row("PawnUpdateConfig", "Level", level + 1) == null || level >= w.Level || !Pay(s, 10001, N(up, "ZhuDongJiNengShengJiSuoRuTongJian"))) return;
                 if (sk == null) Skills.Add(sk = new Skill { ID = m.SkillID, Level = 1 });
                 sk.Level++; sk.LevelupPreTime = DateTime.Now.Ticks;
                 s.Send(new UpdateSkillLevel_S2C { Skills = L(sk) });

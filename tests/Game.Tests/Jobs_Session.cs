@@ -104,6 +104,7 @@ public class SessionJobs
     [Fact]
     public void J05_NoticeShowsServerTextAtLoginAndFromHudAndTheBannerRolls()
     {
+        LocalLogic.QueueGundongGonggaoFromServer.Clear(); // banner lines that earlier sessions left in the client's static queue
         using var s = AtLogin("UserInfo_S2C.Name=Hero", "Notice=Server upkeep at noon.", "Banner.1=Double drops tonight.");
         const string text = "label TC_GongGao(Clone)/BG/BGXiTong/Scroll View/XiTongText: Server upkeep at noon.";
         s.WaitFor(text);
