@@ -266,6 +266,21 @@ public class RewardJobs
         Assert.Empty(UnityHost.Errors);
     }
 
+    // The online reward (ZaixianJiangliConfig) is offered once its minutes are reached and paid from its drop.
+    [Fact]
+    public void J38_OnlineRewardIsClaimedWhenItsTimeIsReached()
+    {
+        const string Rows = "UIHuoDong/UIQianDao/DengLu/Scroll View/JiangLiGrid/";
+        using var s = GameSession.InTown("UserInfo2_S2C.ZaixianJiangliLeijiSeconds=60");
+        s.Click("UIMainHUD/Buttons/BtnHuoDong");
+        s.WaitFor("UIHuoDong/ScrollView/Grid/Item000");
+        s.Click("UIHuoDong/ScrollView/Grid/Item000");
+        s.Click(Rows + "Item001/BtnLingQu");
+        s.WaitFor("JinBi/number: 5100");
+        Assert.Equal(1, s.Server.State<UserInfo2_S2C>().ZaixianJiangliID);
+        Assert.Empty(UnityHost.Errors);
+    }
+
     // The wheel's ten draws cost yuanbao and grant the rewards of the slots drawn.
     [Fact]
     public void J38_WheelTenDrawsGrantTheirSlots()
