@@ -25,7 +25,8 @@ namespace GameServer
             });
             On<UserBuyHead_C2S>((s, m) =>
             {
-                if (!Pay(s, 10002, SeedInt("BuyHeadYuanbao", 100))) return;
+                var look = Row("UserDefine", "GuanLianWuJiangIDHao", m.Head, "wujiangse", m.Model); // its price: huobi, feiyong
+                if (look == null || !PayAny(s, N(look, "huobi", 10002), N(look, "feiyong"))) return;
                 s.Send(new BuyHeadInfo_S2C { HeadInfo = new UserHeadInfo { Head = m.Head, Model = m.Model } });
             });
             On<SaveDuiwu_C2S>((s, m) =>
@@ -39,7 +40,8 @@ namespace GameServer
                 var w = Hero(m.WujiangID);
                 var sk = Skills.FirstOrDefault(x => x.ID == m.SkillID);
                 int level = sk == null ? 1 : sk.Level;
-                if (w == null || level >= w.Level || !Pay(s, 10001, N(Row("PawnUpdateConfig", "Level", level), "ZhuDongJiNengShengJiSuoRuTongJian"))) return;
+                var up = Row("PawnUpdateConfig", "Level", level); // no skill level past the table's
+                if (w == null || up == null || Row("PawnUpdateConfig", "Level", level + 1) == null || level >= w.Level || !Pay(s, 10001, N(up, "ZhuDongJiNengShengJiSuoRuTongJian"))) return;
                 if (sk == null) Skills.Add(sk = new Skill { ID = m.SkillID, Level = 1 });
                 sk.Level++; sk.LevelupPreTime = DateTime.Now.Ticks;
                 s.Send(new UpdateSkillLevel_S2C { Skills = L(sk) });

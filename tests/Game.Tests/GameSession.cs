@@ -78,6 +78,7 @@ public sealed class GameSession : IDisposable
         ixtador.GuildManager.LogOutClearData();
         NoobGuideManager._dicNoobGuide.Clear();
         typeof(PlayerCamera).GetProperty("MainCamMode").SetValue(null, null);
+        ((System.Collections.IDictionary)typeof(ItemPathManager).GetField("_dic", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
         SUIGongGaoPanel.Started = false;
         SUIGongGaoPanel.IconDataList.Clear();
         SUIMainHUDPanel.IsShowHuoDongGonggao = true;

@@ -156,8 +156,8 @@ public class RewardJobs
     {
         var s = GameSession.InTown(seed);
         s.Click("UIMainHUD/Buttons/BtnHuoDong");
-        s.WaitFor("UIHuoDong/ScrollView/Grid/Item000");
-        s.Click("UIHuoDong/ScrollView/Grid/Item000");
+        s.WaitFor("UIHuoDong/ScrollView/Grid/Item001");
+        s.Click("UIHuoDong/ScrollView/Grid/Item001"); // after the online reward's tab
         s.WaitFor("UIHuoDong/TC_YaoQianShu/bg/use: ");
         return s;
     }
@@ -196,15 +196,105 @@ public class RewardJobs
         const string Vip1 = "UIHuoDong/UIQianDao/DengLu/Scroll View/JiangLiGrid/Item001/";
         using var s = GameSession.InTown("UserInfo_S2C.VIP=100");
         s.Click("UIMainHUD/Buttons/BtnHuoDong");
-        s.WaitFor("UIHuoDong/ScrollView/Grid/Item001");
-        s.Click("UIHuoDong/ScrollView/Grid/Item001");
+        s.WaitFor("UIHuoDong/ScrollView/Grid/Item002");
+        s.Click("UIHuoDong/ScrollView/Grid/Item002");
         s.WaitFor(Vip1 + "Tital: VIP1");
         s.Click(Vip1 + "BtnLingQu");
         s.WaitFor("YuanBao/number: 120");
         Assert.Single(s.Server.Received.OfType<LingquVIPMeitianLibao_C2S>());
-        s.Click("UIHuoDong/ScrollView/Grid/Item003"); // the meal-stamina tab lists its own rows
+        s.Click("UIHuoDong/ScrollView/Grid/Item004"); // the meal-stamina tab lists its own rows
         s.WaitFor(Vip1 + "Tital: 12:00~14:00");
         Assert.Empty(UnityHost.Errors);
+    }
+
+    // The server's activities are tabs after the built-in ones: a level gift is claimed once at its rank, a higher one is not offered.
+    [Fact]
+    public void J38_ServerActivityLevelGiftIsClaimedOnceAtItsRank()
+    {
+        const string Rows = "UIHuoDong/UIQianDao/DengLu/Scroll View/JiangLiGrid/";
+        using var s = GameSession.InTown("Huodong.102=3|Level gifts|1:1:10001*2000;2:5:10002*100");
+        s.Click("UIMainHUD/Buttons/BtnHuoDong");
+        s.WaitFor("Item008/name: Level gifts");
+        s.Click("UIHuoDong/ScrollView/Grid/Item008");
+        s.WaitFor(Rows + "Item001/BtnLingQu");
+        Assert.DoesNotContain(Rows + "Item002/BtnLingQu", s.Screen);
+        s.Click(Rows + "Item001/BtnLingQu");
+        s.WaitFor("JinBi/number: 7000");
+        Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains(Rows + "Item001/BtnLingQu"), 5), s.Screen);
+        Assert.Equal(1, s.Server.Received.OfType<HuodongLingqu_C2S>().Single().Batch);
+        Assert.Empty(UnityHost.Errors);
+    }
+
+    // The meal stamina (HuodongConfig 1-3) is claimed inside its hours, once.
+    [Fact]
+    public void J38_MealStaminaIsClaimedInItsHoursOnce()
+    {
+        const string Rows = "UIHuoDong/UIQianDao/DengLu/Scroll View/JiangLiGrid/";
+        using var s = GameSession.InTown("ServerHour=12");
+        s.Click("UIMainHUD/Buttons/BtnHuoDong");
+        s.WaitFor("UIHuoDong/ScrollView/Grid/Item004");
+        s.Click("UIHuoDong/ScrollView/Grid/Item004");
+        s.WaitFor(Rows + "Item001/Tital: 12:00~14:00");
+        Assert.DoesNotContain(Rows + "Item002/BtnLingQu", s.Screen);
+        s.Click(Rows + "Item001/BtnLingQu");
+        s.WaitFor("XingDongLi/Label: 110/120");
+        Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains(Rows + "Item001/BtnLingQu"), 5), s.Screen);
+        Assert.Single(s.Server.Received.OfType<LingquXingdongli_C2S>());
+        Assert.Empty(UnityHost.Errors);
+    }
+
+    // After a recharge the daily-recharge tab pays its first day's reward (chengzhangjijinConfig); the invest tab
+    // (ZhaocaijinbaoConfig) takes its cost and returns between its least and most; the growth plan is bought.
+    [Fact]
+    public void J38_DailyRechargeInvestAndGrowthPlanPayOut()
+    {
+        const string Rows = "UIHuoDong/UIQianDao/DengLu/Scroll View/JiangLiGrid/";
+        using var s = GameSession.InTown("Payment.1=100", "Huobi.10002=200");
+        s.Click("UIMainHUD/Buttons/BtnHuoDong");
+        s.WaitFor("UIHuoDong/ScrollView/Grid/Item010");
+        s.Click("UIHuoDong/ScrollView/Grid/Item005");
+        s.Click(Rows + "Item001/BtnLingQu");
+        s.WaitFor("JinBi/number: 6000");
+        Assert.DoesNotContain(Rows + "Item002/BtnLingQu", s.Screen);
+        s.Click("UIHuoDong/ScrollView/Grid/Item010");
+        s.Click("UIHuoDong/TC_ZhaoCaiJinBao/BtnBuy");
+        Assert.True(UnityHost.RunUntil(() => PawnManager.MainPlayer.YuanBao.Count > 150, 5));
+        Assert.InRange(s.Server.Money(10002), 200 - 50 + 60, 200 - 50 + 100);
+        int left = s.Server.Money(10002);
+        s.Click("UIHuoDong/ScrollView/Grid/Item006");
+        s.Click("UIHuoDong/TC_JiJin/BtnBuy");
+        Assert.True(UnityHost.RunUntil(() => PawnManager.MainPlayer.UserInfo2.IsBuyChengzhangJijin == 1, 5));
+        Assert.Equal(left - 100, s.Server.Money(10002));
+        Assert.Empty(UnityHost.Errors);
+    }
+
+    // The online reward (ZaixianJiangliConfig) is offered once its minutes are reached and paid from its drop.
+    [Fact]
+    public void J38_OnlineRewardIsClaimedWhenItsTimeIsReached()
+    {
+        const string Rows = "UIHuoDong/UIQianDao/DengLu/Scroll View/JiangLiGrid/";
+        using var s = GameSession.InTown("UserInfo2_S2C.ZaixianJiangliLeijiSeconds=60");
+        s.Click("UIMainHUD/Buttons/BtnHuoDong");
+        s.WaitFor("UIHuoDong/ScrollView/Grid/Item000");
+        s.Click("UIHuoDong/ScrollView/Grid/Item000");
+        s.Click(Rows + "Item001/BtnLingQu");
+        s.WaitFor("JinBi/number: 5100");
+        Assert.Equal(1, s.Server.State<UserInfo2_S2C>().ZaixianJiangliID);
+        Assert.Empty(UnityHost.Errors);
+    }
+
+    // The wheel's ten draws cost yuanbao and grant the rewards of the slots drawn.
+    [Fact]
+    public void J38_WheelTenDrawsGrantTheirSlots()
+    {
+        using var s = GameSession.InTown("Huodong.103=14|Wheel|" + string.Join(";", Enumerable.Range(1, 8).Select(i => i + ":0:10001*100")));
+        s.Click("UIMainHUD/Buttons/BtnHuoDong");
+        s.WaitFor("Item009/name: Wheel");
+        s.Click("UIHuoDong/ScrollView/Grid/Item009");
+        s.Click("UIHuoDong/TC_ZhuanPan/Btn10");
+        s.WaitFor("JinBi/number: 6000");
+        Assert.Contains("YuanBao/number: 10", s.Screen);
+        Assert.Single(s.Server.Received.OfType<DuYuanbaoShiLian_C2S>());
     }
 
     [Fact]

@@ -39,13 +39,20 @@ public class SessionJobs
     }
 
     [Fact]
-    public void J02_QuickGameLogsInToTown()
+    public void J02_PicksTheSecondServerAndQuickGameLogsInToTown()
     {
-        using var s = GameSession.InTown();
+        using var s = AtLogin("UserInfo_S2C.Name=Hero", "Server.2=Second|1");
+        s.WaitFor("XiTongText");
+        s.Click("TC_GongGao(Clone)/BG/BtnQueRen");
+        s.Click("UILogin/BG/QuBG/BtnQuSelect");
+        s.Click("UILogin/BG/QuGuid/Scroll View/Grid/GridItem(Clone)#2");
+        Assert.Equal("Second", SUILoginPanel.currentSelectItem.Name);
+        s.Click(Quick);
+        s.WaitFor("== UIMainHUD");
         var login = s.Server.Received.OfType<Login_C2S>().Single();
         Assert.Equal(Globals.UserStrID, login.UserStrID);
         Assert.Equal(s.Server.Port, Globals.Instance.NetManager.m_client.Port);
-        Assert.Equal("Local", Globals.ServerName);
+        Assert.Equal("Second", Globals.ServerName);
         NoErrors();
     }
 
@@ -102,9 +109,10 @@ public class SessionJobs
     }
 
     [Fact]
-    public void J05_NoticeShowsServerTextAtLoginAndFromHud()
+    public void J05_NoticeShowsServerTextAtLoginAndFromHudAndTheBannerRolls()
     {
-        using var s = AtLogin("UserInfo_S2C.Name=Hero", "Notice=Server upkeep at noon.", "GongGao.1=2|Drops|Double drops|All week|Stages drop twice|Daily");
+        LocalLogic.QueueGundongGonggaoFromServer.Clear(); // banner lines that earlier sessions left in the client's static queue
+        using var s = AtLogin("UserInfo_S2C.Name=Hero", "Notice=Server upkeep at noon.", "GongGao.1=2|Drops|Double drops|All week|Stages drop twice|Daily", "Banner.1=Double drops tonight.");
         const string text = "label TC_GongGao(Clone)/BG/BGXiTong/Scroll View/XiTongText: Server upkeep at noon.";
         s.WaitFor(text);
         // The activity notices and their pictures load while the login notice shows.
@@ -120,6 +128,7 @@ public class SessionJobs
         Assert.Contains("UIGongGao/bg/wenzi/ScrollView/Label3: Stages drop twice", s.Screen);
         s.Click("UIGongGao/bg/BtnClose");
         s.WaitFor("== UIMainHUD");
+        s.WaitFor("label UIMainHUD/pre_GunDongGongGao/bg/Label: Double drops tonight.", 60); // the server's banner line rolls by
         s.Click("UIMainHUD/Buttons/BtnGongGao");
         s.WaitFor(text);
         NoErrors();

@@ -53,8 +53,7 @@ public class TownJobs
     public void J08_OtherPlayersInTownOfferFriendAndGuildInviteAndLeave()
     {
         using var s = GameSession.InTown("GuildInfo.GuildId=9", "GuildInfo.GuildName=Shu", "Other.bot1=Bot One|300|0|2000", "Other.bot2=Bot Two|150|0|1200");
-        TapGround(4, 15);
-        s.WaitFor("label NameManager/Bot Two/");
+        s.WaitFor("label NameManager/Bot Two/"); // shown on entering town, before any walk
         var bot = PlayerPawnManager.FindOtherPlayer("bot1");
         // A long press shows the player's card; the click that follows the release does nothing more.
         Assert.True(GameClient.Press("Bot One", 1));
