@@ -84,10 +84,13 @@ public class GuildJobs
         s.Click("UIGHScene/bg/BtnDaTing");
         s.WaitFor("mian/part1/GHName: Shu");
         s.Click("UIGongHui/mian/part4/ScrollView1/BtnGHJiSi");
-        s.WaitFor("TC_JiSi/cishu: 1/1");
+        s.WaitFor("TC_JiSi/cishu: 今日剩餘供奉次數：1/1");
+        Assert.Contains("TC_JiSi/Item1/Label: 獲得10點貢獻", s.Screen);
+        Assert.Contains("TC_JiSi/Item1/huafei: 花費1000銅錢", s.Screen);
+        Assert.Contains("TC_JiSi/Item3/xingdongli: 花費100元寶", s.Screen);
         s.Click("UIGongHui/TC_JiSi/Item1/BtnLingQu");
         s.WaitFor("TongQian/JinBi/number: 4000");
-        s.WaitFor("TC_JiSi/cishu: 0/1");
+        s.WaitFor("TC_JiSi/cishu: 今日剩餘供奉次數：0/1");
         Assert.Contains("UIGongHui/TC_JiSi/Item2/BtnLingQu [disabled]", s.Screen);
         Assert.Equal(1, s.Server.Received.OfType<GuildPray_C2S>().Single().PrayId);
         s.WaitFor("Progress Bar/exp: 610/1000");
@@ -117,6 +120,9 @@ public class GuildJobs
         using var s = Hub("UserInfo2_S2C.GuildFubenNum=0", "Wujiang.381=10", "Wujiang.382=10", "Wujiang.384=10");
         s.Click("UIGHScene/bg/BtnFuBen");
         s.WaitFor("bg1/part1/cishu: 0/3");
+        Assert.Contains("FuBenGrid/pre_GHFuBen(Clone)/bg/name: 黃巾餘黨", s.Screen);
+        Assert.Contains("bg1/part1/info: 討伐黃巾餘黨，保衛聯盟領地", s.Screen);
+        Assert.Contains("FuBenGrid/pre_GHFuBen(Clone)#3/bg/no: 聯盟等級達到2級開啟", s.Screen);
         s.Click("UIGongHuiFuBen/bg1/part1/BtnBattle");
         s.Click(Ok);
         s.WaitFor("YuanBao/number: 480");

@@ -29,25 +29,25 @@ public class TrainingGroundJobs
     {
         using var s = GameSession.InTown();
         s.Open("BtnLianWuChang", "UILianWuChang");
-        s.WaitFor("zhangjieName: Chapter");
-        s.WaitFor("Grid/Child0/bg/bg/Label: LWC stage");
+        s.WaitFor("zhangjieName: 第");
+        s.WaitFor("Grid/Child0/bg/bg/Label: 練武場 第");
         s.Click("UILianWuChang/bg/BtnShuaXin");
-        s.WaitFor("Tips: Refresh for10yuanbao?");
+        s.WaitFor("Tips: 是否花費10元寶刷新？");
         s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
         s.WaitFor("YuanBao/number: 90");
         Assert.Single(s.Server.Received.OfType<ShuaxinLianwuchang_C2S>());
-        s.WaitFor("pre_zhangjie1/zhangjieName: Chapter");
+        s.WaitFor("pre_zhangjie1/zhangjieName: 第");
     }
 
     [Theory]
     [InlineData(0, "== UIBattleHUD")]
-    [InlineData(3, "No attempts left")]
+    [InlineData(3, "次數已用完")]
     public void StageFightsUntilItsDailyAttemptsAreUsed(int fought, string shown)
     {
         using var s = GameSession.InTown("BossFuben.30001=0," + fought, "BossFuben.30004=0," + fought, "Wujiang.381=10", "Wujiang.382=10", "Wujiang.384=10");
         s.Open("BtnLianWuChang", "UILianWuChang");
         s.Click("UILianWuChang/bg/GuanKa/Grid/Child0/bg/Button");
-        s.WaitFor("GuanKaName: LWC stage");
+        s.WaitFor("GuanKaName: 練武場 第");
         s.Click("UIEnemyInfo/bg/BtnNext");
         s.PickThreeAndBegin(shown);
         Assert.Contains(s.Server.Received.OfType<BattleRequest_C2S>().Single().FuBenID, new[] { 30001, 30004 });
@@ -74,9 +74,9 @@ public class BiographyJobs
         s.Open("BtnLieZhuan", "UILieZhuan");
         s.WaitFor("times: 3/3");
         s.Click("UILieZhuan/bg/GuanKa/Scroll View/Grid/pre_WJliezhuan(Clone)/Button");
-        s.WaitFor("Label: Bio Hero B1");
+        s.WaitFor("Label: 列傳 乙一");
         s.Click("UILieZhuan/WJLieZhuan/Scroll View/Grid/pre_LieZhuanGuanKa(Clone)/bg/Button");
-        s.WaitFor("GuanKaName: Bio Hero B1");
+        s.WaitFor("GuanKaName: 列傳 乙一");
         s.Click("UIEnemyInfo/bg/BtnNext");
         s.PickThreeAndBegin();
         var req = s.Server.Received.OfType<BattleRequest_C2S>().Single();
@@ -85,15 +85,15 @@ public class BiographyJobs
     }
 
     [Theory]
-    [InlineData("LiezhuanFuben.270003=0;UserInfo2_S2C.LiezhuanTodayCount=0", 2, "Needs rank 9 or VIP 5")]
-    [InlineData("LiezhuanFuben.270003=3;UserInfo2_S2C.LiezhuanTodayCount=3", 1, "No attempts left today")]
+    [InlineData("LiezhuanFuben.270003=0;UserInfo2_S2C.LiezhuanTodayCount=0", 2, "需要爵位9或VIP5")]
+    [InlineData("LiezhuanFuben.270003=3;UserInfo2_S2C.LiezhuanTodayCount=3", 1, "今日次數已用完")]
     public void StagesAreGatedByRankOrVipAndTheDailyLimit(string seed, int stage, string refusal)
     {
         using var s = GameSession.InTown(seed.Split(';'));
         s.Open("BtnLieZhuan", "UILieZhuan");
         s.Click("UILieZhuan/bg/ZhangJie/BtnLeft");
         s.Click("UILieZhuan/bg/GuanKa/Scroll View/Grid/pre_WJliezhuan(Clone)/Button");
-        s.WaitFor("Label: Bio Hero A2");
+        s.WaitFor("Label: 列傳 甲二");
         s.Click("UILieZhuan/WJLieZhuan/Scroll View/Grid/pre_LieZhuanGuanKa(Clone)" + (stage > 1 ? "#" + stage : "") + "/bg/Button");
         s.WaitFor(refusal);
         Assert.DoesNotContain("== UIEnemyInfo", s.Screen);
@@ -107,13 +107,13 @@ public class HeroChallengeJobs
     {
         using var s = GameSession.InTown("Sanzudingli.31=3");
         s.Open("BtnSanZuDingLi", "UISanzuDingli");
-        s.WaitFor("zhangjieName: Wei Trial");
-        s.WaitFor("Label: Sanzu stage 3");
-        s.WaitFor("Count/1: Left today:0fights");
+        s.WaitFor("zhangjieName: 魏國試煉");
+        s.WaitFor("Label: 三足鼎立 第3關");
+        s.WaitFor("Count/1: 今日剩餘：0次");
         s.Click("UISanzuDingli/bg/BtnChongzhi");
-        s.WaitFor("Tips: Reset for20");
+        s.WaitFor("Tips: 是否花費20");
         s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
-        s.WaitFor("Count/1: Left today:3fights");
+        s.WaitFor("Count/1: 今日剩餘：3次");
         Assert.Equal(31001, s.Server.Received.OfType<ResetSanzudingli_C2S>().Single().FubenID);
         s.WaitFor("YuanBao/number: 80");
     }
@@ -124,7 +124,7 @@ public class HeroChallengeJobs
         using var s = GameSession.InTown("Wujiang.382=10", "Wujiang.383=10", "Wujiang.384=10");
         s.Open("BtnSanZuDingLi", "UISanzuDingli");
         s.Click("UISanzuDingli/bg/GuanKa/Scroll View/Grid/pre_guanka_sanzu(Clone)");
-        s.WaitFor("GuanKaName: Sanzu stage 1");
+        s.WaitFor("GuanKaName: 三足鼎立 第1關");
         s.Click("UIEnemyInfo/bg/BtnNext");
         s.PickThreeAndBegin();
         Assert.Equal(31001, s.Server.Received.OfType<BattleRequest_C2S>().Single().FuBenID);
@@ -138,9 +138,9 @@ public class ExpeditionJobs
     {
         using var s = GameSession.InTown("UserInfo2_S2C.GuoguanZhanjiangID=2", "Other.p2=Rival|30|0|1000", "Wujiang.381=10", "Wujiang.382=10", "Wujiang.384=10");
         s.Open("BtnGuoGuanZhanJiang", "UIGuoGuanZhanJiang");
-        s.WaitFor("Item002/bg/bg/Label: Pass 3");
+        s.WaitFor("Item002/bg/bg/Label: 過關斬將 第3關");
         s.Click("UIGuoGuanZhanJiang/GuanKa/BG1/ScrollView/GuankaItems/Item002");
-        s.WaitFor("GuanKaName: Pass 3");
+        s.WaitFor("GuanKaName: 過關斬將 第3關");
         s.Click("UIEnemyInfo/bg/BtnNext");
         s.PickThreeAndBegin();
         Assert.Equal(3, s.Server.Received.OfType<GuoguanZhanjiangRequest_C2S>().Single().WujiangIDList.Count);
@@ -148,7 +148,7 @@ public class ExpeditionJobs
 
     [Theory]
     [InlineData(2, "YuanBao/number: 75")]
-    [InlineData(0, "Nothing to reset yet")]
+    [InlineData(0, "暫無可重置的進度")]
     public void ResetStartsThePathAgainOnceItHasBegun(int passed, string shown)
     {
         using var s = GameSession.InTown("UserInfo2_S2C.GuoguanZhanjiangID=" + passed);
@@ -157,7 +157,7 @@ public class ExpeditionJobs
         s.Click("UIGuoGuanZhanJiang/GuanKa/BtnChongZhi");
         if (passed > 0)
         {
-            s.WaitFor("Tips: Reset for25");
+            s.WaitFor("Tips: 是否花費25");
             s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
         }
         s.WaitFor(shown);
@@ -173,7 +173,7 @@ public class TrialTowerJobs
     {
         using var s = GameSession.InTown("Wujiang.381=10", "Wujiang.382=10", "Wujiang.384=10");
         s.Open("BtnShiLianZhiTa", "UITa");
-        s.WaitFor("CondInfo: Keep one alive");
+        s.WaitFor("CondInfo: 至少一名武將存活");
         s.Click("UITa/bg/Position/Item000/BtnBG");
         s.WaitFor("Item2/zhandouli: 361");
         s.Click("UITa/TC_Select/Item2/BtnTiaoZhan2");
@@ -183,12 +183,12 @@ public class TrialTowerJobs
 
     [Theory]
     [InlineData(1, "StarNum: 0/3")]
-    [InlineData(2, "Not enough stars")]
+    [InlineData(2, "星星不足")]
     public void BuffCostsStarsAndIsRefusedWithoutThem(int item, string shown)
     {
         using var s = GameSession.InTown("LadderFuben.600001=3", "LadderBuffBuy=1,2,3");
         s.Open("BtnShiLianZhiTa", "UITa");
-        s.WaitFor("buff2: HP up");
+        s.WaitFor("buff2: 生命提升");
         s.Click("pre_BuyBuff(Clone)/Item" + item + "/BtnGouMai" + item);
         s.WaitFor(shown);
         Assert.Equal(item == 1 ? 1 : 0, s.Server.Received.OfType<BuyLadderBuff_C2S>().Count(m => m.BuffIID == item));

@@ -111,6 +111,20 @@ public class RewardJobs
         Assert.Empty(UnityHost.Errors);
     }
 
+    // A campaign task goes to the campaign's first stage, not to the recruiting of a recruit task.
+    [Fact]
+    public void J35_GoOfACampaignTaskGoesToTheCampaign()
+    {
+        using var s = GameSession.InTown("Task.200001=1,1");
+        SUIFubenPanel.TiaoZhuanFuben = null;
+        s.Click("UIMainHUD/Buttons/BtnRenWu");
+        s.WaitFor(TaskRow + "/LabelNum: 1/5");
+        s.Click(TaskRow + "/BtnGoTo");
+        Assert.True(UnityHost.RunUntil(() => SUIFubenPanel.TiaoZhuanFuben?.ID == 10004, 5));
+        Assert.DoesNotContain("== UIChouJiang", s.Screen);
+        Assert.Empty(UnityHost.Errors);
+    }
+
     const string Goals = "UIJiaNianHua/bg/ScrollView/Grid/", Prize = "UIJiaNianHua/TC_All/ScrollView/QuanMuBiao/BtnLingQu";
 
     static GameSession OpenCarnival(params string[] tasks)
@@ -211,7 +225,7 @@ public class RewardJobs
         using var s = OpenMoneyTree("UserInfo2_S2C.DianjinshouCishu=2");
         s.WaitFor("TC_YaoQianShu/bg/ci: 0/2");
         s.Click("UIHuoDong/TC_YaoQianShu/bg/BtnYao");
-        s.WaitFor("No attempts left today");
+        s.WaitFor("今日次數已用完");
         Assert.Empty(s.Server.Received.OfType<YuanbaoHuanJinqian_C2S>());
         Assert.Empty(UnityHost.Errors);
     }

@@ -83,7 +83,7 @@ public class GiftCodeJobs
 {
     static GameSession OpenGiftCode()
     {
-        var s = GameSession.InTown("GiftCode.HERO2026=10002:100", "GiftCodeOkMsg=70491", "GiftCodeBadMsg=70492");
+        var s = GameSession.InTown("GiftCode.HERO2026=10002:100", "GiftCodeOkMsg=70493", "GiftCodeBadMsg=70494");
         s.Click("UIMainHUD/Buttons/BtnJunZhu");
         s.Click("UIJunZhu/BG/Buttons/BtnJiHuoMa");
         s.WaitFor("UIJiHuoMa/TC_JiHuoMa/BtnDuiHuan");

@@ -79,8 +79,9 @@ public class MerchantShopJob
         s.WaitFor("== UIAllShangRen");
         s.Click("UIAllShangRen/BG/Grid/BtnHeishi");
         s.WaitFor(Tile + "/ItemName: 初級經驗丹");
+        Assert.Contains("bg1/CountDown: 下次刷新：", s.Screen);
         s.Click("UIShangren/BG/Shangren/bg1/BtnShuaXin");
-        s.WaitFor("GUI/pre_TC01(Clone)/bg/BtnQueRen");
+        s.WaitFor("GUI/pre_TC01(Clone)/bg/Tips: 是否花費20元寶刷新商品？今日已刷新0次，今日還可刷新");
         s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
         s.WaitFor("BtnPlusYuanBao/YuanBao/number: 10");
         Assert.Equal(ShopType.Heishi, s.Server.Received.OfType<RefreshXianliangShop_C2S>().Single().ShopType);
@@ -113,7 +114,9 @@ public class BuyCoinsJob
         Assert.Equal(80, s.Server.Money(10002));
         // At the day's limit the widget refuses and sends nothing.
         s.Click(Dj + "BtnUse");
-        s.WaitFor("GUI/pre_TC01(Clone)/bg/Tips: " + NameManager.FindNameById(10000279));
+        s.WaitFor("GUI/pre_TC01(Clone)/bg/Tips: 今日次數已用完");
+        Assert.Contains("BtnQueRen/Label: 知道了", s.Screen);
+        Assert.Contains("BtnCancel/Label: 提升VIP", s.Screen);
         Assert.Single(s.Server.Received.OfType<YuanbaoHuanJinqian_C2S>());
         Assert.Empty(UnityHost.Errors);
     }

@@ -64,6 +64,10 @@ public class SocialJobs
         var sent = s.Server.Received.OfType<Chat_C2S>().Single();
         Assert.Equal(ChatType.World, sent.ChatType);
         Assert.Equal("hello **", sent.ChatContent);
+        Assert.True(GameClient.Type("UILiaoTian/bg/Input", "again"));
+        s.Click("UILiaoTian/bg/BtnFaSong");
+        s.WaitFor("發言太頻繁，請稍後再試");
+        Assert.Single(s.Server.Received.OfType<Chat_C2S>());
         Assert.Empty(UnityHost.Errors);
     }
 
@@ -91,10 +95,15 @@ public class SocialJobs
         using var s = GameSession.InTown("Other.2=Bob|10|1|500");
         s.Click("UIMainHUD/Buttons/BtnHaoYou");
         s.WaitFor("/name: Bob");
+        s.Click("UIHaoYou/FriendAdd/BtnAddFriend");
+        s.WaitFor("請輸入玩家ID");
+        Assert.True(GameClient.Type("UIHaoYou/FriendAdd/Input", "nobody"));
+        s.Click("UIHaoYou/FriendAdd/BtnAddFriend");
+        s.WaitFor("nobody不存在");
         Assert.True(GameClient.Type("UIHaoYou/FriendAdd/Input", "2"));
         s.Click("UIHaoYou/FriendAdd/BtnAddFriend");
-        s.WaitFor("BtnShuoMing/Label: 1/");
-        Assert.Equal("2", s.Server.Received.OfType<RequestFriend_C2S>().Single().FriendID);
+        s.WaitFor("BtnShuoMing/Label: 好友數量：1/");
+        Assert.Equal(new[] { "nobody", "2" }, s.Server.Received.OfType<RequestFriend_C2S>().Select(m => m.FriendID));
         s.Click("UIHaoYou/Buttons/BtnLieBiao");
         s.WaitFor(Bob + "BtnZengSong");
         s.Click(Bob + "BtnZengSong");
@@ -106,7 +115,7 @@ public class SocialJobs
         s.WaitFor("TC_FightTarget(Clone)/BG/JJCPlayer/Name: Bob");
         s.Click("TC_FightTarget(Clone)/BG/BtnShanChuHaoYou");
         s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
-        s.WaitFor("BtnShuoMing/Label: 0/");
+        s.WaitFor("BtnShuoMing/Label: 好友數量：0/");
         Assert.Equal("2", s.Server.Received.OfType<DeleteFriend_C2S>().Single().FriendID);
         Assert.DoesNotContain("name: Bob", s.Screen);
         Assert.Empty(UnityHost.Errors);
@@ -120,7 +129,7 @@ public class SocialJobs
         s.WaitFor("/name: Bob");
         Assert.True(GameClient.Type("UIHaoYou/FriendAdd/Input", "2"));
         s.Click("UIHaoYou/FriendAdd/BtnAddFriend");
-        s.WaitFor("BtnShuoMing/Label: 1/");
+        s.WaitFor("BtnShuoMing/Label: 好友數量：1/");
         s.Click("UIHaoYou/Buttons/BtnLieBiao");
         s.Click(Bob + "BtnInfo");
         s.Click("TC_FightTarget(Clone)/BG/BtnQieCuo");

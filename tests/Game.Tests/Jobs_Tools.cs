@@ -116,6 +116,9 @@ public class ToolsJobs
         s.Click("UIBianQiang/BG/LeiBie/ScrollView/BtnZhuanQian");
         s.Click("UIBianQiang/BG/LeiBie/ScrollView/BtnZhuanQian/Subs/BtnZiZhong");
         s.WaitFor("label UIBianQiang/BG/my/PingFen: 70\n");
+        s.WaitFor("Item000/Discrib: 掠奪獲得的輜重可在輜重商店兌換道具");
+        s.Click("UIBianQiang/BG/PowerUp/ScrollView/Grid/Item000/BtnGoto");
+        s.WaitFor("UIShangren/BG/Shangren/Label: 輜重商店");
         NoErrors();
     }
 

@@ -72,4 +72,19 @@ public class TableTests
         Assert.NotNull(DataTemplate<zhandouchushiweizhi>.GetData(22));
         Assert.Equal(1, DataTemplate<UserConfig>.GetData(1).ID);
     }
+
+    // Every text id the code looks up by a literal (NameManager.FindNameById(70491)) has a text in NameConfig.
+    [Fact]
+    public void EveryTextIdTheCodeNamesHasAText()
+    {
+        string root = AppContext.BaseDirectory;
+        while (!Directory.Exists(Path.Combine(root, "003_TyGame"))) root = Path.GetDirectoryName(root);
+        var texts = File.ReadAllLines(Path.Combine(root, "Assets", "Tables", "NameConfig.txt")).Skip(1)
+            .Select(l => l.Split('\t')).Where(c => c.Length > 2 && c[2].Length > 0).Select(c => c[0]).ToHashSet();
+        var ids = new[] { "001_D", "003_TyGame" }.SelectMany(d => Directory.GetFiles(Path.Combine(root, d), "*.cs", SearchOption.AllDirectories))
+            .SelectMany(f => System.Text.RegularExpressions.Regex.Matches(File.ReadAllText(f), @"FindNameById\(\s*\(?\s*(\d+)\s*\)?\s*\)"))
+            .Select(m => m.Groups[1].Value).Distinct().ToList();
+        Assert.True(ids.Count > 600, ids.Count.ToString());
+        Assert.Empty(ids.Where(id => !texts.Contains(id)));
+    }
 }
