@@ -159,14 +159,14 @@ public class EnchantJob
     {
         using var s = GameSession.InTown("Wujiang.385=1", "Equip.51001=385", "Item.52001=5", "Item.20001=5");
         s.Click("UIMainHUD/Buttons/BtnYangCheng/TC/BtnFuMo");
-        s.WaitFor(Part + "Label: 0/2");
+        s.WaitFor(Part + "Label: 附魔等級：0/2");
         // A tap queues one unit of the material.
         UICamera.Press(At(Mat), true);
         UICamera.Press(At(Mat), false);
         s.Click(Mat);
         s.Click(Part + "BtnFuMo");
         Enchanted(s, 10);
-        s.WaitFor(Part + "Label: 1/2");
+        s.WaitFor(Part + "Label: 附魔等級：1/2");
         var first = s.Server.Received.OfType<ZhuangbeiFumo_C2S>().Single();
         Assert.Equal(1, first.ListCailiao.Single().Count);
         // Holding it queues more until the maximum level is reached.
@@ -175,7 +175,7 @@ public class EnchantJob
         UICamera.Press(At(Mat), false);
         s.Click(Part + "BtnFuMo");
         Enchanted(s, 30);
-        s.WaitFor(Part + "Label: 2/2");
+        s.WaitFor(Part + "Label: 附魔等級：2/2");
         Assert.Equal(2, s.Server.Items.Single(x => x.TemplateID == 52001).Count);
         // At the maximum level the panel refuses more.
         UICamera.Press(At(Mat), true);

@@ -75,7 +75,7 @@ public class PlunderJobs
         using var s = GameSession.InTown("UserInfo2_S2C.LueduoCount=5", "UserInfo2_S2C.Xingdongli=3");
         s.Click("UIMainHUD/Buttons/BtnLueDuo");
         s.WaitFor(Targets + "Target000/Name: ");
-        Assert.Contains("UILueDuo/BG/JJC/bg3/Label: 0/5", s.Screen);
+        Assert.Contains("UILueDuo/BG/JJC/bg3/Label: 免費掠奪：0/5", s.Screen);
         s.Click(Targets + "Target000/BtnTiaoZhan");
         s.WaitFor("免費掠奪次數已用完，是否消耗5點體力進行掠奪?");
         s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
