@@ -280,7 +280,7 @@ namespace GameServer
                 if (ok)
                     foreach (var a in goods.Split(',').Where(a => a.Contains(':')))
                         GiveItem(s, int.Parse(a.Split(':')[0]), int.Parse(a.Split(':')[1]));
-                s.Send(new UseGiftTypeReturn_S2C { IsSuccess = ok, ReturnMsg = ok ? 70491 : 70492 }); // the client's texts: 兌換成功, 激活碼無效 (a used code is no longer valid)
+                s.Send(new UseGiftTypeReturn_S2C { IsSuccess = ok, ReturnMsg = ok ? 70493 : known ? 70495 : 70494 }); // the client's texts: 兌換成功, 激活碼已被使用, 激活碼無效
             });
         }
     }

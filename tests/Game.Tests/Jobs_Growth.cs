@@ -159,19 +159,19 @@ public class EnchantJob
     {
         using var s = GameSession.InTown("Wujiang.385=1", "Equip.51001=385", "Item.52001=5", "Item.20001=5");
         s.Click("UIMainHUD/Buttons/BtnYangCheng/TC/BtnFuMo");
-        s.WaitFor(Part + "Label: 0/2");
+        s.WaitFor(Part + "Label: 附魔等級：0/2");
         // A tap queues one unit of the material.
         s.Click(Mat);
         s.Click(Part + "BtnFuMo");
         Enchanted(s, 10);
-        s.WaitFor(Part + "Label: 1/2");
+        s.WaitFor(Part + "Label: 附魔等級：1/2");
         var first = s.Server.Received.OfType<ZhuangbeiFumo_C2S>().Single();
         Assert.Equal(1, first.ListCailiao.Single().Count);
         // Holding it queues more until the maximum level is reached.
         Assert.True(GameClient.Press(Mat, 1.5f));
         s.Click(Part + "BtnFuMo");
         Enchanted(s, 30);
-        s.WaitFor(Part + "Label: 2/2");
+        s.WaitFor(Part + "Label: 附魔等級：2/2");
         Assert.Equal(2, s.Server.Items.Single(x => x.TemplateID == 52001).Count);
         // At the maximum level the panel refuses more.
         s.Click(Mat);

@@ -101,7 +101,7 @@ public class GiftCodeJobs
         s.WaitFor("BtnPlusYuanBao/YuanBao/number: 200");
         Assert.Equal("HERO2026", s.Server.Received.OfType<UseGiftCode_C2S>().Single().GiftCode);
         s.Click("UIJiHuoMa/TC_JiHuoMa/BtnDuiHuan"); // the same code again is used up
-        s.WaitFor("激活碼無效");
+        s.WaitFor("激活碼已被使用");
         Assert.Equal(200, s.Server.Money(10002));
     }
 
