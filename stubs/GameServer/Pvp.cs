@@ -64,11 +64,13 @@ namespace GameServer
         {
             if (id == MyId) return Heroes.Take(3).Select(h => new ArenaWuJiang { WuJiang = new Wujiang { ID = h.ID, Level = h.Level } }).ToList();
             // Each other player fields three heroes of the tables (the k-th player from the k-th hero on), at the
-            // highest level row of each hero that the player's rank allows.
+            // highest level that the player's rank allows and at which the team's power stays within the player's power.
             int k = Math.Max(0, Others.Keys.ToList().IndexOf(id)), cap = N(Row("UserConfig", "ID", JueweiOf(Others.TryGetValue(id, out var o) ? o.UserInfo.Weiming : 0)), "WujiangMaxLevel", 999);
             var ids = Table("PawnAttribConfig").Select(r => N(r, "ID")).Distinct().Where(h => Row("PawnInfoConfig", "ID", h) != null).ToList();
-            return Enumerable.Range(0, Math.Min(3, ids.Count)).Select(i => ids[(k + i) % ids.Count]).Select(h => new ArenaWuJiang { WuJiang = new Wujiang { ID = h,
-                Level = Table("PawnAttribConfig").Where(r => N(r, "ID") == h).Select(r => N(r, "Level")).Where(l => l <= cap).DefaultIfEmpty(1).Max() } }).ToList();
+            var team = Enumerable.Range(0, Math.Min(3, ids.Count)).Select(i => ids[(k + i) % ids.Count]).ToList();
+            int level = Enumerable.Range(1, Math.Max(1, cap)).Where(l => Row("PawnAttribConfig", "ID", team[0], "Level", l) != null)
+                .LastOrDefault(l => l == 1 || team.Sum(h => Power(h, l)) <= (o == null ? 0 : o.Zongzhandouli), 1);
+            return team.Select(h => new ArenaWuJiang { WuJiang = new Wujiang { ID = h, Level = level } }).ToList();
         }
 
         ArenaUser ArenaOf(string id) { var o = Others[id]; return new ArenaUser { UserInfo = o.UserInfo, UserID = id, Paiming = o.JingjichangPaiming, WujiangList = Team(id) }; }

@@ -82,6 +82,7 @@ public sealed class GameSession : IDisposable
         PaTaManager.CurBuffStar = 0;
         typeof(PlayerCamera).GetProperty("MainCamMode").SetValue(null, null);
         ((System.Collections.IDictionary)typeof(ItemPathManager).GetField("_dic", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+        typeof(SUIJJCPanel).GetField("ArenaUserList", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         SUIGongGaoPanel.Started = false;
         SUIGongGaoPanel.IconDataList.Clear();
         SUIMainHUDPanel.IsShowHuoDongGonggao = true;

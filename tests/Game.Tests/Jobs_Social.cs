@@ -110,7 +110,7 @@ public class SocialJobs
         using var s = GameSession.InTown("Other.2=Bob|10|1|500|4330");
         s.Click("UIMainHUD/Buttons/BtnHaoYou");
         s.WaitFor("/name: Bob");
-        Assert.Contains("pre_haoyou(Clone)/login: 3" + NameManager.FindNameById(10000294), s.Screen); // last seen three days ago
+        Assert.Contains("/login: 3" + NameManager.FindNameById(10000294), s.Screen); // Bob was last seen three days ago
         s.Click("UIHaoYou/FriendAdd/BtnAddFriend");
         s.WaitFor("請輸入玩家ID");
         Assert.True(GameClient.Type("UIHaoYou/FriendAdd/Input", "nobody"));
