@@ -195,7 +195,7 @@ public class SUIZhanQiPanel : SUIPanelMobile
         UILabel_lblName.text = SUITool.GetItemName(config_item.DaoJuMingChen);
         Huobi huobi = PawnManager.MainPlayer.GetWujiangHunposhi(config_item.HuoBiID);
         UILabel_lblHave.text = huobi.Count.ToString();
-        ItemPath config_Path = DataTemplate<ItemPath>.GetData(huobi.ID);
+        ItemPath config_Path = ItemPathManager.GetItemPath(huobi.ID);
         if (config_Path != null)
         {
             var listJinlu = SUIItemGetFrom.GetLujing(config_Path);

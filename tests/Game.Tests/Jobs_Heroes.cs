@@ -79,6 +79,7 @@ public class HeroJobs
     {
         using var s = WarFlags("20");
         Assert.Contains("pre_ZhanQi_Star(Clone)/suipian: 20/5", s.Screen);
+        Assert.Contains("item1/Scroll View/Grid/pre_HuoQuTiaoJian(Clone)/Label: 初出茅廬", s.Screen);
         s.Click("UIZhanQi/TC_Upgrade/bg2/ScrollViewLevelUp/pre_ZhanQi_Star(Clone)/Button");
         Assert.True(UnityEngine.UnityHost.RunUntil(() => PawnManager.MainPlayer.FindPlayer(1001) != null, 10));
         Assert.Equal(1001, s.Server.Received.OfType<ZhanguShengji_C2S>().Single().WujiangID);
