@@ -52,6 +52,7 @@ class BattleDrop
         }
         //如果是切磋或弑神之门 战斗掉落为空
         if (PawnManager.MainPlayer.m_FightType == EFightType.Qiecuo ||
+            PawnManager.MainPlayer.m_FightType == EFightType.XinShou ||
             PawnManager.MainPlayer.m_FightType == EFightType.JJCFangShou ||
             PawnManager.MainPlayer.m_FightType == EFightType.WorldBoss ||
             PawnManager.MainPlayer.m_FightType == EFightType.GuoguanZhanjiang ||

@@ -145,6 +145,7 @@ public partial class GameLogic : MonoBehaviour
         // starts the Duihua dialog group.
         PlayerCamera.Instance.CanDrag = false;
         PlayerCamera.Instance.CanZoom = false;
+        PlayerPawnDef.MaxFightPlayerNum = PlayerPawnDef.MaxFightSelectPlayerNum;
 
         EventManager.Subscribe(SCEvent.BattleHUD_Start, OnStartBattle);
 
@@ -1619,8 +1620,8 @@ public partial class GameLogic : MonoBehaviour
         {
             // The handler is removed before it is added, so repeated calls keep a single
             // subscription. It is added only once the third stage of the first list is cleared.
-            EventManager.UnSubscribe(SCEvent.Battle_UseSpecialSkill, DoZhandouZuheji);
-            EventManager.Subscribe(SCEvent.Battle_UseSpecialSkill, DoZhandouZuheji);
+            EventManager.UnSubscribe(SCEvent.Pawn_ZuHeJiMp, DoZhandouZuheji);
+            EventManager.Subscribe(SCEvent.Pawn_ZuHeJiMp, DoZhandouZuheji);
         }
     }
 
@@ -1628,7 +1629,7 @@ public partial class GameLogic : MonoBehaviour
     {
         if (PawnDataZuHeJi.PlayerIns.CheckCanRelease())
         {
-            EventManager.UnSubscribe(SCEvent.Battle_UseSpecialSkill, DoZhandouZuheji);
+            EventManager.UnSubscribe(SCEvent.Pawn_ZuHeJiMp, DoZhandouZuheji);
             DoNoobGuideCommonStart(NoobGuideGroup.ZhandouZuheji);
         }
     }
@@ -2479,10 +2480,13 @@ public partial class GameLogic : MonoBehaviour
     private void UpdateFightDialog()
     {
         BattleStage.IsFighting = true;
+        BattleManager.RefreshFightPlayer();
+        SUIFightSelectPanel.Instance.HidePanel();
         BattleManager.InitMonsterAttributeByFightType();
         EventManager.Subscribe(SCEvent.Pawn_Mp, PawnMpChange);
         BattleManager.SetPlayerMpFactor(true, 0.8f, 2.5f, _diaochanId);
         FightIndex = _diaochanId;
+        BattleSystem.Instance.AfterBossFightTalk();
 
     }
 
@@ -2688,7 +2692,7 @@ public partial class GameLogic : MonoBehaviour
         CancelInvoke("AfterLvBuBigSkill");
         ShowGameLogicTalk(25002, false, "half_dongzhuo", null);
         UIMusicManager.PlaySoundForNoobGuide("09 juqing009");
-        EventManager.Subscribe(SCEvent.Battle_UseSpecialSkill, PawnZuHeJiMapChanged);
+        EventManager.Subscribe(SCEvent.Pawn_ZuHeJiMp, PawnZuHeJiMapChanged);
     }
 
     private void PawnZuHeJiMapChanged(object[] args)
@@ -2705,7 +2709,7 @@ public partial class GameLogic : MonoBehaviour
                new Vector2(-450f, -90),
                new Vector2(-202f, -96),
                ReleaseZuHeJiNengClick, true, true);
-            EventManager.UnSubscribe(SCEvent.Battle_UseSpecialSkill, PawnZuHeJiMapChanged);
+            EventManager.UnSubscribe(SCEvent.Pawn_ZuHeJiMp, PawnZuHeJiMapChanged);
         }
     }
 
@@ -2986,8 +2990,8 @@ public partial class GameLogic : MonoBehaviour
 
     public static void GameLogicReleaseZuHeJiNeng()
     {
-        EventManager.UnSubscribe(SCEvent.Battle_UseSpecialSkill, Instance.PawnZuHeJiMpChanged);
-        EventManager.Subscribe(SCEvent.Battle_UseSpecialSkill, Instance.PawnZuHeJiMpChanged);
+        EventManager.UnSubscribe(SCEvent.Pawn_ZuHeJiMp, Instance.PawnZuHeJiMpChanged);
+        EventManager.Subscribe(SCEvent.Pawn_ZuHeJiMp, Instance.PawnZuHeJiMpChanged);
         foreach (var item in BattleManager.ListMonster)
         {
             // This works the same way with 500, so MaxHP 1000 becomes 1500 and CurHP 1500.
@@ -3012,7 +3016,7 @@ public partial class GameLogic : MonoBehaviour
             NoobStep1 = 0;
             IsNoobOver1 = false;
             SetPrecondition1();
-            EventManager.UnSubscribe(SCEvent.Battle_UseSpecialSkill, PawnZuHeJiMpChanged);
+            EventManager.UnSubscribe(SCEvent.Pawn_ZuHeJiMp, PawnZuHeJiMpChanged);
         }
     }
 

@@ -252,6 +252,9 @@ public class SUIManager : SGMonoBehaviour
             return;
         Type t = WillShowUI;
         WillShowUI = null;
+        // A battle entered without the fight select panel (the first battle, straight from the login) gets one.
+        if (t == typeof(SUIBattleHUDPanel) && Instance.GetUI<SUIFightSelectPanel>() == null)
+            Instance.ShowUIPanel<SUIFightSelectPanel>();
         Instance.ShowUIPanel(t);
     }
 }

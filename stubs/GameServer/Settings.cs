@@ -57,7 +57,12 @@ namespace GameServer
                 if (ok) Feedback.Add(m.Feedback);
                 s.Send(new UserFeedbackResult_S2C { Result = ok });
             });
-            On<UpdateXinshouzhiyin_C2S>((s, m) => Set2(s, "Xinshouzhiyin", U2.Xinshouzhiyin | m.Step));
+            On<UpdateXinshouzhiyin_C2S>((s, m) =>
+            {
+                Set2(s, "Xinshouzhiyin", U2.Xinshouzhiyin | m.Step);
+                // The end of HuodeXiaoJiao (4) gives the tutorial's first hero (the client's GameLogic.NoobGuideFirstPawnID).
+                if (m.Step == 4 && Hero(314) == null && Row("PawnInfoConfig", "ID", 314) != null) AddHero(s, 314);
+            });
             On<SendLog_C2S>((s, m) => Console.WriteLine("GameServer: client log " + m.Type + " " + m.Content));
             On<GM_C2S>((s, m) =>
             {

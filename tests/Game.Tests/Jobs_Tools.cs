@@ -138,6 +138,32 @@ public class ToolsJobs
         NoErrors();
     }
 
+    const string Talk = "UIHighLight/pre_TCGuanKaLabel(Clone)/BtnEnter";
+
+    [Fact]
+    public void J61_ANewAccountGoesFromCreationIntoTheScriptedFirstBattle()
+    {
+        using var s = new GameSession("UserInfo2_S2C.Xinshouzhiyin=0");
+        Assert.True(UnityHost.RunUntil(() => SUILoginPanel.currentSelectItem != null && s.Screen.Contains("UILogin/Buttons/BtnQuickGame\n"), 20), s.Screen);
+        s.Click("UILogin/Buttons/BtnQuickGame");
+        s.WaitFor("UISelectBody/BtnStartGame");
+        GameClient.Type("UISelectBody/NameInput", "Zhao");
+        s.Click("UISelectBody/BtnStartGame");
+        s.WaitFor("Zhao主公，董卓大軍已到城下！");
+        s.Click(Talk);
+        s.WaitFor("末將願隨主公出戰！");
+        s.Click(Talk);
+        // The fight starts by itself: the fixed heroes with Diaochan (399) against the four foes.
+        s.WaitFor("看我的舞姿！點擊貂蟬的頭像釋放技能。", 60);
+        Assert.Equal((long)NoobGuideGroup.Duihua, s.Server.Received.OfType<UpdateXinshouzhiyin_C2S>().Single().Step);
+        Assert.Contains(BattleManager.ListFightPlayer, p => p.WuJiang.ID == 399);
+        Assert.Equal(4, BattleManager.ListMonster.Count);
+        Assert.DoesNotContain("== UIFightSelect", s.Screen);
+        s.Click(Talk);
+        s.Click("UIHighLight/pre_XinShou05(Clone)/Button");
+        s.WaitFor("哼，誰敢擋我董卓！");
+    }
+
     [Fact]
     public void J61_AfterTheFirstBattleTheTownPlaysTheNextGroupFromItsTableRows()
     {
@@ -149,6 +175,7 @@ public class ToolsJobs
         s.Click("UIHighLight/pre_TCGuanKaLabel(Clone)/BtnEnter");
         Assert.True(UnityHost.RunUntil(() => s.Server.Received.OfType<UpdateXinshouzhiyin_C2S>().Any(), 5));
         Assert.Equal((long)NoobGuideGroup.HuodeXiaoJiao, s.Server.Received.OfType<UpdateXinshouzhiyin_C2S>().Single().Step);
+        Assert.True(UnityHost.RunUntil(() => PawnManager.MainPlayer.FindPlayer(GameLogic.NoobGuideFirstPawnID) != null, 5));
         NoErrors();
     }
 
