@@ -252,8 +252,8 @@ public class SUIManager : SGMonoBehaviour
             return;
         Type t = WillShowUI;
         WillShowUI = null;
-        // A battle entered without the fight select panel (the first battle, straight from the login) gets one.
-        if (t == typeof(SUIBattleHUDPanel) && Instance.GetUI<SUIFightSelectPanel>() == null)
+        // The tutorial's first battle comes straight from the login, without the fight select panel it is set up on.
+        if (t == typeof(SUIBattleHUDPanel) && PawnManager.MainPlayer.m_FightType == EFightType.XinShou)
             Instance.ShowUIPanel<SUIFightSelectPanel>();
         Instance.ShowUIPanel(t);
     }
