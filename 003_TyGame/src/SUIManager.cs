@@ -252,6 +252,9 @@ public class SUIManager : SGMonoBehaviour
             return;
         Type t = WillShowUI;
         WillShowUI = null;
+        // The tutorial's first battle comes straight from the login, without the fight select panel it is set up on.
+        if (t == typeof(SUIBattleHUDPanel) && PawnManager.MainPlayer.m_FightType == EFightType.XinShou)
+            Instance.ShowUIPanel<SUIFightSelectPanel>();
         Instance.ShowUIPanel(t);
     }
 }
