@@ -143,7 +143,7 @@ public class TavernJob
         s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
         s.WaitFor("button " + slot + "/BtnZhaoMu [disabled]");
         Assert.Equal(383, s.Server.Received.OfType<JiuguanBuy_C2S>().Single().WujiangID);
-        Assert.Contains(new[] { 381, 382, 383, 384 }, id => id == s.Server.Heroes.Single().ID);
+        Assert.Contains(s.Server.Heroes, h => h.ID == 383);
         s.WaitFor("BtnPlusTongQian/JinBi/number: 3999");
         Assert.Empty(UnityHost.Errors);
     }
