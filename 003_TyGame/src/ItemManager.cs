@@ -287,6 +287,8 @@ public class ItemManager
 		{
 			CurItemNumberMax = maxItemsCount;
 			SUIGuokuPanel.RefreshGuoKuSlots(CurItemNumberMax);
+			// A buy or draw held back for want of slots goes on once the slots were bought.
+			EventManager.Notify(SCEvent.CheckItemGuoKuOver);
 		}
 	}
 

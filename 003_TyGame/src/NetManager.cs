@@ -179,6 +179,7 @@ public class NetManager : MonoBehaviour, INetSender
     void OnLoginDataFinish(SendLoginDataFinish_S2C obj, object data)
     {
         m_client.LoggedIn = true;
+        EventManager.Notify(SCEvent.ClientData_Loaded);
         if (!bReConnect)
             return;
         foreach (var req in new List<IExtensible>(s_needMsgs.Values))

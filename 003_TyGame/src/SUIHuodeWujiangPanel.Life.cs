@@ -253,6 +253,8 @@ public class SUIHuodeWujiangPanel : SUIPanelMobile
             gameObject.SetActive(false);
             UIActorCatch.DeleteCatchActor();
             EventManager.Notify(SCEvent.Net_UnlockRefresh);
+            // A recruit won after a fight waits for this to go on from the fight's result.
+            EventManager.Notify(SCEvent.SUIBATTLERESULT_CLOSE);
             if (SUIHuoDongPanel.Instance != null)
             {
                 SUIManager.Instance.ShowUIPanel<SUIHuoDongPanel>();

@@ -455,7 +455,15 @@ public class SUIMessageBox : SGMonoBehaviour
 
     public static bool CheckEnoughGuoKuSlotNum(int Number = 1, System.Action handleAfterClick = null, bool isCancleNeedDoHandle = false)
     {
-        return true;
+        if (ItemManager.CheckGuokuRongliang(Number))
+            return true;
+        // Short of slots: the missing ones are offered for sale and handleAfterClick runs on its OK;
+        // past the storage's maximum the storage opens to be cleared.
+        Count = Number + ItemManager.GetGuoKuItemsNumber() - ItemManager.CurItemNumberMax;
+        bool canBuy = ItemManager.CheckGuokuShangxian(Number);
+        HandlerAfterMessageBoxClick = canBuy || isCancleNeedDoHandle ? handleAfterClick : null;
+        if (canBuy) ForceShowSUIBuySlot(); else ShowGuoKuPanelQingLi();
+        return false;
     }
 
     private static void ShowGuoKuPanelQingLi()

@@ -51,7 +51,7 @@ class SUINameManager : MonoBehaviour
 
         EventManager.Subscribe(SCEvent.Pawn_ModelAttached, OnActorModelAttached);
         EventManager.Subscribe(SCEvent.User_Name, OnUserNameChanged);
-        EventManager.Subscribe(SCEvent.Equip_Change, OnUserNameChanged);
+        EventManager.Subscribe(SCEvent.Item_UpdateParentWujiangId, OnUserNameChanged);
     }
 
     /// <summary>

@@ -46,6 +46,7 @@ public class SceneManager : MonoBehaviour
     private IEnumerator DoChangeScene(string name, bool bLocalGame)
     {
         ClientLog.Log("Start...");
+        EventManager.Notify(SCEvent.Loading_Start, name);
         SUILoadingPanel.Instance.Visible = true;
         // Bundle post-init runs before the first level load of this component's lifetime and is
         // stepped to completion first.
@@ -61,6 +62,7 @@ public class SceneManager : MonoBehaviour
         while (!ao.isDone)
         {
             ClientLog.Log("Loading: " + ao.progress);
+            EventManager.Notify(SCEvent.Loading_Progress, ao.progress);
             yield return 0;
         }
 

@@ -183,4 +183,17 @@ public class MallJob
         s.WaitFor("GUI/pre_TC01(Clone)/bg/Tips: " + NameManager.FindNameById(10000171));
         Assert.Empty(s.Server.Received.OfType<BuyShopItem_C2S>());
     }
+
+    // One slot, already used: the buy first offers the two missing slots; bought, the held-back buy goes through.
+    [Fact]
+    public void WithTheStorageFullTheMallSellsTheMissingSlotsFirst()
+    {
+        using var s = OpenMallAndPickTwo("UserInfo2_S2C.MaxItemsCount=1", "Item.34001=1");
+        s.WaitFor("GUI/pre_BuySlotDialog(Clone)/bg/KaiQiGeShu/bg/Number: 2");
+        Assert.Empty(s.Server.Received.OfType<BuyShopItem_C2S>());
+        s.Click("GUI/pre_BuySlotDialog(Clone)/bg/BtnQueRen");
+        s.WaitFor("BtnPlusTongQian/JinBi/number: 4400");
+        Assert.Equal(3, s.Server.State<UserInfo2_S2C>().MaxItemsCount);
+        Assert.Equal(2, s.Server.Received.OfType<BuyShopItem_C2S>().Single().Count);
+    }
 }
