@@ -33,6 +33,8 @@ public sealed class GameSession : IDisposable
         // A PlayerPawn's FubenManager subscribes per instance; drop the ones of earlier sessions (the stale ones throw).
         typeof(ixtador.BossFuben_S2C).GetField("receivedHandlers", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
         typeof(ixtador.InitFubenStarAwards_S2C).GetField("_received", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+        // Each PlayerPawn fills the item paths once per run of the app; a run of tests boots it again.
+        ((System.Collections.IDictionary)typeof(ItemPathManager).GetField("_dic", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
         GameClient.BuildLoginScene();
     }
 

@@ -82,7 +82,7 @@ public class BiographyJobs
     [Fact]
     public void HeroStageFightsThroughBattleRequest()
     {
-        using var s = GameSession.InTown("Wujiang.381=10", "Wujiang.382=10", "Wujiang.384=10");
+        using var s = GameSession.InTown("Wujiang.381=10", "Wujiang.382=10", "Wujiang.383=10");
         s.Open("BtnLieZhuan", "UILieZhuan");
         s.WaitFor("times: 3/3");
         s.Click("UILieZhuan/bg/GuanKa/Scroll View/Grid/pre_WJliezhuan(Clone)/Button");
@@ -96,6 +96,17 @@ public class BiographyJobs
         Assert.Equal(3, req.WujiangIDList.Count);
         s.FightToResult("pre_item_vs(Clone)/ItemNumber: 100");
         Assert.True(s.Server.Received.OfType<BattleResult_C2S>().Single().Result);
+        // The stage's hero (384) is not owned, so closing the result offers to recruit him; three yuanbao
+        // stakes make it certain, and confirming the gained hero goes on to town.
+        s.Click("UIBattleResult/BackGround/BtQueRen");
+        s.WaitFor("== UIZhaoMuWuJiang");
+        for (int i = 0; i < 3; i++) s.Click("UIZhaoMuWuJiang/BG/YuanBaoBar/jia");
+        s.Click("UIZhaoMuWuJiang/BG/BtnZhaoMu");
+        s.WaitFor("UIHuoDeWuJiang/BG/pre_WJShuXing/WJName: 諸葛亮");
+        Assert.Contains(s.Server.Heroes, h => h.ID == 384);
+        s.Click("UIHuoDeWuJiang/BG/BtnQueRen");
+        s.WaitFor("== UIMainHUD");
+        Assert.DoesNotContain("== UIZhaoMuWuJiang", s.Screen);
     }
 
     [Theory]
