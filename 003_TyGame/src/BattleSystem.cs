@@ -104,7 +104,7 @@ public class BattleSystem : MonoBehaviour {
 
         EventManager.Subscribe(SCEvent.Battle_Start, OnStartBattle);
         EventManager.Subscribe(SCEvent.Battle_End, OnEndBattle);
-        EventManager.Subscribe(SCEvent.Battle_PlayerDragStart, OnStartBattlePlayerClick);
+        EventManager.Subscribe(SCEvent.UIBattle_SelectPlayer, OnStartBattlePlayerClick);
 
         BattleResult_S2C.Received += new ixtador.BattleResult_S2C.ReceiveHandler(HandleReceivedBattleResult);
         InitChoujiangItem_S2C.Received += InitChoujiangItem_S2C_Received;
@@ -165,7 +165,7 @@ public class BattleSystem : MonoBehaviour {
 
         EventManager.UnSubscribe(SCEvent.Battle_Start, OnStartBattle);
         EventManager.UnSubscribe(SCEvent.Battle_End, OnEndBattle);
-        EventManager.UnSubscribe(SCEvent.Battle_PlayerDragStart, OnStartBattlePlayerClick);
+        EventManager.UnSubscribe(SCEvent.UIBattle_SelectPlayer, OnStartBattlePlayerClick);
     }
 
     /// <summary>

@@ -457,10 +457,11 @@ public class SUIMessageBox : SGMonoBehaviour
     {
         if (ItemManager.CheckGuokuRongliang(Number))
             return true;
-        // Short of slots: the missing ones are offered for sale and handleAfterClick runs on its OK;
-        // past the storage's maximum the storage opens to be cleared.
+        // Short of slots: the missing ones are offered for sale and handleAfterClick runs on its OK.
+        // Past the storage's maximum, or when the caller must go on whatever is chosen, the storage
+        // opens to be cleared, and its closing runs handleAfterClick only in that second case.
         Count = Number + ItemManager.GetGuoKuItemsNumber() - ItemManager.CurItemNumberMax;
-        bool canBuy = ItemManager.CheckGuokuShangxian(Number);
+        bool canBuy = ItemManager.CheckGuokuShangxian(Number) && !isCancleNeedDoHandle;
         HandlerAfterMessageBoxClick = canBuy || isCancleNeedDoHandle ? handleAfterClick : null;
         if (canBuy) ForceShowSUIBuySlot(); else ShowGuoKuPanelQingLi();
         return false;
