@@ -455,7 +455,16 @@ public class SUIMessageBox : SGMonoBehaviour
 
     public static bool CheckEnoughGuoKuSlotNum(int Number = 1, System.Action handleAfterClick = null, bool isCancleNeedDoHandle = false)
     {
-        return true;
+        if (ItemManager.CheckGuokuRongliang(Number))
+            return true;
+        // Short of slots: the missing ones are offered for sale and handleAfterClick runs on its OK.
+        // Past the storage's maximum, or when the caller must go on whatever is chosen, the storage
+        // opens to be cleared, and its closing runs handleAfterClick only in that second case.
+        Count = Number + ItemManager.GetGuoKuItemsNumber() - ItemManager.CurItemNumberMax;
+        bool canBuy = ItemManager.CheckGuokuShangxian(Number) && !isCancleNeedDoHandle;
+        HandlerAfterMessageBoxClick = canBuy || isCancleNeedDoHandle ? handleAfterClick : null;
+        if (canBuy) ForceShowSUIBuySlot(); else ShowGuoKuPanelQingLi();
+        return false;
     }
 
     private static void ShowGuoKuPanelQingLi()
