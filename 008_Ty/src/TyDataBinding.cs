@@ -42,6 +42,9 @@ namespace Ty
                     if ((value is bool) && com != null && com.gameObject != null)
                         com.gameObject.SetActive((bool)value);
                 }, null, true);
+            // The text of a label (any component with a string property "text"), as the prefabs' bindings set it.
+            TyBindableProperty.CreateBindableProperty("Text", typeof(string), typeof(Component),
+                (property, target, value) => target.GetType().GetProperty("text", typeof(string))?.SetValue(target, value == null ? "" : value.ToString()), null, true);
             //通过特性加载可以绑定的属性
             ReLoadBindablePropertiesPrivate();
         }

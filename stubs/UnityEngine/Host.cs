@@ -91,13 +91,15 @@ namespace UnityEngine
             Debug.LogException(e);
         }
 
+        static readonly Dictionary<string, Type> typesByName = new Dictionary<string, Type>();
         internal static Type FindType(string name)
         {
+            lock (typesByName) if (typesByName.TryGetValue(name, out var known)) return known;
             foreach (var a in AppDomain.CurrentDomain.GetAssemblies())
             {
                 Type[] ts;
                 try { ts = a.GetTypes(); } catch (ReflectionTypeLoadException e) { ts = e.Types.Where(x => x != null).ToArray(); }
-                foreach (var t in ts) if (t.Name == name && typeof(Component).IsAssignableFrom(t)) return t;
+                foreach (var t in ts) if (t.Name == name && typeof(Component).IsAssignableFrom(t)) { lock (typesByName) typesByName[name] = t; return t; }
             }
             return null;
         }

@@ -1,4 +1,5 @@
-// Stand-in for the Unity engine: Resources and TextAsset read from the asset folder; missing art is a placeholder.
+// Stand-in for the Unity engine: Resources and TextAsset read from the asset folder; missing art is a placeholder
+// carrying what Assets/Prefabs/<Name>.txt lists (PrefabData.cs).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -45,9 +46,9 @@ namespace UnityEngine
             if (t == typeof(TextAsset) || (t == typeof(Object) && file != null))
                 o = file == null ? null : new TextAsset(File.ReadAllBytes(file)) { name = name };
             else if (t == typeof(GameObject) || t == typeof(Object))
-                o = Engine.MakeRoot(name, true);
+                o = Prefab(name);
             else if (typeof(Component).IsAssignableFrom(t))
-                o = t.IsAbstract ? null : Engine.MakeRoot(name, true).AddComponent(t);
+                o = t.IsAbstract ? null : Prefab(name).AddComponent(t);
             else if (t == typeof(Texture2D) && file != null)
             {
                 var tex = new Texture2D(0, 0) { name = name };
@@ -62,6 +63,7 @@ namespace UnityEngine
             if (o != null) cache[(path, t)] = o;
             return o;
         }
+        static GameObject Prefab(string name) { var g = Engine.MakeRoot(name, true); PrefabData.Apply(g); return g; }
         public static AsyncOperation UnloadUnusedAssets() => new AsyncOperation { isDone = true, progress = 1 };
         public static void UnloadAsset(Object o) { }
     }
