@@ -13,8 +13,10 @@ public class SocialJobs
     {
         using var s = GameSession.InTown("Mail.1=Title1|Content1|10002:50", "Mail.2=Title2|Content2");
         s.Click("UIMainHUD/Buttons/BtnYouJian");
-        s.WaitFor(Row2);
+        s.WaitFor(Row2 + "/Title: Title2");
         s.Click(Row1);
+        s.WaitFor("TC_youjianinfo/Content: Content1");
+        Assert.Contains("ItemGridItem(Clone)/ItemNumber: 50", s.Screen);
         s.WaitFor("BtnLingQu/Label: 領取");
         s.Click("UIYouJian/bg/TC_youjianinfo/BtnLingQu");
         s.WaitFor("YuanBao/number: 150");
