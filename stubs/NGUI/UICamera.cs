@@ -1,4 +1,5 @@
-// Stand-in for NGUI: UICamera delivers clicks, presses and drags to objects by path; UIScreenPrinter prints the screen as text.
+// Stand-in for NGUI: UICamera delivers clicks, presses and drags to objects by path; UIScreenPrinter prints the screen as text
+// (panels; labels, buttons, toggles, inputs, bars, named sprites and red dots by path).
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -154,6 +155,7 @@ public static class UIScreenPrinter
         var go = t.gameObject;
         if (!go.activeSelf) return;
         string path = UICamera.PathOf(root, t);
+        if (go.name == "pre_UnCheck") sb.Append("  reddot ").AppendLine(path); // the prefabs' red dot, shown while there is news
         foreach (var c in go.GetComponents<MonoBehaviour>())
         {
             switch (c)
@@ -172,6 +174,9 @@ public static class UIScreenPrinter
                     break;
                 case UIProgressBar pb:
                     sb.Append(pb is UISlider ? "  slider " : "  progress ").Append(path).Append(" = ").AppendLine(pb.value.ToString("0.00"));
+                    break;
+                case UISprite sp:
+                    if (sp.enabled && sp.spriteName.Length > 0) sb.Append("  sprite ").Append(path).Append(" = ").AppendLine(sp.spriteName);
                     break;
                 case UILabel l:
                     if (l.enabled && l.text.Length > 0) sb.Append("  label ").Append(path).Append(": ").AppendLine(Clean(l.text));
