@@ -176,7 +176,7 @@ public static class UIScreenPrinter
                     sb.Append(pb is UISlider ? "  slider " : "  progress ").Append(path).Append(" = ").AppendLine(pb.value.ToString("0.00"));
                     break;
                 case UISprite sp:
-                    if (sp.enabled && sp.spriteName.Length > 0) sb.Append("  sprite ").Append(path).Append(" = ").AppendLine(sp.spriteName);
+                    if (sp.enabled && !string.IsNullOrEmpty(sp.spriteName)) sb.Append("  sprite ").Append(path).Append(" = ").AppendLine(sp.spriteName);
                     break;
                 case UILabel l:
                     if (l.enabled && l.text.Length > 0) sb.Append("  label ").Append(path).Append(": ").AppendLine(Clean(l.text));

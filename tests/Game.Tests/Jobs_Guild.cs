@@ -105,6 +105,9 @@ public class GuildJobs
         Assert.True(GameClient.Type("UIGongHui/TC_GongHuiYaoQing/bg/Input", "Bob"));
         s.Click("UIGongHui/TC_GongHuiYaoQing/bg/BtnQueDing");
         s.WaitFor("Grid3/pre_GHChengYuan(Clone)#2/bg/name: Bob");
+        Assert.DoesNotContain("TC_ChengYuanGuanLi", s.Screen); // opened by its button only
+        s.Click("UIGongHui/mian/part1/BtnGHGuanLi");
+        s.Click("UIGongHui/TC_GuanLi/bg/btn/BtnChengYuanGuanLi");
         s.WaitFor("TC_ChengYuanGuanLi/bg/number: 2/");
         Assert.Equal("Bob", s.Server.Received.OfType<GuildInvite_C2S>().Single().TargetUserName);
         NoErrors(s);
