@@ -3,7 +3,8 @@
 //   PATH<TAB>ITEM<TAB>ITEM...     PATH is the child's path below the prefab ("." is the prefab itself)
 //   ITEM = hidden                 the child starts inactive
 //        | Type                   the child carries a component of that class (added if it has none)
-//        | Type.member=value      ... with that field or property set (numbers, true/false, enum names, text)
+//        | Type.member=value      ... with that field or property set (numbers, true/false, enum names, text;
+//                                 for a reference to art, the name of the prefab or asset)
 //        | text=PROP.PROP         a label whose text is bound (TyDataBinding) to that property path of the data context
 //        | visible=PROP.PROP      the child is shown while that bound property is true
 // Lines starting with # are comments. Components are added in line order, so a binding follows its target.
@@ -58,6 +59,6 @@ namespace UnityEngine
         }
 
         static object Value(Type t, string text) =>
-            t.IsEnum ? Enum.Parse(t, text) : t == typeof(string) || t == typeof(object) ? text : Convert.ChangeType(text, t, System.Globalization.CultureInfo.InvariantCulture);
+            typeof(Object).IsAssignableFrom(t) ? Resources.Load(text, t) : t.IsEnum ? Enum.Parse(t, text) : t == typeof(string) || t == typeof(object) ? text : Convert.ChangeType(text, t, System.Globalization.CultureInfo.InvariantCulture);
     }
 }

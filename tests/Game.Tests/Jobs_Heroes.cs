@@ -24,6 +24,7 @@ public class HeroJobs
     {
         using var s = Roster();
         Assert.Contains("PreTemplate(Clone)#2/SpriteLevel/LabelLevel: Lv10", s.Screen);
+        Assert.Contains("PreTemplate(Clone)#4/BtnWujiangHead", s.Screen); // the roster lists all four, not two
         s.Click(Summonable);
         s.WaitFor("GUI/pre_TC06(Clone)/bg/TongQian: 1000");
         s.Click("GUI/pre_TC06(Clone)/bg/BtnQueRen");
