@@ -162,7 +162,8 @@ namespace UnityEngine
         public void Stop(string n) { if (states.TryGetValue(n, out var s)) { s.enabled = false; s.time = 0; } }
         public void Sample() { }
         public void Rewind() { foreach (var s in states.Values) s.time = 0; }
-        public AnimationClip GetClip(string n) => states.TryGetValue(n, out var s) ? s.clip : null;
+        public AnimationClip GetClip(string n) => states.TryGetValue(n, out var s) && s.clip != null ? s.clip
+            : n != null && (object)go != null && go.isPlaceholder ? (this[n].clip = new AnimationClip { name = n }) : null; // a model's missing clips are blank art
         public void AddClip(AnimationClip c, string n) => this[n].clip = c;
         public int GetClipCount() => states.Count;
         public IEnumerator GetEnumerator() => new List<AnimationState>(states.Values).GetEnumerator();

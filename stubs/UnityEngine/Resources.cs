@@ -48,7 +48,7 @@ namespace UnityEngine
             else if (t == typeof(GameObject) || t == typeof(Object))
                 o = Prefab(name);
             else if (typeof(Component).IsAssignableFrom(t))
-                o = t.IsAbstract ? null : Prefab(name).AddComponent(t);
+                o = t.IsAbstract ? null : Prefab(name).GetComponent(t);
             else if (t == typeof(Texture2D) && file != null)
             {
                 var tex = new Texture2D(0, 0) { name = name };
