@@ -77,6 +77,7 @@ public class FateWheelJob
     public void UpgradeSpendsStarsAndCoinsAndShowsTheZoneBonusThenLacksStars()
     {
         using var s = GameSession.InTown("Huobi.10010=4");
+        s.Click("UIMainHUD/Buttons/BtnYangCheng"); // opens its menu
         s.Click("UIMainHUD/Buttons/BtnYangCheng/TC/BtnMingPan");
         s.WaitFor(P + "ShuXing/wugong: 0");
         s.Click(P + "BtnOn");
@@ -101,6 +102,7 @@ public class StrategistJob
     public void UnlockWithFragmentsThenEnableForBattle()
     {
         using var s = GameSession.InTown("UserInfo_S2C.Weiming=3000", "Item.30001=10");
+        s.Click("UIMainHUD/Buttons/BtnYangCheng"); // opens its menu
         s.Click("UIMainHUD/Buttons/BtnYangCheng/TC/BtnYuanFen");
         s.WaitFor("UIJunShiJiNeng/bg/Lock/need: 10");
         s.Click("UIJunShiJiNeng/bg/Lock/BtnLock");
@@ -118,6 +120,7 @@ public class StrategistJob
     public void BelowItsRankTheHudOpensCombosAndTheStrategistTabIsLocked()
     {
         using var s = GameSession.InTown();
+        s.Click("UIMainHUD/Buttons/BtnYangCheng"); // opens its menu
         s.Click("UIMainHUD/Buttons/BtnYangCheng/TC/BtnYuanFen");
         s.WaitFor("== UIZuHeJiNeng");
         s.Click("UIZuHeJiNeng/bg/BtnJunShi");
@@ -132,6 +135,7 @@ public class CombosJob
     public void OwnedHeroesCompleteTheirComboBond()
     {
         using var s = GameSession.InTown("Wujiang.381=10", "Wujiang.382=10");
+        s.Click("UIMainHUD/Buttons/BtnYangCheng"); // opens its menu
         s.Click("UIMainHUD/Buttons/BtnYangCheng/TC/BtnYuanFen");
         s.WaitFor("UIZuHeJiNeng/bg/ScrollView/Grid/Item000/Button");
         s.Click("UIZuHeJiNeng/bg/ScrollView/Grid/Item000/Button");
@@ -158,6 +162,7 @@ public class EnchantJob
     public void FeedMaterialsToTheFirstHerosItemUntilTheMaximumLevel()
     {
         using var s = GameSession.InTown("Wujiang.385=1", "Equip.51001=385", "Item.52001=5", "Item.20001=5");
+        s.Click("UIMainHUD/Buttons/BtnYangCheng"); // opens its menu
         s.Click("UIMainHUD/Buttons/BtnYangCheng/TC/BtnFuMo");
         s.WaitFor(Part + "Label: 0/2");
         // A tap queues one unit of the material.

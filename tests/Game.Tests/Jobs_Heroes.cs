@@ -64,6 +64,7 @@ public class HeroJobs
     static GameSession WarFlags(string stones)
     {
         var s = GameSession.InTown(Player.Concat(new[] { "Huobi.11001=" + stones }).ToArray());
+        s.Click("UIMainHUD/Buttons/BtnYangCheng"); // opens its menu
         s.Click("UIMainHUD/Buttons/BtnYangCheng/TC/BtnZhanQi");
         s.WaitFor("ZhanQiGrid/pre_ZhanQi(Clone)/Button");
         s.Click("UIZhanQi/SVZhanQi/ZhanQiGrid/pre_ZhanQi(Clone)/Button");
@@ -95,6 +96,7 @@ public class HeroJobs
     static GameSession Auras(params string[] seed)
     {
         var s = GameSession.InTown(Player.Concat(seed).ToArray());
+        s.Click("UIMainHUD/Buttons/BtnYangCheng"); // opens its menu
         s.Click("UIMainHUD/Buttons/BtnYangCheng/TC/BtnGuangHuan");
         s.WaitFor("UIGuangHuan/bg/part1/BtnSelect");
         s.Click("UIGuangHuan/bg/part1/BtnSelect");

@@ -8,6 +8,7 @@ static class Modes
 {
     public static void Open(this GameSession s, string button, string panel)
     {
+        s.Click("UIMainHUD/Buttons/BtnWaiZhuan"); // opens its menu
         s.Click("UIMainHUD/Buttons/BtnWaiZhuan/TC/" + button);
         s.WaitFor("== " + panel);
     }
