@@ -112,6 +112,7 @@ public class UIToggle : UIWidgetContainer, UICamera.IHandler
     void UICamera.IHandler.Click()
     {
         if (!enabled) return;
+        Start(); // Unity starts a shown toggle before any input reaches it
         value = !value;
         Clicked?.Invoke(gameObject);
     }

@@ -96,6 +96,9 @@ public class CampaignJobs
         s.Click(Heroes + "/Bt");
         s.Click(Heroes + "#2/Bt");
         s.Click(Heroes + "#3/Bt");
+        s.Click("UIFightSelect/BG/Buttons/BtnWu");
+        s.Click("UIFightSelect/BG/Buttons/BtnAll");
+        Assert.Contains("toggle UIFightSelect/BG/Buttons/BtnWu [off]", s.Screen);
         s.Click("UIFightSelect/BtBegin");
         s.WaitFor("UIFightSelect/BtnAuto");
         var req = s.Server.Received.OfType<BattleRequest_C2S>().Single();

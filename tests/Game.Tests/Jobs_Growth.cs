@@ -201,7 +201,9 @@ public class BlacksmithJob
         var s = GameSession.InTown(new[] { "Wujiang.385=1", "Equip.51001=385" }.Concat(seed).ToArray());
         s.Click("UIMainHUD/Buttons/BtnTTT");
         s.WaitFor("UITieJiangPu/BG/WuJiang/BaoWuBtn/Btn0/LabelLevel: lv1");
+        s.Click("UITieJiangPu/BG/Buttons/BtnXiangQian");
         s.Click("UITieJiangPu/BG/Buttons/BtnJinHua");
+        Assert.Contains("toggle UITieJiangPu/BG/Buttons/BtnXiangQian [off]", s.Screen);
         s.Click("UITieJiangPu/BG/WuJiang/BaoWuBtn/Btn0");
         return s;
     }

@@ -35,6 +35,7 @@ public class RankingJobs
         GameClient.Wait(1);
         Assert.Contains(Grid + "YXBItem000/headbg/Name: Bot One", s.Screen);
         Assert.Contains(Grid + "YXBItem003/headbg/Name: Hero", s.Screen);
+        Assert.Contains("toggle UIPaiHangBang/BG/LeiBie/Scroll View/Grid/BtnZhanDouLiAll [off]", s.Screen);
         Assert.Equal(3, s.Server.Received.OfType<RequestPaihangbang_C2S>().Count(m => m.PaihangbangID == (int)Paihangbang.Jingjichang_Jifen));
     }
 }

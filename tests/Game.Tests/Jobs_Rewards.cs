@@ -94,6 +94,9 @@ public class RewardJobs
         s.WaitFor("累計通關副本10次");
         Assert.Equal(200001, s.Server.Received.OfType<GetTaskReward_C2S>().Single().ID);
         Assert.Equal(11, s.Server.State<UserInfo_S2C>().Weiming);
+        s.Click("UIRenWu/BG/BtnRiChang");
+        s.Click("UIRenWu/BG/BtnChengjiu");
+        Assert.Contains("toggle UIRenWu/BG/BtnRiChang [off]", s.Screen);
         Assert.Empty(UnityHost.Errors);
     }
 
@@ -158,6 +161,7 @@ public class RewardJobs
         s.WaitFor("UIHuoDong/ScrollView/Grid/Item000");
         s.Click("UIHuoDong/ScrollView/Grid/Item000");
         s.WaitFor("UIHuoDong/TC_YaoQianShu/bg/use: ");
+        Assert.DoesNotContain("UIHuoDong/TC_JiJin", s.Screen); // only the chosen activity's page shows
         return s;
     }
 

@@ -18,10 +18,17 @@ public class SessionJobs
     static void NoErrors() { Assert.True(UnityHost.Errors.Count == 0, string.Join("\n", UnityHost.Errors)); }
 
     [Fact]
-    public void J01_LaunchShowsLoginWithServerAndBackAsksToQuit()
+    public void J01_J02_LaunchShowsLoginWithServerPicksItAndBackAsksToQuit()
     {
         using var s = AtLogin();
         Assert.Contains("label UILogin/BG1/version: 版本：1.0.0", s.Screen);
+        Assert.Contains("label UILogin/BG/QuBG/BtnQuSelect/Label: Local", s.Screen);
+        Assert.DoesNotContain("QuGuid", s.Screen);
+        s.Click("UILogin/BG/QuBG/BtnQuSelect");
+        s.WaitFor("GridItem(Clone)/Name: Local");
+        Assert.Contains("GridItem(Clone)/State: 新區", s.Screen);
+        s.Click("UILogin/BG/QuGuid/Scroll View/Grid/GridItem(Clone)");
+        Assert.DoesNotContain("QuGuid", s.Screen);
         Assert.Equal("Local", SUILoginPanel.currentSelectItem.Name);
         Assert.Equal(s.Server.Port, SUILoginPanel.currentSelectItem.Port);
         UnityHost.PressKey(KeyCode.Escape);
@@ -72,7 +79,9 @@ public class SessionJobs
         s.WaitFor("UISelectBody/pre_WeiKaiFang/BG/Label: 名字已被使用");
         s.Click("UISelectBody/pre_WeiKaiFang/BG/BtnQueRen");
         GameClient.Type("UISelectBody/NameInput", "Zhao");
+        s.Click("UISelectBody/ToggleNv");
         s.Click("UISelectBody/ToggleNan");
+        Assert.Contains("toggle UISelectBody/ToggleNv [off]", s.Screen);
         s.Click("UISelectBody/BtnStartGame");
         s.WaitFor("== UIMainHUD");
         Assert.Contains("label UIMainHUD/Buttons/BtnJunZhu/Name: Zhao", s.Screen);
@@ -100,6 +109,8 @@ public class SessionJobs
         using var s = AtLogin("UserInfo_S2C.Name=Hero", "Notice=Server upkeep at noon.");
         const string text = "label TC_GongGao(Clone)/BG/BGXiTong/Scroll View/XiTongText: Server upkeep at noon.";
         s.WaitFor(text);
+        s.Click("TC_GongGao(Clone)/BG/BtnHuoDongGongGao");
+        Assert.Contains("toggle TC_GongGao(Clone)/BG/BtnXiTongGongGao [off]", s.Screen);
         s.Click("TC_GongGao(Clone)/BG/BtnQueRen");
         GameClient.Wait(0.2f);
         Assert.DoesNotContain("TC_GongGao", s.Screen);
@@ -114,8 +125,14 @@ public class SessionJobs
     public void J06_HudShowsWhatTheServerSent()
     {
         using var s = GameSession.InTown("UserInfo_S2C.Name=Liu Bei", "UserInfo_S2C.Weiming=1500", "UserInfo_S2C.VIP=150",
-            "Huobi.10001=2345678", "Huobi.10002=321", "UserInfo2_S2C.Xingdongli=42");
+            "Huobi.10001=2345678", "Huobi.10002=321", "UserInfo2_S2C.Xingdongli=42", "Mail.1=Hi|Welcome");
+        s.WaitFor("reddot UIMainHUD/Buttons/BtnYouJian/pre_UnCheck");
         string screen = s.Screen;
+        Assert.DoesNotContain("liaotian/BtnLiaoTian/pre_UnCheck", screen);
+        Assert.DoesNotContain("pre_WeiKaiFang", screen);
+        Assert.DoesNotContain("BtnWaiZhuan/TC/", screen);
+        s.Click("UIMainHUD/Buttons/BtnWaiZhuan");
+        Assert.Contains("button UIMainHUD/Buttons/BtnWaiZhuan/TC/BtnLieZhuan", s.Screen);
         Assert.Contains("label UIMainHUD/Buttons/BtnJunZhu/Name: Liu Bei", screen);
         Assert.Contains("label UIMainHUD/Buttons/BtnJunZhu/WeiMing/Label: 伍長", screen);
         Assert.Contains("label UIMainHUD/Buttons/BtnJunZhu/BtnVIP/Label: 1", screen);

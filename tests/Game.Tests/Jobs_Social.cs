@@ -66,6 +66,9 @@ public class SocialJobs
         var sent = s.Server.Received.OfType<Chat_C2S>().Single();
         Assert.Equal(ChatType.World, sent.ChatType);
         Assert.Equal("hello **", sent.ChatContent);
+        s.Click("UILiaoTian/bg/BtnQuanbu"); // the all tab turns the world tab off and still lists the message
+        Assert.Contains("toggle UILiaoTian/bg/BtnShijie [off]", s.Screen);
+        Assert.Contains("：hello **", s.Screen);
         Assert.Empty(UnityHost.Errors);
     }
 
