@@ -58,6 +58,10 @@ public class LordProfileJob
         using var s = GameSession.InTown("Item.22001=2");
         s.Click("UIMainHUD/Buttons/BtnJunZhu");
         s.WaitFor("UIJunZhu/BG/NiCheng: Hero");
+        Assert.DoesNotContain("TC_ChengHao", s.Screen); // the titles list opens from its button
+        s.Click("UIJunZhu/BG/Buttons/BtnGengHuanChengHao");
+        s.WaitFor("ChengHaoGridItem(Clone)/Name: " + ChenghaoManager.ListClientChenghao[0].LableName);
+        s.Click("UIJunZhu/BG/TC_ChengHao/BG/BtnClose");
         Rename(s, "NewLord");
         s.WaitFor("UIJunZhu/BG/NiCheng: NewLord");
         s.WaitFor("UIMainHUD/Buttons/BtnJunZhu/Name: NewLord");
