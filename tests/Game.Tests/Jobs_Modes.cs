@@ -52,6 +52,11 @@ public class TrainingGroundJobs
         s.Click("UIEnemyInfo/bg/BtnNext");
         s.PickThreeAndBegin(shown);
         Assert.Contains(s.Server.Received.OfType<BattleRequest_C2S>().Single().FuBenID, new[] { 30001, 30004 });
+        if (fought > 0) return;
+        const string Auto = "UIBattleHUD/OtherObj/PlayerHead/AutoBattle_on"; // J13: auto fight shows its state by its face
+        s.WaitFor("sprite " + Auto + "/OFF = btn_auto_off");
+        s.Click(Auto);
+        Assert.Contains("sprite " + Auto + "/On = btn_auto_on", s.Screen);
     }
 
     [Fact]
