@@ -70,6 +70,7 @@ public class SessionJobs
         using var s = AtLogin();
         s.Click(Quick);
         s.WaitFor("UISelectBody/BtnStartGame");
+        Assert.DoesNotContain("pre_WeiKaiFang", s.Screen);
         s.Click("UISelectBody/BtnStartGame");
         s.WaitFor("UISelectBody/pre_WeiKaiFang/BG/Label: 名字不能為空");
         Assert.Empty(s.Server.Received.OfType<UserChangeName_C2S>());
