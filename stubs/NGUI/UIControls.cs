@@ -112,7 +112,8 @@ public class UIToggle : UIWidgetContainer, UICamera.IHandler
     void UICamera.IHandler.Click()
     {
         if (!enabled) return;
-        Start(); // Unity starts a shown toggle before any input reaches it
+        foreach (var t in list.ToArray()) // Unity starts shown toggles before any input reaches them
+            if (t != null && (t == this || (group != 0 && t.group == group))) t.Start();
         value = !value;
         Clicked?.Invoke(gameObject);
     }

@@ -33,6 +33,10 @@ public class GuildJobs
         s.Click("UIJiaRuGongHui/JiaRu/BtnBack");
         s.Click(Hud);
         s.WaitFor("== UIGHScene");
+        s.Click("UIGHScene/bg/BtnDaTing");
+        s.WaitFor("mian/part1/GHName: Qunxiong");
+        Assert.DoesNotContain("BtnGHGuanLi", s.Screen); // a plain member has no management button
+        Assert.DoesNotContain("UIGongHui/TC_", s.Screen); // nor any of the hall's overlays open
         NoErrors(s);
     }
 
