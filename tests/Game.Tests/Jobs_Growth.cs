@@ -59,6 +59,10 @@ public class LordProfileJob
         using var s = GameSession.InTown("Item.22001=2");
         s.Click("UIMainHUD/Buttons/BtnJunZhu");
         s.WaitFor("UIJunZhu/BG/NiCheng: Hero");
+        Assert.DoesNotContain("TC_ChengHao", s.Screen); // the titles list opens from its button
+        s.Click("UIJunZhu/BG/Buttons/BtnGengHuanChengHao");
+        s.WaitFor("ChengHaoGridItem(Clone)/Name: " + ChenghaoManager.ListClientChenghao[0].LableName);
+        s.Click("UIJunZhu/BG/TC_ChengHao/BG/BtnClose");
         Rename(s, "NewLord");
         s.WaitFor("UIJunZhu/BG/NiCheng: NewLord");
         s.WaitFor("UIMainHUD/Buttons/BtnJunZhu/Name: NewLord");
@@ -78,6 +82,7 @@ public class FateWheelJob
     public void UpgradeSpendsStarsAndCoinsAndShowsTheZoneBonusThenLacksStars()
     {
         using var s = GameSession.InTown("Huobi.10010=4");
+        s.Click("UIMainHUD/Buttons/BtnYangCheng"); // opens its menu
         s.Click("UIMainHUD/Buttons/BtnYangCheng/TC/BtnMingPan");
         s.WaitFor(P + "ShuXing/wugong: 0");
         s.Click(P + "BtnOn");
@@ -102,6 +107,7 @@ public class StrategistJob
     public void UnlockWithFragmentsThenEnableForBattle()
     {
         using var s = GameSession.InTown("UserInfo_S2C.Weiming=3000", "Item.30001=10");
+        s.Click("UIMainHUD/Buttons/BtnYangCheng"); // opens its menu
         s.Click("UIMainHUD/Buttons/BtnYangCheng/TC/BtnYuanFen");
         s.WaitFor("UIJunShiJiNeng/bg/Lock/need: 10");
         s.Click("UIJunShiJiNeng/bg/Lock/BtnLock");
@@ -120,6 +126,7 @@ public class StrategistJob
     public void BelowItsRankTheHudOpensCombosAndTheStrategistTabIsLocked()
     {
         using var s = GameSession.InTown();
+        s.Click("UIMainHUD/Buttons/BtnYangCheng"); // opens its menu
         s.Click("UIMainHUD/Buttons/BtnYangCheng/TC/BtnYuanFen");
         s.WaitFor("== UIZuHeJiNeng");
         s.Click("UIZuHeJiNeng/bg/BtnJunShi");
@@ -134,6 +141,7 @@ public class CombosJob
     public void OwnedHeroesCompleteTheirComboBond()
     {
         using var s = GameSession.InTown("Wujiang.381=10", "Wujiang.382=10");
+        s.Click("UIMainHUD/Buttons/BtnYangCheng"); // opens its menu
         s.Click("UIMainHUD/Buttons/BtnYangCheng/TC/BtnYuanFen");
         s.WaitFor("UIZuHeJiNeng/bg/ScrollView/Grid/Item000/Button");
         s.Click("UIZuHeJiNeng/bg/ScrollView/Grid/Item000/Button");
@@ -158,6 +166,7 @@ public class EnchantJob
     public void FeedMaterialsToTheFirstHerosItemUntilTheMaximumLevel()
     {
         using var s = GameSession.InTown("Wujiang.385=1", "Equip.51001=385", "Item.52001=5", "Item.20001=5");
+        s.Click("UIMainHUD/Buttons/BtnYangCheng"); // opens its menu
         s.Click("UIMainHUD/Buttons/BtnYangCheng/TC/BtnFuMo");
         s.WaitFor(Part + "Label: 附魔等級：0/2");
         // A tap queues one unit of the material.
@@ -191,7 +200,9 @@ public class BlacksmithJob
         var s = GameSession.InTown(new[] { "Wujiang.385=1", "Equip.51001=385" }.Concat(seed).ToArray());
         s.Click("UIMainHUD/Buttons/BtnTTT");
         s.WaitFor("UITieJiangPu/BG/WuJiang/BaoWuBtn/Btn0/LabelLevel: lv1");
+        s.Click("UITieJiangPu/BG/Buttons/BtnXiangQian");
         s.Click("UITieJiangPu/BG/Buttons/BtnJinHua");
+        Assert.Contains("toggle UITieJiangPu/BG/Buttons/BtnXiangQian [off]", s.Screen);
         s.Click("UITieJiangPu/BG/WuJiang/BaoWuBtn/Btn0");
         return s;
     }

@@ -33,6 +33,10 @@ public class GuildJobs
         s.Click("UIJiaRuGongHui/JiaRu/BtnBack");
         s.Click(Hud);
         s.WaitFor("== UIGHScene");
+        s.Click("UIGHScene/bg/BtnDaTing");
+        s.WaitFor("mian/part1/GHName: Qunxiong");
+        Assert.DoesNotContain("BtnGHGuanLi", s.Screen); // a plain member has no management button
+        Assert.DoesNotContain("UIGongHui/TC_", s.Screen); // nor any of the hall's overlays open
         NoErrors(s);
     }
 
@@ -124,6 +128,9 @@ public class GuildJobs
         Assert.True(GameClient.Type("UIGongHui/TC_GongHuiYaoQing/bg/Input", "Bob"));
         s.Click("UIGongHui/TC_GongHuiYaoQing/bg/BtnQueDing");
         s.WaitFor("Grid3/pre_GHChengYuan(Clone)#2/bg/name: Bob");
+        Assert.DoesNotContain("TC_ChengYuanGuanLi", s.Screen); // opened by its button only
+        s.Click("UIGongHui/mian/part1/BtnGHGuanLi");
+        s.Click("UIGongHui/TC_GuanLi/bg/btn/BtnChengYuanGuanLi");
         s.WaitFor("TC_ChengYuanGuanLi/bg/number: 2/");
         Assert.Equal("Bob", s.Server.Received.OfType<GuildInvite_C2S>().Single().TargetUserName);
         NoErrors(s);

@@ -24,6 +24,7 @@ public class HeroJobs
     {
         using var s = Roster();
         Assert.Contains("PreTemplate(Clone)#2/SpriteLevel/LabelLevel: Lv10", s.Screen);
+        Assert.Contains("PreTemplate(Clone)#4/BtnWujiangHead", s.Screen); // the roster lists all four, not two
         s.Click(Summonable);
         s.WaitFor("GUI/pre_TC06(Clone)/bg/TongQian: 1000");
         s.Click("GUI/pre_TC06(Clone)/bg/BtnQueRen");
@@ -68,6 +69,7 @@ public class HeroJobs
     static GameSession WarFlags(string stones)
     {
         var s = GameSession.InTown(Player.Concat(new[] { "Huobi.11001=" + stones }).ToArray());
+        s.Click("UIMainHUD/Buttons/BtnYangCheng"); // opens its menu
         s.Click("UIMainHUD/Buttons/BtnYangCheng/TC/BtnZhanQi");
         s.WaitFor("ZhanQiGrid/pre_ZhanQi(Clone)/Button");
         s.Click("UIZhanQi/SVZhanQi/ZhanQiGrid/pre_ZhanQi(Clone)/Button");
@@ -100,6 +102,7 @@ public class HeroJobs
     static GameSession Auras(params string[] seed)
     {
         var s = GameSession.InTown(Player.Concat(seed).ToArray());
+        s.Click("UIMainHUD/Buttons/BtnYangCheng"); // opens its menu
         s.Click("UIMainHUD/Buttons/BtnYangCheng/TC/BtnGuangHuan");
         s.WaitFor("UIGuangHuan/bg/part1/BtnSelect");
         s.Click("UIGuangHuan/bg/part1/BtnSelect");

@@ -13,8 +13,10 @@ public class SocialJobs
     {
         using var s = GameSession.InTown("Mail.1=Title1|Content1|10002:50", "Mail.2=Title2|Content2");
         s.Click("UIMainHUD/Buttons/BtnYouJian");
-        s.WaitFor(Row2);
+        s.WaitFor(Row2 + "/Title: Title2");
         s.Click(Row1);
+        s.WaitFor("TC_youjianinfo/Content: Content1");
+        Assert.Contains("ItemGridItem(Clone)/ItemNumber: 50", s.Screen);
         s.WaitFor("BtnLingQu/Label: 領取");
         s.Click("UIYouJian/bg/TC_youjianinfo/BtnLingQu");
         s.WaitFor("YuanBao/number: 150");
@@ -64,6 +66,9 @@ public class SocialJobs
         var sent = s.Server.Received.OfType<Chat_C2S>().Single();
         Assert.Equal(ChatType.World, sent.ChatType);
         Assert.Equal("hello **", sent.ChatContent);
+        s.Click("UILiaoTian/bg/BtnQuanbu"); // the all tab turns the world tab off and still lists the message
+        Assert.Contains("toggle UILiaoTian/bg/BtnShijie [off]", s.Screen);
+        Assert.Contains("：hello **", s.Screen);
         Assert.True(GameClient.Type("UILiaoTian/bg/Input", "again"));
         s.Click("UILiaoTian/bg/BtnFaSong");
         s.WaitFor("發言太頻繁，請稍後再試");
