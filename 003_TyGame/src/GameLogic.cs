@@ -146,6 +146,9 @@ public partial class GameLogic : MonoBehaviour
         PlayerCamera.Instance.CanDrag = false;
         PlayerCamera.Instance.CanZoom = false;
         PlayerPawnDef.MaxFightPlayerNum = PlayerPawnDef.MaxFightSelectPlayerNum;
+        // The fixed heroes' combo (refreshed by PlayerPawn.StartGameLogic just before) is the one the script releases.
+        YuanFenManager.CurSelectZuHeJiYuanFen = YuanFenManager.CurZuHeJiList.FirstOrDefault();
+        YuanFenManager.CurSelectZuHeJi = DataTemplate<PawnSkillConfig>.GetData(YuanFenManager.CurSelectZuHeJiYuanFen.zuhejinengID);
 
         EventManager.Subscribe(SCEvent.BattleHUD_Start, OnStartBattle);
 

@@ -10,7 +10,7 @@ public class PawnDataZuHeJi
     public static PawnDataZuHeJi PlayerIns = new PawnDataZuHeJi(PlayerType.PT_Player);
     public static PawnDataZuHeJi EnemyIns = new PawnDataZuHeJi(PlayerType.PT_Monster);
 
-    public static float ChargeTime = 20f;
+    public static float ChargeTime = 10f;
 
     public readonly PlayerType Side;
     public PawnSkillConfig ZuHeJiSkill;
@@ -98,8 +98,7 @@ public class PawnDataZuHeJi
     void OnUpdate(float fTime)
     {
         if (!Enable || !BattleStage.RealBattleStart) return;
-        if (CurMP < MaxMP)
-            SetMP(MaxMP * fTime / ChargeTime);
+        SetMP(MaxMP * fTime / ChargeTime);
         if ((Side == PlayerType.PT_Monster || BattleStage.AutoFight) && CheckCanRelease())
             DoReleaseZuHeJi();
     }

@@ -65,6 +65,8 @@ public class SUIHuodeWujiangPanel : SUIPanelMobile
 
         _prefabLunhuiStar = BundleManager.Instance.LoadResource("Pre_NGUI", "LunhuiStar") as GameObject;
         UIButton_BtnQueRen.Clicked += BtnClose;
+        // The end of the popup's fade-in is the end of the hero-get animation that the tutorial waits for.
+        TweenAlpha_tweenAlpha.SetOnFinished(() => EventManager.Notify(SCEvent.ANIME_JIAOXUN_OVER));
         Init();
         UIMusicManager.PlaySound(SUIMusicDef.HuodeWujiang);
     }
@@ -253,6 +255,7 @@ public class SUIHuodeWujiangPanel : SUIPanelMobile
             gameObject.SetActive(false);
             UIActorCatch.DeleteCatchActor();
             EventManager.Notify(SCEvent.Net_UnlockRefresh);
+            EventManager.Notify(SCEvent.UI_CloseHuodeWuJiang);
             if (SUIHuoDongPanel.Instance != null)
             {
                 SUIManager.Instance.ShowUIPanel<SUIHuoDongPanel>();

@@ -86,6 +86,10 @@ public sealed class GameSession : IDisposable
         SUIGongGaoPanel.Started = false;
         SUIGongGaoPanel.IconDataList.Clear();
         SUIMainHUDPanel.IsShowHuoDongGonggao = true;
+        // A guide group left running (the next tutorial group after the last one a test played) and the first battle's combo.
+        GameLogic.IsDoingXinshouZhiyin = GameLogic.IsDoingXinshouZhiyinFight = false;
+        YuanFenManager.CurSelectZuHeJiYuanFen = null;
+        YuanFenManager.CurSelectZuHeJi = null;
         UnityHost.Reset();
     }
 }

@@ -165,6 +165,26 @@ public class ToolsJobs
         s.Click(Talk);
         s.Click("UIHighLight/pre_XinShou05(Clone)/Button");
         s.WaitFor("哼，誰敢擋我董卓！");
+        s.Click(Talk);
+        s.WaitFor("義父休慌，看奉先破敵！");
+        s.Click(Talk);
+        s.WaitFor("將軍的無雙已經準備好了！", 60);
+        s.Click(Talk);
+        s.WaitFor("看我方天畫戟！");
+        s.Click(Talk);
+        s.Click("UIHighLight/pre_XinShou05(Clone)/Button");
+        s.WaitFor("可惡，竟敢壞我大事！");
+        s.Click(Talk);
+        // The fixed heroes' combo (Lü Bu, Gao Shun, Chen Gong) fills; its release ends the battle.
+        s.WaitFor("怒氣已滿，點擊釋放組合技能", 60);
+        Assert.Equal(9101, PawnDataZuHeJi.PlayerIns.ZuHeJiSkill.ID);
+        s.Click("UIHighLight/pre_XinShou05(Clone)/Button");
+        s.WaitFor("三人合力，釋放組合技！");
+        s.Click(Talk);
+        s.WaitFor("撤！快撤！", 60);
+        Assert.All(BattleManager.ListMonster, m => Assert.True(m.Dead));
+        s.Click(Talk);
+        s.WaitFor("此仇必報！", 30);
     }
 
     [Fact]
@@ -179,6 +199,11 @@ public class ToolsJobs
         Assert.True(UnityHost.RunUntil(() => s.Server.Received.OfType<UpdateXinshouzhiyin_C2S>().Any(), 5));
         Assert.Equal((long)NoobGuideGroup.HuodeXiaoJiao, s.Server.Received.OfType<UpdateXinshouzhiyin_C2S>().Single().Step);
         Assert.True(UnityHost.RunUntil(() => PawnManager.MainPlayer.FindPlayer(GameLogic.NoobGuideFirstPawnID) != null, 5));
+        // The hero-get popup's animation ends the group's wait; its confirm closes it.
+        s.WaitFor("button UIHuoDeWuJiang/BG/BtnQueRen");
+        Assert.True(UnityHost.RunUntil(() => !GameLogic.IsNoobGuideUndone(NoobGuideGroup.HuodeXiaoJiao) && !GameLogic.IsDoingXinshouZhiyin, 5));
+        s.Click("UIHuoDeWuJiang/BG/BtnQueRen");
+        Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains("== UIHuoDeWuJiang"), 5), s.Screen);
         NoErrors();
     }
 
