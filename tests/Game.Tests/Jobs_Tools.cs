@@ -144,7 +144,7 @@ public class ToolsJobs
     const string Talk = "UIHighLight/pre_TCGuanKaLabel(Clone)/BtnEnter";
 
     [Fact]
-    public void J61_ANewAccountGoesFromCreationIntoTheScriptedFirstBattle()
+    public void J61_ANewAccountGoesFromCreationThroughTheScriptedFirstBattleIntoTheTown()
     {
         using var s = new GameSession("UserInfo2_S2C.Xinshouzhiyin=0");
         Assert.True(UnityHost.RunUntil(() => SUILoginPanel.currentSelectItem != null && s.Screen.Contains("UILogin/Buttons/BtnQuickGame\n"), 20), s.Screen);
@@ -185,6 +185,15 @@ public class ToolsJobs
         Assert.All(BattleManager.ListMonster, m => Assert.True(m.Dead));
         s.Click(Talk);
         s.WaitFor("此仇必報！", 30);
+        // Dongzhuo flees, Diaochan gives chase, and the town's next group follows.
+        GameClient.Wait(1);
+        s.Click(Talk);
+        s.WaitFor("休想逃走！");
+        GameClient.Wait(1);
+        s.Click(Talk);
+        s.WaitFor("主公初臨戰陣，這位將軍願追隨主公！", 60);
+        Assert.Contains(s.Server.Received.OfType<UpdateXinshouzhiyin_C2S>(), m => m.Step == (long)NoobGuideGroup.Fight);
+        Assert.Contains("== UIMainHUD", s.Screen);
     }
 
     [Fact]
