@@ -65,6 +65,8 @@ public class SUIHuodeWujiangPanel : SUIPanelMobile
 
         _prefabLunhuiStar = BundleManager.Instance.LoadResource("Pre_NGUI", "LunhuiStar") as GameObject;
         UIButton_BtnQueRen.Clicked += BtnClose;
+        // The end of the popup's fade-in is the end of the hero-get animation that the tutorial waits for.
+        TweenAlpha_tweenAlpha.SetOnFinished(() => EventManager.Notify(SCEvent.ANIME_JIAOXUN_OVER));
         Init();
         UIMusicManager.PlaySound(SUIMusicDef.HuodeWujiang);
     }
@@ -255,6 +257,7 @@ public class SUIHuodeWujiangPanel : SUIPanelMobile
             EventManager.Notify(SCEvent.Net_UnlockRefresh);
             // A recruit won after a fight waits for this to go on from the fight's result.
             EventManager.Notify(SCEvent.SUIBATTLERESULT_CLOSE);
+            EventManager.Notify(SCEvent.UI_CloseHuodeWuJiang);
             if (SUIHuoDongPanel.Instance != null)
             {
                 SUIManager.Instance.ShowUIPanel<SUIHuoDongPanel>();
