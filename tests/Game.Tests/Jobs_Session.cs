@@ -153,7 +153,7 @@ public class SessionJobs
             "Huobi.10001=2345678", "Huobi.10002=321", "UserInfo2_S2C.Xingdongli=42", "Mail.1=Hi|Welcome");
         s.WaitFor("reddot UIMainHUD/Buttons/BtnYouJian/pre_UnCheck");
         string screen = s.Screen;
-        Assert.DoesNotContain("liaotian/BtnLiaoTian/pre_UnCheck", screen);
+        Assert.Contains("reddot UIMainHUD/liaotian/BtnLiaoTian/pre_UnCheck", screen); // the stock seed's banner line is a new chat message
         Assert.DoesNotContain("pre_WeiKaiFang", screen);
         Assert.DoesNotContain("BtnWaiZhuan/TC/", screen);
         s.Click("UIMainHUD/Buttons/BtnWaiZhuan");

@@ -66,13 +66,13 @@ public class SocialJobs
         var sent = s.Server.Received.OfType<Chat_C2S>().Single();
         Assert.Equal(ChatType.World, sent.ChatType);
         Assert.Equal("hello **", sent.ChatContent);
-        s.Click("UILiaoTian/bg/BtnQuanbu"); // the all tab turns the world tab off and still lists the message
-        Assert.Contains("toggle UILiaoTian/bg/BtnShijie [off]", s.Screen);
-        Assert.Contains("：hello **", s.Screen);
         Assert.True(GameClient.Type("UILiaoTian/bg/Input", "again"));
         s.Click("UILiaoTian/bg/BtnFaSong");
         s.WaitFor("發言太頻繁，請稍後再試");
         Assert.Single(s.Server.Received.OfType<Chat_C2S>());
+        s.Click("UILiaoTian/bg/BtnQuanbu"); // the all tab turns the world tab off and still lists the message
+        Assert.Contains("toggle UILiaoTian/bg/BtnShijie [off]", s.Screen);
+        Assert.Contains("：hello **", s.Screen);
         Assert.Empty(UnityHost.Errors);
     }
 
