@@ -79,7 +79,8 @@ public sealed class GameSession : IDisposable
         ChenghaoManager.DicClientChenghao.Clear();
         ixtador.GuildManager.LogOutClearData();
         NoobGuideManager._dicNoobGuide.Clear();
-        // The tower's bought bonuses outlive a logout (an empty list from the server is not applied); a new process starts without them.
+        // The tower's floors and bought bonuses outlive a logout (the server's lists are merged in); a new process starts without them.
+        PaTaManager.DictLadderFubens.Clear();
         PaTaManager.DictCurLadderBuff.Clear();
         PaTaManager.CurBuffStar = 0;
         typeof(PlayerCamera).GetProperty("MainCamMode").SetValue(null, null);
