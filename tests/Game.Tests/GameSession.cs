@@ -92,6 +92,8 @@ public sealed class GameSession : IDisposable
         GameLogic.IsDoingXinshouZhiyin = GameLogic.IsDoingXinshouZhiyinFight = false;
         YuanFenManager.CurSelectZuHeJiYuanFen = null;
         YuanFenManager.CurSelectZuHeJi = null;
+        // The game clock's pause (a talk left open) and fight speed are statics a new process starts without.
+        ClientTime.Play(); ClientTime.TimeScaleFight = 1; ClientTime.TimeType = TimeType.TT_Public;
         UnityHost.Reset();
     }
 }
