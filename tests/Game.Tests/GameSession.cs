@@ -86,6 +86,8 @@ public sealed class GameSession : IDisposable
         typeof(PlayerCamera).GetProperty("MainCamMode").SetValue(null, null);
         ((System.Collections.IDictionary)typeof(ItemPathManager).GetField("_dic", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
         typeof(SUIJJCPanel).GetField("ArenaUserList", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        SUIHuodeWujiangPanel.QueueWujiang.Clear(); // heroes an earlier session left waiting for the hero-get popup
+        SUIHuodeWujiangPanel.QueueWujiangZhesuanHunposhi.Clear();
         SUIGongGaoPanel.Started = false;
         SUIGongGaoPanel.IconDataList.Clear();
         SUIMainHUDPanel.IsShowHuoDongGonggao = true;
