@@ -58,8 +58,7 @@ public class CampaignJobs
         Assert.Equal(10011, req.FuBenID);
         Assert.Equal(1, req.SaodangCishu);
         Assert.Equal(54, s.Server.State<UserInfo2_S2C>().Xingdongli);
-        GameClient.Wait(0.5f);
-        Assert.Contains("TC_SaoDangResult/Scroll View/Grid/pre_SaoDang(Clone)/FightCount: 1", s.Screen);
+        s.WaitFor("TC_SaoDangResult/Scroll View/Grid/pre_SaoDang(Clone)/FightCount: 第1戰", 2);
         Assert.DoesNotContain("pre_SaoDang(Clone)#2", s.Screen); // one sweep shows as one run, its drops in it
     }
 
