@@ -23,7 +23,7 @@ public class SocialJobs
         Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains("== UIProcessing"), 20)); // the claim's reply
         Assert.Equal(1, s.Server.Received.OfType<LingquMail_C2S>().Single().MailID);
         s.Click("UIYouJian/bg/TC_youjianinfo/BtnDelete");
-        Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains("#2"), 20), s.Screen);
+        Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains("YJGridItem(Clone)#2"), 20), s.Screen);
         s.Click(Row1);
         s.WaitFor("BtnLingQu/Label: 關閉");
         s.Click("UIYouJian/bg/TC_youjianinfo/BtnDelete");
