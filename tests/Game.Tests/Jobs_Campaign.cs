@@ -52,6 +52,8 @@ public class CampaignJobs
         using var s = GameSession.InTown(Player.Concat(new[] { "BossFuben.10011=3", "Item.36001=2" }).ToArray());
         OpenStage(s, Stages + "#2");
         Assert.Contains("UIEnemyInfo/bg/ScrollView/GridEnemy/Item001", s.Screen);
+        Assert.DoesNotContain("UIEnemyInfo/BtnChongZhi", s.Screen); // the elite reset is for elite stages out of tries
+        Assert.DoesNotContain("UIEnemyInfo/TC_SaoDangResult", s.Screen);
         s.Click("UIEnemyInfo/bg/TC_SaoDang/BtnSaoDang");
         s.WaitFor("UIEnemyInfo/TC_SaoDangResult/Scroll View");
         var req = s.Server.Received.OfType<BattleRequest_C2S>().Single();

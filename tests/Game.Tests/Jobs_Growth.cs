@@ -16,6 +16,7 @@ public class BagJob
         s.WaitFor(Slot + "/ItemNumber: 3");
         s.Click(Slot + "/bgk");
         s.WaitFor("UIGuoKu/BG/pre_ItemInfo/TongQian/Number: 50");
+        Assert.DoesNotContain(Sell, s.Screen); // the sell dialog opens from BtnChuShou
         s.Click("UIGuoKu/BG/pre_ItemInfo/BtnChuShou");
         s.Click(Sell + "bg1/Sell/BtnJianTouUp");
         s.Click(Sell + "bg1/BtnQueRenChuShou");
@@ -60,6 +61,7 @@ public class LordProfileJob
         s.Click("UIMainHUD/Buttons/BtnJunZhu");
         s.WaitFor("UIJunZhu/BG/NiCheng: Hero");
         Assert.DoesNotContain("TC_ChengHao", s.Screen); // the titles list opens from its button
+        Assert.DoesNotContain("UIJunZhu/BG/JunZhuHeadView", s.Screen); // so does the portrait picker
         s.Click("UIJunZhu/BG/Buttons/BtnGengHuanChengHao");
         s.WaitFor("ChengHaoGridItem(Clone)/Name: " + ChenghaoManager.ListClientChenghao[0].LableName);
         s.Click("UIJunZhu/BG/TC_ChengHao/BG/BtnClose");
@@ -200,6 +202,7 @@ public class BlacksmithJob
         var s = GameSession.InTown(new[] { "Wujiang.385=1", "Equip.51001=385" }.Concat(seed).ToArray());
         s.Click("UIMainHUD/Buttons/BtnTTT");
         s.WaitFor("UITieJiangPu/BG/WuJiang/BaoWuBtn/Btn0/LabelLevel: lv1");
+        Assert.DoesNotContain("UITieJiangPu/BG/SelectWuJiang", s.Screen); // the hero list opens from BtnSelectWJ
         s.Click("UITieJiangPu/BG/Buttons/BtnXiangQian");
         s.Click("UITieJiangPu/BG/Buttons/BtnJinHua");
         Assert.Contains("toggle UITieJiangPu/BG/Buttons/BtnXiangQian [off]", s.Screen);

@@ -207,6 +207,7 @@ public class TrialTowerJobs
         using var s = GameSession.InTown("Wujiang.381=10", "Wujiang.382=10", "Wujiang.384=10");
         s.Open("BtnShiLianZhiTa", "UITa");
         s.WaitFor("CondInfo: 至少一名武將存活");
+        Assert.DoesNotContain("UITa/TC_Select", s.Screen); // the difficulty popup opens from the floor
         s.Click("UITa/bg/Position/Item000/BtnBG");
         s.WaitFor("Item2/zhandouli: 361");
         s.Click("UITa/TC_Select/Item2/BtnTiaoZhan2");
