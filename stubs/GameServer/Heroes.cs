@@ -47,7 +47,7 @@ namespace GameServer
                     return;
                 }
                 // The client's rule (WujiangLevelUpHelper): the advance material, every slot at the level the step asks, and the money.
-                var jj = Row("jinjie", "ID", w.ID, "WujiangJieShuID", w.Jinjie + 1);
+                var jj = Row("jinjie", "ID", w.ID, "WuJiangJieShuID", w.Jinjie + 1);
                 int mat = N(Row("PawnInfoConfig", "ID", w.ID), "WuJiangJinJieDaoJuID");
                 bool gear = Enumerable.Range(0, 6).All(i => N(jj, "zhuangbei" + (i + 1)) <= 0 || Items.Any(it => it.ParentWuJiangID == w.ID && it.ChildIndex == i && it.Level >= N(jj, "zhuangbei" + (i + 1))));
                 if (jj == null || !gear || ItemCount(mat) < N(jj, "xuqiusuipian") || Have(N(jj, "LvUpMoneyType", 10001)) < N(jj, "LvUpMoney")) return;

@@ -29,16 +29,17 @@ namespace GameServer
                     if (N(a, "wujiangjingyanzhi01") > 0) { TakeItem(s, it, m.Count); HeroExp(s, w, N(a, "wujiangjingyanzhi01") * m.Count); return; }
                     int slot = Enumerable.Range(0, 6).Where(i => N(Row("PawnInfoConfig", "ID", w.ID), "zhuangbei" + (i + 1)) == it.TemplateID).DefaultIfEmpty(-1).First();
                     if (slot < 0 || Items.Any(i => i.ParentWuJiangID == w.ID && i.ChildIndex == slot)) return;
-                    var eq = Split(s, it);
-                    eq.ChildIndex = slot;
-                    SetItem(s, eq, "ParentWuJiangID", w.ID);
+                    SetItem(s, Split(s, it, slot), "ParentWuJiangID", w.ID);
                     return;
                 }
                 if (m.TargetItemID != 0)
                 {
+                    // The first free socket that takes this gem (baoshikong1-6 of the item's row, as the gem view reads them).
                     var target = FindItem(m.TargetItemID);
-                    if (target == null || Items.Count(i => i.ParentItemID == target.GUID) >= 6) return;
-                    SetItem(s, Split(s, it), "ParentItemID", target.GUID);
+                    var conf = target == null ? null : Row("ItemInfoConfig", "DaoJuIDHao", target.TemplateID, "pinzhi01", target.Quality) ?? Row("ItemInfoConfig", "DaoJuIDHao", target.TemplateID);
+                    int kong = Enumerable.Range(0, 6).Where(i => N(conf, "baoshikong" + (i + 1)) == it.TemplateID && !Items.Any(g => g.ParentItemID == target.GUID && g.ChildIndex == i)).DefaultIfEmpty(-1).First();
+                    if (kong < 0) return;
+                    SetItem(s, Split(s, it, kong), "ParentItemID", target.GUID);
                     return;
                 }
                 if (a == null) return;
@@ -66,9 +67,7 @@ namespace GameServer
                 var gem = FindItem(m.BaoshiGUID);
                 var target = FindItem(m.TargetZhuanbeiGUID);
                 if (gem == null || target == null || gem.ParentItemID != 0 || Items.Any(i => i.ParentItemID == target.GUID && i.ChildIndex == m.Weizhi)) return;
-                var one = Split(s, gem);
-                one.ChildIndex = m.Weizhi;
-                SetItem(s, one, "ParentItemID", target.GUID);
+                SetItem(s, Split(s, gem, m.Weizhi), "ParentItemID", target.GUID);
             });
             On<BaoshiHecheng_C2S>((s, m) =>
             {
@@ -83,7 +82,9 @@ namespace GameServer
                 var target = FindItem(m.TargetGUID);
                 var mats = Or(m.CailiaoInfos).Select(c => Tuple.Create(FindItem(c.GUID), c.Count)).ToList();
                 if (target == null || mats.Any(c => c.Item1 == null || c.Item1 == target || c.Item1.Count < c.Item2)) return;
-                int energy = target.Exp + mats.Sum(c => Math.Max(1, N(Attr(c.Item1), "XiangQianBaoDanShengJiRuQiuNengLiangZhi")) * c.Item2), level = target.Level, coins = 0, need;
+                // A feed of another kind gives its share (CanShuConfig 501 refining gear, 502 a gem), as the panel's preview counts it.
+                int other = Canshu(target.ParentWuJiangID != 0 ? 501 : 502, 100);
+                int energy = target.Exp + mats.Sum(c => Math.Max(1, N(Attr(c.Item1), "XiangQianBaoDanShengJiRuQiuNengLiangZhi")) * (c.Item1.TemplateID == target.TemplateID ? 100 : other) / 100 * c.Item2), level = target.Level, coins = 0, need;
                 Dictionary<string, string> next;
                 while ((next = Row("ItemAttribConfig", "BaoWuShuXingIDHao", target.TemplateID, "BaoWuDengJi", level + 1)) != null
                     && energy >= (need = N(next, "XiangQianBaoDanShengJiRuQiuNengLiangZhi")) && Money(10001) >= coins + N(next, "BaoWuShengJiRuQiuTongJian"))
@@ -157,12 +158,17 @@ namespace GameServer
             return next == null ? cost : cost - (int)((float)rest / N(next, "NeedFumoValue") * N(next, "QuickYuanbao"));
         }
 
-        // One piece off a stack (or the item itself when it is the last), for equipping or inlaying.
-        Item Split(Session s, Item it)
+        // One piece off a stack (or the item itself when it is the last), for equipping or inlaying at the slot or socket
+        // `child`; the client learns an item's ChildIndex only from AddItem (UpdateItem doesn't carry it).
+        Item Split(Session s, Item it, int child)
         {
-            if (it.Count == 1) return it;
+            if (it.Count == 1)
+            {
+                if (it.ChildIndex != child) { it.ChildIndex = child; s.Send(new AddItem_S2C { Items = L(it) }); }
+                return it;
+            }
             SetItem(s, it, "Count", it.Count - 1);
-            var one = new Item { GUID = nextGuid++, TemplateID = it.TemplateID, Count = 1, Level = it.Level, Quality = it.Quality };
+            var one = new Item { GUID = nextGuid++, TemplateID = it.TemplateID, Count = 1, Level = it.Level, Quality = it.Quality, ChildIndex = child };
             Items.Add(one);
             s.Send(new AddItem_S2C { Items = L(one) });
             return one;

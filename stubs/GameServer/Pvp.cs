@@ -33,7 +33,7 @@ namespace GameServer
             var a = r.Keys.ToDictionary(k => k, k => (float)D(r, k));
             float V(string k) { return a.TryGetValue(k, out float v) ? v : 0; }
             var lh = Row("Lunhui", "ID", id, "Quality", lunhui);
-            var jj = Row("jinjie", "ID", id, "WujiangJieShuID", jinjie);
+            var jj = Row("jinjie", "ID", id, "WuJiangJieShuID", jinjie);
             foreach (var st in new[] { "Str", "Dex", "Int" })
             {
                 if (lh != null) a[st] = (int)((1000 + D(lh, st + "Add")) * (D(r, st + "PerLv") * (level - 1) + D(r, st)) / 1000f);

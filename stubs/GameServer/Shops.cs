@@ -59,9 +59,13 @@ namespace GameServer
                 ShopData.Add(new ShopData { ShopType = type, Index = N(r, "LiZhiID"), DropSeed = rng.Next(1, int.MaxValue) });
         }
 
+        // The tavern's offer (JiuGuanConfig keys, the panel's three cards), rolled at start so that the login sends it.
+        void RollTavern() { tavern = Table("JiuGuanConfig").OrderBy(r => rng.Next()).Take(SeedInt("JiuguanCount", 3)).Select(r => N(r, "JiuGuanWuJiangID")).ToList(); }
+
         void RegisterShops()
         {
             foreach (ShopType t in Enum.GetValues(typeof(ShopType))) RollShop(t);
+            RollTavern();
             On<Choujiang_C2S>((s, m) =>
             {
                 int type = m.ChoujiangType;
@@ -91,9 +95,8 @@ namespace GameServer
             });
             On<ShuaXinJiuguan_C2S>((s, m) =>
             {
-                if (tavern.Count > 0 && !Pay(s, 10002, Canshu(402, 10))) return;
-                var all = Table("JiuGuanConfig");
-                tavern = all.OrderBy(r => rng.Next()).Take(SeedInt("JiuguanCount", 6)).Select(r => N(r, "JiuGuanWuJiangID")).ToList();
+                if (!Pay(s, 10002, Canshu(402, 20))) return;
+                RollTavern();
                 s.Send(new InitJiuguan_S2C { WujiangIDList = tavern });
             });
             On<JiuguanBuy_C2S>((s, m) =>

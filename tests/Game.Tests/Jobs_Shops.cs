@@ -131,8 +131,10 @@ public class TavernJob
         UnityHost.Errors.Clear();
         UICamera.Click(PawnManager.Instance.FindNPC(ENPCFucType.ENPCFT_JiuGuan).gameObject);
         s.WaitFor("== UIJiuGuan");
+        s.WaitFor("/YuanBao/Number: 1001"); // the offer came with the login
         s.Click("UIJiuGuan/BG/BtnShuaXin");
         s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
+        Assert.True(UnityHost.RunUntil(() => s.Server.Money(10002) == 80, 10)); // the refresh costs the 20 the prompt names
         s.WaitFor("/YuanBao/Number: 1001");
         Assert.Single(s.Server.Received.OfType<ShuaXinJiuguan_C2S>());
         // The owned hero (384, price 1002) shows as got; 383 (price 1001) is recruited for coins.
