@@ -28,7 +28,7 @@ namespace GameServer
         // The daily recharge: days recharged and the claimed days as the bit mask the client reads (bit i for day i).
         InitDayDayRechage_S2C DayDay() { return new InitDayDayRechage_S2C { DoneData = Count("RechargeDays"), GetData = DayDayTaken.Aggregate(0L, (b, d) => b | (2L << (d - 1))) }; }
         public readonly Dictionary<long, HuodongAct> Acts = new Dictionary<long, HuodongAct>();
-        readonly Dictionary<long, long[]> actData = new Dictionary<long, long[]>(); // per activity: claims in a row, last claim time (the client reads it as the last day done, today before any claim)
+        readonly Dictionary<long, long[]> actData = new Dictionary<long, long[]>(); // per activity: claims in a row, last claim time (0 before any claim)
 
         public class HuodongAct { public int Type; public string Name; public List<HuodongRow> Rows = new List<HuodongRow>(); }
         public class HuodongRow { public int Batch, Value; public List<int[]> Rewards = new List<int[]>(); }
@@ -60,7 +60,7 @@ namespace GameServer
 
         HuodongUserData_S2C ActUserData()
         {
-            return new HuodongUserData_S2C { HuodongUserDataList = Acts.SelectMany(p => new[] { new HuodongUserData { HuodongID = (int)p.Key, DataIndex = 0, DataValue = ActProgress(p.Key, p.Value) }, new HuodongUserData { HuodongID = (int)p.Key, DataIndex = 1, DataValue = ActData(p.Key)[1] != 0 ? ActData(p.Key)[1] : DateTime.Now.Ticks } }).ToList() };
+            return new HuodongUserData_S2C { HuodongUserDataList = Acts.SelectMany(p => new[] { new HuodongUserData { HuodongID = (int)p.Key, DataIndex = 0, DataValue = ActProgress(p.Key, p.Value) }, new HuodongUserData { HuodongID = (int)p.Key, DataIndex = 1, DataValue = ActData(p.Key)[1] } }).ToList() };
         }
 
         // The activity list as the client's HuodongManager parses it: each row in the list its type reads.
@@ -212,17 +212,17 @@ namespace GameServer
             });
             On<HuodongLingqu_C2S>((s, m) =>
             {
-                if (!Acts.TryGetValue(m.HuodongID, out var a) || HuodongClaims.Any(h => h.HuodongID == m.HuodongID && h.Batch == m.Batch)) return;
+                if (!Acts.TryGetValue(m.HuodongID, out var a)) return;
                 int i = a.Rows.FindIndex(r => r.Batch == m.Batch);
                 var d = ActData(m.HuodongID);
                 // The cumulative sign-in gives its rows in order, one a day; the others when the row's need is reached.
-                bool ok = i >= 0 && (a.Type == 2 ? i == d[0] && new DateTime(d[1]).Date < DateTime.Today
+                bool ok = i >= 0 && !HuodongClaims.Any(h => h.HuodongID == m.HuodongID && h.Batch == m.Batch) && (a.Type == 2 ? i == d[0] && new DateTime(d[1]).Date < DateTime.Today
                     : a.Type == 4 ? Hero(a.Rows[i].Value) != null : new[] { 3, 5, 6, 8, 9, 10, 11 }.Contains(a.Type) ? ActProgress(m.HuodongID, a) >= a.Rows[i].Value : a.Type != 14);
-                if (!ok) return;
-                if (a.Type == 2) { d[0]++; d[1] = DateTime.Now.Ticks; s.Send(ActUserData()); }
-                HuodongClaims.Add(new HuodongIsGetAwards { HuodongID = m.HuodongID, Batch = m.Batch });
-                GrantRow(s, a.Rows[i]);
-                s.Send(new HuodongIsGetAwards_S2C { HuodongIsGetAwardsList = HuodongClaims });
+                // A refusal answers as a claim does (the panel holds further claims until it), with nothing changed.
+                if (ok && a.Type == 2) { d[0]++; d[1] = DateTime.Now.Ticks; }
+                if (a.Type == 2) s.Send(ActUserData());
+                if (ok) { HuodongClaims.Add(new HuodongIsGetAwards { HuodongID = m.HuodongID, Batch = m.Batch }); GrantRow(s, a.Rows[i]); }
+                if (HuodongClaims.Count > 0) s.Send(new HuodongIsGetAwards_S2C { HuodongIsGetAwardsList = HuodongClaims }); // the client reads the list unguarded
             });
             // The flash sale's buyers of a batch: the lord, once a claim of that batch was made.
             On<RequestXianshiXianliangPaiming_C2S>((s, m) => s.Send(new RequestXianshiXianliangPaiming_S2C { Batch = m.Batch,
@@ -267,10 +267,13 @@ namespace GameServer
             });
             On<BuyVIPXiangouLibao_C2S>((s, m) =>
             {
+                // A refusal answers too: the VIP panel locks its buy button until this list comes.
                 var row = Row("VIPConfig", "Level", m.VipID);
-                if (row == null || N(row, "dalibao1") == 0 || VipLevel < m.VipID || VipPacks.Any(p => p.Level == m.VipID && p.IsBuy) || !Pay(s, 10002, N(row, "dalibao1price"))) return;
-                VipPacks.Add(new VIPXiangouLibao { Level = m.VipID, IsBuy = true });
-                Reward(s, N(row, "dalibao1"));
+                if (!(row == null || N(row, "dalibao1") == 0 || VipLevel < m.VipID || VipPacks.Any(p => p.Level == m.VipID && p.IsBuy) || !Pay(s, 10002, N(row, "dalibao1price"))))
+                {
+                    VipPacks.Add(new VIPXiangouLibao { Level = m.VipID, IsBuy = true });
+                    Reward(s, N(row, "dalibao1"));
+                }
                 s.Send(new InitVIPXiangouLibao_S2C { List = VipPacks });
             });
             On<UseGiftCode_C2S>((s, m) =>

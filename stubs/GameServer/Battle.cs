@@ -122,7 +122,10 @@ namespace GameServer
             });
             On<ResetEliteFubenNum_C2S>((s, m) =>
             {
+                // Only an elite stage (FubenManager.IsEliteFuben) whose runs today are used up.
                 var st = Stage(m.FubenID);
+                var row = Row("FubenConfig", "ID", m.FubenID);
+                if (N(row, "Cishu") != -1 || N(row, "meitiancishu") <= 0 || st.CishuToday < N(row, "meitiancishu")) return;
                 if (st.Reset >= Vip("JingyingChongzhiCishu", 0) || !Pay(s, 10002, Cost(9, st.Reset + 1, 20))) return;
                 st.Reset++; st.CishuToday = 0;
                 s.Send(new BossFuben_S2C { BossFubenIDList = L(st) });

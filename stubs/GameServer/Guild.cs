@@ -112,6 +112,7 @@ namespace GameServer
             On<GuildRequestExpReward_C2S>((s, m) =>
             {
                 int need = Canshu(335, 1000) * new[] { 0, 20, 50, 100 }[(int)m.RewardType] / 100;
+                if (Guild.GuildId != 0 && expRewards.Contains(m.RewardType)) { s.Send(new GuildExpReward_S2C { Rewards = expRewards }); return; } // a repeated tier answers with the claimed list
                 if (Guild.GuildId == 0 || expRewards.Contains(m.RewardType) || Guild.TodayGuildExp < need) return;
                 expRewards.Add(m.RewardType);
                 Gain(s, 10007, SeedInt("GuildExpRewardGongxian", 50) * (int)m.RewardType);

@@ -122,8 +122,8 @@ namespace GameServer
             {
                 var z = Slot(m.WuJiangID);
                 var conf = Row("SlotLevelConfig", "SlotLevel", z.Level);
-                if (Hero(m.WuJiangID) == null || (conf != null && Hero(m.WuJiangID).Level < N(conf, "WujiangLevelLimit")) || !Pay(s, 10001, N(conf, "NeedTongqian"))) return;
-                z.Level++;
+                // A refusal answers with the level unchanged, so the panel redraws as it was.
+                if (!(Hero(m.WuJiangID) == null || (conf != null && Hero(m.WuJiangID).Level < N(conf, "WujiangLevelLimit")) || !Pay(s, 10001, N(conf, "NeedTongqian")))) z.Level++;
                 s.Send(new ZhenfaLevelUp_S2C { WuJiangID = z.WuJiangID, Level = z.Level });
             });
             On<ZhenFaGuangHuanZhiHuan_C2S>((s, m) =>

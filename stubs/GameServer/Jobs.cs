@@ -39,7 +39,7 @@ namespace GameServer
                 new InitFubenStarAwards_S2C { AwardIDList = StarAwards }, new BossFuben_S2C { BossFubenIDList = Stages.Values.ToList() },
                 new InitJunshiJineng_S2C { List = Junshi }, new InitChenghao_S2C { Chenghaos = Titles }, new InitZhenfa_S2C { ZhenfaList = Zhenfas },
                 new InitMail_S2C { MailList = Mails, MailItemList = MailItems, MailHuobiList = MailHuobis }, new InitTask_S2C { Tasks = Tasks },
-                new InitDuiwu_S2C { Duiwus = Duiwus }, new InitSkill_S2C { Skills = Skills }, new InitFriend_S2C { FriendList = Friends }, new InitJinyan_S2C { Jinyans = Jinyans }, Recommended(),
+                new InitDuiwu_S2C { Duiwus = Duiwus }, new InitSkill_S2C { Skills = Skills.Values.ToList() }, new InitFriend_S2C { FriendList = Friends }, new InitJinyan_S2C { Jinyans = Jinyans }, Recommended(),
                 new InitFriendRequest_S2C { FriendRequestList = requests.Select(r => MakeFriend(r, 0)).ToList() },
                 new InitUserLevelRewards_S2C { LevelRewardList = LevelRewards.Select(r => new UserLevelReward { RewardID = r }).ToList() },
                 new InitYueQiandaoLeijiLingqu_S2C { YueQiandaoLeijiLingquIDList = SignPrizes }, new InitVIPXiangouLibao_S2C { List = Table("VIPConfig").Select(r => VipPacks.FirstOrDefault(p => p.Level == N(r, "Level")) ?? new VIPXiangouLibao { Level = N(r, "Level") }).ToList() },
@@ -74,7 +74,9 @@ namespace GameServer
             if (kind == "Equip") Items.Add(new Item { GUID = nextGuid++, TemplateID = id, Count = 1, Quality = 1, Level = 1, ParentWuJiangID = int.Parse(value) });
             if (kind == "BossFuben") Stages[id] = new BossFuben { BossFubenID = id, Star = int.Parse(value.Split(',')[0]), CishuToday = value.Contains(',') ? int.Parse(value.Split(',')[1]) : 0 };
             var v = value.Split(',');
-            if (kind == "Payment") { Payments.Add(new UserPayInfo { OrderId = id, IsProcessed = true, AmountYuanbao = int.Parse(value) }); U2.LeiJiChongZhiYuanBaoShu += int.Parse(value); Bump("RechargeDays"); }
+            // Payment.<order>=yuanbao: a ChongZhiConfig offer of that many yuanbao paid today (the client sums its records by the offer's gold and PayTime).
+            var offer = kind == "Payment" ? Table("ChongZhiConfig").FirstOrDefault(r => N(r, "gold") + N(r, "ZengSongYuanBao") == int.Parse(value)) : null;
+            if (kind == "Payment") { Payments.Add(new UserPayInfo { OrderId = id, IsProcessed = true, AmountYuanbao = int.Parse(value), ProductId = N(offer, "ChongZhiIDHao"), Amount = N(offer, "ChongZhiJinE"), PayStartTime = DateTime.Now.Ticks, PayTime = DateTime.Now.Ticks }); U2.LeiJiChongZhiYuanBaoShu += int.Parse(value); Bump("RechargeDays"); }
             if (kind == "OtherGuild") SeedGuild(id, value);
             if (kind == "Jinyan") Jinyans.Add(new Jinyan { ChannelType = id, TillTime = DateTime.Now.AddMinutes(int.Parse(value)).ToBinary() });
             if (kind == "Huodong") SeedHuodong(id, value);
@@ -167,10 +169,10 @@ namespace GameServer
 
         Wujiang Hero(int id) { return Heroes.FirstOrDefault(h => h.ID == id); }
 
-        void AddHero(Session s, int id)
+        void AddHero(Session s, int id, int lunhui = 0)
         {
             if (Row("PawnInfoConfig", "ID", id) == null) return; // no hero the tables don't hold
-            var w = new Wujiang { ID = id, Level = 1 };
+            var w = new Wujiang { ID = id, Level = 1, Lunhui = lunhui };
             Heroes.Add(w);
             s.Send(new AddWujiang_S2C { wujiang = L(w) });
         }

@@ -12,7 +12,10 @@ namespace GameServer
     public partial class Server
     {
         public readonly List<Duiwu> Duiwus = new List<Duiwu>();
-        public readonly List<Skill> Skills = new List<Skill>();
+        public readonly Dictionary<Tuple<int, int>, Skill> Skills = new Dictionary<Tuple<int, int>, Skill>(); // by hero and slot: heroes and flags share skill ids
+        // A hero's skill slots as the client's PawnObj fills them (Skill2, Skill1, BigSkill, Skill3) and the PawnUpdateConfig price of each.
+        static readonly string[] SkillSlots = { "Skill2", "Skill1", "BigSkill", "Skill3" };
+        static readonly string[] SkillPrices = { "SuiJiJiNeng2ShengJiSuoRuTongJian", "SuiJiJiNeng1ShengJiSuoRuTongJian", "ZhuDongJiNengShengJiSuoRuTongJian", "BeiDongJiNengShengJiSuoRuTongJian" };
         public readonly List<UserFeedback> Feedback = new List<UserFeedback>();
 
         void RegisterSettings()
@@ -38,17 +41,20 @@ namespace GameServer
             On<LevelUpSkill_C2S>((s, m) =>
             {
                 var w = Hero(m.WujiangID);
-                var sk = Skills.FirstOrDefault(x => x.ID == m.SkillID);
+                var info = Row("PawnInfoConfig", "ID", m.WujiangID);
+                int slot = Array.FindIndex(SkillSlots, c => N(info, c) == m.SkillID && m.SkillID != 0);
+                var key = Tuple.Create(m.WujiangID, slot);
+                Skills.TryGetValue(key, out var sk);
                 int level = sk == null ? 1 : sk.Level;
                 var up = Row("PawnUpdateConfig", "Level", level); // no skill level past the table's
-                if (w == null || up == null || Row("PawnUpdateConfig", "Level", level + 1) == null || level >= w.Level || !Pay(s, 10001, N(up, "ZhuDongJiNengShengJiSuoRuTongJian"))) return;
-                if (sk == null) Skills.Add(sk = new Skill { ID = m.SkillID, Level = 1 });
+                if (w == null || slot < 0 || up == null || Row("PawnUpdateConfig", "Level", level + 1) == null || level >= w.Level || !Pay(s, 10001, N(up, SkillPrices[slot]))) return;
+                if (sk == null) Skills[key] = sk = new Skill { ID = m.SkillID, Level = 1 };
                 sk.Level++; sk.LevelupPreTime = DateTime.Now.Ticks;
                 s.Send(new UpdateSkillLevel_S2C { Skills = L(sk) });
             });
             On<YuanbaoResetSkillCD_C2S>((s, m) =>
             {
-                var sk = Skills.FirstOrDefault(x => x.ID == m.SkillID);
+                var sk = Skills.Where(p => p.Key.Item1 == m.WujiangID && p.Value.ID == m.SkillID).Select(p => p.Value).FirstOrDefault();
                 bool ok = sk != null && Pay(s, 10002, Canshu(101, 10));
                 if (ok) sk.LevelupPreTime = 0;
                 s.Send(new YuanbaoResetSkillCD_S2C { SkillID = m.SkillID, Result = ok ? 1 : 0 });

@@ -38,14 +38,14 @@ namespace GameServer
             var p = rows.First(x => roll <= x.Item1);
             var c = p.Item2;
             if (p.Item3 == "ItemDropDaojuConfig") return new ChoujiangItem { HuobiID = N(c, "DiaoLaHuoBiIDHao"), Count = N(c, "DiaoLaShuLiang", 1) };
-            if (p.Item3 == "ItemDropWujiangConfig") return new ChoujiangItem { WujiangID = N(c, "DiaoLaWuJiangID"), Level = N(c, "DengJi", 1), Count = 1 };
+            if (p.Item3 == "ItemDropWujiangConfig") return new ChoujiangItem { WujiangID = N(c, "DiaoLaWuJiangID"), Level = N(c, "DengJi", 1), Quality = N(c, "LunHui"), Count = 1 }; // a hero's Quality is its lunhui (stars - 1)
             return new ChoujiangItem { TemplateID = N(c, "DiaoLaDaoJuIDHao"), Quality = N(c, "PinZhi", 1), Level = N(c, "DengJi"), Count = N(c, "DiaoLaShuLiang", 1) };
         }
 
         void Grant(Session s, ChoujiangItem g)
         {
             if (g.HuobiID > 0) Gain(s, g.HuobiID, g.Count);
-            else if (g.WujiangID > 0 && Hero(g.WujiangID) == null) AddHero(s, g.WujiangID);
+            else if (g.WujiangID > 0 && Hero(g.WujiangID) == null) AddHero(s, g.WujiangID, g.Quality);
             else if (g.WujiangID > 0) Gain(s, N(Row("PawnInfoConfig", "ID", g.WujiangID), "HunBoDan", 0), SeedInt("HunposhiForOwnedHero", 10));
             else GiveItem(s, g.TemplateID, g.Count, g.Quality, g.Level);
         }
@@ -61,6 +61,8 @@ namespace GameServer
 
         // The tavern's offer (JiuGuanConfig keys, the panel's three cards), rolled at start so that the login sends it.
         void RollTavern() { tavern = Table("JiuGuanConfig").OrderBy(r => rng.Next()).Take(SeedInt("JiuguanCount", 3)).Select(r => N(r, "JiuGuanWuJiangID")).ToList(); }
+
+        int DrawCount(int type) { return Draws.Where(d => d.Type == type).Sum(d => d.Count); }
 
         void RegisterShops()
         {
@@ -78,16 +80,29 @@ namespace GameServer
                 bool isFree = (type == 1 && U2.MoneyChoujiangMumToday < free.Count || type == 3) && (last == null || DateTime.Now.Ticks - last.Time >= cool);
                 if ((type == 7 || type == 8) && VipLevel < Canshu(413, 0)) return;
                 if (!isFree && !PayAny(s, N(cost, "ShiYongHuoBi", type <= 2 || type == 5 ? 10001 : 10002), N(cost, "HuoBiShuLiang"))) return;
-                if (isFree)
-                {
-                    if (last == null) Draws.Add(last = new Choujiang { Type = type });
-                    last.Time = DateTime.Now.Ticks; last.Count++;
-                    if (type == 1) Add2(s, "MoneyChoujiangMumToday", 1);
-                    s.Send(new InitChoujiang_S2C { Choujiangs = Draws });
-                }
+                // Every draw is counted (the panel's guarantee labels read the counts); only a free one starts the free timer.
+                int kind = isFree ? type : payType, singles = type <= 2 || type == 5 ? DrawCount(1) + DrawCount(5) : DrawCount(3) + DrawCount(6);
+                var record = Draws.FirstOrDefault(d => d.Type == kind);
+                if (record == null) Draws.Add(record = new Choujiang { Type = kind });
+                record.Count++;
+                if (isFree) { record.Time = DateTime.Now.Ticks; if (type == 1) Add2(s, "MoneyChoujiangMumToday", 1); }
+                s.Send(new InitChoujiang_S2C { Choujiangs = Draws });
                 var row = isFree ? free[0] : cost;
                 var rows = DropRows(N(row, "DiaoLaBiaoIDHao"));
                 var got = Enumerable.Range(0, ten ? 10 : Math.Max(1, N(row, "SuiJiHuoDeShuLiang", 1))).Select(i => Pick(rows, rng)).Where(g => g != null).ToList();
+                // The guarantees the labels name: the first single draw and every tenth (silver 3 stars, gold 4), and every ten
+                // draw (silver 4, gold 5): one hero of the draw's hero rows (or any drop table's) at that many stars.
+                int stars = type == 7 || type == 8 ? 0 : (type <= 2 || type == 5 ? 3 : 4) + (ten ? 1 : 0);
+                var heroes = rows.Where(r => r.Item3 == "ItemDropWujiangConfig").ToList();
+                if (heroes.Count == 0) heroes = Table("ItemDropWujiangConfig").Where(r => N(r, "DiaoLaJiLue") > 0).Select((r, i) => Tuple.Create(i + 1, r, "ItemDropWujiangConfig")).ToList(); // equal odds
+                // While the tutorial's Choujiang group (8) is undone its free silver draw gives its hero (GameLogic.NoobGuideSecondPawnID).
+                bool guide = type == 1 && isFree && (U2.Xinshouzhiyin & 8) == 0 && Hero(118) == null && Row("PawnInfoConfig", "ID", 118) != null;
+                if (guide) got = L(new ChoujiangItem { WujiangID = 118, Level = 1, Count = 1 });
+                else if (stars > 0 && (ten || singles == 0 || (singles + 1) % 10 == 0) && Pick(heroes, rng) is ChoujiangItem sure)
+                {
+                    sure.Quality = Math.Max(sure.Quality, stars - 1);
+                    if (got.Count > 0) got[0] = sure; else got.Add(sure);
+                }
                 foreach (var g in got) Grant(s, g);
                 s.Send(new InitChoujiangItem_S2C { ItemList = got });
                 s.Send(new UserInfoChanged_S2C { PropertyID = Tag(typeof(UserInfo_S2C), "VIP"), PropertyValue = U1.VIP });

@@ -267,7 +267,7 @@ public class RewardJobs
     public void J38_DailyRechargeInvestAndGrowthPlanPayOut()
     {
         const string Rows = "UIHuoDong/UIQianDao/DengLu/Scroll View/JiangLiGrid/";
-        using var s = GameSession.InTown("Payment.1=100", "Huobi.10002=200");
+        using var s = GameSession.InTown("Payment.1=60", "Huobi.10002=200");
         s.Click("UIMainHUD/Buttons/BtnHuoDong");
         s.WaitFor("UIHuoDong/ScrollView/Grid/Item010");
         s.Click("UIHuoDong/ScrollView/Grid/Item005");
