@@ -8,17 +8,21 @@ public class LotteryJob
 {
     const string Silver = "UIChouJiang/BG/YinDanLuBG/Scroll View/2/", Gold = "UIChouJiang/BG/JinDanLuBG/Scroll View/2/";
 
+    // The first silver draw gives the three-star hero its label promises; the label then counts down to the next.
     [Fact]
-    public void FreeSilverDrawGivesTheDroppedItem()
+    public void FreeSilverDrawGivesTheFirstDrawsThreeStarHero()
     {
         using var s = GameSession.InTown();
         s.Click("UIMainHUD/Buttons/BtnLianDan");
         s.WaitFor("== UIChouJiang");
+        Assert.Contains("首次抽取必得三星武將", s.Screen);
         UnityHost.Errors.Clear();
         s.Click(Silver + "BtnKaiQi1");
-        s.WaitFor("TC_goumai/ItemGrid/pre_item_get(Clone)");
+        s.WaitFor("== UIHuoDeWuJiang");
         Assert.Equal(1, s.Server.Received.OfType<Choujiang_C2S>().Single().ChoujiangType);
-        Assert.Equal(1, s.Server.Items.Single(i => i.TemplateID == 900100).Count);
+        Assert.Equal(2, s.Server.Heroes.Single().Lunhui);
+        s.Click("UIHuoDeWuJiang/BG/BtnQueRen");
+        s.WaitFor("再抽9次必得三星武將");
         Assert.Empty(UnityHost.Errors);
     }
 
@@ -134,7 +138,8 @@ public class TavernJob
         s.WaitFor("/YuanBao/Number: 1001"); // the offer came with the login
         s.Click("UIJiuGuan/BG/BtnShuaXin");
         s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
-        Assert.True(UnityHost.RunUntil(() => s.Server.Money(10002) == 80, 10)); // the refresh costs the 20 the prompt names
+        Assert.True(UnityHost.RunUntil(() => PawnManager.MainPlayer.YuanBao.Count == 80, 10)); // the refresh costs the 20 the prompt names
+        GameClient.Wait(0.5f); // the new offer follows the cost
         s.WaitFor("/YuanBao/Number: 1001");
         Assert.Single(s.Server.Received.OfType<ShuaXinJiuguan_C2S>());
         // The owned hero (384, price 1002) shows as got; 383 (price 1001) is recruited for coins.
