@@ -47,7 +47,7 @@ namespace GameServer
                     return;
                 }
                 // The client's rule (WujiangLevelUpHelper): the advance material, every slot at the level the step asks, and the money.
-                var jj = Row("jinjie", "ID", w.ID, "WujiangJieShuID", w.Jinjie + 1);
+                var jj = Row("jinjie", "ID", w.ID, "WuJiangJieShuID", w.Jinjie + 1);
                 int mat = N(Row("PawnInfoConfig", "ID", w.ID), "WuJiangJinJieDaoJuID");
                 bool gear = Enumerable.Range(0, 6).All(i => N(jj, "zhuangbei" + (i + 1)) <= 0 || Items.Any(it => it.ParentWuJiangID == w.ID && it.ChildIndex == i && it.Level >= N(jj, "zhuangbei" + (i + 1))));
                 if (jj == null || !gear || ItemCount(mat) < N(jj, "xuqiusuipian") || Have(N(jj, "LvUpMoneyType", 10001)) < N(jj, "LvUpMoney")) return;
@@ -122,8 +122,8 @@ namespace GameServer
             {
                 var z = Slot(m.WuJiangID);
                 var conf = Row("SlotLevelConfig", "SlotLevel", z.Level);
-                if (Hero(m.WuJiangID) == null || (conf != null && Hero(m.WuJiangID).Level < N(conf, "WujiangLevelLimit")) || !Pay(s, 10001, N(conf, "NeedTongqian"))) return;
-                z.Level++;
+                // A refusal answers with the level unchanged, so the panel redraws as it was.
+                if (!(Hero(m.WuJiangID) == null || (conf != null && Hero(m.WuJiangID).Level < N(conf, "WujiangLevelLimit")) || !Pay(s, 10001, N(conf, "NeedTongqian")))) z.Level++;
                 s.Send(new ZhenfaLevelUp_S2C { WuJiangID = z.WuJiangID, Level = z.Level });
             });
             On<ZhenFaGuangHuanZhiHuan_C2S>((s, m) =>
