@@ -128,6 +128,7 @@ namespace GameServer
             On<GetTaskReward_C2S>((s, m) =>
             {
                 var t = Tasks.FirstOrDefault(x => x.ID == m.ID);
+                if (t == null && Row("RenWuChengJiuConfig", "ID", m.ID, "XuLiHao", 1) != null) Tasks.Add(t = new Task { ID = m.ID, Xuhao = 1 }); // no record yet: its first stage, no progress, as the client shows it
                 var row = t == null ? null : Row("RenWuChengJiuConfig", "ID", t.ID, "XuLiHao", t.Xuhao);
                 if (row == null || t.Data < N(row, "jishu01") || doneTasks.Contains(t.ID * 1000 + t.Xuhao)) return;
                 doneTasks.Add(t.ID * 1000 + t.Xuhao);
