@@ -18,7 +18,9 @@ public class LotteryJob
         s.Click(Silver + "BtnKaiQi1");
         s.WaitFor("TC_goumai/ItemGrid/pre_item_get(Clone)");
         Assert.Equal(1, s.Server.Received.OfType<Choujiang_C2S>().Single().ChoujiangType);
-        Assert.Equal(1, s.Server.Items.Single(i => i.TemplateID == 900100).Count);
+        // One good of the silver drop table (ItemRewardConfig 1 -> 5001).
+        var drawn = s.Server.Items.Single();
+        Assert.Contains(DataTemplate<ItemDropItemConfig>.GetAllData(), d => d.DiaoLaBiaoIDHao == 5001 && d.DiaoLaDaoJuIDHao == drawn.TemplateID && d.DiaoLaShuLiang == drawn.Count);
         Assert.Empty(UnityHost.Errors);
     }
 
@@ -53,14 +55,17 @@ public class MerchantShopJob
         using var s = GameSession.InTown();
         UnityHost.Errors.Clear();
         s.Click("UIMainHUD/Buttons/BtnPlusTongQian");
-        s.WaitFor(Tile + "/ItemName: 初級經驗丹");
+        s.WaitFor(Tile + "/ItemName: ");
+        // The first tile is whichever good its seed rolls from the tile's drop table.
+        var good = ShangrenManager.GetShangrenItem(ShopType.Shangcheng, 1);
+        int price = ShangrenManager.GetShangrenItemPrice(ShopType.Shangcheng, 1, out _);
         s.Click(Tile);
         s.WaitFor("GUI/pre_ItemBuy(Clone)/BtnBuy");
         s.Click("GUI/pre_ItemBuy(Clone)/BtnBuy");
-        s.WaitFor("BtnPlusTongQian/JinBi/number: 4500");
+        s.WaitFor("BtnPlusTongQian/JinBi/number: " + (5000 - price * good.DiaoLaShuLiang));
         var buy = s.Server.Received.OfType<BuyXianliangShopItem_C2S>().Single();
         Assert.Equal(ShopType.Shangcheng, buy.ShopType);
-        Assert.Equal(5, s.Server.Items.Single(x => x.TemplateID == 900100).Count);
+        Assert.Equal(good.DiaoLaShuLiang, s.Server.Items.Single(x => x.TemplateID == good.DiaoLaDaoJuIDHao).Count);
         // Once the reply is in, the sold tile no longer answers a click.
         GameClient.Wait(0.5f);
         s.Click(Tile);
@@ -78,7 +83,7 @@ public class MerchantShopJob
         s.Click("UIMainHUD/Buttons/BtnShangCheng");
         s.WaitFor("== UIAllShangRen");
         s.Click("UIAllShangRen/BG/Grid/BtnHeishi");
-        s.WaitFor(Tile + "/ItemName: 初級經驗丹");
+        s.WaitFor(Tile + "/ItemName: ");
         Assert.Contains("bg1/CountDown: 下次刷新：", s.Screen);
         s.Click("UIShangren/BG/Shangren/bg1/BtnShuaXin");
         s.WaitFor("GUI/pre_TC01(Clone)/bg/Tips: 是否花費20元寶刷新商品？今日已刷新0次，今日還可刷新");
@@ -100,7 +105,7 @@ public class BuyCoinsJob
     {
         using var s = GameSession.InTown("Huobi.10001=100", "UserInfo2_S2C.DianjinshouCishu=1");
         s.Click("UIMainHUD/Buttons/BtnPlusTongQian");
-        s.WaitFor(MerchantShopJob.Tile + "/ItemName: 初級經驗丹");
+        s.WaitFor(MerchantShopJob.Tile + "/ItemName: ");
         UnityHost.Errors.Clear();
         s.Click(MerchantShopJob.Tile);
         s.WaitFor("GUI/pre_TC01(Clone)/bg/BtnQueRen");

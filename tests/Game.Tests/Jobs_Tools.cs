@@ -168,6 +168,10 @@ public class ToolsJobs
         s.Click(Talk);
         s.WaitFor("義父休慌，看奉先破敵！");
         s.Click(Talk);
+        // Lü Bu's small skill (Skill1) is guided at half MP, before his big skill.
+        s.WaitFor("點擊呂布的頭像釋放技能！", 60);
+        s.Click(Talk);
+        s.Click("UIHighLight/pre_XinShou05(Clone)/Button");
         s.WaitFor("將軍的無雙已經準備好了！", 60);
         s.Click(Talk);
         s.WaitFor("看我方天畫戟！");
@@ -281,7 +285,7 @@ public class ToolsJobs
     [Fact]
     public void J63_TheArenaFightIsComputedOffScreenAndALossLeadsToBecomeStronger()
     {
-        using var s = GameSession.InTown("Wujiang.382=10", "Wujiang.383=1", "Wujiang.384=1", "Huobi.10012=10");
+        using var s = GameSession.InTown("Wujiang.382=1", "Wujiang.383=1", "Wujiang.384=1", "Huobi.10012=10");
         s.Click("UIMainHUD/Buttons/BtnJJC");
         s.WaitFor("UIJJC/BG/JJC/wanjia/PlayerGrid/Target000/Name: ");
         s.Click("UIJJC/BG/JJC/wanjia/PlayerGrid/Target000/BtnTiaoZhan");

@@ -89,8 +89,13 @@ public class TableTests
             Assert.NotNull(DataTemplate<ItemDaojuConfig>.GetData(hero.HunBoDan));
             Assert.NotNull(DataTemplate<Lunhui>.GetData(hero.ID, 1));
             Assert.NotNull(DataTemplate<jinjie>.GetData(hero.ID, 1));
+            Assert.NotNull(DataTemplate<SlotAttribConfig>.GetData(hero.ID));
+            foreach (int skill in new[] { hero.Skill1, hero.Skill2, hero.BigSkill, hero.Skill3 }) Assert.True(DataTemplate<PawnSkillConfig>.GetData(skill) != null, hero.ID + " skill " + skill);
+            Assert.True(DataTemplate<PawnAttribConfig>.GetData(hero.ID, 1).StrPerLv > 0, hero.ID + " growth");
         }
         foreach (int id in new[] { 101, 399, 201, 202, 301, 102, 105, 1, 25, 32, 72 }) Assert.NotNull(DataTemplate<PawnInfoConfig>.GetData(id));
+        foreach (var item in DataTemplate<ItemInfoConfig>.GetAllData()) Assert.True(DataTemplate<ItemAttribConfig>.GetData(item.DaoJuIDHao, item.KeZhuangBei == 1 ? 1 : 0) != null, "item " + item.DaoJuIDHao);
+        Assert.Equal(Enumerable.Range(1, DataTemplate<PosRandConfig>.DataCount), DataTemplate<PosRandConfig>.GetAllData().Select(p => p.ID));
         foreach (var drop in DataTemplate<ItemDropWujiangConfig>.GetAllData()) Assert.NotNull(DataTemplate<PawnInfoConfig>.GetData(drop.DiaoLaWuJiangID));
         foreach (var stage in DataTemplate<FubenConfig>.GetAllData().Where(f => f.KeZhaomuWujiang > 0)) Assert.NotNull(DataTemplate<PawnInfoConfig>.GetData(stage.KeZhaomuWujiang));
     }
