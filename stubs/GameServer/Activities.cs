@@ -23,7 +23,8 @@ namespace GameServer
         readonly List<int> doneTasks = new List<int>();
         int wheelIndex = -1;
         public readonly List<int> Meals = new List<int>(), DayDayTaken = new List<int>();
-        DateTime ServerNow { get { return Seed.ContainsKey("ServerHour") ? DateTime.Today.AddHours(SeedInt("ServerHour", 0)) : DateTime.Now; } }
+        // The one server clock of every rule: from the seeded hour (ServerHour) of the start day on, advancing as the real one does.
+        DateTime ServerNow { get { return Seed.ContainsKey("ServerHour") ? started.Date.AddHours(SeedInt("ServerHour", 0)) + (DateTime.Now - started) : DateTime.Now; } }
 
         // The daily recharge: days recharged and the claimed days as the bit mask the client reads (bit i for day i).
         InitDayDayRechage_S2C DayDay() { return new InitDayDayRechage_S2C { DoneData = Count("RechargeDays"), GetData = DayDayTaken.Aggregate(0L, (b, d) => b | (2L << (d - 1))) }; }
@@ -60,13 +61,13 @@ namespace GameServer
 
         HuodongUserData_S2C ActUserData()
         {
-            return new HuodongUserData_S2C { HuodongUserDataList = Acts.SelectMany(p => new[] { new HuodongUserData { HuodongID = (int)p.Key, DataIndex = 0, DataValue = ActProgress(p.Key, p.Value) }, new HuodongUserData { HuodongID = (int)p.Key, DataIndex = 1, DataValue = ActData(p.Key)[1] != 0 ? ActData(p.Key)[1] : DateTime.Now.Ticks } }).ToList() };
+            return new HuodongUserData_S2C { HuodongUserDataList = Acts.SelectMany(p => new[] { new HuodongUserData { HuodongID = (int)p.Key, DataIndex = 0, DataValue = ActProgress(p.Key, p.Value) }, new HuodongUserData { HuodongID = (int)p.Key, DataIndex = 1, DataValue = ActData(p.Key)[1] != 0 ? ActData(p.Key)[1] : ServerNow.Ticks } }).ToList() };
         }
 
         // The activity list as the client's HuodongManager parses it: each row in the list its type reads.
         HuodongData_S2C ActList()
         {
-            long start = DateTime.Today.AddDays(-1).Ticks, end = DateTime.Today.AddDays(SeedInt("HuodongDays", 7)).Ticks;
+            long start = ServerNow.Date.AddDays(-1).Ticks, end = ServerNow.Date.AddDays(SeedInt("HuodongDays", 7)).Ticks;
             var acts = Acts.Select(p =>
             {
                 var a = p.Value;
@@ -141,7 +142,7 @@ namespace GameServer
             On<LianxuDengluLingjiang_C2S>((s, m) => { if (U2.YueQiandaoLingjiangToday <= 0) Sign(s, false); });
             On<YueQiandaoBuqian_C2S>((s, m) =>
             {
-                if (U2.YueQiandaoLingjiangToday <= 0 || SignedDays >= DateTime.Now.Day || U2.YueQiandaoBuqianCishu >= 10 /* the panel's MaxBuQianDaoCiShu */ || !Pay(s, 10002, Canshu(317, 10))) return;
+                if (U2.YueQiandaoLingjiangToday <= 0 || SignedDays >= ServerNow.Day || U2.YueQiandaoBuqianCishu >= 10 /* the panel's MaxBuQianDaoCiShu */ || !Pay(s, 10002, Canshu(317, 10))) return;
                 Sign(s, true);
             });
             On<YueQianDaoLeijiLingjiang_C2S>((s, m) =>
@@ -216,17 +217,17 @@ namespace GameServer
                 int i = a.Rows.FindIndex(r => r.Batch == m.Batch);
                 var d = ActData(m.HuodongID);
                 // The cumulative sign-in gives its rows in order, one a day; the others when the row's need is reached.
-                bool ok = i >= 0 && (a.Type == 2 ? i == d[0] && new DateTime(d[1]).Date < DateTime.Today
+                bool ok = i >= 0 && (a.Type == 2 ? i == d[0] && new DateTime(d[1]).Date < ServerNow.Date
                     : a.Type == 4 ? Hero(a.Rows[i].Value) != null : new[] { 3, 5, 6, 8, 9, 10, 11 }.Contains(a.Type) ? ActProgress(m.HuodongID, a) >= a.Rows[i].Value : a.Type != 14);
                 if (!ok) return;
-                if (a.Type == 2) { d[0]++; d[1] = DateTime.Now.Ticks; s.Send(ActUserData()); }
+                if (a.Type == 2) { d[0]++; d[1] = ServerNow.Ticks; s.Send(ActUserData()); }
                 HuodongClaims.Add(new HuodongIsGetAwards { HuodongID = m.HuodongID, Batch = m.Batch });
                 GrantRow(s, a.Rows[i]);
                 s.Send(new HuodongIsGetAwards_S2C { HuodongIsGetAwardsList = HuodongClaims });
             });
             // The flash sale's buyers of a batch: the lord, once a claim of that batch was made.
             On<RequestXianshiXianliangPaiming_C2S>((s, m) => s.Send(new RequestXianshiXianliangPaiming_S2C { Batch = m.Batch,
-                RequestXianshiXianliangPaimingInfoList = HuodongClaims.Where(h => h.Batch == m.Batch && Acts.TryGetValue(h.HuodongID, out var a) && a.Type == 12).Select(h => new RequestXianshiXianliangPaimingInfo { UserName = U1.Name, Time = DateTime.Now.Ticks }).ToList() }));
+                RequestXianshiXianliangPaimingInfoList = HuodongClaims.Where(h => h.Batch == m.Batch && Acts.TryGetValue(h.HuodongID, out var a) && a.Type == 12).Select(h => new RequestXianshiXianliangPaimingInfo { UserName = U1.Name, Time = ServerNow.Ticks }).ToList() }));
             // The wheel's slots are the wheel activity's rows (the client shows rows 0-7 as slots 1-8).
             On<RequestDuYuanbaoDropItem_C2S>((s, m) =>
             {

@@ -19,6 +19,9 @@ namespace GameServer
         public readonly List<GuildBidInfo> Bids = new List<GuildBidInfo>();
         readonly List<GuildExpRewardType> expRewards = new List<GuildExpRewardType>();
         readonly Dictionary<int, string> inviters = new Dictionary<int, string>();
+        readonly Dictionary<string, UserInfo_S2C> guildFolk = new Dictionary<string, UserInfo_S2C>(); // the members a seeded guild brings
+        // The diary's lines (NameConfig texts, {0} the member's name): a member joins, a member leaves or is removed.
+        const int LogJoin = 70162, LogLeave = 70163;
         List<BattleMonsterHpInfo> lostHp = new List<BattleMonsterHpInfo>();
 
         GuildInfo Guild { get { return State<GuildInfo>(); } }
@@ -36,7 +39,7 @@ namespace GameServer
 
         MemberChange Change(string id, ChangeType type)
         {
-            var o = id == MyId ? U1 : Others.TryGetValue(id, out var x) ? x.UserInfo : null;
+            var o = id == MyId ? U1 : Others.TryGetValue(id, out var x) ? x.UserInfo : guildFolk.GetValueOrDefault(id);
             return new MemberChange { ChangeType = type, UserId = id, UserInfo = o, MemberInfo = Members.TryGetValue(id, out var m) ? m : new GuildMemberInfo { PlayerId = id } };
         }
 
@@ -47,14 +50,27 @@ namespace GameServer
             s.Send(new InitMemberInfo_S2C { MemberChanges = Members.Keys.Select(k => Change(k, ChangeType.Default)).ToList() });
         }
 
-        void Log(int stringId, string param) { GuildLogs.Insert(0, new GuildLogInfo { LogTime = DateTime.Now.Ticks, StringId = stringId, ParamString = param }); }
+        void Log(int stringId, string param) { GuildLogs.Insert(0, new GuildLogInfo { LogTime = ServerNow.Ticks, StringId = stringId, ParamString = param }); }
 
-        void JoinGuild(Session s, GuildInfo g, int position)
+        void JoinGuild(Session s, GuildInfo g, int position, int members = 0)
         {
             typeof(GuildInfo).GetProperties().Where(p => p.CanWrite).ToList().ForEach(p => p.SetValue(Guild, p.GetValue(g)));
-            Members.Clear();
+            Members.Clear(); GuildLogs.Clear();
+            for (int k = 1; k <= members; k++)
+            {
+                string id = g.GuildId + "." + k;
+                guildFolk[id] = new UserInfo_S2C { Name = g.GuildName + " " + k, Head = 1, Modle = 1, Weiming = 1, LastLoginTime = ServerNow.Ticks };
+                Members[id] = new GuildMemberInfo { PlayerId = id, GuildId = g.GuildId, MemberPosition = 1 };
+            }
             Members[MyId] = new GuildMemberInfo { PlayerId = MyId, GuildId = g.GuildId, MemberPosition = position };
+            if (members > 0) Log(LogJoin, U1.Name);
             SendGuild(s);
+        }
+
+        // A seeded guild as it stands: the exp of its level (GuildLevelConfig) and its members.
+        void JoinOther(Session s, OtherGuildInfo g)
+        {
+            JoinGuild(s, new GuildInfo { GuildId = g.GuildId, GuildName = g.GuildName, GuildLocation = g.GuildLocation, GuildIcon = g.GuildIcon, Exp = N(Row("GuildLevelConfig", "Level", g.Level), "Exp") }, SeedInt("GuildMemberPosition", 1), g.MemberCount);
         }
 
         void SeedGuild(int id, string value)
@@ -73,14 +89,14 @@ namespace GameServer
                 if (r == GuildCreateResult.Success && (Guild.GuildId != 0 || Juewei() < Canshu(321, 0) || !Pay(s, 10002, Canshu(320, 100)))) return;
                 s.Send(new GuildCreateResult_S2C { Result = r });
                 if (r != GuildCreateResult.Success) return;
-                JoinGuild(s, new GuildInfo { GuildId = OtherGuilds.Keys.DefaultIfEmpty(0).Max() + 1, GuildName = m.GuildName, GuildLocation = m.GuildLocation, Anouncement = m.GuildAmouncement, GuildIcon = m.GuildIcon, CreateTime = DateTime.Now.Ticks }, 4);
+                JoinGuild(s, new GuildInfo { GuildId = OtherGuilds.Keys.DefaultIfEmpty(0).Max() + 1, GuildName = m.GuildName, GuildLocation = m.GuildLocation, Anouncement = m.GuildAmouncement, GuildIcon = m.GuildIcon, CreateTime = ServerNow.Ticks }, 4);
             });
             On<GuildSearch_C2S>((s, m) => s.Send(new GuildsSearchResult_S2C { Guilds = OtherGuilds.Values.Where(g => string.IsNullOrEmpty(m.KeyWord) || g.GuildName.Contains(m.KeyWord) || g.GuildId.ToString() == m.KeyWord).ToList() }));
             On<GuildJoinRequest_C2S>((s, m) =>
             {
                 if (Guild.GuildId != 0 || !OtherGuilds.TryGetValue(m.GuildId, out var g)) return;
                 s.Send(new GuildJoinVerifyResultToUser_S2C { VerifyResult = GuildJoinVerifyResultType.JoinVerified, AdminUserName = g.GuildId.ToString() }); // the client reads the guild id there
-                JoinGuild(s, new GuildInfo { GuildId = g.GuildId, GuildName = g.GuildName, GuildLocation = g.GuildLocation, GuildIcon = g.GuildIcon }, SeedInt("GuildMemberPosition", 1));
+                JoinOther(s, g);
             });
             // The other guilds whose seeded inviter (the 4th part of OtherGuild) asks a lord that has no guild.
             On<RequestGuildInviteRank_C2S>((s, m) => s.Send(new GuildInvites_S2C { GuildInvites = Guild.GuildId != 0 ? new List<GuildInvite>()
@@ -89,7 +105,7 @@ namespace GameServer
             {
                 inviters.Remove(m.GuildId);
                 if (m.Verified && Guild.GuildId == 0 && OtherGuilds.TryGetValue(m.GuildId, out var g))
-                    JoinGuild(s, new GuildInfo { GuildId = g.GuildId, GuildName = g.GuildName, GuildLocation = g.GuildLocation, GuildIcon = g.GuildIcon }, SeedInt("GuildMemberPosition", 1));
+                    JoinOther(s, g);
                 s.Send(new GuildInviteVerifyResult_S2C { GuildId = m.GuildId });
             });
             On<RequestGuildRank_C2S>((s, m) =>
@@ -112,15 +128,18 @@ namespace GameServer
             On<GuildRequestExpReward_C2S>((s, m) =>
             {
                 int need = Canshu(335, 1000) * new[] { 0, 20, 50, 100 }[(int)m.RewardType] / 100;
-                if (Guild.GuildId == 0 || expRewards.Contains(m.RewardType) || Guild.TodayGuildExp < need) return;
-                expRewards.Add(m.RewardType);
-                Gain(s, 10007, SeedInt("GuildExpRewardGongxian", 50) * (int)m.RewardType);
+                // No table holds the tier's reward (the hub shows none), so it stays 50 contribution per tier.
+                if (Guild.GuildId != 0 && !expRewards.Contains(m.RewardType) && Guild.TodayGuildExp >= need)
+                {
+                    expRewards.Add(m.RewardType);
+                    Gain(s, 10007, SeedInt("GuildExpRewardGongxian", 50) * (int)m.RewardType);
+                }
                 s.Send(new GuildExpReward_S2C { Rewards = expRewards });
             });
             On<GuildJoinVerifyResult_C2S>((s, m) =>
             {
                 if (MyPosition != 4 || !IsOther(m.UserId)) return;
-                if (m.Verified) { Members[m.UserId] = new GuildMemberInfo { PlayerId = m.UserId, GuildId = Guild.GuildId, MemberPosition = 1 }; s.Send(new InitMemberInfo_S2C { MemberChanges = L(Change(m.UserId, ChangeType.NewMember)) }); }
+                if (m.Verified) { Members[m.UserId] = new GuildMemberInfo { PlayerId = m.UserId, GuildId = Guild.GuildId, MemberPosition = 1 }; Log(LogJoin, Others[m.UserId].UserInfo.Name); s.Send(new InitMemberInfo_S2C { MemberChanges = L(Change(m.UserId, ChangeType.NewMember)) }); }
                 s.Send(new GuildJoinRequests_S2C());
             });
             On<GuildInvite_C2S>((s, m) =>
@@ -132,7 +151,7 @@ namespace GameServer
                 if (st != InviteStatus.Done) return;
                 string id = OtherId(o);
                 Members[id] = new GuildMemberInfo { PlayerId = id, GuildId = Guild.GuildId, MemberPosition = 1 };
-                Log(SeedInt("GuildLogJoin", 0), o.UserInfo.Name);
+                Log(LogJoin, o.UserInfo.Name);
                 s.Send(new InitMemberInfo_S2C { MemberChanges = L(Change(id, ChangeType.NewMember)) });
             });
             On<GuildAssignPosition_C2S>((s, m) =>
@@ -148,6 +167,7 @@ namespace GameServer
                 if (m.TargetUserId == null || !Members.ContainsKey(m.TargetUserId) || (!self && MyPosition != 4)) return;
                 var ch = Change(m.TargetUserId, ChangeType.RemoveMember);
                 Members.Remove(m.TargetUserId);
+                if (!self) Log(LogLeave, ch.UserInfo?.Name);
                 if (self) { Members.Clear(); typeof(GuildInfo).GetProperties().Where(p => p.CanWrite).ToList().ForEach(p => p.SetValue(Guild, p.GetValue(new GuildInfo()))); }
                 s.Send(new InitMemberInfo_S2C { MemberChanges = L(ch) });
             });
@@ -181,7 +201,9 @@ namespace GameServer
             {
                 var n = GuildFubenNums.FirstOrDefault(x => x.FubenId == m.FubenId);
                 if (n == null) GuildFubenNums.Add(n = new GuildFubenNum { FubenId = m.FubenId });
-                if (MyPosition != 4 || n.TodayNum >= N(Row("GuildLevelConfig", "Level", GuildLevel), "BattleResetNum", 1)) return;
+                // The price the client shows: RefreshCost function 4 at the level's reset count (SUIGHFBItemWidget).
+                int resets = N(Row("GuildLevelConfig", "Level", GuildLevel), "BattleResetNum", 1);
+                if (MyPosition != 4 || n.TodayNum >= resets || !Pay(s, 10002, Cost(4, resets, 20))) return;
                 n.TodayNum++;
                 MonsterLost.Remove(m.FubenId);
                 s.Send(new GuildFubenNum_S2C { GuildFubenNums = GuildFubenNums });

@@ -76,7 +76,7 @@ namespace GameServer
             var v = value.Split(',');
             if (kind == "Payment") { Payments.Add(new UserPayInfo { OrderId = id, IsProcessed = true, AmountYuanbao = int.Parse(value) }); U2.LeiJiChongZhiYuanBaoShu += int.Parse(value); Bump("RechargeDays"); }
             if (kind == "OtherGuild") SeedGuild(id, value);
-            if (kind == "Jinyan") Jinyans.Add(new Jinyan { ChannelType = id, TillTime = DateTime.Now.AddMinutes(int.Parse(value)).ToBinary() });
+            if (kind == "Jinyan") Jinyans.Add(new Jinyan { ChannelType = id, TillTime = ServerNow.AddMinutes(int.Parse(value)).ToBinary() });
             if (kind == "Huodong") SeedHuodong(id, value);
             if (kind == "Task") Tasks.Add(new Task { ID = id, Xuhao = int.Parse(v[0]), Data = v.Length > 1 ? int.Parse(v[1]) : 0 });
         }

@@ -18,8 +18,9 @@ namespace GameServer
             On<Login_C2S>((s, m) =>
             {
                 bool created = !string.IsNullOrEmpty(State<UserInfo_S2C>().Name);
-                s.Send(new LoginReturn_S2C { ErrCode = created ? 1 : 2, ServerTime = (Seed.ContainsKey("ServerHour") ? DateTime.Today.AddHours(SeedInt("ServerHour", 0)) : DateTime.Now).Ticks });
-                if (created && U2.CreateRoleTime == 0) U2.CreateRoleTime = DateTime.Now.Ticks; // a seeded lord counts as created at its first login
+                s.Send(new LoginReturn_S2C { ErrCode = created ? 1 : 2, ServerTime = ServerNow.Ticks });
+                if (created && U2.CreateRoleTime == 0) U2.CreateRoleTime = ServerNow.Ticks; // a seeded lord counts as created at its first login
+                U1.LastLoginTime = ServerNow.Ticks; // the lord's own row (guild members) reads it
                 if (created) SendLoginData(s);
             });
             On<UserChangeHead_C2S>((s, m) =>
@@ -40,7 +41,7 @@ namespace GameServer
                 s.Send(new UserChangeResult_S2C { Result = ok ? 1 : 0 });
                 if (!ok) return;
                 State<UserInfo_S2C>().Name = m.NewName;
-                if (!renaming) { U2.CreateRoleTime = DateTime.Now.Ticks; SendLoginData(s); }
+                if (!renaming) { U2.CreateRoleTime = ServerNow.Ticks; SendLoginData(s); }
             });
             RegisterJobs();
         }

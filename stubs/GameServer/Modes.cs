@@ -74,7 +74,7 @@ namespace GameServer
             {
                 var all = Others.Select(p => Board(id, p.Key, p.Value)).Concat(new[] { Board(id, MyId, null) }).OrderByDescending(b => b.PaimingValue).ToList();
                 int rank = all.FindIndex(b => b.UserID == MyId) + 1;
-                return new UserPaiming { PaimingID = id, JinriPaiming = rank, ZuoriPaiming = rank, PaimingValue = all[rank - 1].PaimingValue, UpdateTime = DateTime.Now.Ticks };
+                return new UserPaiming { PaimingID = id, JinriPaiming = rank, ZuoriPaiming = rank, PaimingValue = all[rank - 1].PaimingValue, UpdateTime = ServerNow.Ticks };
             }).ToList() };
         }
 

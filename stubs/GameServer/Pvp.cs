@@ -64,16 +64,20 @@ namespace GameServer
         {
             if (id == MyId) return Heroes.Take(3).Select(h => new ArenaWuJiang { WuJiang = new Wujiang { ID = h.ID, Level = h.Level } }).ToList();
             // Each other player fields three heroes of the tables (the k-th player from the k-th hero on), at the
-            // highest level that the player's rank allows and at which the team's power stays within the player's power.
+            // highest level that the player's rank allows and at which the team's power stays within the player's power
+            // (power grows with level, so the search stops at the first level over it).
             int k = Math.Max(0, Others.Keys.ToList().IndexOf(id)), cap = N(Row("UserConfig", "ID", JueweiOf(Others.TryGetValue(id, out var o) ? o.UserInfo.Weiming : 0)), "WujiangMaxLevel", 999);
             var ids = Table("PawnAttribConfig").Select(r => N(r, "ID")).Distinct().Where(h => Row("PawnInfoConfig", "ID", h) != null).ToList();
             var team = Enumerable.Range(0, Math.Min(3, ids.Count)).Select(i => ids[(k + i) % ids.Count]).ToList();
             int level = Enumerable.Range(1, Math.Max(1, cap)).Where(l => Row("PawnAttribConfig", "ID", team[0], "Level", l) != null)
-                .LastOrDefault(l => l == 1 || team.Sum(h => Power(h, l)) <= (o == null ? 0 : o.Zongzhandouli), 1);
+                .TakeWhile(l => l == 1 || team.Sum(h => Power(h, l)) <= (o == null ? 0 : o.Zongzhandouli)).DefaultIfEmpty(1).Last();
             return team.Select(h => new ArenaWuJiang { WuJiang = new Wujiang { ID = h, Level = level } }).ToList();
         }
 
         ArenaUser ArenaOf(string id) { var o = Others[id]; return new ArenaUser { UserInfo = o.UserInfo, UserID = id, Paiming = o.JingjichangPaiming, WujiangList = Team(id) }; }
+
+        // What is left of the wait after a lost fight, CanShuConfig 309 (Jingjichang_ShibaiWaitSeconds) as the client reads it.
+        long ArenaWait { get { return Arena.Time + TimeSpan.FromSeconds(Canshu(309, 600)).Ticks - ServerNow.Ticks; } }
 
         void SendArena(Session s) { s.Send(new JinjichangInfo_S2C { NumToday = Arena.NumToday, IsVictory = Arena.IsVictory, Time = Arena.Time, IsGetReward = Arena.IsGetReward }); }
 
@@ -109,7 +113,7 @@ namespace GameServer
 
         void RegisterPvp()
         {
-            U2.JingliHuifuTime = DateTime.Now.Ticks; // energy (10012) is not regained here: its recovery clock starts now
+            U2.JingliHuifuTime = ServerNow.Ticks; // energy (10012) is not regained here: its recovery clock starts now
             On<RequestArenaTargets_C2S>((s, m) =>
             {
                 // A new batch (after the first) costs CanShuConfig 308 coins and draws first among those not shown last time.
@@ -122,7 +126,7 @@ namespace GameServer
             On<RequestArenaFuChou_C2S>((s, m) => { if (IsOther(m.TargetPlayerID)) s.Send(new RequestArenaFuChou_S2C { Target = ArenaOf(m.TargetPlayerID) }); });
             On<RequestArenaFight_C2S>((s, m) =>
             {
-                bool ok = IsOther(m.targetID) && Money(10011) > 0 && DateTime.Now.Ticks >= Arena.Time && Money(10012) >= Canshu(166, 0);
+                bool ok = IsOther(m.targetID) && Money(10011) > 0 && ArenaWait <= 0 && Money(10012) >= Canshu(166, 0);
                 if (!ok) { s.Send(new ServerResult_S2C { MsgID = 9999999 }); return; }
                 arenaTarget = m.targetID;
                 s.Send(new RequestArenaFight_S2C { Result = true });
@@ -134,16 +138,16 @@ namespace GameServer
                 Pay(s, 10012, Canshu(166, 0));
                 Pay(s, 10011, 1); // the attempts left, the currency the panel shows
                 Arena.NumToday++; Arena.IsVictory = m.IsWin;
-                Arena.Time = DateTime.Now.AddSeconds(SeedInt("ArenaCDSeconds", 600)).Ticks;
+                if (!m.IsWin) Arena.Time = ServerNow.Ticks; // the client counts the wait after a loss from this time
                 int mine = MyRank;
                 if (m.IsWin && o.JingjichangPaiming < mine) { Set1(s, "JingJiChangPaiMing", o.JingjichangPaiming); o.JingjichangPaiming = mine; }
                 Gain(s, 10006, m.IsWin ? SeedInt("ArenaWinRongyu", 20) : SeedInt("ArenaLoseRongyu", 5));
                 Reward(s, Canshu(m.IsWin ? 301 : 304, 0)); // the drop the result panel shows (CommonConfig Jingjichang_*DropID)
                 Bump("ArenaJifen", m.IsWin ? 2 : 1);
-                ArenaLog.Insert(0, new ArenaJiluWithTargetUserInfo { Jilu = new ArenaJilu { Time = DateTime.Now.Ticks, TargetPlayerID = arenaTarget, IsWin = m.IsWin, IsAttack = true }, TargetUserInfo = o.UserInfo, Paiming = o.JingjichangPaiming });
+                ArenaLog.Insert(0, new ArenaJiluWithTargetUserInfo { Jilu = new ArenaJilu { Time = ServerNow.Ticks, TargetPlayerID = arenaTarget, IsWin = m.IsWin, IsAttack = true }, TargetUserInfo = o.UserInfo, Paiming = o.JingjichangPaiming });
                 arenaTarget = null;
                 SendArena(s);
-                s.Send(new ArenaJilu_S2C { JiluList = ArenaLog });
+                s.Send(new ArenaJilu_S2C { JiluList = L(ArenaLog[0]) }); // the client adds it to the records it holds
                 s.Send(new ArenaFightResult_S2C());
             });
             On<RequstArenaFightQuit_C2S>((s, m) => arenaTarget = null);
@@ -173,7 +177,7 @@ namespace GameServer
             });
             On<ResetArenaFightCD_C2S>((s, m) =>
             {
-                int minutes = (int)Math.Ceiling(Math.Max(0, (Arena.Time - DateTime.Now.Ticks) / (double)TimeSpan.TicksPerMinute));
+                int minutes = (int)Math.Ceiling(Math.Max(0, ArenaWait / (double)TimeSpan.TicksPerMinute));
                 if (minutes == 0 || !Pay(s, 10002, minutes * Canshu(313, 1))) return;
                 Arena.Time = 0;
                 SendArena(s);
@@ -189,7 +193,8 @@ namespace GameServer
             On<LueduoGetTarget_C2S>((s, m) => { if (IsOther(m.UserTargetID)) s.Send(new LueduoFindTarget_S2C { Targets = L(LueTarget(m.UserTargetID)) }); });
             On<LueduoRequest_C2S>((s, m) =>
             {
-                if (!IsOther(m.TargetUserID) || U2.Xingdongli < Canshu(131, 0) || U2.LueduoCount >= Vip("LueduoCishu", 10)) return;
+                // Past the VIP's free raids a raid costs CanShuConfig 131 stamina (LueDuoXiaoHaoTiLi), as the client offers it.
+                if (!IsOther(m.TargetUserID) || U2.LueduoCount >= Vip("LueduoCishu", 10) && U2.Xingdongli < Canshu(131, 0)) return;
                 lueduoTarget = m.TargetUserID;
                 s.Send(new LueduoRequest_S2C());
             });
@@ -197,12 +202,12 @@ namespace GameServer
             {
                 if (lueduoTarget == null) return;
                 int loot = m.Result ? LueTarget(lueduoTarget).Zhizong2 : 0;
-                Add2(s, "Xingdongli", -Math.Min(U2.Xingdongli, Canshu(131, 0)));
+                if (U2.LueduoCount >= Vip("LueduoCishu", 10)) Add2(s, "Xingdongli", -Math.Min(U2.Xingdongli, Canshu(131, 0)));
                 Add2(s, "LueduoCount", 1);
                 Gain(s, 10004, loot);
-                LueduoLog.Insert(0, new LueduoJiluWithTargetUserInfo { Jilu = new LueduoJilu { Time = DateTime.Now.Ticks, TargetPlayerID = lueduoTarget, IsWin = m.Result, IsAttack = true, Lueduo = loot, IsGetAward = true }, TargetUserInfo = Others[lueduoTarget].UserInfo });
+                LueduoLog.Insert(0, new LueduoJiluWithTargetUserInfo { Jilu = new LueduoJilu { Time = ServerNow.Ticks, TargetPlayerID = lueduoTarget, IsWin = m.Result, IsAttack = true, Lueduo = loot, IsGetAward = true }, TargetUserInfo = Others[lueduoTarget].UserInfo });
                 lueduoTarget = null;
-                s.Send(new LueduoJilu_S2C { JiluList = LueduoLog });
+                s.Send(new LueduoJilu_S2C { JiluList = L(LueduoLog[0]) }); // the client adds it to the records it holds
                 s.Send(new LueduoResult_S2C());
             });
             On<LueduoGetAwardsInJilu_C2S>((s, m) =>
@@ -216,7 +221,7 @@ namespace GameServer
             On<ShijieBossRequestHPData_C2S>((s, m) => s.Send(new InitShiJieBoss_S2C { BossID = Boss.BossPawnID, BossCurHP = Boss.BossCurHP, BossMaxHP = Boss.BossMaxHP }));
             On<ShiJieBossFightRequest_C2S>((s, m) =>
             {
-                bool ok = Boss.BossCurHP > 0 && DateTime.Now.Ticks - BossUser.LastTiaoZhanTime >= TimeSpan.FromSeconds(Canshu(183, 60)).Ticks;
+                bool ok = Boss.BossCurHP > 0 && ServerNow.Ticks - BossUser.LastTiaoZhanTime >= TimeSpan.FromSeconds(Canshu(183, 60)).Ticks;
                 s.Send(new ShiJieBossFightRequest_S2C { Result = ok ? 1 : 0 });
             });
             On<ShiJieBossFightResult_C2S>((s, m) =>
@@ -224,9 +229,10 @@ namespace GameServer
                 if (Boss.BossCurHP <= 0) { s.Send(new ShiJieBossFightResult_S2C { Result = 0 }); return; }
                 int dmg = (int)Math.Min(Math.Max(0, m.Damage), Boss.BossCurHP);
                 Boss.BossCurHP -= dmg;
-                BossUser.TotalDamage += dmg; BossUser.TiaoZhanCiShu++; BossUser.LastTiaoZhanTime = DateTime.Now.Ticks;
+                BossUser.TotalDamage += dmg; BossUser.TiaoZhanCiShu++; BossUser.LastTiaoZhanTime = ServerNow.Ticks;
                 s.Send(new UpdateShiJieBoss_S2C { BossID = Boss.BossPawnID, BossCurHP = Boss.BossCurHP, UserNameChangeHP = U1.Name, DeltaDamage = dmg });
                 s.Send(new Init_UserShiJieBoss_S2C { UserShiJieBoss = BossUser });
+                s.Send(new RefreshShijieBossDamagePaimingUser_S2C { UserPaiming = BossUser.TotalDamage > 0 ? 1 : 0 }); // the lord is the only one on the damage board (RequestShiJieBossDamagePHB)
                 s.Send(new ShiJieBossFightResult_S2C { Result = 1, IsLastKill = Boss.BossCurHP == 0 });
             });
             On<ShiJieBossFightCDClean_C2S>((s, m) =>
@@ -238,14 +244,14 @@ namespace GameServer
             On<ShiJieBossBuffBuySelf_C2S>((s, m) =>
             {
                 if (!Pay(s, 10002, Canshu(192, 10))) return;
-                BossUser.BuyBuffCiSHu++; BossUser.LastBuyBuffTime = DateTime.Now.Ticks;
+                BossUser.BuyBuffCiSHu++; BossUser.LastBuyBuffTime = ServerNow.Ticks;
                 s.Send(new Init_UserShiJieBoss_S2C { UserShiJieBoss = BossUser });
             });
             On<ShiJieBossBuffBuyGuild_C2S>((s, m) =>
             {
                 var g = State<GuildShiJieBoss>();
                 if (Guild.GuildId == 0 || !Pay(s, 10002, Canshu(191, 10))) return;
-                g.BuyBuffCiSHu++; g.LastBuyBuffTime = DateTime.Now.Ticks;
+                g.BuyBuffCiSHu++; g.LastBuyBuffTime = ServerNow.Ticks;
                 s.Send(new Init_GuildShiJieBoss_S2C { GuildShiJieBoss = g });
             });
             On<RequestShiJieBossDamagePHB_C2S>((s, m) => s.Send(new InitShiJieBossDamagePHB_S2C { ListPHB = L(new ShiJieBossDamage { UserInfo = U1, Damage = BossUser.TotalDamage, GuildName = Guild.GuildName ?? "" }) }));
@@ -257,9 +263,8 @@ namespace GameServer
             {
                 var list = Others.Select(p => Board(m.PaihangbangID, p.Key, p.Value)).Concat(new[] { Board(m.PaihangbangID, MyId, null) }).OrderByDescending(b => b.PaimingValue).ToList();
                 for (int i = 0; i < list.Count; i++) list[i].Paiming = i + 1;
-                var me = list.First(b => b.UserID == MyId);
+                s.Send(Rankings()); // the client replaces its whole list of own ranks, so every board's, before the board
                 s.Send(new RequestPaihangbang_S2C { PaihangbangID = m.PaihangbangID, UserPaihangbangList = list });
-                s.Send(new InitPaiming_S2C { UserPaimingList = L(new UserPaiming { PaimingID = m.PaihangbangID, JinriPaiming = me.Paiming, ZuoriPaiming = me.Paiming, PaimingValue = me.PaimingValue, UpdateTime = DateTime.Now.Ticks }) });
             });
         }
 

@@ -20,7 +20,7 @@ namespace GameServer
             On<RequestOrderId_C2S>((s, m) =>
             {
                 var row = Row("ChongZhiConfig", "ChongZhiIDHao", m.ProductId);
-                var pay = new UserPayInfo { OrderId = nextOrder++, ProductId = m.ProductId, Amount = N(row, "ChongZhiJinE"), AmountYuanbao = N(row, "gold") + N(row, "ZengSongYuanBao"), PayStartTime = DateTime.Now.Ticks, UserLevel = Juewei(), UserVIPLevel = VipLevel };
+                var pay = new UserPayInfo { OrderId = nextOrder++, ProductId = m.ProductId, Amount = N(row, "ChongZhiJinE"), AmountYuanbao = N(row, "gold") + N(row, "ZengSongYuanBao"), PayStartTime = ServerNow.Ticks, UserLevel = Juewei(), UserVIPLevel = VipLevel };
                 Payments.Add(pay);
                 s.Send(new OrderId_S2C { OrderId = pay.OrderId });
             });
@@ -28,7 +28,7 @@ namespace GameServer
             {
                 var pay = Payments.FirstOrDefault(p => p.OrderId.ToString() == m.OrderId && !p.IsProcessed);
                 if (pay == null || string.IsNullOrEmpty(m.PlatformOrderId) || !PlatformPaid.Contains(m.PlatformOrderId) || m.Amount != pay.Amount || Payments.Any(p => p.PlatformOrderId == m.PlatformOrderId)) return;
-                pay.IsProcessed = true; pay.PlatformOrderId = m.PlatformOrderId; pay.PayTime = DateTime.Now.Ticks;
+                pay.IsProcessed = true; pay.PlatformOrderId = m.PlatformOrderId; pay.PayTime = ServerNow.Ticks;
                 Gain(s, 10002, pay.AmountYuanbao);
                 Add2(s, "LeiJiChongZhiYuanBaoShu", pay.AmountYuanbao);
                 Bump("RechargeDays");

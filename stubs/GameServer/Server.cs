@@ -32,6 +32,7 @@ namespace GameServer
         HttpListener http;
         volatile bool running;
         Session last;
+        readonly DateTime started = DateTime.Now; // when the server clock (ServerNow) starts
 
         public Server(string seedFile = null)
         {

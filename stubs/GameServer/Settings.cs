@@ -43,7 +43,7 @@ namespace GameServer
                 var up = Row("PawnUpdateConfig", "Level", level); // no skill level past the table's
                 if (w == null || up == null || Row("PawnUpdateConfig", "Level", level + 1) == null || level >= w.Level || !Pay(s, 10001, N(up, "ZhuDongJiNengShengJiSuoRuTongJian"))) return;
                 if (sk == null) Skills.Add(sk = new Skill { ID = m.SkillID, Level = 1 });
-                sk.Level++; sk.LevelupPreTime = DateTime.Now.Ticks;
+                sk.Level++; sk.LevelupPreTime = ServerNow.Ticks;
                 s.Send(new UpdateSkillLevel_S2C { Skills = L(sk) });
             });
             On<YuanbaoResetSkillCD_C2S>((s, m) =>

@@ -45,14 +45,14 @@ namespace GameServer
             {
                 string[] v = p.Value.Split('|');
                 int Part(int i) { return v.Length > i && int.TryParse(v[i], out int n) ? n : 0; }
-                Others[p.Key.Substring(6)] = new OtherUserInfo { UserInfo = new UserInfo_S2C { Name = v[0], Head = 1, Modle = 1, Weiming = Part(1), VIP = Part(2), PositionX = -8 + 4 * Others.Count, PositionZ = 4, LastLoginTime = DateTime.Now.AddMinutes(-Part(4)).Ticks }, Zongzhandouli = Part(3), JingjichangPaiming = Others.Count + 1, GuildName = "" };
+                Others[p.Key.Substring(6)] = new OtherUserInfo { UserInfo = new UserInfo_S2C { Name = v[0], Head = 1, Modle = 1, Weiming = Part(1), VIP = Part(2), PositionX = -8 + 4 * Others.Count, PositionZ = 4, LastLoginTime = ServerNow.AddMinutes(-Part(4)).Ticks }, Zongzhandouli = Part(3), JingjichangPaiming = Others.Count + 1, GuildName = "" };
             }
             if (Seed.TryGetValue("FriendRequests", out var reqs)) requests.AddRange(reqs.Split(',').Where(Others.ContainsKey));
             foreach (var p in Seed.Where(p => p.Key.StartsWith("Mail.")))
             {
                 long id = long.Parse(p.Key.Substring(5));
                 string[] v = p.Value.Split('|');
-                Mails.Add(new Mail { MailID = id, Sender = "System", Time = DateTime.Now.Ticks, Title = v[0], Content = v.Length > 1 ? v[1] : "" });
+                Mails.Add(new Mail { MailID = id, Sender = "System", Time = ServerNow.Ticks, Title = v[0], Content = v.Length > 1 ? v[1] : "" });
                 foreach (var a in (v.Length > 2 ? v[2] : "").Split(',').Where(a => a.Contains(':')))
                 {
                     int t = int.Parse(a.Split(':')[0]), n = int.Parse(a.Split(':')[1]);

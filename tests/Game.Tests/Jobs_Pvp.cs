@@ -49,14 +49,17 @@ public class PlunderJobs
 {
     const string Targets = "UILueDuo/BG/JJC/wanjia/PlayerGrid/";
 
-    // The HUD opens plunder; the lord challenges a target with three heroes, the fight runs and the result is reported.
+    // The HUD opens plunder; past the free raids the lord raids for stamina with three heroes, the fight runs and the
+    // result is reported.
     [Fact]
     public void PlunderFightIsReportedAndCostsStamina()
     {
-        using var s = GameSession.InTown("Wujiang.381=10", "Wujiang.382=10", "Wujiang.383=10");
+        using var s = GameSession.InTown("Wujiang.381=10", "Wujiang.382=10", "Wujiang.383=10", "UserInfo2_S2C.LueduoCount=5");
         s.Click("UIMainHUD/Buttons/BtnLueDuo");
         s.WaitFor(Targets + "Target000/Name: ");
         s.Click(Targets + "Target000/BtnTiaoZhan");
+        s.WaitFor("免費掠奪次數已用完，是否消耗5點體力進行掠奪?");
+        s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
         s.Click("TC_FightTarget(Clone)/BG/BtnTiaoZhan");
         s.WaitFor("== UIFightSelect");
         foreach (var slot in new[] { "", "#2", "#3" })
@@ -71,7 +74,7 @@ public class PlunderJobs
         // The panel shows the outcome: the defeat sign only after a lost raid.
         Assert.Equal(!s.Server.Received.OfType<LueduoResult_C2S>().Single().Result, s.Screen.Contains("BattleResult/fu/BtnPowerUP"));
         Assert.Equal(target, s.Server.LueduoLog.Single().Jilu.TargetPlayerID);
-        Assert.Equal(1, s.Server.State<UserInfo2_S2C>().LueduoCount);
+        Assert.Equal(6, s.Server.State<UserInfo2_S2C>().LueduoCount);
         Assert.Equal(55, s.Server.State<UserInfo2_S2C>().Xingdongli);
     }
 
@@ -186,6 +189,7 @@ public class WorldBossJobs
         Assert.True(damage > 0);
         Assert.Equal(50000 - damage, s.Server.State<ShiJieBoss>().BossCurHP);
         Assert.Equal(1, s.Server.State<UserShiJieBoss>().TiaoZhanCiShu);
+        Assert.Equal(1, WorldBossManager.PersonalPaiming); // the damage rank, not 未上榜
     }
 
     // A boss already killed cannot be challenged.
