@@ -25,7 +25,8 @@ namespace GameServer
         List<BattleMonsterHpInfo> lostHp = new List<BattleMonsterHpInfo>();
 
         GuildInfo Guild { get { return State<GuildInfo>(); } }
-        int GuildLevel { get { return Table("GuildLevelConfig").Where(r => N(r, "Exp") <= Guild.Exp).Select(r => N(r, "Level")).DefaultIfEmpty(1).Max(); } }
+        // Each GuildLevelConfig row's Exp is the step from the level before, as the client's GuildManager counts the level.
+        int GuildLevel { get { long left = Guild.Exp; return Math.Max(1, Table("GuildLevelConfig").OrderBy(r => N(r, "Level")).TakeWhile(r => (left -= N(r, "Exp")) >= 0).Count()); } }
         int MyPosition
         {
             get
@@ -70,7 +71,7 @@ namespace GameServer
         // A seeded guild as it stands: the exp of its level (GuildLevelConfig) and its members.
         void JoinOther(Session s, OtherGuildInfo g)
         {
-            JoinGuild(s, new GuildInfo { GuildId = g.GuildId, GuildName = g.GuildName, GuildLocation = g.GuildLocation, GuildIcon = g.GuildIcon, Exp = N(Row("GuildLevelConfig", "Level", g.Level), "Exp") }, SeedInt("GuildMemberPosition", 1), g.MemberCount);
+            JoinGuild(s, new GuildInfo { GuildId = g.GuildId, GuildName = g.GuildName, GuildLocation = g.GuildLocation, GuildIcon = g.GuildIcon, Exp = Table("GuildLevelConfig").Where(r => N(r, "Level") <= g.Level).Sum(r => N(r, "Exp")) }, SeedInt("GuildMemberPosition", 1), g.MemberCount);
         }
 
         void SeedGuild(int id, string value)

@@ -140,7 +140,7 @@ namespace GameServer
                 Arena.NumToday++; Arena.IsVictory = m.IsWin;
                 if (!m.IsWin) Arena.Time = ServerNow.Ticks; // the client counts the wait after a loss from this time
                 int mine = MyRank;
-                if (m.IsWin && o.JingjichangPaiming < mine) { Set1(s, "JingJiChangPaiMing", o.JingjichangPaiming); o.JingjichangPaiming = mine; }
+                if (m.IsWin && o.JingjichangPaiming < mine) { Set1(s, "JingJiChangPaiMing", o.JingjichangPaiming); o.JingjichangPaiming = mine; if (U1.JingJiChangPaiMing == 1) Notice(s, 2, U1.Name); }
                 Gain(s, 10006, m.IsWin ? SeedInt("ArenaWinRongyu", 20) : SeedInt("ArenaLoseRongyu", 5));
                 Reward(s, Canshu(m.IsWin ? 301 : 304, 0)); // the drop the result panel shows (CommonConfig Jingjichang_*DropID)
                 Bump("ArenaJifen", m.IsWin ? 2 : 1);
@@ -233,6 +233,7 @@ namespace GameServer
                 s.Send(new UpdateShiJieBoss_S2C { BossID = Boss.BossPawnID, BossCurHP = Boss.BossCurHP, UserNameChangeHP = U1.Name, DeltaDamage = dmg });
                 s.Send(new Init_UserShiJieBoss_S2C { UserShiJieBoss = BossUser });
                 s.Send(new RefreshShijieBossDamagePaimingUser_S2C { UserPaiming = BossUser.TotalDamage > 0 ? 1 : 0 }); // the lord is the only one on the damage board (RequestShiJieBossDamagePHB)
+                if (Boss.BossCurHP == 0) Notice(s, 1, U1.Name);
                 s.Send(new ShiJieBossFightResult_S2C { Result = 1, IsLastKill = Boss.BossCurHP == 0 });
             });
             On<ShiJieBossFightCDClean_C2S>((s, m) =>
