@@ -72,9 +72,10 @@ namespace GameServer
         {
             return new InitPaiming_S2C { UserPaimingList = Enumerable.Range(135, 14).Select(id =>
             {
-                var all = Others.Select(p => Board(id, p.Key, p.Value)).Concat(new[] { Board(id, MyId, null) }).OrderByDescending(b => b.PaimingValue).ToList();
-                int rank = all.FindIndex(b => b.UserID == MyId) + 1;
-                return new UserPaiming { PaimingID = id, JinriPaiming = rank, ZuoriPaiming = rank, PaimingValue = all[rank - 1].PaimingValue, UpdateTime = ServerNow.Ticks };
+                // Only the values: the boards' teams are not needed here.
+                var all = Others.Select(p => (Id: p.Key, V: BoardValue(id, p.Key, p.Value))).Concat(new[] { (Id: MyId, V: BoardValue(id, MyId, null)) }).OrderByDescending(b => b.V).ToList();
+                int rank = all.FindIndex(b => b.Id == MyId) + 1;
+                return new UserPaiming { PaimingID = id, JinriPaiming = rank, ZuoriPaiming = rank, PaimingValue = all[rank - 1].V, UpdateTime = ServerNow.Ticks };
             }).ToList() };
         }
 
