@@ -76,9 +76,9 @@ namespace GameServer
             var v = value.Split(',');
             // Payment.<order>=yuanbao: a ChongZhiConfig offer of that many yuanbao paid today (the client sums its records by the offer's gold and PayTime).
             var offer = kind == "Payment" ? Table("ChongZhiConfig").FirstOrDefault(r => N(r, "gold") + N(r, "ZengSongYuanBao") == int.Parse(value)) : null;
-            if (kind == "Payment") { Payments.Add(new UserPayInfo { OrderId = id, IsProcessed = true, AmountYuanbao = int.Parse(value), ProductId = N(offer, "ChongZhiIDHao"), Amount = N(offer, "ChongZhiJinE"), PayStartTime = DateTime.Now.Ticks, PayTime = DateTime.Now.Ticks }); U2.LeiJiChongZhiYuanBaoShu += int.Parse(value); Bump("RechargeDays"); }
+            if (kind == "Payment") { Payments.Add(new UserPayInfo { OrderId = id, IsProcessed = true, AmountYuanbao = int.Parse(value), ProductId = N(offer, "ChongZhiIDHao"), Amount = N(offer, "ChongZhiJinE"), PayStartTime = ServerNow.Ticks, PayTime = ServerNow.Ticks }); U2.LeiJiChongZhiYuanBaoShu += int.Parse(value); Bump("RechargeDays"); }
             if (kind == "OtherGuild") SeedGuild(id, value);
-            if (kind == "Jinyan") Jinyans.Add(new Jinyan { ChannelType = id, TillTime = DateTime.Now.AddMinutes(int.Parse(value)).ToBinary() });
+            if (kind == "Jinyan") Jinyans.Add(new Jinyan { ChannelType = id, TillTime = ServerNow.AddMinutes(int.Parse(value)).ToBinary() });
             if (kind == "Huodong") SeedHuodong(id, value);
             if (kind == "Task") Tasks.Add(new Task { ID = id, Xuhao = int.Parse(v[0]), Data = v.Length > 1 ? int.Parse(v[1]) : 0 });
         }

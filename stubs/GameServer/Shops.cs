@@ -77,7 +77,7 @@ namespace GameServer
                 int payType = type == 1 ? 5 : type == 3 ? 6 : type;
                 var cost = Table("ItemRewardConfig").FirstOrDefault(r => N(r, "ShiWenJiangLiChongLei") == payType);
                 long cool = free.Count == 0 ? 0 : TimeSpan.FromSeconds(N(free[Math.Min(free.Count - 1, type == 1 ? U2.MoneyChoujiangMumToday : 0)], "ShiWen")).Ticks;
-                bool isFree = (type == 1 && U2.MoneyChoujiangMumToday < free.Count || type == 3) && (last == null || DateTime.Now.Ticks - last.Time >= cool);
+                bool isFree = (type == 1 && U2.MoneyChoujiangMumToday < free.Count || type == 3) && (last == null || ServerNow.Ticks - last.Time >= cool);
                 if ((type == 7 || type == 8) && VipLevel < Canshu(413, 0)) return;
                 if (!isFree && !PayAny(s, N(cost, "ShiYongHuoBi", type <= 2 || type == 5 ? 10001 : 10002), N(cost, "HuoBiShuLiang"))) return;
                 // Every draw is counted (the panel's guarantee labels read the counts); only a free one starts the free timer.
@@ -85,7 +85,7 @@ namespace GameServer
                 var record = Draws.FirstOrDefault(d => d.Type == kind);
                 if (record == null) Draws.Add(record = new Choujiang { Type = kind });
                 record.Count++;
-                if (isFree) { record.Time = DateTime.Now.Ticks; if (type == 1) Add2(s, "MoneyChoujiangMumToday", 1); }
+                if (isFree) { record.Time = ServerNow.Ticks; if (type == 1) Add2(s, "MoneyChoujiangMumToday", 1); }
                 s.Send(new InitChoujiang_S2C { Choujiangs = Draws });
                 var row = isFree ? free[0] : cost;
                 var rows = DropRows(N(row, "DiaoLaBiaoIDHao"));
