@@ -23,14 +23,14 @@ public class GuildJobs
     [Fact]
     public void J53_JoinAGuildFromTheRanking()
     {
-        using var s = GameSession.InTown("OtherGuild.7=Qunxiong|2|12");
+        using var s = GameSession.InTown("OtherGuild.7=Qunxiong|3|12");
         s.Click(Hud);
         s.WaitFor("pre_GongHui(Clone)/name: Qunxiong");
         s.Click("UIJiaRuGongHui/JiaRu/ScrollView_JiaRu/Grid/pre_GongHui(Clone)/BtnJiaRu");
         Assert.True(UnityHost.RunUntil(() => GuildManager.CurrentGuildInfo != null, 5));
         Assert.Equal(7, s.Server.Received.OfType<GuildJoinRequest_C2S>().Single().GuildId);
         Assert.Equal((int)GuildPositionType.Member, GuildManager.CurrentGuildMemberInfo.MemberPosition);
-        Assert.Equal(2, GuildManager.CurrentGuildLevel); // the guild as seeded: level 2, its 12 members and the lord
+        Assert.Equal(3, GuildManager.CurrentGuildLevel); // the guild as seeded: level 3, its 12 members and the lord
         Assert.Equal(13, GuildManager.DicGuildMember.Count);
         s.Click("UIJiaRuGongHui/JiaRu/BtnBack");
         s.Click(Hud);
