@@ -66,6 +66,7 @@ public class Globals : MonoBehaviour
             };
         ConfigDataLoader.LoadAll();
         ConfigHelper.Init();
+        NameManager.InitDataCompleted();
         EventManager.Notify(SCEvent.Loading_InitOk);
     }
 

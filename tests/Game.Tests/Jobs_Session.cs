@@ -93,6 +93,8 @@ public class SessionJobs
         s.Click("UISelectBody/BtnStartGame");
         s.WaitFor("UISelectBody/pre_WeiKaiFang/BG/Label: 名字已被使用");
         s.Click("UISelectBody/pre_WeiKaiFang/BG/BtnQueRen");
+        s.Click("UISelectBody/BtnRundamName"); // a surname and a given name of RandomName, not the fallback 主公N
+        Assert.DoesNotContain("主公", s.Screen);
         GameClient.Type("UISelectBody/NameInput", "Zhao");
         s.Click("UISelectBody/ToggleNv");
         s.Click("UISelectBody/ToggleNan");
@@ -103,6 +105,12 @@ public class SessionJobs
         Assert.DoesNotContain("== UISelectBody", s.Screen);
         var head = s.Server.Received.OfType<UserChangeHead_C2S>().Last();
         Assert.Equal((int)ConfigHelper.GetCommonConfigValue(CommonConfig.XingxiangDefaultNan), head.NewModle);
+        // The female choice sends her own pair, and the two pairs are two different looks.
+        var nan = UserManager.GetUserDefine(head.NewHead, head.NewModle);
+        var nv = UserManager.GetUserDefine((int)ConfigHelper.GetCommonConfigValue(CommonConfig.XingxiangDefaultNvShanE), (int)ConfigHelper.GetCommonConfigValue(CommonConfig.XingxiangDefaultNv));
+        Assert.NotEqual(nv.Head, nan.Head);
+        Assert.NotEqual(nv.Model, nan.Model);
+        Assert.Contains("sprite UIMainHUD/Buttons/BtnJunZhu/JunZhuHead/Head = " + nan.Head + "\n", s.Screen);
         Assert.Equal("Zhao", s.Server.State<UserInfo_S2C>().Name);
         NoErrors();
     }

@@ -30,7 +30,7 @@ public class SocialJobs
         Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains("== UIYouJian"), 20), s.Screen);
         Assert.Equal(new long[] { 1, 2 }, s.Server.Received.OfType<DeleteMail_C2S>().Select(m => m.MailID));
         s.Click("UIMainHUD/Buttons/BtnYouJian");
-        s.WaitFor("提示");
+        s.WaitFor("暫無郵件"); // the no-mail info box says why it does not open
         Assert.Empty(UnityHost.Errors);
     }
 
