@@ -100,7 +100,7 @@ public class CampaignJobs
     [Fact]
     public void J12_J13_J14_WinTheStageAndSeeItsResult()
     {
-        using var s = GameSession.InTown(Player);
+        using var s = GameSession.InTown(Player.Concat(new[] { "UserInfo_S2C.Weiming=1000" }).ToArray()); // 伍長: the training ground it opens at the end unlocks (CanShuConfig 212)
         ToLineup(s);
         s.Click(Heroes + "/Bt");
         s.Click(Heroes + "#2/Bt");

@@ -36,10 +36,11 @@ static class Modes
 
 public class TrainingGroundJobs
 {
+    const string Rank = "UserInfo_S2C.Weiming=1000"; // 伍長, the training ground's unlock rank (CanShuConfig 212)
     [Fact]
     public void RefreshDrawsNewBossesForYuanbao()
     {
-        using var s = GameSession.InTown();
+        using var s = GameSession.InTown(Rank);
         s.Open("BtnLianWuChang", "UILianWuChang");
         s.WaitFor("zhangjieName: 第");
         s.WaitFor("Grid/Child0/bg/bg/Label: 練武場 第");
@@ -56,7 +57,7 @@ public class TrainingGroundJobs
     [InlineData(3, "次數已用完")]
     public void StageFightsUntilItsDailyAttemptsAreUsed(int fought, string shown)
     {
-        using var s = GameSession.InTown("BossFuben.30001=0," + fought, "BossFuben.30004=0," + fought, "Wujiang.381=10", "Wujiang.382=10", "Wujiang.384=10");
+        using var s = GameSession.InTown(Rank, "BossFuben.30001=0," + fought, "BossFuben.30004=0," + fought, "Wujiang.381=10", "Wujiang.382=10", "Wujiang.384=10");
         s.Open("BtnLianWuChang", "UILianWuChang");
         s.Click("UILianWuChang/bg/GuanKa/Grid/Child0/bg/Button");
         s.WaitFor("GuanKaName: 練武場 第");
@@ -74,7 +75,7 @@ public class TrainingGroundJobs
     [Fact]
     public void RefreshWithoutYuanbaoOffersTopUpInstead()
     {
-        using var s = GameSession.InTown("Huobi.10002=5");
+        using var s = GameSession.InTown(Rank, "Huobi.10002=5");
         s.Open("BtnLianWuChang", "UILianWuChang");
         s.Click("UILianWuChang/bg/BtnShuaXin");
         s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
@@ -85,10 +86,11 @@ public class TrainingGroundJobs
 
 public class BiographyJobs
 {
+    const string Rank = "UserInfo_S2C.Weiming=3000"; // 什長, the biographies' unlock rank (CanShuConfig 222)
     [Fact]
     public void HeroStageFightsThroughBattleRequest()
     {
-        using var s = GameSession.InTown("Wujiang.381=10", "Wujiang.382=10", "Wujiang.383=10");
+        using var s = GameSession.InTown(Rank, "Wujiang.381=10", "Wujiang.382=10", "Wujiang.383=10");
         s.Open("BtnLieZhuan", "UILieZhuan");
         s.WaitFor("times: 3/3");
         s.Click("UILieZhuan/bg/GuanKa/Scroll View/Grid/pre_WJliezhuan(Clone)/Button");
@@ -120,7 +122,7 @@ public class BiographyJobs
     [InlineData("LiezhuanFuben.270003=3;UserInfo2_S2C.LiezhuanTodayCount=3", 1, "今日次數已用完")]
     public void StagesAreGatedByRankOrVipAndTheDailyLimit(string seed, int stage, string refusal)
     {
-        using var s = GameSession.InTown(seed.Split(';'));
+        using var s = GameSession.InTown((seed + ";" + Rank).Split(';'));
         s.Open("BtnLieZhuan", "UILieZhuan");
         s.Click("UILieZhuan/bg/ZhangJie/BtnLeft");
         s.Click("UILieZhuan/bg/GuanKa/Scroll View/Grid/pre_WJliezhuan(Clone)/Button");
@@ -133,10 +135,11 @@ public class BiographyJobs
 
 public class HeroChallengeJobs
 {
+    const string Rank = "UserInfo_S2C.Weiming=1000"; // 伍長, the hero challenge's unlock rank (CanShuConfig 1102)
     [Fact]
     public void UsedUpChapterIsResetForYuanbao()
     {
-        using var s = GameSession.InTown("Sanzudingli.31=3");
+        using var s = GameSession.InTown(Rank, "Sanzudingli.31=3");
         s.Open("BtnSanZuDingLi", "UISanzuDingli");
         s.WaitFor("zhangjieName: 魏國試煉");
         s.WaitFor("Label: 三足鼎立 第3關");
@@ -152,7 +155,7 @@ public class HeroChallengeJobs
     [Fact]
     public void StageFightsThroughBattleRequest()
     {
-        using var s = GameSession.InTown("Wujiang.382=10", "Wujiang.383=10", "Wujiang.384=10");
+        using var s = GameSession.InTown(Rank, "Wujiang.382=10", "Wujiang.383=10", "Wujiang.384=10");
         s.Open("BtnSanZuDingLi", "UISanzuDingli");
         s.Click("UISanzuDingli/bg/GuanKa/Scroll View/Grid/pre_guanka_sanzu(Clone)");
         s.WaitFor("GuanKaName: 三足鼎立 第1關");
@@ -165,10 +168,11 @@ public class HeroChallengeJobs
 
 public class ExpeditionJobs
 {
+    const string Rank = "UserInfo_S2C.Weiming=6000"; // 屯長, the expedition's unlock rank (CanShuConfig 221)
     [Fact]
     public void NextPassFightsTheRivalsTeam()
     {
-        using var s = GameSession.InTown("UserInfo2_S2C.GuoguanZhanjiangID=2", "Other.p2=Rival|30|0|1000", "Wujiang.381=10", "Wujiang.382=10", "Wujiang.384=10");
+        using var s = GameSession.InTown(Rank, "UserInfo2_S2C.GuoguanZhanjiangID=2", "Other.p2=Rival|30|0|1000", "Wujiang.381=10", "Wujiang.382=10", "Wujiang.384=10");
         s.Open("BtnGuoGuanZhanJiang", "UIGuoGuanZhanJiang");
         s.WaitFor("Item002/bg/bg/Label: 過關斬將 第3關");
         s.Click("UIGuoGuanZhanJiang/GuanKa/BG1/ScrollView/GuankaItems/Item002");
@@ -184,7 +188,7 @@ public class ExpeditionJobs
     [InlineData(0, "暫無可重置的進度")]
     public void ResetStartsThePathAgainOnceItHasBegun(int passed, string shown)
     {
-        using var s = GameSession.InTown("UserInfo2_S2C.GuoguanZhanjiangID=" + passed);
+        using var s = GameSession.InTown(Rank, "UserInfo2_S2C.GuoguanZhanjiangID=" + passed);
         s.Open("BtnGuoGuanZhanJiang", "UIGuoGuanZhanJiang");
         s.WaitFor("cishu: 0/1");
         s.Click("UIGuoGuanZhanJiang/GuanKa/BtnChongZhi");
@@ -201,10 +205,11 @@ public class ExpeditionJobs
 
 public class TrialTowerJobs
 {
+    const string Rank = "UserInfo_S2C.Weiming=6000"; // 屯長, the trial tower's unlock rank (CanShuConfig 223)
     [Fact]
     public void PickedDifficultyFightsTheCurrentFloor()
     {
-        using var s = GameSession.InTown("Wujiang.381=10", "Wujiang.382=10", "Wujiang.384=10");
+        using var s = GameSession.InTown(Rank, "Wujiang.381=10", "Wujiang.382=10", "Wujiang.384=10");
         s.Open("BtnShiLianZhiTa", "UITa");
         s.WaitFor("CondInfo: 至少一名武將存活");
         s.Click("UITa/bg/Position/Item000/BtnBG");
@@ -220,7 +225,7 @@ public class TrialTowerJobs
     [InlineData(2, "星星不足")]
     public void BuffCostsStarsAndIsRefusedWithoutThem(int item, string shown)
     {
-        using var s = GameSession.InTown("LadderFuben.600001=3", "LadderBuffBuy=1,2,3");
+        using var s = GameSession.InTown(Rank, "LadderFuben.600001=3", "LadderBuffBuy=1,2,3");
         s.Open("BtnShiLianZhiTa", "UITa");
         s.WaitFor("buff2: 生命提升");
         s.Click("pre_BuyBuff(Clone)/Item" + item + "/BtnGouMai" + item);

@@ -53,7 +53,7 @@ public class PlunderJobs
     [Fact]
     public void PlunderFightIsReportedAndCostsStamina()
     {
-        using var s = GameSession.InTown("Wujiang.381=10", "Wujiang.382=10", "Wujiang.383=10");
+        using var s = GameSession.InTown("UserInfo_S2C.Weiming=3000", "Wujiang.381=10", "Wujiang.382=10", "Wujiang.383=10"); // 什長, the plunder's unlock rank (CanShuConfig 216)
         s.Click("UIMainHUD/Buttons/BtnLueDuo");
         s.WaitFor(Targets + "Target000/Name: ");
         s.Click(Targets + "Target000/BtnTiaoZhan");
@@ -79,7 +79,7 @@ public class PlunderJobs
     [Fact]
     public void RaidBeyondFreeCountNeedsStamina()
     {
-        using var s = GameSession.InTown("UserInfo2_S2C.LueduoCount=5", "UserInfo2_S2C.Xingdongli=3");
+        using var s = GameSession.InTown("UserInfo_S2C.Weiming=3000", "UserInfo2_S2C.LueduoCount=5", "UserInfo2_S2C.Xingdongli=3"); // 什長: plunder unlocks (CanShuConfig 216)
         s.Click("UIMainHUD/Buttons/BtnLueDuo");
         s.WaitFor(Targets + "Target000/Name: ");
         Assert.Contains("UILueDuo/BG/JJC/bg3/Label: 免費掠奪：0/5", s.Screen);
@@ -98,7 +98,7 @@ public class ArenaJobs
 
     static GameSession OpenArena(params string[] seed)
     {
-        var s = GameSession.InTown(new[] { "Wujiang.381=10", "Wujiang.382=10", "Wujiang.383=10" }.Concat(seed).ToArray());
+        var s = GameSession.InTown(new[] { "UserInfo_S2C.Weiming=3000", "Wujiang.381=10", "Wujiang.382=10", "Wujiang.383=10" }.Concat(seed).ToArray()); // 什長, the arena's unlock rank (CanShuConfig 213)
         s.Click("UIMainHUD/Buttons/BtnJJC");
         s.WaitFor(Jjc + "wanjia/PlayerGrid/Target000/Name: ");
         return s;

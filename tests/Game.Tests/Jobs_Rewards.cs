@@ -86,7 +86,7 @@ public class RewardJobs
     [Fact]
     public void J35_ClaimsAFinishedAchievementAndItsNextStageFollows()
     {
-        using var s = GameSession.InTown("Task.200001=1,5", "Task.200002=1,1");
+        using var s = GameSession.InTown("UserInfo_S2C.Weiming=1000", "Task.200001=1,5", "Task.200002=1,1"); // 伍長, the daily tasks' unlock rank (CanShuConfig 214)
         s.Click("UIMainHUD/Buttons/BtnRenWu");
         s.WaitFor(TaskRow + "/bg2/info: 累計通關副本5次");
         s.Click(TaskRow);

@@ -166,6 +166,8 @@ public class SessionJobs
         Assert.DoesNotContain("BtnWaiZhuan/TC/", screen);
         s.Click("UIMainHUD/Buttons/BtnWaiZhuan");
         Assert.Contains("button UIMainHUD/Buttons/BtnWaiZhuan/TC/BtnLieZhuan", s.Screen);
+        s.Click("UIMainHUD/Buttons/BtnWaiZhuan/TC/BtnLieZhuan"); // rank 2 is below the biographies' unlock rank 3 (CanShuConfig 222)
+        s.WaitFor("爵位達到3開啟");
         Assert.Contains("label UIMainHUD/Buttons/BtnJunZhu/Name: Liu Bei", screen);
         Assert.Contains("label UIMainHUD/Buttons/BtnJunZhu/WeiMing/Label: 伍長", screen);
         Assert.Contains("label UIMainHUD/Buttons/BtnJunZhu/BtnVIP/Label: 1", screen);

@@ -112,7 +112,7 @@ public class SocialJobs
     [Fact]
     public void J32_AddsAPlayerGivesAndCollectsStaminaAndDeletesHim()
     {
-        using var s = GameSession.InTown("Other.2=Bob|10|1|500|4330");
+        using var s = GameSession.InTown("UserInfo_S2C.Weiming=1000", "Other.2=Bob|10|1|500|4330"); // 伍長, the friends' unlock rank (CanShuConfig 215)
         s.Click("UIMainHUD/Buttons/BtnHaoYou");
         s.WaitFor("/name: Bob");
         Assert.Contains("/login: 3" + NameManager.FindNameById(10000294), s.Screen); // Bob was last seen three days ago
@@ -145,7 +145,7 @@ public class SocialJobs
     [Fact]
     public void J32_SparsWithAFriend()
     {
-        using var s = GameSession.InTown("Other.2=Bob|10|1|500", "Wujiang.381=10", "Wujiang.382=10", "Wujiang.383=10");
+        using var s = GameSession.InTown("UserInfo_S2C.Weiming=1000", "Other.2=Bob|10|1|500", "Wujiang.381=10", "Wujiang.382=10", "Wujiang.383=10"); // 伍長: friends unlock (CanShuConfig 215)
         s.Click("UIMainHUD/Buttons/BtnHaoYou");
         s.WaitFor("/name: Bob");
         Assert.True(GameClient.Type("UIHaoYou/FriendAdd/Input", "2"));

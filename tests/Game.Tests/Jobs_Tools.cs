@@ -281,7 +281,7 @@ public class ToolsJobs
     [Fact]
     public void J63_TheArenaFightIsComputedOffScreenAndALossLeadsToBecomeStronger()
     {
-        using var s = GameSession.InTown("Wujiang.382=10", "Wujiang.383=1", "Wujiang.384=1", "Huobi.10012=10");
+        using var s = GameSession.InTown("UserInfo_S2C.Weiming=3000", "Wujiang.382=10", "Wujiang.383=1", "Wujiang.384=1", "Huobi.10012=10"); // 什長, the arena's unlock rank (CanShuConfig 213)
         s.Click("UIMainHUD/Buttons/BtnJJC");
         s.WaitFor("UIJJC/BG/JJC/wanjia/PlayerGrid/Target000/Name: ");
         s.Click("UIJJC/BG/JJC/wanjia/PlayerGrid/Target000/BtnTiaoZhan");

@@ -52,7 +52,7 @@ public class TownJobs
     [Fact]
     public void J08_OtherPlayersInTownOfferFriendAndGuildInviteAndLeave()
     {
-        using var s = GameSession.InTown("GuildInfo.GuildId=9", "GuildInfo.GuildName=Shu", "Other.bot1=Bot One|300|0|2000", "Other.bot2=Bot Two|150|0|1200");
+        using var s = GameSession.InTown("UserInfo_S2C.Weiming=1000", "GuildInfo.GuildId=9", "GuildInfo.GuildName=Shu", "Other.bot1=Bot One|300|0|2000", "Other.bot2=Bot Two|150|0|1200"); // 伍長, the friends' unlock rank (CanShuConfig 215)
         s.WaitFor("label NameManager/Bot Two/"); // shown on entering town, before any walk
         var bot = PlayerPawnManager.FindOtherPlayer("bot1");
         // A long press shows the player's card; the click that follows the release does nothing more.
