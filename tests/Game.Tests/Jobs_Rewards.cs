@@ -93,7 +93,7 @@ public class RewardJobs
         s.WaitFor("YuanBao/number: 120");
         s.WaitFor("累計通關副本10次");
         Assert.Equal(200001, s.Server.Received.OfType<GetTaskReward_C2S>().Single().ID);
-        Assert.Equal(11, s.Server.State<UserInfo_S2C>().Weiming);
+        Assert.Equal(1010, s.Server.State<UserInfo_S2C>().Weiming); // the seeded 1000 and the reward's 10
         s.Click("UIRenWu/BG/BtnRiChang");
         s.Click("UIRenWu/BG/BtnChengjiu");
         Assert.Contains("toggle UIRenWu/BG/BtnRiChang [off]", s.Screen);
