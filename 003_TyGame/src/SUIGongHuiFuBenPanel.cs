@@ -350,7 +350,7 @@ public class SUIGongHuiFuBenPanel : SUIPanelMobile {
 		var currenthp = GuildManager.GetGuildFubenMonstersCurrentHP(_curSelectGuildFuben.GuildFubenConfig.ID);
 		if (currenthp <= 0)
 		{
-			SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70077));
+			SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70511));
 			return false;
 		}
 

@@ -86,14 +86,14 @@ public class RewardJobs
     [Fact]
     public void J35_ClaimsAFinishedAchievementAndItsNextStageFollows()
     {
-        using var s = GameSession.InTown("Task.200001=1,5", "Task.200002=1,1");
+        using var s = GameSession.InTown("UserInfo_S2C.Weiming=1000", "Task.200001=1,5", "Task.200002=1,1"); // 伍長, the daily tasks' unlock rank (CanShuConfig 214)
         s.Click("UIMainHUD/Buttons/BtnRenWu");
         s.WaitFor(TaskRow + "/bg2/info: 累計通關副本5次");
         s.Click(TaskRow);
         s.WaitFor("YuanBao/number: 120");
         s.WaitFor("累計通關副本10次");
         Assert.Equal(200001, s.Server.Received.OfType<GetTaskReward_C2S>().Single().ID);
-        Assert.Equal(11, s.Server.State<UserInfo_S2C>().Weiming);
+        Assert.Equal(1010, s.Server.State<UserInfo_S2C>().Weiming); // the seeded 1000 and the reward's 10
         s.Click("UIRenWu/BG/BtnRiChang");
         s.Click("UIRenWu/BG/BtnChengjiu");
         Assert.Contains("toggle UIRenWu/BG/BtnRiChang [off]", s.Screen);

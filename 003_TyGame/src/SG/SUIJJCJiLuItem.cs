@@ -86,7 +86,7 @@ namespace SG
         
 
 
-            LbIsAttack.text = jiLuInfo.Jilu.IsAttack ? NameManager.FindNameById(100000479) : NameManager.FindNameById(11000011);
+            LbIsAttack.text = jiLuInfo.Jilu.IsAttack ? NameManager.FindNameById(11000012) : NameManager.FindNameById(11000011);
             LbJifen.text = string.Empty;
             int juewei = UserManager.GetJuewei(jiLuInfo.TargetUserInfo.Weiming).Juewei;
             LbJueWei.text = NameManager.FindNameById(juewei);
