@@ -120,7 +120,8 @@ namespace GameServer
             On<RequestGuildInfo_C2S>((s, m) =>
             {
                 if (Guild.GuildId == 0) return;
-                SendGuild(s);
+                // The members are pushed at login and on each change only: a plain member's hall closes on any member push (SUIGuildPanel).
+                s.Send(new InitGuildInfo_S2C { GuildInfo = Guild });
                 s.Send(new GuildPrayInfos_S2C { GuildPrayInfos = Prays });
                 s.Send(new GuildLog_S2C { GuildLogs = GuildLogs });
                 s.Send(new GuildExpReward_S2C { Rewards = expRewards });

@@ -39,6 +39,8 @@ public class GuildJobs
         s.WaitFor("mian/part1/GHName: Qunxiong");
         Assert.DoesNotContain("BtnGHGuanLi", s.Screen); // a plain member has no management button
         Assert.DoesNotContain("UIGongHui/TC_", s.Screen); // nor any of the hall's overlays open
+        GameClient.Wait(1);
+        Assert.Contains("mian/part1/GHName: Qunxiong", s.Screen); // the hall stays open once the guild's answers are in
         NoErrors(s);
     }
 
