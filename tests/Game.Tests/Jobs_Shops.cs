@@ -149,6 +149,7 @@ public class TavernJob
         string Slot(int price) => s.Screen.Split('\n').First(l => l.EndsWith("/YuanBao/Number: " + price)).Split(' ')[3].Replace("/YuanBao/Number:", "");
         Assert.Contains("button " + Slot(1002) + "/BtnZhaoMu [disabled]", s.Screen);
         string slot = Slot(1001);
+        Assert.Contains(slot + "/ZhanDouLi: 10", s.Screen); // the card reads 383's aptitude (PawnInfoConfig.WuJiangZiZhi)
         s.Click(slot + "/BtnZhaoMu");
         s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
         s.WaitFor("button " + slot + "/BtnZhaoMu [disabled]");
