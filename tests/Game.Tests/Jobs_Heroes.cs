@@ -117,6 +117,7 @@ public class HeroJobs
     {
         using var s = Auras();
         Assert.Contains("BtnShengJi/tongqian: 100", s.Screen);
+        Assert.Contains(": 攻擊光環\n", s.Screen); // the halo reads its name (GuanghuanConfig.Name)
         s.Click("UIGuangHuan/bg/part3/BtnShengJi");
         s.WaitFor("UIGuangHuan/bg/part3/WeiZhiDengJi: Lv.2");
         Assert.Equal(381, s.Server.Received.OfType<ZhenfaLevelUp_C2S>().Single().WuJiangID);
