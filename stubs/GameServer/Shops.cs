@@ -50,7 +50,7 @@ namespace GameServer
             else GiveItem(s, g.TemplateID, g.Count, g.Quality, g.Level);
         }
 
-        static readonly Dictionary<int, string> PriceColumn = new Dictionary<int, string> { { 10001, "TongqianPrice" }, { 10002, "YuanbaoPrice" }, { 10004, "ZizhongPrice" }, { 10006, "RongyuPrice" }, { 10007, "GongxianPrice" }, { 10008, "GongxunPrice" }, { 10011, "ShengwangPrice" } };
+        static readonly Dictionary<int, string> PriceColumn = new Dictionary<int, string> { { 10001, "TongqianPrice" }, { 10002, "YuanbaoPrice" }, { 10004, "ZizhongPrice" }, { 10006, "RongyuPrice" }, { 10007, "GongxianPrice" }, { 10008, "GongxunPrice" }, { 10013, "ShengwangPrice" } };
 
         void RollShop(ShopType type)
         {
