@@ -92,7 +92,10 @@ public enum HuodongType
 		HDT_JiangHuUrgent = 206,
 		HDT_YingXiongGlory = 207,
 		HuodongType_HuoDongZhongXin = 208,
-		ShuangBeiFanLi = 209,
+		/// <summary>
+		/// The activity panel's name for the flash sale (限时限量, type 12): one activity under two names.
+		/// </summary>
+		ShuangBeiFanLi = XianshiXianliang,
 		XinchangjingChongzhi = 201,
 		YouXiJingCai = 211,
 	}

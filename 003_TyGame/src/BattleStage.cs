@@ -579,7 +579,7 @@ public class BattleStage
         }
         else
         {
-            if (PawnManager.MainPlayer.m_FightType == EFightType.FuBen && PawnManager.MainPlayer.FubenManager.SelectFuben.ID <= PawnManager.MainPlayer.FubenManager.MaxFuben.ID)
+            if (PawnManager.MainPlayer.m_FightType == EFightType.FuBen && PawnManager.MainPlayer.FubenManager.MaxFuben != null && PawnManager.MainPlayer.FubenManager.SelectFuben.ID <= PawnManager.MainPlayer.FubenManager.MaxFuben.ID)
             {
                 return false;
             }

@@ -74,7 +74,7 @@ public class SUIGongGaoSprite : SGMonoBehaviour
         // The data request starts only while SUIGongGaoPanel.Started is false.
         if (!SUIGongGaoPanel.Started)
         {
-            StartCoroutine(Globals.RequestGongGaoData());
+            Globals.Instance.StartCoroutine(Globals.RequestGongGaoData());
         }
     }
     void OnDestroy()

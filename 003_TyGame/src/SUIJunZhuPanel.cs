@@ -183,7 +183,7 @@ public class SUIJunZhuPanel : SUIPanelMobile
     {
         base.Start();
         // Subscribed in Start and removed in OnDestroy, so the panel never outlives its handlers.
-        EventManager.Subscribe(SCEvent.User_Head, HandleUpdateUserHead);
+        EventManager.Subscribe(SCEvent.User_ModelInfo, HandleUpdateUserHead);
         UserChangeResult_S2C.Received += HandleChangeUserName;
         // Same one-shot pattern as IsUseGengmingka: open the VIP panel once, then reset the flag.
         if (IsShowVip)
@@ -195,7 +195,7 @@ public class SUIJunZhuPanel : SUIPanelMobile
 
     protected override void OnDestroy()
     {
-        EventManager.UnSubscribe(SCEvent.User_Head, HandleUpdateUserHead);
+        EventManager.UnSubscribe(SCEvent.User_ModelInfo, HandleUpdateUserHead);
         UserChangeResult_S2C.Received -= HandleChangeUserName;
 
         UIButton_BtnVIPLevel.Clicked -= BtnShowVipClick;

@@ -388,7 +388,7 @@ public class SUIMainHUDPanel : SUIPanelMobile
         EventManager.Subscribe(SCEvent.User_VIP, UpdatePlayerVip);
         EventManager.Subscribe(SCEvent.User_Weiming, UpdatePlayerWeiming);
         EventManager.Subscribe(SCEvent.User_Xingdongli, UpdatePlayerXingdongli);
-        EventManager.Subscribe(SCEvent.User_Head, UpdatePlayerHead);
+        EventManager.Subscribe(SCEvent.User_ModelInfo, UpdatePlayerHead);
 
         EventManager.Subscribe(SCEvent.YeKa_MainHUDUpdate, UPdateYueKaCheck);
         EventManager.Subscribe(SCEvent.Huodong_LeiJiChongZhi, RefreshLeiJiChongZhiUI);
@@ -571,7 +571,7 @@ public class SUIMainHUDPanel : SUIPanelMobile
         EventManager.UnSubscribe(SCEvent.User_VIP, UpdatePlayerVip);
         EventManager.UnSubscribe(SCEvent.User_Weiming, UpdatePlayerWeiming);
         EventManager.UnSubscribe(SCEvent.User_Xingdongli, UpdatePlayerXingdongli);
-        EventManager.UnSubscribe(SCEvent.User_Head, UpdatePlayerHead);
+        EventManager.UnSubscribe(SCEvent.User_ModelInfo, UpdatePlayerHead);
         EventManager.UnSubscribe(SCEvent.YeKa_MainHUDUpdate, UPdateYueKaCheck);
         EventManager.UnSubscribe(SCEvent.Huodong_LeiJiChongZhi, RefreshLeiJiChongZhiUI);
         EventManager.UnSubscribe(SCEvent.Task_Change, UpdateButtonsStatus);

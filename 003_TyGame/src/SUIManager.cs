@@ -18,6 +18,10 @@ public class SUIManager : SGMonoBehaviour
     public const string PanelBundle = "Pre_UI";
 
     private readonly Dictionary<Type, SUIPanelMobile> m_panels = new Dictionary<Type, SUIPanelMobile>();
+    // The panel a ShowUIPanel opened and its frame: it opens at once here, so a CloseAllPanelButMainHUD in the
+    // same frame (a go-to opens the panel, then closes the others) leaves it, as it would while it is still opening.
+    SUIPanelMobile m_opened;
+    int m_openedFrame = -1;
     public GameObject GUICamera { get; private set; }
     public GameObject UIHighLight { get; private set; }
 
@@ -75,9 +79,12 @@ public class SUIManager : SGMonoBehaviour
         {
             panel.TakeParent();
             panel.ShowPanel();
-            return panel;
         }
-        return CreatePanel(type, PanelAttribute.GetPanelName(type), true);
+        else
+            panel = CreatePanel(type, PanelAttribute.GetPanelName(type), true);
+        m_opened = panel;
+        m_openedFrame = Time.frameCount;
+        return panel;
     }
 
     public T ShowUIPanel<T>() where T : SUIPanelMobile
@@ -105,11 +112,13 @@ public class SUIManager : SGMonoBehaviour
             go.transform.parent = transform;
             go.transform.localPosition = Vector3.zero;
             go.transform.localScale = Vector3.one;
+            // Shown before the panel wakes, as a prefab's panel wakes at Instantiate: a panel that hides itself in
+            // its Awake (the hero-get popup until its reveal) stays hidden.
+            if (active)
+                go.SetActive(true);
             var panel = (SUIPanelMobile)(go.GetComponent(type) ?? go.AddComponent(type));
             m_panels[type] = panel;
             panel.TakeParent();
-            if (active)
-                go.SetActive(true);
             panel.LoadingFinished(this);
             return panel;
         }
@@ -159,7 +168,8 @@ public class SUIManager : SGMonoBehaviour
     public void CloseAllPanelButMainHUD()
     {
         foreach (var panel in m_panels.Values.ToList())
-            if (panel != null && !(panel is SUIMainHUDPanel) && !(panel is SUIBattleHUDPanel) && panel.CanDestroy)
+            if (panel != null && !(panel is SUIMainHUDPanel) && !(panel is SUIBattleHUDPanel) && panel.CanDestroy
+                && !(panel == m_opened && m_openedFrame == Time.frameCount))
                 panel.ClosePanel();
     }
 

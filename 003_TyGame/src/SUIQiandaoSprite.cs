@@ -363,8 +363,13 @@ public class SUIQiandaoSprite : SGMonoBehaviour
 
     void CreateQianDaoItems()
     {
-        // Rows are only ever added, never destroyed. Only indices beyond the current child count
-        // get a new row, and rows past ShowCount are hidden instead.
+        // Only indices beyond the current child count get a new row. Rows past ShowCount are left from
+        // another tab and are destroyed, since every row answers every tab's claim events.
+        for (int i = _gridJiangli.transform.childCount - 1; i >= ShowCount; i--)
+        {
+            DestroyImmediate(_gridJiangli.transform.GetChild(i).gameObject);
+            ListQianDaoItems.RemoveAt(i);
+        }
         for (int i = _gridJiangli.transform.childCount; i < ShowCount; i++)
         {
             // Row names use the 1-based index.

@@ -179,6 +179,9 @@ public partial class SUIWuJiangPanel : SUIPanelMobile
         string desc;
         if (!EquipLevelUpHelper.CheckEquipLevelupCondition(_pawn.Pawn, _weizhi, out desc))
         {
+            // A coin or fragment shortage comes back without text: the table's text for it (10000234 / 10000233).
+            if (string.IsNullOrEmpty(desc))
+                desc = NameManager.FindNameById(EquipLevelUpHelper.CheckEquipLevelUpMoney(_pawn.Pawn, _weizhi, out desc) ? 10000233 : 10000234);
             SUIMessageBox.ShowSUIToolTipFloatingUp(desc, SUIAnchorType.Center, null);
             return;
         }

@@ -104,12 +104,13 @@ namespace UnityEngine
         {
             if (!hasPath || isStopped) { velocity = Vector3.zero; return; }
             Vector3 pos = transform.position, d = destination - pos;
-            Vector3 next = Vector3.MoveTowards(pos, destination, speed * dt);
+            // the agent stops stoppingDistance short of the destination
+            Vector3 next = Vector3.MoveTowards(pos, destination, Math.Max(0, Math.Min(speed * dt, d.magnitude - stoppingDistance)));
             velocity = dt > 0 ? (next - pos) / dt : Vector3.zero;
             if (updateRotation && new Vector3(d.x, 0, d.z).sqrMagnitude > 1e-6f) transform.rotation = Quaternion.LookRotation(new Vector3(d.x, 0, d.z));
             if (updatePosition) transform.position = next;
             remainingDistance = Vector3.Distance(next, destination);
-            if (remainingDistance <= 1e-4f) { remainingDistance = 0; hasPath = false; velocity = Vector3.zero; }
+            if (remainingDistance <= stoppingDistance + 1e-4f) { remainingDistance = 0; hasPath = false; velocity = Vector3.zero; }
         }
     }
 

@@ -124,6 +124,9 @@ public class RewardJobs
         s.WaitFor(TaskRow + "/LabelNum: 1/5");
         s.Click(TaskRow + "/BtnGoTo");
         Assert.True(UnityHost.RunUntil(() => SUIFubenPanel.TiaoZhuanFuben?.ID == 10004, 5));
+        s.WaitFor("== UIFuben");
+        Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains("== UIRenWu"), 5), s.Screen); // the go-to closes the others
+        Assert.Contains("== UIFuben", s.Screen);
         Assert.DoesNotContain("== UIChouJiang", s.Screen);
         Assert.Empty(UnityHost.Errors);
     }

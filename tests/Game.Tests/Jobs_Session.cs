@@ -125,13 +125,13 @@ public class SessionJobs
         using var s = AtLogin("UserInfo_S2C.Name=Hero", "Notice=Server upkeep at noon.", "GongGao.1=2|Drops|Double drops|All week|Stages drop twice|Daily", "Banner.1=Double drops tonight.");
         const string text = "label TC_GongGao(Clone)/BG/BGXiTong/Scroll View/XiTongText: Server upkeep at noon.";
         s.WaitFor(text);
-        // The activity notices and their pictures load while the login notice shows.
-        Assert.True(UnityEngine.UnityHost.RunUntil(() => SUIGongGaoPanel.IconDataList.Count == 1, 10));
         s.Click("TC_GongGao(Clone)/BG/BtnHuoDongGongGao");
         Assert.Contains("toggle TC_GongGao(Clone)/BG/BtnXiTongGongGao [off]", s.Screen);
         s.Click("TC_GongGao(Clone)/BG/BtnQueRen");
         GameClient.Wait(0.2f);
         Assert.DoesNotContain("TC_GongGao", s.Screen);
+        // The activity notices and their pictures load even when the login notice is closed as soon as it shows.
+        Assert.True(UnityEngine.UnityHost.RunUntil(() => SUIGongGaoPanel.IconDataList.Count == 1, 10));
         s.Click(Quick);
         // The activity notices open on the first HUD: a tab per notice, its text on a click.
         s.WaitFor("UIGongGao/bg/ScrollView/Grid/Item000/bg/info: Drops");

@@ -30,6 +30,9 @@ public class LotteryJob
         s.WaitFor("== UIChouJiang");
         UnityHost.Errors.Clear();
         s.Click(Gold + "BtnKaiQi1");
+        Assert.True(UnityHost.RunUntil(() => s.Server.Heroes.Any(), 5));
+        GameClient.Wait(0.5f);
+        Assert.DoesNotContain("== UIHuoDeWuJiang", s.Screen); // hidden until the draw reveals the hero
         s.WaitFor("== UIHuoDeWuJiang");
         Assert.Contains(new[] { 381, 382, 383, 384 }, id => id == s.Server.Heroes.Single().ID);
         s.Click("UIHuoDeWuJiang/BG/BtnQueRen");

@@ -46,7 +46,7 @@ public class TownJobs
         var npc = PawnManager.Instance.FindNPC(fuc);
         Assert.True(GameClient.Click(model));
         s.WaitFor(shown, 10);
-        Assert.True(Vector3.Distance(PawnManager.MainPlayer.transform.position, npc.transform.position) < 2);
+        Assert.InRange(Vector3.Distance(PawnManager.MainPlayer.transform.position, npc.transform.position), 0.5f, 2f); // stops short of the NPC
     }
 
     [Fact]
