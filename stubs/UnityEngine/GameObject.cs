@@ -74,7 +74,8 @@ namespace UnityEngine
             if (!isAsset) // the prefab's references to other art are blank placeholders too
                 foreach (var f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
                     if ((f.IsPublic || f.IsDefined(typeof(SerializeField), true)) && f.GetValue(c) == null && !f.FieldType.IsAbstract
-                        && (f.FieldType == typeof(GameObject) || (typeof(Component).IsAssignableFrom(f.FieldType) && f.FieldType != typeof(Transform))))
+                        && (f.FieldType == typeof(GameObject) || (typeof(Component).IsAssignableFrom(f.FieldType) && f.FieldType != typeof(Transform)))
+                        && !(typeof(MonoBehaviour).IsAssignableFrom(f.FieldType) && f.FieldType.Assembly == t.Assembly)) // the game's own scripts are not art
                     {
                         var art = Engine.MakeRoot(f.Name, true);
                         f.SetValue(c, f.FieldType == typeof(GameObject) ? (object)art : art.GetComponent(f.FieldType));
