@@ -57,7 +57,7 @@ public class LordProfileJob
     [Fact]
     public void RenameFromTheHudHeadAndATakenNameIsRefused()
     {
-        using var s = GameSession.InTown("Item.22001=2");
+        using var s = GameSession.InTown("Item.22001=2", "Wujiang.101=10");
         s.Click("UIMainHUD/Buttons/BtnJunZhu");
         s.WaitFor("UIJunZhu/BG/NiCheng: Hero");
         Assert.DoesNotContain("TC_ChengHao", s.Screen); // the titles list opens from its button
@@ -72,6 +72,11 @@ public class LordProfileJob
         Rename(s, "Taken");
         s.WaitFor(NameManager.FindNameById(10000108));
         Assert.Contains("UIJunZhu/BG/NiCheng: NewLord", s.Screen);
+        // A new look (an owned hero's portrait) shows on the profile and the HUD.
+        s.Click("UIJunZhu/BG/Buttons/BtnGengHuanXingXiang");
+        s.Click("UIJunZhu/BG/JunZhuHeadView/BG/Scroll View/ItemGrid/pre_JunZhuTouXiang(Clone)");
+        s.WaitFor("UIMainHUD/Buttons/BtnJunZhu/JunZhuHead/Head = head_101");
+        Assert.Contains("UIJunZhu/BG/JunZhuTouXiangBG/JunZhuTouXiang = head_101", s.Screen);
         Assert.Empty(UnityHost.Errors);
     }
 }
