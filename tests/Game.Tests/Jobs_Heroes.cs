@@ -66,6 +66,19 @@ public class HeroJobs
         Assert.Equal(800, s.Server.Money(10002));
     }
 
+    [Fact]
+    public void J17_GearComposeShortOfFragmentsRefuses()
+    {
+        using var s = Roster("Item.20001=2"); // the empty weapon slot's 51001 needs 5 of fragment 20001
+        s.Click(Owned);
+        s.WaitFor("shuxing/Level: 10");
+        s.Click("UIWuJiang/BG/BaoWuBtn/Btn0");
+        s.WaitFor("item2/LabelPieceHave: 擁有碎片：2");
+        s.Click("UIWuJiang/BG/TC_ItemInfo/item2/BtnShengJi");
+        s.WaitFor("碎片不足");
+        Assert.Empty(s.Server.Received.OfType<ZhuangbeiHecheng_C2S>());
+    }
+
     static GameSession WarFlags(string stones)
     {
         var s = GameSession.InTown(Player.Concat(new[] { "Huobi.11001=" + stones }).ToArray());
