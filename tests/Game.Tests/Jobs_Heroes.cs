@@ -51,9 +51,9 @@ public class HeroJobs
         s.Click(Owned);
         s.WaitFor("shuxing/Level: 10");
         s.Click("UIWuJiang/BG/WJ/BtnShengJi");
-        s.WaitFor("TC_JingYanDan/bg/Level: 11");
+        s.WaitFor("TC_JingYanDan/bg/Level: 13"); // the level the 40 pills held reach
         // Holding the up arrow raises the target level every 0.15 s; the release clicks it once more.
-        Assert.True(GameClient.Press("UIWuJiang/BG/TC_JingYanDan/bg/Level/BtnUp", 0.5f));
+        Assert.True(GameClient.Press("UIWuJiang/BG/TC_JingYanDan/bg/Level/BtnUp", 0.2f));
         s.WaitFor("TC_JingYanDan/bg/Level: 15");
         s.Click("UIWuJiang/BG/TC_JingYanDan/bg/BtnQueRen");
         s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
