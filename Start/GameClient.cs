@@ -64,7 +64,7 @@ public static class GameClient
 
     public static bool Click(string path)
     {
-        UnityHost.RunFrames(1); // a touch lands in a later frame than the screen it hits, after Unity started the scripts shown meanwhile
+        UnityHost.StartNewScripts(); // a touch lands in a later frame than the screen it hits, after Unity started the scripts shown meanwhile
         var go = Find(path);
         return go != null && UICamera.Click(go);
     }
@@ -72,7 +72,7 @@ public static class GameClient
     // A touch held for the given time, then released (NGUI then clicks).
     public static bool Press(string path, float seconds)
     {
-        UnityHost.RunFrames(1);
+        UnityHost.StartNewScripts();
         var go = Find(path);
         if (go == null || !UICamera.Press(go, true)) return false;
         Wait(seconds);

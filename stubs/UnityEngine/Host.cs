@@ -28,6 +28,7 @@ namespace UnityEngine
         public static bool PlaceholderScene { get => Engine.placeholderScene; set => Engine.placeholderScene = value; }
 
         public static void Stop() => Engine.stopped = true;
+        public static void StartNewScripts() => Engine.StartNew();
         public static void RunFrames(int n) { for (int i = 0; i < n && !Engine.stopped; i++) Engine.Frame(); }
         public static bool RunUntil(Func<bool> cond, float timeoutSeconds)
         {
@@ -212,6 +213,13 @@ namespace UnityEngine
             objects.Remove(g);
         }
 
+        // Unity calls Start on the scripts that became live before the frame's first Update, so before any input reaches them.
+        internal static void StartNew()
+        {
+            foreach (var b in behaviours.ToArray())
+                if (!b.started && !b.destroyed && b.enabled && b.go.Live) { b.started = true; Message(b, "Start"); }
+        }
+
         internal static void Frame()
         {
             if (UnityHost.Speed > 0)
@@ -225,9 +233,8 @@ namespace UnityEngine
             deltaTime = UnityHost.FrameTime * timeScale;
             time += deltaTime;
             behaviours.RemoveAll(b => b.destroyed);
+            StartNew();
             var bs = behaviours.ToArray();
-            foreach (var b in bs)
-                if (!b.started && !b.destroyed && b.enabled && b.go.Live) { b.started = true; Message(b, "Start"); }
             foreach (var b in bs)
             {
                 if (!b.started || b.destroyed || !b.enabled || !b.go.Live) continue;

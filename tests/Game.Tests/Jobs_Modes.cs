@@ -66,10 +66,12 @@ public class TrainingGroundJobs
         Assert.Contains(s.Server.Received.OfType<BattleRequest_C2S>().Single().FuBenID, new[] { 30001, 30004 });
         if (fought > 0) return;
         const string Auto = "UIBattleHUD/OtherObj/PlayerHead/AutoBattle_on"; // J13: auto fight shows its state by its face
+        s.WaitFor("UIFightSelect/BtnAuto"); // the deploy screen comes over the battle HUD; deployed by hand, auto is off
+        s.Click("UIFightSelect/BtBegin");
         s.WaitFor("sprite " + Auto + "/OFF = btn_auto_off");
         s.Click(Auto);
         Assert.Contains("sprite " + Auto + "/On = btn_auto_on", s.Screen);
-        s.FightToResult("pre_item_vs(Clone)/ItemNumber: 100");
+        s.WaitFor("UIBattleResult/BackGround/GridItem/pre_item_vs(Clone)/ItemNumber: 100", 90);
     }
 
     [Fact]
