@@ -181,7 +181,7 @@ public partial class SUIWuJiangPanel : SUIPanelMobile
         {
             // A coin or fragment shortage comes back without text: the table's text for it (10000234 / 10000233).
             if (string.IsNullOrEmpty(desc))
-                desc = NameManager.FindNameById(EquipLevelUpHelper.CheckEquipLevelUpMoney(_pawn.Pawn, _weizhi, out desc) ? 10000233 : 10000234);
+                desc = NameManager.FindNameById(EquipLevelUpHelper.CheckEquipLevelUpMoney(_pawn.Pawn, _weizhi, out _) ? 10000233 : 10000234);
             SUIMessageBox.ShowSUIToolTipFloatingUp(desc, SUIAnchorType.Center, null);
             return;
         }

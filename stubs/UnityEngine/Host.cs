@@ -214,9 +214,11 @@ namespace UnityEngine
         }
 
         // Unity calls Start on the scripts that became live before the frame's first Update, so before any input reaches them.
-        internal static void StartNew()
+        internal static void StartNew() => StartNew(behaviours.ToArray());
+
+        static void StartNew(Behaviour[] bs)
         {
-            foreach (var b in behaviours.ToArray())
+            foreach (var b in bs)
                 if (!b.started && !b.destroyed && b.enabled && b.go.Live) { b.started = true; Message(b, "Start"); }
         }
 
@@ -233,8 +235,8 @@ namespace UnityEngine
             deltaTime = UnityHost.FrameTime * timeScale;
             time += deltaTime;
             behaviours.RemoveAll(b => b.destroyed);
-            StartNew();
             var bs = behaviours.ToArray();
+            StartNew(bs);
             foreach (var b in bs)
             {
                 if (!b.started || b.destroyed || !b.enabled || !b.go.Live) continue;
