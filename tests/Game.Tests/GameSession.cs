@@ -35,6 +35,12 @@ public sealed class GameSession : IDisposable
         typeof(ixtador.InitFubenStarAwards_S2C).GetField("_received", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
         // Each PlayerPawn fills the item paths once per run of the app; a run of tests boots it again.
         ((System.Collections.IDictionary)typeof(ItemPathManager).GetField("_dic", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+        // Tables that a start appends to once per run of the app (the town's NPCs, random names, the guide's method names):
+        // left from earlier sessions they list each NPC once per session, and each NPC's name shows under the UI root.
+        ((System.Collections.IDictionary)typeof(NPCManager).GetField("m_DicMapNPCs", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+        ((System.Collections.IDictionary)typeof(NameManager).GetField("_dicSuijiXing", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+        ((System.Collections.IDictionary)typeof(NameManager).GetField("_dicSuijiMing", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+        ((System.Collections.IList)typeof(GameLogic).GetField("ListFuncName", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
         GameClient.BuildLoginScene();
     }
 
@@ -66,6 +72,10 @@ public sealed class GameSession : IDisposable
     {
         const BindingFlags statics = BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
         ((System.Collections.IDictionary)typeof(EventManager).GetField("m_handlers", statics).GetValue(null)).Clear();
+        // The start's log and table loader hooks and the push SDK's events, added once per start (each table loads once per hook).
+        foreach (var f in new[] { typeof(Common.Debug).GetField("DebugHandler", statics), typeof(ixtador.ConfigDataLoader).GetField("GetFilePathHandler", statics),
+            typeof(mPushManager).GetField("onRecivedDeviceTokenEvent", statics), typeof(mPushManager).GetField("onRecivedPushMessageEvent", statics) })
+            f.SetValue(null, null);
         foreach (var t in typeof(ixtador.Packet).Assembly.GetTypes())
             if (!t.ContainsGenericParameters)
                 foreach (var f in t.GetFields(statics))
