@@ -279,7 +279,7 @@ public class RewardJobs
         Assert.DoesNotContain(Rows + "Item002/BtnLingQu", s.Screen);
         s.Click("UIHuoDong/ScrollView/Grid/Item010");
         s.Click("UIHuoDong/TC_ZhaoCaiJinBao/BtnBuy");
-        Assert.True(UnityHost.RunUntil(() => PawnManager.MainPlayer.YuanBao.Count > 150, 5));
+        Assert.True(UnityHost.RunUntil(() => PawnManager.MainPlayer.YuanBao.Count > 200, 5)); // the return (60 to 100) arrived after the cost (50)
         Assert.InRange(s.Server.Money(10002), 200 - 50 + 60, 200 - 50 + 100);
         int left = s.Server.Money(10002);
         s.Click("UIHuoDong/ScrollView/Grid/Item006");
