@@ -14,7 +14,9 @@ public class MyAnimController : MonoBehaviour
     public void ModelAttach(Actor owner)
     {
         m_owner = owner;
-        m_animation = GetComponentInChildren<Animation>();
+        m_animation = null; // the model is a child of the actor; the actor's own object carries no Animation
+        foreach (Transform child in transform)
+            if ((m_animation = child.GetComponentInChildren<Animation>()) != null) break;
         Anim = m_animation == null ? null : m_animation.gameObject;
     }
 
