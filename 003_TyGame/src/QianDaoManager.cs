@@ -377,7 +377,7 @@ public class QianDaoManager
             var state = HuodongDefine.CheckDoState(new DateTime(time), 0, 1);
             if (state == DoState.DoOutOfTime)
             {
-                // On NeedRefresh the index goes back to 1 instead of continuing from the stored
+                // With no sign-in yesterday or today the index goes back to 1 instead of continuing from the stored
                 // count.
                 nIndex = 1;
                 return itemHuoDong.Key;
@@ -729,7 +729,7 @@ public class QianDaoManager
                     // current period since the activity began is skipped. nIndex stays 1 even on a
                     // match.
                     long timeLastGetAward = PawnManager.MainPlayer.GetHuodongUserData(itemHuoDong.Key, jj);
-                    if (HuodongDefine.CheckDoState(new DateTime(timeLastGetAward), 0, 1) == DoState.DoBeforeToday && timeLastGetAward >= itemHuoDong.Value.StartTime)
+                    if (HuodongDefine.CheckDoState(new DateTime(timeLastGetAward), 0, 1) == DoState.DoToday && timeLastGetAward >= itemHuoDong.Value.StartTime)
                     {
                         continue;
                     }
@@ -789,7 +789,7 @@ public class QianDaoManager
                 // Slot 1 holds the time of the last spend; spending from an earlier period counts
                 // as zero, and slot 0 is used only when it is still current.
                 long timeLastGetAward = PawnManager.MainPlayer.GetHuodongUserData(itemHuoDong.Key, 1);
-                if (HuodongDefine.CheckDoState(new DateTime(timeLastGetAward), 0, 1) == DoState.DoBeforeToday)
+                if (HuodongDefine.CheckDoState(new DateTime(timeLastGetAward), 0, 1) == DoState.DoToday)
                 {
                     xiaohao = PawnManager.MainPlayer.GetHuodongUserData(itemHuoDong.Key, 0);
                 }
@@ -798,7 +798,7 @@ public class QianDaoManager
                 {
                     // Per-entry claim times are kept from slot 10 onwards, one slot per entry.
                     timeLastGetAward = PawnManager.MainPlayer.GetHuodongUserData(itemHuoDong.Key, jj + 10);
-                    if (HuodongDefine.CheckDoState(new DateTime(timeLastGetAward), 0, 1) == DoState.DoBeforeToday && timeLastGetAward >= itemHuoDong.Value.StartTime)
+                    if (HuodongDefine.CheckDoState(new DateTime(timeLastGetAward), 0, 1) == DoState.DoToday && timeLastGetAward >= itemHuoDong.Value.StartTime)
                     {
                         continue;
                     }
@@ -846,7 +846,7 @@ public class QianDaoManager
             }
             long timeLastGetAward = PawnManager.MainPlayer.GetHuodongUserData(itemHuoDong.Key, 0);
             //已经领取过了
-            if (HuodongDefine.CheckDoState(new DateTime(timeLastGetAward), 0, 1) == DoState.DoBeforeToday)
+            if (HuodongDefine.CheckDoState(new DateTime(timeLastGetAward), 0, 1) == DoState.DoToday)
             {
                 return 0;
             }

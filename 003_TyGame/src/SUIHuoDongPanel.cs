@@ -1557,12 +1557,12 @@ public class SUIHuoDongPanel : SUIPanelMobile
                 UIButton_Btn_ChongZhi.SetActiveByNGUITools(false);
 
                 // In this case UpdateTime holds an amount read from user data slot 0, not a time.
-                // It is read only when slot 1's timestamp passes CheckDoState with AbleDo;
+                // It is read only when slot 1's timestamp falls today (CheckDoState DoToday);
                 // otherwise it stays 0.
                 long UpdateTime = 0;
                 j = 0;
                 LeiJiValue = PawnManager.MainPlayer.GetHuodongUserData(HuoDongRefreshInfo.HuoDongID, 1);
-                if (HuodongDefine.CheckDoState(new DateTime(LeiJiValue), 0, 1) == DoState.DoBeforeToday)
+                if (HuodongDefine.CheckDoState(new DateTime(LeiJiValue), 0, 1) == DoState.DoToday)
                 {
                     UpdateTime = PawnManager.MainPlayer.GetHuodongUserData(HuoDongRefreshInfo.HuoDongID, 0);
                 }
@@ -1575,7 +1575,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
                     for (; j < HdD.LeijiXiaohaoDatas.Count; ++j)
                     {
                         LeiJiValue = PawnManager.MainPlayer.GetHuodongUserData(HuoDongRefreshInfo.HuoDongID, j + 10);
-                        if (HuodongDefine.CheckDoState(new DateTime(LeiJiValue), 0, 1) == DoState.DoBeforeToday &&
+                        if (HuodongDefine.CheckDoState(new DateTime(LeiJiValue), 0, 1) == DoState.DoToday &&
                             LeiJiValue >= HdD.StartTime)
                         {
                             continue;
@@ -1724,7 +1724,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
 
                         //每日 还没有领取过
                         UpdateTime = PawnManager.MainPlayer.GetHuodongUserData(HdD.HuodongID, 0);
-                        if (HuodongDefine.CheckDoState(new DateTime(UpdateTime), 0, 1) == DoState.DoBeforeToday)
+                        if (HuodongDefine.CheckDoState(new DateTime(UpdateTime), 0, 1) == DoState.DoToday)
                         {
                             UIButton_Btn_LingQu.isEnabled = false;
                         }
@@ -1771,7 +1771,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
                     // Slot j holds tier j's claim timestamp, judged by the same rule as the daily
                     // spending tiers.
                     UpdateTime = PawnManager.MainPlayer.GetHuodongUserData(HuoDongRefreshInfo.HuoDongID, j);
-                    if (HuodongDefine.CheckDoState(new DateTime(UpdateTime), 0, 1) == DoState.DoBeforeToday &&
+                    if (HuodongDefine.CheckDoState(new DateTime(UpdateTime), 0, 1) == DoState.DoToday &&
                         UpdateTime >= HdD.StartTime)
                     {
                         continue;

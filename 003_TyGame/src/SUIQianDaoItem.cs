@@ -1033,9 +1033,9 @@ public class SUIQianDaoItem : SGMonoBehaviour
         // Slot 0 of the activity data is compared with row indexes, and slot 1 holds the ticks of
         // the previous claim. Zero ticks gives DateTime.MinValue.
         DoState state = HuodongDefine.CheckDoState(new DateTime(iPrevGetTime), 0, 1);
-        if (state == DoState.DoToday)
+        if (state == DoState.DoOutOfTime)
         {
-            // In the ALREADY_DO state only row 0 shows the button, and no row shows the claimed
+            // With no sign-in yesterday or today (start again at day 1) only row 0 shows the button, and no row shows the claimed
             // mark.
             if (m_Index == 0)
             {
@@ -1069,7 +1069,7 @@ public class SUIQianDaoItem : SGMonoBehaviour
             else
             {
                 // Any other state leaves this row's visibility as it was.
-                if (state == DoState.DoOutOfTime)
+                if (state == DoState.DoToday)
                 {
                     UILabel_NextDay.SetActiveByNGUITools(false);
                     UIButton_BtnLingQu.SetActiveByNGUITools(false);

@@ -228,9 +228,9 @@ public class RewardJobs
         Assert.Empty(UnityHost.Errors);
     }
 
-    // The server's activities are tabs after the built-in ones: a level gift is claimed once at its rank, a higher one is not offered.
+    // The server's activities are tabs after the built-in ones: a level gift is claimed once at its rank, a higher one is not offered; the sign-in gift's day 1 once.
     [Fact]
-    public void J38_ServerActivityLevelGiftIsClaimedOnceAtItsRank()
+    public void J38_ServerActivityLevelGiftAtItsRankAndSignInDay1AreClaimedOnce()
     {
         const string Rows = "UIHuoDong/UIQianDao/DengLu/Scroll View/JiangLiGrid/";
         using var s = GameSession.InTown("Huodong.102=3|Level gifts|1:1:10001*2000;2:5:10002*100");
@@ -243,6 +243,15 @@ public class RewardJobs
         s.WaitFor("JinBi/number: 7000");
         Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains(Rows + "Item001/BtnLingQu"), 5), s.Screen);
         Assert.Equal(1, s.Server.Received.OfType<HuodongLingqu_C2S>().Single().Batch);
+        // The sign-in gift (type 2) offers day 1 alone and takes it once.
+        s.Click("UIHuoDong/ScrollView/Grid/Item007");
+        s.WaitFor(Rows + "Item001/BtnLingQu");
+        Assert.DoesNotContain(Rows + "Item002/BtnLingQu", s.Screen);
+        s.Click(Rows + "Item001/BtnLingQu");
+        s.WaitFor("YuanBao/number: 120");
+        Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains(Rows + "Item001/BtnLingQu"), 5), s.Screen);
+        Assert.DoesNotContain(Rows + "Item002/BtnLingQu", s.Screen);
+        Assert.Equal(2, s.Server.Received.OfType<HuodongLingqu_C2S>().Count());
         Assert.Empty(UnityHost.Errors);
     }
 
