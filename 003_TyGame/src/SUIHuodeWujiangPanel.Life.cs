@@ -65,7 +65,7 @@ public class SUIHuodeWujiangPanel : SUIPanelMobile
 
         _prefabLunhuiStar = BundleManager.Instance.LoadResource("Pre_NGUI", "LunhuiStar") as GameObject;
         UIButton_BtnQueRen.Clicked += BtnClose;
-        // The end of the popup's fade-in is the end of the hero-get animation that the tutorial waits for.
+        // The end of the popup's fade-in (or a confirm before it, BtnClose) is the end of the hero-get animation that the tutorial waits for.
         TweenAlpha_tweenAlpha.SetOnFinished(() => EventManager.Notify(SCEvent.ANIME_JIAOXUN_OVER));
         Init();
         UIMusicManager.PlaySound(SUIMusicDef.HuodeWujiang);
@@ -235,6 +235,12 @@ public class SUIHuodeWujiangPanel : SUIPanelMobile
 
     private void BtnClose(GameObject go)
     {
+        // A confirm before the fade-in ended ends the hero-get animation too (a hidden popup's tween never ends).
+        if (TweenAlpha_tweenAlpha.enabled)
+        {
+            TweenAlpha_tweenAlpha.enabled = false;
+            EventManager.Notify(SCEvent.ANIME_JIAOXUN_OVER);
+        }
         // This is cleared first so the Init below can take the next hero. ActionQueren fires on
         // every confirm, including between queued heroes.
         _curShowWujiang = null;

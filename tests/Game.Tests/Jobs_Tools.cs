@@ -212,11 +212,13 @@ public class ToolsJobs
         Assert.True(UnityHost.RunUntil(() => s.Server.Received.OfType<UpdateXinshouzhiyin_C2S>().Any(), 5));
         Assert.Equal((long)NoobGuideGroup.HuodeXiaoJiao, s.Server.Received.OfType<UpdateXinshouzhiyin_C2S>().Single().Step);
         Assert.True(UnityHost.RunUntil(() => PawnManager.MainPlayer.FindPlayer(GameLogic.NoobGuideFirstPawnID) != null, 5));
-        // The hero-get popup's animation ends the group's wait; its confirm closes it.
+        // The hero-get popup's animation ends the group's wait, and so does its confirm tapped as soon as it shows; the next group follows.
         s.WaitFor("button UIHuoDeWuJiang/BG/BtnQueRen");
-        Assert.True(UnityHost.RunUntil(() => !GameLogic.IsNoobGuideUndone(NoobGuideGroup.HuodeXiaoJiao) && !GameLogic.IsDoingXinshouZhiyin, 5));
         s.Click("UIHuoDeWuJiang/BG/BtnQueRen");
         Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains("== UIHuoDeWuJiang"), 5), s.Screen);
+        s.WaitFor("主公，去煉丹爐招募更多武將吧！"); // the next group starts
+        Assert.False(GameLogic.IsNoobGuideUndone(NoobGuideGroup.HuodeXiaoJiao));
+        Assert.Equal(NoobGuideGroup.Choujiang, GameLogic.CurNoobGroup);
         NoErrors();
     }
 
