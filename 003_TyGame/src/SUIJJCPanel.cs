@@ -754,13 +754,12 @@ public class SUIJJCPanel : SUIPanelMobile
         UIButton_BtnShuoMingJJC.Clicked -= UIButton_BtnShuoMing_Clicked;
         UIButton_BtnFangYuZhenRong.Clicked -= UIButton_BtnFangYuZhenRong_Clicked;
 
-        // ServerResult_S2C_Received is also removed here, so it stays off until InitPanel runs
-        // again.
+        // ServerResult_S2C_Received stays subscribed (InitPanel runs once, at login): a refused challenge
+        // comes after a reopened arena too.
         ixtador.BuyArenaFightCount_S2C.Received -= BuyArenaFightCount_S2C_Received;
         ixtador.ResetArenaFightCD_S2C.Received -= ResetArenaFightCD_S2C_Received;
         ixtador.GetArenaFightRewards_S2C.Received -= GetArenaFightRewards_S2C_Received;
         ixtador.RequestArenaFuChou_S2C.Received -= RequestArenaFuChou_S2C_Received;
-        ixtador.ServerResult_S2C.Received -= ServerResult_S2C_Received;
         //竞技场奖励
         EventManager.UnSubscribe(SCEvent.User_JJCJifen, HandleUser_JJCJifenReceived);
         EventManager.UnSubscribe(SCEvent.User_Jingli, HandleUser_JingliReceived);

@@ -99,19 +99,22 @@ public class ArenaJobs
 {
     const string Jjc = "UIJJC/BG/JJC/";
 
-    static GameSession OpenArena(params string[] seed)
+    static GameSession OpenArena(params string[] seed) { return OpenArena(10, seed); }
+
+    static GameSession OpenArena(int level, params string[] seed)
     {
-        var s = GameSession.InTown(new[] { "UserInfo_S2C.Weiming=3000", "Wujiang.381=10", "Wujiang.382=10", "Wujiang.383=10" }.Concat(seed).ToArray()); // 什長, the arena's unlock rank (CanShuConfig 213)
+        var s = GameSession.InTown(new[] { "UserInfo_S2C.Weiming=3000", "Wujiang.381=" + level, "Wujiang.382=" + level, "Wujiang.383=" + level }.Concat(seed).ToArray()); // 什長, the arena's unlock rank (CanShuConfig 213)
         s.Click("UIMainHUD/Buttons/BtnJJC");
         s.WaitFor(Jjc + "wanjia/PlayerGrid/Target000/Name: ");
         return s;
     }
 
     // The HUD walks the lord to the arena NPC; a challenge is computed off-screen and reported, costing energy and an attempt.
+    // After a loss the arena waits (CanShuConfig 309): the server refuses the next challenge and the tooltip tells so.
     [Fact]
-    public void ArenaChallengeIsComputedAndRecorded()
+    public void J44_ArenaChallengeIsComputedAndRecordedAndRefusedAfterALoss()
     {
-        using var s = OpenArena("Huobi.10012=10");
+        using var s = OpenArena(1, "Huobi.10012=10"); // heroes of level 1 lose to Bot One
         Assert.Contains(Jjc + "bg3/JingLi: 10/10", s.Screen);
         Assert.Contains(Jjc + "bg3/Label: 5", s.Screen); // the day's attempts (currency 10011, VIP 0's count)
         s.Click(Jjc + "wanjia/PlayerGrid/Target000/BtnTiaoZhan");
@@ -130,6 +133,17 @@ public class ArenaJobs
         Assert.Equal(1, s.Server.State<JinjichangInfo_S2C>().NumToday);
         Assert.Equal(4, s.Server.Money(10011));
         Assert.Equal(8, s.Server.Money(10012));
+        Assert.False(result.IsWin);
+        s.Click("UIBattleResult/BackGround/BtQueRen");
+        s.WaitFor("== UIMainHUD", 30);
+        s.Click("UIMainHUD/Buttons/BtnJJC");
+        s.WaitFor(Jjc + "wanjia/PlayerGrid/Target000/Name: ");
+        s.Click(Jjc + "wanjia/PlayerGrid/Target000/BtnTiaoZhan");
+        s.Click("TC_FightTarget(Clone)/BG/BtnTiaoZhan");
+        s.WaitFor("== UIFightSelect");
+        s.Click("UIFightSelect/BtBegin"); // the line-up of the last fight
+        s.WaitFor("label GUI/pre_TC03(Clone)/bg/Tips: 網絡連接超時");
+        Assert.Equal(2, s.Server.Received.OfType<RequestArenaFight_C2S>().Count());
     }
 
     static string[] Targets(GameSession s) { return s.Screen.Split('\n').Where(l => l.Contains(Jjc + "wanjia/PlayerGrid/Target") && l.Contains("/Name: ")).Select(l => l.Substring(l.IndexOf("/Name: ") + 7)).ToArray(); }
