@@ -118,7 +118,7 @@ public partial class SUIWuJiangPanel : SUIPanelMobile
         jinjie nextjinjie = DataTemplate<jinjie>.GetData(_pawn.Pawn.ID, _pawn.Pawn.Jinjie + 1);
         if (nextjinjie == null)
             return;
-        if (!WujiangLevelUpHelper.CheckWujiangCanLevelUp(_pawn.Pawn))
+        if (!WujiangLevelUpHelper.CheckWujiangCanLevelupItem(_pawn.Pawn) || !WujiangLevelUpHelper.CheckWujiangCanLevelupEquip(_pawn.Pawn))
         {
             SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(10000270), SUIAnchorType.Center, null);
             return;
