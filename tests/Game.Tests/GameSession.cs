@@ -42,6 +42,11 @@ public sealed class GameSession : IDisposable
         ((System.Collections.IDictionary)typeof(NameManager).GetField("_dicSuijiMing", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
         ((System.Collections.IList)typeof(GameLogic).GetField("ListFuncName", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
         GameClient.BuildLoginScene();
+        // UserManager reads the name length limits from the tables once, when it is first used (in a start, after the tables
+        // load); a test that used it before, or with tables of its own, left them at 0, so every name was refused as too long.
+        foreach (var (field, config) in new[] { ("userNameMaxLength", CommonConfig.UserNameMaxLength), ("guildNameMaxLength", CommonConfig.GuildNameMaxLength),
+            ("guildLocationMaxLength", CommonConfig.GuildLocationMaxLength), ("guildAnnoucementMaxLength", CommonConfig.GuildAnnouncementMaxLength) })
+            typeof(UserManager).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, (int)ConfigHelper.GetCommonConfigValue(config));
     }
 
     // A player who has a character, logged in and in town with the main HUD shown.
@@ -101,8 +106,17 @@ public sealed class GameSession : IDisposable
         SUIGongGaoPanel.Started = false;
         SUIGongGaoPanel.IconDataList.Clear();
         SUIMainHUDPanel.IsShowHuoDongGonggao = true;
+        SUIYueQianDaoPanel.QianDaoCiShu = 0; // the sign-in count and claimed tiers of an earlier account
+        SUIYueQianDaoPanel.ListJiangLi.Clear();
+        // The ranking shown last and the boards cached from an earlier server.
+        SUIPaiHangBangPanel.CurShowPHBID = default(Paihangbang);
+        SUIPaiHangBangPanel.DictUserPHB.Clear();
+        SUIPaiHangBangPanel.DictPHBTime.Clear();
         // A guide group left running (the next tutorial group after the last one a test played) and the first battle's combo.
         GameLogic.IsDoingXinshouZhiyin = GameLogic.IsDoingXinshouZhiyinFight = false;
+        typeof(GameLogic).GetProperty("CurNoobGroup").SetValue(null, default(NoobGuideGroup)); // the group and step a guide stopped at, and whether that step was over
+        typeof(GameLogic).GetProperty("CurNoobStep").SetValue(null, 0);
+        typeof(GameLogic).GetField("IsCurNoobOver", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
         YuanFenManager.CurSelectZuHeJiYuanFen = null;
         YuanFenManager.CurSelectZuHeJi = null;
         // The game clock's pause (a talk left open) and fight speed are statics a new process starts without.
