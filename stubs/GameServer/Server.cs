@@ -22,7 +22,7 @@ namespace GameServer
         public int Port { get; private set; }
         public int HttpPort { get { return Port + 1; } }
         public readonly Dictionary<string, string> Seed = new Dictionary<string, string>();
-        public readonly List<object> Received = new List<object>();
+        public readonly System.Collections.Concurrent.ConcurrentQueue<object> Received = new System.Collections.Concurrent.ConcurrentQueue<object>(); // read by tests while sessions add
 
         readonly TypeModel model = new mw_proto_serializer0();
         readonly Dictionary<Type, Action<Session, object>> handlers = new Dictionary<Type, Action<Session, object>>();
@@ -150,7 +150,7 @@ namespace GameServer
             Console.WriteLine("GameServer: received " + msg.GetType().Name);
             lock (sync)
             {
-                Received.Add(msg);
+                Received.Enqueue(msg);
                 Action<Session, object> h;
                 if (!handlers.TryGetValue(msg.GetType(), out h)) Console.WriteLine("GameServer: no answer for " + msg.GetType().Name);
                 else try { h(s, msg); }
