@@ -57,7 +57,7 @@ public class LordProfileJob
     [Fact]
     public void RenameFromTheHudHeadAndATakenNameIsRefused()
     {
-        using var s = GameSession.InTown("Item.22001=2", "Wujiang.101=10");
+        using var s = GameSession.InTown("Item.22001=2", "Wujiang.101=10", "Wujiang.102=10");
         s.Click("UIMainHUD/Buttons/BtnJunZhu");
         s.WaitFor("UIJunZhu/BG/NiCheng: Hero");
         Assert.DoesNotContain("TC_ChengHao", s.Screen); // the titles list opens from its button
@@ -72,10 +72,18 @@ public class LordProfileJob
         Rename(s, "Taken");
         s.WaitFor(NameManager.FindNameById(10000108));
         Assert.Contains("UIJunZhu/BG/NiCheng: NewLord", s.Screen);
-        // A new look (an owned hero's portrait) shows on the profile and the HUD.
+        // A new look (an owned hero's portrait) costs CanShuConfig 134's yuanbao below the free VIP level (297):
+        // confirmed, it shows on the profile and the HUD; the next one finds the yuanbao short.
         s.Click("UIJunZhu/BG/Buttons/BtnGengHuanXingXiang");
         s.Click("UIJunZhu/BG/JunZhuHeadView/BG/Scroll View/ItemGrid/pre_JunZhuTouXiang(Clone)");
+        s.WaitFor("是否花費60元寶更換形象？");
+        s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
         s.WaitFor("UIMainHUD/Buttons/BtnJunZhu/JunZhuHead/Head = head_101");
+        Assert.Equal(40, s.Server.Money(10002));
+        s.Click("UIJunZhu/BG/Buttons/BtnGengHuanXingXiang");
+        s.Click("UIJunZhu/BG/JunZhuHeadView/BG/Scroll View/ItemGrid/pre_JunZhuTouXiang(Clone)#2");
+        s.WaitFor("元寶不足，更換形象需要60元寶");
+        Assert.Single(s.Server.Received.OfType<UserChangeHead_C2S>());
         Assert.Contains("UIJunZhu/BG/JunZhuTouXiangBG/JunZhuTouXiang = head_101", s.Screen);
         Assert.Empty(UnityHost.Errors);
     }
