@@ -60,7 +60,7 @@ namespace GameServer
             for (int k = 1; k <= members; k++)
             {
                 string id = g.GuildId + "." + k;
-                guildFolk[id] = new UserInfo_S2C { Name = g.GuildName + " " + k, Head = 1, Modle = 1, Weiming = 1, LastLoginTime = ServerNow.Ticks };
+                guildFolk[id] = new UserInfo_S2C { Name = g.GuildName + " " + k, Head = 901, Modle = 901, Weiming = 1, LastLoginTime = ServerNow.Ticks };
                 Members[id] = new GuildMemberInfo { PlayerId = id, GuildId = g.GuildId, MemberPosition = 1 };
             }
             Members[MyId] = new GuildMemberInfo { PlayerId = MyId, GuildId = g.GuildId, MemberPosition = position };

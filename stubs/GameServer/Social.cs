@@ -45,7 +45,7 @@ namespace GameServer
             {
                 string[] v = p.Value.Split('|');
                 int Part(int i) { return v.Length > i && int.TryParse(v[i], out int n) ? n : 0; }
-                Others[p.Key.Substring(6)] = new OtherUserInfo { UserInfo = new UserInfo_S2C { Name = v[0], Head = 1, Modle = 1, Weiming = Part(1), VIP = Part(2), PositionX = -8 + 4 * Others.Count, PositionZ = 4, LastLoginTime = ServerNow.AddMinutes(-Part(4)).Ticks }, Zongzhandouli = Part(3), JingjichangPaiming = Others.Count + 1, GuildName = "" };
+                Others[p.Key.Substring(6)] = new OtherUserInfo { UserInfo = new UserInfo_S2C { Name = v[0], Head = 901, Modle = 901, Weiming = Part(1), VIP = Part(2), PositionX = -8 + 4 * Others.Count, PositionZ = 4, LastLoginTime = ServerNow.AddMinutes(-Part(4)).Ticks }, Zongzhandouli = Part(3), JingjichangPaiming = Others.Count + 1, GuildName = "" };
             }
             if (Seed.TryGetValue("FriendRequests", out var reqs)) requests.AddRange(reqs.Split(',').Where(Others.ContainsKey));
             foreach (var p in Seed.Where(p => p.Key.StartsWith("Mail.")))

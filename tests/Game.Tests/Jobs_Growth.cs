@@ -60,6 +60,7 @@ public class LordProfileJob
         using var s = GameSession.InTown("Item.22001=2", "Wujiang.101=10", "Wujiang.102=10");
         s.Click("UIMainHUD/Buttons/BtnJunZhu");
         s.WaitFor("UIJunZhu/BG/NiCheng: Hero");
+        Assert.Contains("UIJunZhu/BG/DangQianXingXiang: 當前形象：男山賊", s.Screen); // the default look's own name (CanShuConfig 2)
         Assert.DoesNotContain("TC_ChengHao", s.Screen); // the titles list opens from its button
         Assert.DoesNotContain("UIJunZhu/BG/JunZhuHeadView", s.Screen); // so does the portrait picker
         s.Click("UIJunZhu/BG/Buttons/BtnGengHuanChengHao");

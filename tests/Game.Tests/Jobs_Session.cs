@@ -112,6 +112,8 @@ public class SessionJobs
         Assert.NotEqual(nv.Model, nan.Model);
         Assert.Contains("sprite UIMainHUD/Buttons/BtnJunZhu/JunZhuHead/Head = " + nan.Head + "\n", s.Screen);
         Assert.Equal("Zhao", s.Server.State<UserInfo_S2C>().Name);
+        s.Click("UIMainHUD/Buttons/BtnJunZhu"); // the lord's profile names the chosen look
+        s.WaitFor("UIJunZhu/BG/DangQianXingXiang: 當前形象：男山賊");
         NoErrors();
     }
 
