@@ -190,6 +190,8 @@ public class WorldBossJobs
         Assert.Equal(50000 - damage, s.Server.State<ShiJieBoss>().BossCurHP);
         Assert.Equal(1, s.Server.State<UserShiJieBoss>().TiaoZhanCiShu);
         Assert.Equal(1, WorldBossManager.PersonalPaiming); // the damage rank, not 未上榜
+        // The coins: the boss's base (WorldBossConfig), CanShuConfig 189 per rank and 190 per root of the damage.
+        s.WaitFor("UIBattleResult/BackGround/GridItem/pre_item_vs/ItemNumber: " + (100 + 100 + (int)(System.Math.Sqrt(damage) * 10)) + "\n");
     }
 
     // A boss already killed cannot be challenged.
