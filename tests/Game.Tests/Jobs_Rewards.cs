@@ -274,6 +274,7 @@ public class RewardJobs
         s.Click("UIMainHUD/Buttons/BtnHuoDong");
         s.WaitFor("UIHuoDong/ScrollView/Grid/Item010");
         s.Click("UIHuoDong/ScrollView/Grid/Item005");
+        s.WaitFor(Rows + "Item002/Tital: 第2天儲值即可領取"); // each row names its day (NameConfig 10000357)
         s.Click(Rows + "Item001/BtnLingQu");
         s.WaitFor("JinBi/number: 6000");
         Assert.DoesNotContain(Rows + "Item002/BtnLingQu", s.Screen);
