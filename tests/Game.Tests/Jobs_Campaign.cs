@@ -1,5 +1,5 @@
 // Jobs J10-J14 (issue 14) from the start: campaign map and star chests, stage info and sweep, lineup, battle, result.
-// The player has cleared the tutorial stage 10004; 10011 is the next stage, 10012 is locked, 20001 is elite.
+// The player has cleared the tutorial stage 10001; 10002 is the next stage, 10003 is locked, 20001 is elite.
 using System;
 using System.Linq;
 using ixtador;
@@ -7,7 +7,7 @@ using Xunit;
 
 public class CampaignJobs
 {
-    static readonly string[] Player = { "Wujiang.381=10", "Wujiang.382=10", "Wujiang.384=10", "UserInfo2_S2C.MaxFubenID=10004" };
+    static readonly string[] Player = { "Wujiang.381=10", "Wujiang.382=10", "Wujiang.384=10", "UserInfo2_S2C.MaxFubenID=10001" };
     const string Stages = "UIFuben/bg/GuanKa/BG1/ScrollView/GuankaItems/pre_guanka_fuben(Clone)";
     const string Heroes = "UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)";
 
@@ -22,7 +22,7 @@ public class CampaignJobs
     [Fact]
     public void J10_CampaignMapShowsTheReachedStagesAndClaimsAStarChest()
     {
-        using var s = GameSession.InTown(Player.Concat(new[] { "BossFuben.10004=3" }).ToArray());
+        using var s = GameSession.InTown(Player.Concat(new[] { "BossFuben.10001=3" }).ToArray());
         s.Click("UIMainHUD/Buttons/BtnZhanChang");
         s.WaitFor("label UIFuben/bg/GuanKa/BG1/StarNumber:  3/3");
         Assert.Contains("\"汜水關\"", s.Screen);
@@ -49,7 +49,7 @@ public class CampaignJobs
     [Fact]
     public void J11_StageInfoSweepsOnceWithATicket()
     {
-        using var s = GameSession.InTown(Player.Concat(new[] { "BossFuben.10011=3", "Item.36001=2" }).ToArray());
+        using var s = GameSession.InTown(Player.Concat(new[] { "BossFuben.10002=3", "Item.36001=2" }).ToArray());
         OpenStage(s, Stages + "#2");
         Assert.Contains("UIEnemyInfo/bg/ScrollView/GridEnemy/Item001", s.Screen);
         Assert.DoesNotContain("UIEnemyInfo/BtnChongZhi", s.Screen); // the elite reset is for elite stages out of tries
@@ -57,7 +57,7 @@ public class CampaignJobs
         s.Click("UIEnemyInfo/bg/TC_SaoDang/BtnSaoDang");
         s.WaitFor("UIEnemyInfo/TC_SaoDangResult/Scroll View");
         var req = s.Server.Received.OfType<BattleRequest_C2S>().Single();
-        Assert.Equal(10011, req.FuBenID);
+        Assert.Equal(10002, req.FuBenID);
         Assert.Equal(1, req.SaodangCishu);
         Assert.Equal(54, s.Server.State<UserInfo2_S2C>().Xingdongli);
         s.WaitFor("TC_SaoDangResult/Scroll View/Grid/pre_SaoDang(Clone)/FightCount: 第1戰", 2);
@@ -67,7 +67,7 @@ public class CampaignJobs
     [Fact]
     public void J11_SweepingAStageWithoutThreeStarsRefuses()
     {
-        using var s = GameSession.InTown(Player.Concat(new[] { "UserInfo2_S2C.MaxFubenID=10011", "BossFuben.10011=3", "Item.36001=2" }).ToArray());
+        using var s = GameSession.InTown(Player.Concat(new[] { "UserInfo2_S2C.MaxFubenID=10002", "BossFuben.10002=3", "Item.36001=2" }).ToArray());
         OpenStage(s, Stages + "#2"); // a three-star stage first, then back: the next stage shows its own info
         s.Click("UIEnemyInfo/bg/BtnBack");
         GameClient.Wait(0.2f);
@@ -78,9 +78,9 @@ public class CampaignJobs
         Assert.Empty(s.Server.Received.OfType<BattleRequest_C2S>());
     }
 
-    static void ToLineup(GameSession s)
+    static void ToLineup(GameSession s, string stage = "#2")
     {
-        OpenStage(s, Stages + "#2");
+        OpenStage(s, Stages + stage);
         s.Click("UIEnemyInfo/bg/BtnNext");
         s.WaitFor(Heroes + "#3/Bt");
     }
@@ -102,8 +102,9 @@ public class CampaignJobs
     [Fact]
     public void J12_J13_J14_WinTheStageAndSeeItsResult()
     {
-        using var s = GameSession.InTown(Player.Concat(new[] { "UserInfo_S2C.Weiming=1000" }).ToArray()); // 伍長: the training ground it opens at the end unlocks (CanShuConfig 212)
-        ToLineup(s);
+        // 伍長: the training ground it opens at the end unlocks (CanShuConfig 212); 10002 cleared, 10003 is next.
+        using var s = GameSession.InTown(Player.Concat(new[] { "UserInfo_S2C.Weiming=1000", "UserInfo2_S2C.MaxFubenID=10002" }).ToArray());
+        ToLineup(s, "#3");
         s.Click(Heroes + "/Bt");
         s.Click(Heroes + "#2/Bt");
         s.Click(Heroes + "#3/Bt");
@@ -126,9 +127,9 @@ public class CampaignJobs
         s.Click("UIBattleResult/BackGround/BtQueRen");
         s.WaitFor("== UIMainHUD");
         s.Open("BtnLianWuChang", "UILianWuChang"); // back in town the HUD walks to an NPC again
-        Assert.Equal(10011, s.Server.State<UserInfo2_S2C>().MaxFubenID);
-        Assert.Equal(10011, PawnManager.MainPlayer.UserInfo2.MaxFubenID);
-        Assert.Equal(3, PawnManager.MainPlayer.FubenManager.GetBossFubenStar(10011));
+        Assert.Equal(10003, s.Server.State<UserInfo2_S2C>().MaxFubenID);
+        Assert.Equal(10003, PawnManager.MainPlayer.UserInfo2.MaxFubenID);
+        Assert.Equal(3, PawnManager.MainPlayer.FubenManager.GetBossFubenStar(10003));
         Assert.Equal(5100, s.Server.Money(10001));
     }
 

@@ -7,7 +7,7 @@ using Xunit;
 
 public class HeroJobs
 {
-    static readonly string[] Player = { "Wujiang.381=10", "Wujiang.382=10", "Wujiang.384=10", "UserInfo2_S2C.MaxFubenID=10004", "Huobi.13383=10" };
+    static readonly string[] Player = { "Wujiang.381=10", "Wujiang.382=10", "Wujiang.384=10", "UserInfo2_S2C.MaxFubenID=10001", "Huobi.13383=10" };
     const string Summonable = "UIDianJiangTai/BG/Scroll View/Grid/PreTemplate(Clone)/BtnWujiangHead";
     const string Owned = "UIDianJiangTai/BG/Scroll View/Grid/PreTemplate(Clone)#2/BtnWujiangHead";
 

@@ -123,7 +123,7 @@ public class RewardJobs
         s.Click("UIMainHUD/Buttons/BtnRenWu");
         s.WaitFor(TaskRow + "/LabelNum: 1/5");
         s.Click(TaskRow + "/BtnGoTo");
-        Assert.True(UnityHost.RunUntil(() => SUIFubenPanel.TiaoZhuanFuben?.ID == 10004, 5));
+        Assert.True(UnityHost.RunUntil(() => SUIFubenPanel.TiaoZhuanFuben?.ID == 10001, 5));
         s.WaitFor("== UIFuben");
         Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains("== UIRenWu"), 5), s.Screen); // the go-to closes the others
         Assert.Contains("== UIFuben", s.Screen);

@@ -220,6 +220,32 @@ public class ToolsJobs
         NoErrors();
     }
 
+    // After the town's first groups the first stage's guide leads into chapter 1's first stage (10001); that
+    // fight's end saves it, and the stage's closing talk leads to the result.
+    [Fact]
+    public void J61_TheFirstStageGuideIsSavedAfterTheFirstStage()
+    {
+        using var s = GameSession.InTown("UserInfo2_S2C.Xinshouzhiyin=31", "Wujiang.314=5", "Wujiang.118=5", "Wujiang.312=5"); // the groups up to Chengjiu done
+        s.WaitFor("主公，帶領武將們出征吧！");
+        s.Click(Talk);
+        foreach (var tip in new[] { "點擊這裡打開副本", "選擇第一章", "選擇第一關", "點擊進入", "放置第一位武將", "放置第二位武將", "放置第三位武將，開始戰鬥" })
+        {
+            s.WaitFor("UIHighLight/pre_NoobGuideBtn(Clone)/Bg/Lbl: " + tip);
+            s.Click("UIHighLight/pre_NoobGuideBtn(Clone)/Btn");
+        }
+        s.WaitFor("UIFightSelect/BtnAuto");
+        Assert.Equal(10001, PawnManager.MainPlayer.SelectFubenID);
+        Assert.Empty(s.Server.Received.OfType<UpdateXinshouzhiyin_C2S>());
+        s.Click("UIFightSelect/BtnAuto");
+        s.Click("UIFightSelect/BtBegin");
+        s.WaitFor("首戰告捷，主公威武！", 90);
+        Assert.True(UnityHost.RunUntil(() => s.Server.Received.OfType<UpdateXinshouzhiyin_C2S>().Any(m => m.Step == (long)NoobGuideGroup.Fuben0101Group), 5));
+        Assert.NotEqual(0, s.Server.State<UserInfo2_S2C>().Xinshouzhiyin & (long)NoobGuideGroup.Fuben0101Group);
+        s.Click(Talk);
+        s.WaitFor("UIBattleResult/BackGround/BtQueRen", 30);
+        Assert.Equal(10001, s.Server.State<UserInfo2_S2C>().MaxFubenID);
+    }
+
     [Fact]
     public void J61_APlayerWithEveryGroupDoneGetsNoGuide()
     {
