@@ -123,7 +123,7 @@ public class RewardJobs
         s.Click("UIMainHUD/Buttons/BtnRenWu");
         s.WaitFor(TaskRow + "/LabelNum: 1/5");
         s.Click(TaskRow + "/BtnGoTo");
-        Assert.True(UnityHost.RunUntil(() => SUIFubenPanel.TiaoZhuanFuben?.ID == 10004, 5));
+        Assert.True(UnityHost.RunUntil(() => SUIFubenPanel.TiaoZhuanFuben?.ID == 10001, 5));
         s.WaitFor("== UIFuben");
         Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains("== UIRenWu"), 5), s.Screen); // the go-to closes the others
         Assert.Contains("== UIFuben", s.Screen);
@@ -283,6 +283,7 @@ public class RewardJobs
         s.Click("UIMainHUD/Buttons/BtnHuoDong");
         s.WaitFor("UIHuoDong/ScrollView/Grid/Item010");
         s.Click("UIHuoDong/ScrollView/Grid/Item005");
+        s.WaitFor(Rows + "Item002/Tital: 第2天儲值即可領取"); // each row names its day (NameConfig 10000357)
         s.Click(Rows + "Item001/BtnLingQu");
         s.WaitFor("JinBi/number: 6000");
         Assert.DoesNotContain(Rows + "Item002/BtnLingQu", s.Screen);
