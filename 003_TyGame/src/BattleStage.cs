@@ -546,12 +546,12 @@ public class BattleStage
     /// </summary>
     private bool CheckGameLogicEnd()
     {
-        if (PawnManager.MainPlayer.SelectFubenID == (int)NoobSelectFuben.ATTACK)
+        if (PawnManager.MainPlayer.SelectFubenID == (int)NoobSelectFuben.ATTACK && GameLogic.IsNoobGuideUndone(NoobGuideGroup.Luanru10001JieshuDialog))
         {
             GameLogic.DoNoobGuideCommonStart(NoobGuideGroup.Luanru10001JieshuDialog);
             return true;
         }
-        else if (PawnManager.MainPlayer.SelectFubenID == (int)NoobSelectFuben.UNIT)
+        else if (PawnManager.MainPlayer.SelectFubenID == (int)NoobSelectFuben.UNIT && GameLogic.IsNoobGuideUndone(NoobGuideGroup.Luanru10002JieshuDialog))
         {
             GameLogic.DoNoobGuideCommonStart(NoobGuideGroup.Luanru10002JieshuDialog);
             return true;

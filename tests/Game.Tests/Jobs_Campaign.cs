@@ -78,9 +78,9 @@ public class CampaignJobs
         Assert.Empty(s.Server.Received.OfType<BattleRequest_C2S>());
     }
 
-    static void ToLineup(GameSession s, string stage = "#2")
+    static void ToLineup(GameSession s)
     {
-        OpenStage(s, Stages + stage);
+        OpenStage(s, Stages + "#2");
         s.Click("UIEnemyInfo/bg/BtnNext");
         s.WaitFor(Heroes + "#3/Bt");
     }
@@ -102,9 +102,8 @@ public class CampaignJobs
     [Fact]
     public void J12_J13_J14_WinTheStageAndSeeItsResult()
     {
-        // 伍長: the training ground it opens at the end unlocks (CanShuConfig 212); 10002 cleared, 10003 is next.
-        using var s = GameSession.InTown(Player.Concat(new[] { "UserInfo_S2C.Weiming=1000", "UserInfo2_S2C.MaxFubenID=10002" }).ToArray());
-        ToLineup(s, "#3");
+        using var s = GameSession.InTown(Player.Concat(new[] { "UserInfo_S2C.Weiming=1000" }).ToArray()); // 伍長: the training ground it opens at the end unlocks (CanShuConfig 212)
+        ToLineup(s);
         s.Click(Heroes + "/Bt");
         s.Click(Heroes + "#2/Bt");
         s.Click(Heroes + "#3/Bt");
@@ -127,9 +126,9 @@ public class CampaignJobs
         s.Click("UIBattleResult/BackGround/BtQueRen");
         s.WaitFor("== UIMainHUD");
         s.Open("BtnLianWuChang", "UILianWuChang"); // back in town the HUD walks to an NPC again
-        Assert.Equal(10003, s.Server.State<UserInfo2_S2C>().MaxFubenID);
-        Assert.Equal(10003, PawnManager.MainPlayer.UserInfo2.MaxFubenID);
-        Assert.Equal(3, PawnManager.MainPlayer.FubenManager.GetBossFubenStar(10003));
+        Assert.Equal(10002, s.Server.State<UserInfo2_S2C>().MaxFubenID);
+        Assert.Equal(10002, PawnManager.MainPlayer.UserInfo2.MaxFubenID);
+        Assert.Equal(3, PawnManager.MainPlayer.FubenManager.GetBossFubenStar(10002));
         Assert.Equal(5100, s.Server.Money(10001));
     }
 
