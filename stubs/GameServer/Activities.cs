@@ -135,7 +135,7 @@ namespace GameServer
                 doneTasks.Add(t.ID * 1000 + t.Xuhao);
                 Weiming(s, N(row, "junzhuweiming01"));
                 if (N(row, "wujiang01") > 0 && Hero(N(row, "wujiang01")) == null) AddHero(s, N(row, "wujiang01"));
-                if (N(row, "JiangLiChenHaoID") > 0) { Titles.Add(new Chenghao { ChenghaoID = N(row, "JiangLiChenHaoID"), Status = 1 }); s.Send(new InitChenghao_S2C { Chenghaos = Titles }); }
+                if (N(row, "JiangLiChenHaoID") > 0) { Titles.Add(new Chenghao { ChenghaoID = N(row, "JiangLiChenHaoID"), Status = 0 }); s.Send(new InitChenghao_S2C { Chenghaos = Titles }); }
                 t.Xuhao++; // past the last stage the client shows the task done (a carnival goal: claimed)
                 s.Send(new InitTask_S2C { Tasks = L(t) });
                 Reward(s, N(row, "JiangLiDaoJuBiaoID"));

@@ -57,14 +57,24 @@ public class LordProfileJob
     [Fact]
     public void RenameFromTheHudHeadAndATakenNameIsRefused()
     {
-        using var s = GameSession.InTown("Item.22001=2", "Wujiang.101=10");
+        using var s = GameSession.InTown("Item.22001=2", "Wujiang.101=10", "Task.200001=2,10");
+        // Title 2 is won by the achievement's second stage; once earned it is put on from the titles list.
+        s.Click("UIMainHUD/Buttons/BtnRenWu");
+        s.WaitFor("RenWuGrid/PreTemplate(Clone)/bg2/info: 累計通關副本10次");
+        s.Click("UIRenWu/BG/RenWu/Scroll View/RenWuGrid/PreTemplate(Clone)");
+        Assert.True(UnityHost.RunUntil(() => s.Server.Titles.Count == 1, 5));
+        s.Click("UIRenWu/BG/BtnClose");
         s.Click("UIMainHUD/Buttons/BtnJunZhu");
         s.WaitFor("UIJunZhu/BG/NiCheng: Hero");
         Assert.DoesNotContain("TC_ChengHao", s.Screen); // the titles list opens from its button
         Assert.DoesNotContain("UIJunZhu/BG/JunZhuHeadView", s.Screen); // so does the portrait picker
         s.Click("UIJunZhu/BG/Buttons/BtnGengHuanChengHao");
-        s.WaitFor("ChengHaoGridItem(Clone)/Name: " + ChenghaoManager.ListClientChenghao[0].LableName);
-        s.Click("UIJunZhu/BG/TC_ChengHao/BG/BtnClose");
+        s.WaitFor("ChengHaoGridItem(Clone)#2/BtnUse/Label: " + NameManager.FindNameById(100000469)); // 使用
+        s.Click("UIJunZhu/BG/TC_ChengHao/BG/Scroll View/ChengHaoGrid/ChengHaoGridItem(Clone)#2/BtnUse");
+        Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains("== UIJunZhu"), 5), s.Screen); // the profile closes on the answer
+        Assert.Equal(2, s.Server.State<UserInfo_S2C>().Chenghao);
+        s.Click("UIMainHUD/Buttons/BtnJunZhu");
+        s.WaitFor("UIJunZhu/BG/Buttons/BtnGengHuanChengHao/chenghao = chenghao_2");
         Rename(s, "NewLord");
         s.WaitFor("UIJunZhu/BG/NiCheng: NewLord");
         s.WaitFor("UIMainHUD/Buttons/BtnJunZhu/Name: NewLord");
