@@ -4,7 +4,8 @@
 // `GiftCode.CODE=10002:100,900100:1`. The server's own activities (the HuodongData type 1 list: cumulative sign-in,
 // level gift, hero collection, recharge, spend, rebate, flash sale, rankings, the wheel) are seeded as
 // `Huodong.ID=Type|Name|Batch:Value:Rewards;...` with Rewards `id*count+id*count` (a currency or an item template);
-// Value is what the row needs (level, yuanbao recharged or spent, hero id, rank) by its type.
+// Value is what the row needs (level, yuanbao recharged or spent, hero id, rank) by its type; a flash sale's (type 12)
+// is its daily slot's start and end hour as SSEE (1012: 10:00-12:00).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -45,6 +46,10 @@ namespace GameServer
             }
         }
 
+        // A flash sale row's daily slot, from midnight: its start and end.
+        static TimeSpan SlotStart(HuodongRow r) { return TimeSpan.FromHours(r.Value / 100); }
+        static TimeSpan SlotEnd(HuodongRow r) { return TimeSpan.FromHours(r.Value % 100); }
+
         long[] ActData(long id) { if (!actData.TryGetValue(id, out var d)) actData[id] = d = new long[2]; return d; }
 
         // What a row of the activity needs, as the client compares it (HuodongUserData index 0 for the totals).
@@ -78,7 +83,7 @@ namespace GameServer
                 d[list] = a.Rows.Select(r =>
                 {
                     var row = new Dictionary<string, object> { ["Batch"] = r.Batch, ["Dengji"] = r.Value, ["Dang"] = r.Value, ["Xiaohao"] = r.Value, ["WujiangIDList"] = new[] { r.Value },
-                        ["Fan"] = r.Rewards.Select(x => x[1]).FirstOrDefault(), ["StartTime"] = start, ["EndTime"] = end, ["MingciShanxian"] = r.Batch, ["MingciXiaxian"] = r.Value,
+                        ["Fan"] = r.Rewards.Select(x => x[1]).FirstOrDefault(), ["StartTime"] = SlotStart(r).Ticks, ["EndTime"] = SlotEnd(r).Ticks, ["MingciShanxian"] = r.Batch, ["MingciXiaxian"] = r.Value,
                         ["RewardMoneys"] = r.Rewards.Where(x => IsCurrency(x[0])).Select(x => new { ID = x[0], Count = x[1] }).ToList(),
                         ["RewardItems"] = r.Rewards.Where(x => !IsCurrency(x[0])).Select(x => new { TemplateId = x[0], Count = x[1], Level = 0, Quality = 1 }).ToList(), ["RewardWujiangs"] = new object[0] };
                     return row;
@@ -226,9 +231,15 @@ namespace GameServer
                 if (ok) { HuodongClaims.Add(new HuodongIsGetAwards { HuodongID = m.HuodongID, Batch = m.Batch }); GrantRow(s, a.Rows[i]); }
                 if (HuodongClaims.Count > 0) s.Send(new HuodongIsGetAwards_S2C { HuodongIsGetAwardsList = HuodongClaims }); // the client reads the list unguarded
             });
-            // The flash sale's buyers of a batch: the lord, once a claim of that batch was made.
-            On<RequestXianshiXianliangPaiming_C2S>((s, m) => s.Send(new RequestXianshiXianliangPaiming_S2C { Batch = m.Batch,
-                RequestXianshiXianliangPaimingInfoList = HuodongClaims.Where(h => h.Batch == m.Batch && Acts.TryGetValue(h.HuodongID, out var a) && a.Type == 12).Select(h => new RequestXianshiXianliangPaimingInfo { UserName = U1.Name, Time = ServerNow.Ticks }).ToList() }));
+            // The flash sale's list of a batch: the payments made today inside its slot, by the lord. An empty list
+            // arrives null and the client reads it unguarded, so none is sent.
+            On<RequestXianshiXianliangPaiming_C2S>((s, m) =>
+            {
+                var r = Acts.Values.Where(a => a.Type == 12).SelectMany(a => a.Rows).FirstOrDefault(x => x.Batch == m.Batch);
+                var paid = r == null ? new List<RequestXianshiXianliangPaimingInfo>() : Payments.Where(p => p.IsProcessed && new DateTime(p.PayTime).Date == ServerNow.Date && new DateTime(p.PayTime).TimeOfDay >= SlotStart(r) && new DateTime(p.PayTime).TimeOfDay < SlotEnd(r))
+                    .Select(p => new RequestXianshiXianliangPaimingInfo { UserName = U1.Name, Time = p.PayTime }).ToList();
+                if (paid.Count > 0) s.Send(new RequestXianshiXianliangPaiming_S2C { Batch = m.Batch, RequestXianshiXianliangPaimingInfoList = paid });
+            });
             // The wheel's slots are the wheel activity's rows (the client shows rows 0-7 as slots 1-8).
             On<RequestDuYuanbaoDropItem_C2S>((s, m) =>
             {

@@ -74,9 +74,10 @@ namespace GameServer
             if (kind == "Equip") Items.Add(new Item { GUID = nextGuid++, TemplateID = id, Count = 1, Quality = 1, Level = 1, ParentWuJiangID = int.Parse(value) });
             if (kind == "BossFuben") Stages[id] = new BossFuben { BossFubenID = id, Star = int.Parse(value.Split(',')[0]), CishuToday = value.Contains(',') ? int.Parse(value.Split(',')[1]) : 0 };
             var v = value.Split(',');
-            // Payment.<order>=yuanbao: a ChongZhiConfig offer of that many yuanbao paid today (the client sums its records by the offer's gold and PayTime).
-            var offer = kind == "Payment" ? Table("ChongZhiConfig").FirstOrDefault(r => N(r, "gold") + N(r, "ZengSongYuanBao") == int.Parse(value)) : null;
-            if (kind == "Payment") { Payments.Add(new UserPayInfo { OrderId = id, IsProcessed = true, AmountYuanbao = int.Parse(value), ProductId = N(offer, "ChongZhiIDHao"), Amount = N(offer, "ChongZhiJinE"), PayStartTime = ServerNow.Ticks, PayTime = ServerNow.Ticks }); U2.LeiJiChongZhiYuanBaoShu += int.Parse(value); Bump("RechargeDays"); }
+            // Payment.<order>=yuanbao[,HH:MM]: a ChongZhiConfig offer of that many yuanbao paid today, now or at that time (the client sums its records by the offer's gold and PayTime).
+            var offer = kind == "Payment" ? Table("ChongZhiConfig").FirstOrDefault(r => N(r, "gold") + N(r, "ZengSongYuanBao") == int.Parse(v[0])) : null;
+            long paidAt = kind == "Payment" && v.Length > 1 ? (ServerNow.Date + TimeSpan.Parse(v[1])).Ticks : ServerNow.Ticks;
+            if (kind == "Payment") { Payments.Add(new UserPayInfo { OrderId = id, IsProcessed = true, AmountYuanbao = int.Parse(v[0]), ProductId = N(offer, "ChongZhiIDHao"), Amount = N(offer, "ChongZhiJinE"), PayStartTime = paidAt, PayTime = paidAt }); U2.LeiJiChongZhiYuanBaoShu += int.Parse(v[0]); Bump("RechargeDays"); }
             if (kind == "OtherGuild") SeedGuild(id, value);
             if (kind == "Jinyan") Jinyans.Add(new Jinyan { ChannelType = id, TillTime = ServerNow.AddMinutes(int.Parse(value)).ToBinary() });
             if (kind == "Huodong") SeedHuodong(id, value);

@@ -304,6 +304,28 @@ public class RewardJobs
         Assert.Empty(UnityHost.Errors);
     }
 
+    // The flash sale's slots read their hours; one that is over lists the payments made in it with their times, one
+    // still open only says so.
+    [Fact]
+    public void J38_FlashSaleSlotListsThePaymentsMadeInIt()
+    {
+        const string Sale = "UIHuoDong/TC_ShuangBei/";
+        using var s = GameSession.InTown("ServerHour=12", "Payment.1=60,10:30", "Payment.2=60,11:15", "Payment.3=60", "Huodong.104=12|Flash sale|1:1011;2:1214");
+        s.Click("UIMainHUD/Buttons/BtnHuoDong");
+        s.WaitFor("Item010/name: Flash sale");
+        s.Click("UIHuoDong/ScrollView/Grid/Item010");
+        s.WaitFor(Sale + "Btn1/Label: 10:00-11:00");
+        Assert.Contains(Sale + "Btn2/Label: 12:00-14:00", s.Screen);
+        s.Click(Sale + "Btn2");
+        s.WaitFor(NameManager.FindNameById(70239));
+        s.Click(Sale + "Btn1");
+        s.WaitFor(Sale + "TC_CZTime/bg/time1: 10:30");
+        Assert.Contains(Sale + "TC_CZTime/bg/name1: Hero", s.Screen);
+        Assert.DoesNotContain(Sale + "TC_CZTime/bg/time2: 1", s.Screen); // 11:15 and 12:00 are outside the slot
+        Assert.Equal(1, s.Server.Received.OfType<RequestXianshiXianliangPaiming_C2S>().Single().Batch);
+        Assert.Empty(UnityHost.Errors);
+    }
+
     // The wheel's ten draws cost yuanbao and grant the rewards of the slots drawn.
     [Fact]
     public void J38_WheelTenDrawsGrantTheirSlots()
