@@ -209,6 +209,7 @@ namespace GameServer
         int VipLevel { get { return Table("VIPConfig").Where(r => N(r, "Chongzhijine") <= U1.VIP).Select(r => N(r, "Level")).DefaultIfEmpty(0).Max(); } }
         int Vip(string col, int def) { return N(Row("VIPConfig", "Level", VipLevel), col, def); }
         int Canshu(int id, int def) { return N(Row("CanShuConfig", "PeiZhiID", id), "Zhi", def); }
+        float CanshuF(int id) { var r = Row("CanShuConfig", "PeiZhiID", id); return r != null && float.TryParse(r["Zhi"], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float f) ? f : 0; } // a missing row reads 0, as the client's
         int Cost(int function, int times, int def) { return N(Row("RefreshCost", "function", function, "RefreshTimes", times), "YuanbaoCost", def); }
 
         static int N(Dictionary<string, string> row, string col, int def = 0)

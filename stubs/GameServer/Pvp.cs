@@ -234,6 +234,11 @@ namespace GameServer
                 s.Send(new Init_UserShiJieBoss_S2C { UserShiJieBoss = BossUser });
                 s.Send(new RefreshShijieBossDamagePaimingUser_S2C { UserPaiming = BossUser.TotalDamage > 0 ? 1 : 0 }); // the lord is the only one on the damage board (RequestShiJieBossDamagePHB)
                 if (Boss.BossCurHP == 0) Notice(s, 1, U1.Name);
+                // The coins the result panel shows: each coin row of the boss's drop, or else its BaseTongQian, with the rank
+                // part (CanShuConfig 189) and the damage part (190) added.
+                var boss = Row("WorldBossConfig", "ID", Boss.BossPawnID);
+                int part = (int)(Juewei() * CanshuF(189)) + (int)(Math.Sqrt(m.Damage) * CanshuF(190));
+                Gain(s, 10001, DropRows(N(boss, "DropID")).Where(x => N(x.Item2, "DiaoLaHuoBiIDHao") == 10001).Select(x => N(x.Item2, "DiaoLaShuLiang") + part).DefaultIfEmpty(N(boss, "BaseTongQian") + part).Sum());
                 s.Send(new ShiJieBossFightResult_S2C { Result = 1, IsLastKill = Boss.BossCurHP == 0 });
             });
             On<ShiJieBossFightCDClean_C2S>((s, m) =>

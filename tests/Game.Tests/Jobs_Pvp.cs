@@ -183,13 +183,18 @@ public class WorldBossJobs
         foreach (var slot in new[] { "", "#2", "#3" })
             s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)" + slot + "/Bt");
         s.Click("UIFightSelect/BtBegin");
-        s.WaitFor("== UIBattleResult", 120);
+        s.WaitFor("UIBattleResult/BackGround/GridItem/pre_item_vs/ItemNumber: ", 120);
         Assert.Single(s.Server.Received.OfType<ShiJieBossFightRequest_C2S>());
         long damage = s.Server.Received.OfType<ShiJieBossFightResult_C2S>().Single().Damage;
         Assert.True(damage > 0);
         Assert.Equal(50000 - damage, s.Server.State<ShiJieBoss>().BossCurHP);
         Assert.Equal(1, s.Server.State<UserShiJieBoss>().TiaoZhanCiShu);
         Assert.Equal(1, WorldBossManager.PersonalPaiming); // the damage rank, not 未上榜
+        // The coins the panel shows are given: back in town the HUD has them.
+        int shown = int.Parse(System.Text.RegularExpressions.Regex.Match(s.Screen, "GridItem/pre_item_vs/ItemNumber: (\\d+)").Groups[1].Value);
+        s.WaitFor("UIBattleResult/BackGround/BtQueRen");
+        s.Click("UIBattleResult/BackGround/BtQueRen");
+        s.WaitFor("BtnPlusTongQian/JinBi/number: " + (5000 + shown), 60);
     }
 
     // A boss already killed cannot be challenged.
