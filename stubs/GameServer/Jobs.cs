@@ -33,6 +33,8 @@ namespace GameServer
         public IEnumerable<IExtensible> InitPushes()
         {
             SeedModes();
+            // A finished tutorial (-1) has done the tasks it claims (201007, 201008 in the client's SUIRenWuPanel): past their last stage.
+            if (U2.Xinshouzhiyin == -1) foreach (int id in new[] { 201007, 201008 }) { Tasks.RemoveAll(t => t.ID == id); Tasks.Add(new Task { ID = id, Xuhao = Table("RenWuChengJiuConfig").Count(r => N(r, "ID") == id) + 1 }); }
             var all = new IExtensible[]
             {
                 new Init_Wujiang_S2C { Players = Heroes }, new InitItem_S2C { Items = Items }, SquadsMessage(),

@@ -106,6 +106,7 @@ public class RewardJobs
         using var s = GameSession.InTown("Task.200002=1,1");
         s.Click("UIMainHUD/Buttons/BtnRenWu");
         s.WaitFor(TaskRow + "#2/LabelNum: 1/3");
+        Assert.DoesNotContain(NameManager.FindNameById(3236016), s.Screen); // the finished tutorial's task (201008) is done
         s.Click(TaskRow + "#2");
         GameClient.Wait(1);
         Assert.Empty(s.Server.Received.OfType<GetTaskReward_C2S>());
