@@ -192,6 +192,7 @@ namespace GameServer
                 var row = Row("GuildPrayConfig", "ID", m.PrayId);
                 if (Guild.GuildId == 0 || row == null || Prays.Any(p => p.UserId == MyId) || !PayAny(s, N(row, "MoneyType", 10001), N(row, "Price"))) return;
                 Guild.Exp += N(row, "GuildExp"); Guild.TodayGuildExp += N(row, "GuildExp");
+                MyPosition.ToString(); Members[MyId].WeekGuildExp += N(row, "GuildExp"); // the lord's week, as the member list sorts it
                 Gain(s, 10007, N(row, "Contribution"));
                 Prays.Add(new GuildPrayInfo { UserId = MyId, UserName = U1.Name, PrayId = m.PrayId, PrayCount = 1 });
                 s.Send(new InitGuildInfo_S2C { GuildInfo = Guild });
@@ -251,6 +252,7 @@ namespace GameServer
             foreach (int h in fightHeroes) HeroExp(s, Hero(h), N(row, "EndWujiangJingyan"));
             Gain(s, 10007, N(row, "EndGongxian"));
             Guild.Exp += N(row, "WinGuildExp"); Guild.TodayGuildExp += N(row, "WinGuildExp");
+            MyPosition.ToString(); Members[MyId].WeekGuildExp += N(row, "WinGuildExp"); Members[MyId].WeekGuildFubenCishu++;
             Reward(s, N(row, "EndReward"));
             if (!MonsterLost.TryGetValue(id, out var d)) MonsterLost[id] = d = new Dictionary<int, int>();
             foreach (var h in lostHp) d[h.MonsterId] = (d.TryGetValue(h.MonsterId, out int v) ? v : 0) + h.MonsterHp;

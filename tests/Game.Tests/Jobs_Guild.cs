@@ -118,6 +118,7 @@ public class GuildJobs
         Assert.Contains("UIGongHui/TC_JiSi/Item2/BtnLingQu [disabled]", s.Screen);
         Assert.Equal(1, s.Server.Received.OfType<GuildPray_C2S>().Single().PrayId);
         s.WaitFor("Progress Bar/exp: 610/1000");
+        Assert.Equal(10, s.Server.Members.Values.Single().WeekGuildExp); // the lord's week, kept for the member list's sorts
         NoErrors(s);
     }
 
