@@ -115,6 +115,8 @@ namespace GameServer
                 if (Guild.GuildId != 0 && !OtherGuilds.ContainsKey(Guild.GuildId)) all.Add(new GuildRank { GuildInfo = GuildBrief(), WeekGuildExp = (int)Guild.Exp });
                 all = all.OrderByDescending(r => r.WeekGuildExp).ToList();
                 for (int i = 0; i < all.Count; i++) all[i].Rank = i + 1;
+                // The lord's guild's standing bid is the Rank -1 entry the ranking shows as the current bid.
+                if (Bids.Any(b => b.GuildInfo.GuildId == Guild.GuildId && Guild.GuildId != 0)) all.Add(new GuildRank { GuildInfo = GuildBrief(), WeekGuildExp = (int)Guild.Exp, Rank = -1 });
                 s.Send(new GuildRank_S2C { GuildRanks = all });
             });
             On<RequestGuildInfo_C2S>((s, m) =>

@@ -192,6 +192,11 @@ public class GuildJobs
             s.WaitFor("bg2/WoDeGongHui: 100");
             s.WaitFor("YuanBao/number: 400");
             Assert.Contains("bg3/Input/Label: 110", s.Screen);
+            // The hub's ranking shows the standing bid's guild as the current bid.
+            s.Click("UIJingJia/bg/BtnClose");
+            s.Click("UIGongHui/mian/BtnClose");
+            s.Click("UIGHScene/bg/BtnPaiHangBang");
+            s.WaitFor("UIPaiHangBang/BG/PaiHangBang/GongHui/top/bg/headbg/Name: Shu");
         }
         else
         {
