@@ -33,6 +33,8 @@ namespace GameServer
         public IEnumerable<IExtensible> InitPushes()
         {
             SeedModes();
+            // A finished tutorial (-1) has done the tasks it claims (201007, 201008 in the client's SUIRenWuPanel): past their last stage.
+            if (U2.Xinshouzhiyin == -1) foreach (int id in new[] { 201007, 201008 }) { Tasks.RemoveAll(t => t.ID == id); Tasks.Add(new Task { ID = id, Xuhao = Table("RenWuChengJiuConfig").Count(r => N(r, "ID") == id) + 1 }); }
             var all = new IExtensible[]
             {
                 new Init_Wujiang_S2C { Players = Heroes }, new InitItem_S2C { Items = Items }, SquadsMessage(),
@@ -74,9 +76,10 @@ namespace GameServer
             if (kind == "Equip") Items.Add(new Item { GUID = nextGuid++, TemplateID = id, Count = 1, Quality = 1, Level = 1, ParentWuJiangID = int.Parse(value) });
             if (kind == "BossFuben") Stages[id] = new BossFuben { BossFubenID = id, Star = int.Parse(value.Split(',')[0]), CishuToday = value.Contains(',') ? int.Parse(value.Split(',')[1]) : 0 };
             var v = value.Split(',');
-            // Payment.<order>=yuanbao: a ChongZhiConfig offer of that many yuanbao paid today (the client sums its records by the offer's gold and PayTime).
-            var offer = kind == "Payment" ? Table("ChongZhiConfig").FirstOrDefault(r => N(r, "gold") + N(r, "ZengSongYuanBao") == int.Parse(value)) : null;
-            if (kind == "Payment") { Payments.Add(new UserPayInfo { OrderId = id, IsProcessed = true, AmountYuanbao = int.Parse(value), ProductId = N(offer, "ChongZhiIDHao"), Amount = N(offer, "ChongZhiJinE"), PayStartTime = ServerNow.Ticks, PayTime = ServerNow.Ticks }); U2.LeiJiChongZhiYuanBaoShu += int.Parse(value); Bump("RechargeDays"); }
+            // Payment.<order>=yuanbao[,HH:MM]: a ChongZhiConfig offer of that many yuanbao paid today, now or at that time (the client sums its records by the offer's gold and PayTime).
+            var offer = kind == "Payment" ? Table("ChongZhiConfig").FirstOrDefault(r => N(r, "gold") + N(r, "ZengSongYuanBao") == int.Parse(v[0])) : null;
+            long paidAt = kind == "Payment" && v.Length > 1 ? (ServerNow.Date + TimeSpan.Parse(v[1])).Ticks : ServerNow.Ticks;
+            if (kind == "Payment") { Payments.Add(new UserPayInfo { OrderId = id, IsProcessed = true, AmountYuanbao = int.Parse(v[0]), ProductId = N(offer, "ChongZhiIDHao"), Amount = N(offer, "ChongZhiJinE"), PayStartTime = paidAt, PayTime = paidAt }); U2.LeiJiChongZhiYuanBaoShu += int.Parse(v[0]); Bump("RechargeDays"); }
             if (kind == "OtherGuild") SeedGuild(id, value);
             if (kind == "Jinyan") Jinyans.Add(new Jinyan { ChannelType = id, TillTime = ServerNow.AddMinutes(int.Parse(value)).ToBinary() });
             if (kind == "Huodong") SeedHuodong(id, value);
@@ -208,6 +211,7 @@ namespace GameServer
         int VipLevel { get { return Table("VIPConfig").Where(r => N(r, "Chongzhijine") <= U1.VIP).Select(r => N(r, "Level")).DefaultIfEmpty(0).Max(); } }
         int Vip(string col, int def) { return N(Row("VIPConfig", "Level", VipLevel), col, def); }
         int Canshu(int id, int def) { return N(Row("CanShuConfig", "PeiZhiID", id), "Zhi", def); }
+        float CanshuF(int id) { var r = Row("CanShuConfig", "PeiZhiID", id); return r != null && float.TryParse(r["Zhi"], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float f) ? f : 0; } // a missing row reads 0, as the client's
         int Cost(int function, int times, int def) { return N(Row("RefreshCost", "function", function, "RefreshTimes", times), "YuanbaoCost", def); }
 
         static int N(Dictionary<string, string> row, string col, int def = 0)

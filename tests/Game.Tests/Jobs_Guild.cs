@@ -118,6 +118,7 @@ public class GuildJobs
         Assert.Contains("UIGongHui/TC_JiSi/Item2/BtnLingQu [disabled]", s.Screen);
         Assert.Equal(1, s.Server.Received.OfType<GuildPray_C2S>().Single().PrayId);
         s.WaitFor("Progress Bar/exp: 610/1000");
+        Assert.Equal(10, s.Server.Members.Values.Single().WeekGuildExp); // the lord's week, kept for the member list's sorts
         NoErrors(s);
     }
 
@@ -191,6 +192,11 @@ public class GuildJobs
             s.WaitFor("bg2/WoDeGongHui: 100");
             s.WaitFor("YuanBao/number: 400");
             Assert.Contains("bg3/Input/Label: 110", s.Screen);
+            // The hub's ranking shows the standing bid's guild as the current bid.
+            s.Click("UIJingJia/bg/BtnClose");
+            s.Click("UIGongHui/mian/BtnClose");
+            s.Click("UIGHScene/bg/BtnPaiHangBang");
+            s.WaitFor("UIPaiHangBang/BG/PaiHangBang/GongHui/top/bg/headbg/Name: Shu");
         }
         else
         {

@@ -197,15 +197,19 @@ public class WorldBossJobs
         foreach (var slot in new[] { "", "#2", "#3" })
             s.Click("UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)" + slot + "/Bt");
         s.Click("UIFightSelect/BtBegin");
-        s.WaitFor("== UIBattleResult", 120);
+        s.WaitFor("UIBattleResult/BackGround/GridItem/pre_item_vs/ItemNumber: ", 120);
         Assert.Single(s.Server.Received.OfType<ShiJieBossFightRequest_C2S>());
         long damage = s.Server.Received.OfType<ShiJieBossFightResult_C2S>().Single().Damage;
         Assert.True(damage > 0);
         Assert.Equal(50000 - damage, s.Server.State<ShiJieBoss>().BossCurHP);
         Assert.Equal(1, s.Server.State<UserShiJieBoss>().TiaoZhanCiShu);
         Assert.Equal(1, WorldBossManager.PersonalPaiming); // the damage rank, not 未上榜
-        // The coins: the boss's base (WorldBossConfig), CanShuConfig 189 per rank and 190 per root of the damage.
-        s.WaitFor("UIBattleResult/BackGround/GridItem/pre_item_vs/ItemNumber: " + (100 + 100 + (int)(System.Math.Sqrt(damage) * 10)) + "\n");
+        // The coins: the boss's base (WorldBossConfig), CanShuConfig 189 per rank and 190 per root of the damage; back in town the HUD has them.
+        int coins = 100 + 100 + (int)(System.Math.Sqrt(damage) * 10);
+        s.WaitFor("UIBattleResult/BackGround/GridItem/pre_item_vs/ItemNumber: " + coins + "\n");
+        s.WaitFor("UIBattleResult/BackGround/BtQueRen");
+        s.Click("UIBattleResult/BackGround/BtQueRen");
+        s.WaitFor("BtnPlusTongQian/JinBi/number: " + (5000 + coins), 60);
     }
 
     // A boss already killed cannot be challenged.
