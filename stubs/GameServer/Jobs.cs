@@ -68,14 +68,16 @@ namespace GameServer
             if (Guild.GuildId != 0) { MyPosition.ToString(); yield return new InitGuildInfo_S2C { GuildInfo = Guild }; yield return new InitMemberInfo_S2C { MemberChanges = Members.Keys.Select(k => Change(k, ChangeType.Default)).ToList() }; }
         }
 
-        // Seed lines Item.<template>=count, Wujiang.<id>=level and BossFuben.<stage>=stars[,fought today] (player.txt or a test's own lines).
+        // Seed lines Item.<template>=count, Wujiang.<id>=level, Equip.<template>=hero[,level] (worn in the hero's slot of that
+        // template, at level 1 unless named) and BossFuben.<stage>=stars[,fought today] (player.txt or a test's own lines).
         void SeedThing(string kind, int id, string value)
         {
+            var v = value.Split(',');
             if (kind == "Item") Items.Add(new Item { GUID = nextGuid++, TemplateID = id, Count = int.Parse(value), Quality = 1 });
             if (kind == "Wujiang") Heroes.Add(new Wujiang { ID = id, Level = int.Parse(value) });
-            if (kind == "Equip") Items.Add(new Item { GUID = nextGuid++, TemplateID = id, Count = 1, Quality = 1, Level = 1, ParentWuJiangID = int.Parse(value) });
+            if (kind == "Equip") Items.Add(new Item { GUID = nextGuid++, TemplateID = id, Count = 1, Quality = 1, Level = v.Length > 1 ? int.Parse(v[1]) : 1, ParentWuJiangID = int.Parse(v[0]),
+                ChildIndex = Enumerable.Range(0, 6).FirstOrDefault(i => N(Row("PawnInfoConfig", "ID", int.Parse(v[0])), "zhuangbei" + (i + 1)) == id) });
             if (kind == "BossFuben") Stages[id] = new BossFuben { BossFubenID = id, Star = int.Parse(value.Split(',')[0]), CishuToday = value.Contains(',') ? int.Parse(value.Split(',')[1]) : 0 };
-            var v = value.Split(',');
             // Payment.<order>=yuanbao[,HH:MM]: a ChongZhiConfig offer of that many yuanbao paid today, now or at that time (the client sums its records by the offer's gold and PayTime).
             var offer = kind == "Payment" ? Table("ChongZhiConfig").FirstOrDefault(r => N(r, "gold") + N(r, "ZengSongYuanBao") == int.Parse(v[0])) : null;
             long paidAt = kind == "Payment" && v.Length > 1 ? (ServerNow.Date + TimeSpan.Parse(v[1])).Ticks : ServerNow.Ticks;

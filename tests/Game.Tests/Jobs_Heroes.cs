@@ -79,6 +79,24 @@ public class HeroJobs
         Assert.Empty(s.Server.Received.OfType<ZhuangbeiHecheng_C2S>());
     }
 
+    [Fact]
+    public void J17_AdvanceThenShortOfCoinsForTheNextReadsCoinsShort()
+    {
+        // Six slots at level 10 meet the gear of the first two advances (jinjie 5, then 10); 1500 coins pay the first (1000), not the second (1500).
+        using var s = Roster(new[] { "Huobi.10001=1500" }.Concat(Enumerable.Range(51001, 6).Select(t => "Equip." + t + "=381,10")).ToArray());
+        s.Click(Owned);
+        s.WaitFor("BaoWuBtn/Btn5/LabelLevel: lv10");
+        s.Click("UIWuJiang/BG/WJ/BtnJinJie");
+        s.WaitFor("UIJinJie/BG/CaiLiao/Number1: 1000");
+        s.Click("UIWuJiang/BG/UIJinJie/BG/BtnJinJie");
+        s.WaitFor("UIJinJie/BG/Wujiang2/Bt/WJName: 趙雲+1");
+        s.WaitFor("UIJinJie/BG/CaiLiao/Number1: 1500");
+        s.Click("UIWuJiang/BG/UIJinJie/BG/BtnJinJie");
+        s.WaitFor("銅錢不足");
+        Assert.Equal(381, s.Server.Received.OfType<WujiangJinjie_C2S>().Single().WujiangID);
+        Assert.Equal(500, s.Server.Money(10001));
+    }
+
     static GameSession WarFlags(string stones)
     {
         var s = GameSession.InTown(Player.Concat(new[] { "Huobi.11001=" + stones }).ToArray());
