@@ -2402,11 +2402,13 @@ public partial class GameLogic : MonoBehaviour
             default:
                 break;
         }
-        // Starting a group resets its step to 0 so that SetPrecondition shows step 1.
+        // Starting a group resets its step to 0 and the over flag the last group left, so that
+        // SetPrecondition shows step 1, as DoNoobGuideCommonStart does.
         if (isTodo)
         {
             CurNoobGroup = ngGroup;
             CurNoobStep = 0;
+            IsCurNoobOver = false;
             SetPrecondition();
         }
         return isTodo;

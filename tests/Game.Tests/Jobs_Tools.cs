@@ -222,10 +222,11 @@ public class ToolsJobs
         NoErrors();
     }
 
-    // After the town's first groups the first stage's guide leads into chapter 1's first stage (10001); that
-    // fight's end saves it, and the stage's closing talk leads to the result.
+    // After the town's first groups the first stage's guide leads into chapter 1's first stage (10001); Zhang Fei's
+    // skill talk comes in that fight, its end saves the guide, and the stage's closing talk leads to the result. The
+    // second stage (10002) then has its target tip and its own closing talk before its result.
     [Fact]
-    public void J61_TheFirstStageGuideIsSavedAfterTheFirstStage()
+    public void J61_TheFirstStageGuideIsSavedAfterTheFirstStageAndTheSecondStageEndsWithItsResult()
     {
         using var s = GameSession.InTown("UserInfo2_S2C.Xinshouzhiyin=31", "Wujiang.314=5", "Wujiang.118=5", "Wujiang.312=5"); // the groups up to Chengjiu done
         s.WaitFor("主公，帶領武將們出征吧！");
@@ -240,12 +241,35 @@ public class ToolsJobs
         Assert.Empty(s.Server.Received.OfType<UpdateXinshouzhiyin_C2S>());
         s.Click("UIFightSelect/BtnAuto");
         s.Click("UIFightSelect/BtBegin");
+        s.WaitFor("張飛可以釋放技能了！", 30);
+        s.Click(Talk);
         s.WaitFor("首戰告捷，主公威武！", 90);
         Assert.True(UnityHost.RunUntil(() => s.Server.Received.OfType<UpdateXinshouzhiyin_C2S>().Any(m => m.Step == (long)NoobGuideGroup.Fuben0101Group), 5));
         Assert.NotEqual(0, s.Server.State<UserInfo2_S2C>().Xinshouzhiyin & (long)NoobGuideGroup.Fuben0101Group);
+        Assert.NotEqual(0, s.Server.State<UserInfo2_S2C>().Xinshouzhiyin & (long)NoobGuideGroup.ZhandouXiaozhao);
         s.Click(Talk);
         s.WaitFor("UIBattleResult/BackGround/BtQueRen", 30);
         Assert.Equal(10001, s.Server.State<UserInfo2_S2C>().MaxFubenID);
+
+        s.Click("UIBattleResult/BackGround/BtQueRen");
+        s.WaitFor("== UIMainHUD", 30);
+        s.Click("UIMainHUD/Buttons/BtnZhanChang");
+        s.Click("UIFuben/bg/GuanKa/BG1/ScrollView/GuankaItems/pre_guanka_fuben(Clone)#2");
+        s.WaitFor("UIEnemyInfo/bg/BtnNext");
+        s.Click("UIEnemyInfo/bg/BtnNext");
+        s.WaitFor("UIFightSelect/BtBegin");
+        s.Click("UIFightSelect/BtBegin"); // the lineup of the first stage
+        s.WaitFor("UIFightSelect/BtnAuto");
+        s.Click("UIFightSelect/BtnAuto");
+        s.Click("UIFightSelect/BtBegin");
+        s.WaitFor("點擊敵人，集中攻擊");
+        s.Click("UIHighLight/pre_XinShou05(Clone)/Button");
+        s.WaitFor("再戰告捷，虎牢關已破！", 90);
+        s.Click(Talk);
+        s.WaitFor("UIBattleResult/BackGround/BtQueRen", 30);
+        Assert.True(s.Server.Received.OfType<BattleResult_C2S>().Last().Result);
+        Assert.Equal(10002, s.Server.State<UserInfo2_S2C>().MaxFubenID);
+        NoErrors();
     }
 
     [Fact]
