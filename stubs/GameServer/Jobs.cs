@@ -77,7 +77,7 @@ namespace GameServer
             if (kind == "Wujiang") Heroes.Add(new Wujiang { ID = id, Level = int.Parse(value) });
             if (kind == "Equip") Items.Add(new Item { GUID = nextGuid++, TemplateID = id, Count = 1, Quality = 1, Level = v.Length > 1 ? int.Parse(v[1]) : 1, ParentWuJiangID = int.Parse(v[0]),
                 ChildIndex = Enumerable.Range(0, 6).FirstOrDefault(i => N(Row("PawnInfoConfig", "ID", int.Parse(v[0])), "zhuangbei" + (i + 1)) == id) });
-            if (kind == "BossFuben") Stages[id] = new BossFuben { BossFubenID = id, Star = int.Parse(value.Split(',')[0]), CishuToday = value.Contains(',') ? int.Parse(value.Split(',')[1]) : 0 };
+            if (kind == "BossFuben") Stages[id] = new BossFuben { BossFubenID = id, Star = int.Parse(v[0]), CishuToday = v.Length > 1 ? int.Parse(v[1]) : 0 };
             // Payment.<order>=yuanbao[,HH:MM]: a ChongZhiConfig offer of that many yuanbao paid today, now or at that time (the client sums its records by the offer's gold and PayTime).
             var offer = kind == "Payment" ? Table("ChongZhiConfig").FirstOrDefault(r => N(r, "gold") + N(r, "ZengSongYuanBao") == int.Parse(v[0])) : null;
             long paidAt = kind == "Payment" && v.Length > 1 ? (ServerNow.Date + TimeSpan.Parse(v[1])).Ticks : ServerNow.Ticks;

@@ -235,22 +235,22 @@ public class RewardJobs
     {
         const string Rows = "UIHuoDong/UIQianDao/DengLu/Scroll View/JiangLiGrid/";
         using var s = GameSession.InTown("Huodong.102=3|Level gifts|1:1:10001*2000;2:5:10002*100");
+        // A tab offers its first row alone; its claim pays out and the row's button goes.
+        void ClaimFirstRowAlone(string tab, string paid)
+        {
+            s.Click("UIHuoDong/ScrollView/Grid/" + tab);
+            s.WaitFor(Rows + "Item001/BtnLingQu");
+            Assert.DoesNotContain(Rows + "Item002/BtnLingQu", s.Screen);
+            s.Click(Rows + "Item001/BtnLingQu");
+            s.WaitFor(paid);
+            Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains(Rows + "Item001/BtnLingQu"), 5), s.Screen);
+        }
         s.Click("UIMainHUD/Buttons/BtnHuoDong");
         s.WaitFor("Item008/name: Level gifts");
-        s.Click("UIHuoDong/ScrollView/Grid/Item008");
-        s.WaitFor(Rows + "Item001/BtnLingQu");
-        Assert.DoesNotContain(Rows + "Item002/BtnLingQu", s.Screen);
-        s.Click(Rows + "Item001/BtnLingQu");
-        s.WaitFor("JinBi/number: 7000");
-        Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains(Rows + "Item001/BtnLingQu"), 5), s.Screen);
+        ClaimFirstRowAlone("Item008", "JinBi/number: 7000");
         Assert.Equal(1, s.Server.Received.OfType<HuodongLingqu_C2S>().Single().Batch);
         // The sign-in gift (type 2) offers day 1 alone and takes it once.
-        s.Click("UIHuoDong/ScrollView/Grid/Item007");
-        s.WaitFor(Rows + "Item001/BtnLingQu");
-        Assert.DoesNotContain(Rows + "Item002/BtnLingQu", s.Screen);
-        s.Click(Rows + "Item001/BtnLingQu");
-        s.WaitFor("YuanBao/number: 120");
-        Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains(Rows + "Item001/BtnLingQu"), 5), s.Screen);
+        ClaimFirstRowAlone("Item007", "YuanBao/number: 120");
         Assert.DoesNotContain(Rows + "Item002/BtnLingQu", s.Screen);
         Assert.Equal(2, s.Server.Received.OfType<HuodongLingqu_C2S>().Count());
         Assert.Empty(UnityHost.Errors);
