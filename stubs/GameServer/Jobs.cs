@@ -112,7 +112,7 @@ namespace GameServer
 
         void Add2(Session s, string prop, long by) { Set2(s, prop, Convert.ToInt64(typeof(UserInfo2_S2C).GetProperty(prop).GetValue(U2)) + by); }
 
-        public int Money(int id) { return Huobi.TryGetValue(id, out int n) ? n : 0; }
+        public int Money(int id) { lock (sync) return Huobi.TryGetValue(id, out int n) ? n : 0; }
 
         void Gain(Session s, int id, int n)
         {

@@ -55,7 +55,7 @@ namespace GameServer
             if (dot > 0 && int.TryParse(key.Substring(dot + 1), out int id)) SeedThing(key.Substring(0, dot), id, value);
         }
 
-        public T State<T>() where T : new() { return (T)State(typeof(T)); }
+        public T State<T>() where T : new() { lock (sync) return (T)State(typeof(T)); } // after the handler of a message the test saw in Received
 
         object State(Type t)
         {
