@@ -28,6 +28,8 @@ namespace GameServer
         readonly Dictionary<Type, Action<Session, object>> handlers = new Dictionary<Type, Action<Session, object>>();
         readonly Dictionary<Type, object> state = new Dictionary<Type, object>();
         readonly object sync = new object();
+        readonly List<KeyValuePair<Session, byte[]>> pending = new List<KeyValuePair<Session, byte[]>>(); // a handler's answers
+        bool handling;
         TcpListener listener;
         HttpListener http;
         volatile bool running;
@@ -153,8 +155,12 @@ namespace GameServer
                 Received.Enqueue(msg);
                 Action<Session, object> h;
                 if (!handlers.TryGetValue(msg.GetType(), out h)) Console.WriteLine("GameServer: no answer for " + msg.GetType().Name);
-                else try { h(s, msg); }
+                else try { handling = true; h(s, msg); }
                 catch (Exception e) { Console.WriteLine("GameServer: " + msg.GetType().Name + " failed: " + e.Message); }
+                // The answers go out once the handler is done, so whoever sees one sees the state it leaves.
+                foreach (var p in pending) try { p.Key.Write(p.Value); } catch (Exception e) when (e is IOException || e is ObjectDisposedException) { }
+                pending.Clear();
+                handling = false;
             }
         }
 
@@ -199,9 +205,12 @@ namespace GameServer
                 w.Write((int)body.Length + 2);
                 w.Write(Packet.GetIDByType(msg.GetType()));
                 w.Write(body.ToArray());
-                lock (this) stream.Write(frame.ToArray(), 0, (int)frame.Length);
+                if (server.handling && System.Threading.Monitor.IsEntered(server.sync)) server.pending.Add(new KeyValuePair<Session, byte[]>(this, frame.ToArray()));
+                else Write(frame.ToArray());
                 Console.WriteLine("GameServer: sent " + msg.GetType().Name);
             }
+
+            internal void Write(byte[] frame) { lock (this) stream.Write(frame, 0, frame.Length); }
         }
     }
 }
