@@ -141,7 +141,7 @@ public class StrategistJob
         Assert.Equal(70001, s.Server.Received.OfType<JunshiJinengLevelUp_C2S>().Single().Id);
         Assert.Equal(0, s.Server.Items.Where(x => x.TemplateID == 30001).Sum(x => x.Count));
         s.Click(Skill + "BtnOn");
-        GameClient.Wait(0.5f);
+        Assert.True(UnityHost.RunUntil(() => SkillManager.CurJunshiJineng != null, 5));
         Assert.Equal(70001, s.Server.Received.OfType<JunshiJinengQiyong_C2S>().Single().Id);
         Assert.Equal(70001, s.Server.State<UserInfo2_S2C>().JunshiJinengId);
         Assert.Equal(70001, SkillManager.CurJunshiJineng.ID); // the lineup takes the enabled skill

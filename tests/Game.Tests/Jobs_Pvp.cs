@@ -37,8 +37,7 @@ public class RankingJobs
         GameClient.Wait(1);
         s.Click("UIPaiHangBang/BG/LeiBie/Scroll View/Grid/BtnZhanDouLiAll");
         s.Click("UIPaiHangBang/BG/LeiBie/Scroll View/Grid/BtnJJCJiFen");
-        GameClient.Wait(1);
-        Assert.Contains(Grid + "YXBItem000/headbg/Name: Bot One", s.Screen);
+        s.WaitFor(Grid + "YXBItem000/headbg/Name: Bot One");
         Assert.Contains(Grid + "YXBItem003/headbg/Name: Hero", s.Screen);
         Assert.Contains("toggle UIPaiHangBang/BG/LeiBie/Scroll View/Grid/BtnZhanDouLiAll [off]", s.Screen);
         Assert.Equal(3, s.Server.Received.OfType<RequestPaihangbang_C2S>().Count(m => m.PaihangbangID == (int)Paihangbang.Jingjichang_Jifen));

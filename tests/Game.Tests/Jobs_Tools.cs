@@ -228,7 +228,7 @@ public class ToolsJobs
     [Fact]
     public void J61_TheFirstStageGuideIsSavedAfterTheFirstStageAndTheSecondStageEndsWithItsResult()
     {
-        using var s = GameSession.InTown("UserInfo2_S2C.Xinshouzhiyin=31", "Wujiang.314=5", "Wujiang.118=5", "Wujiang.312=5"); // the groups up to Chengjiu done
+        using var s = GameSession.InTown("UserInfo2_S2C.Xinshouzhiyin=31", "Wujiang.314=1", "Wujiang.118=1", "Wujiang.312=1"); // the groups up to Chengjiu done, their heroes at level 1 as a new account has them (at 5 a third of the fights ended before Zhang Fei's skill talk)
         s.WaitFor("主公，帶領武將們出征吧！");
         s.Click(Talk);
         foreach (var tip in new[] { "點擊這裡打開副本", "選擇第一章", "選擇第一關", "點擊進入", "放置第一位武將", "放置第二位武將", "放置第三位武將，開始戰鬥" })

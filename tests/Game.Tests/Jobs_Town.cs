@@ -62,10 +62,10 @@ public class TownJobs
         Assert.Contains("label TC_PlayerInfo(Clone)/zhandouli: 2000", s.Screen);
         s.Click("TC_PlayerInfo(Clone)/BtnFriend");
         s.Click(Ok);
-        GameClient.Wait(0.5f);
+        Assert.True(UnityHost.RunUntil(() => s.Server.Received.OfType<RequestFriend_C2S>().Any(), 5));
         Assert.Equal("bot1", s.Server.Received.OfType<RequestFriend_C2S>().Single().FriendID);
         s.Click("TC_PlayerInfo(Clone)/BtnGHYaoQing");
-        GameClient.Wait(0.5f);
+        Assert.True(UnityHost.RunUntil(() => s.Server.Received.OfType<GuildInvite_C2S>().Any(), 5));
         Assert.Equal("Bot One", s.Server.Received.OfType<GuildInvite_C2S>().Single().TargetUserName);
         s.Server.OtherLeaves("bot2");
         Assert.True(UnityHost.RunUntil(() => PlayerPawnManager.FindOtherPlayer("bot2") == null, 5));
