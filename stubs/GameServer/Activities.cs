@@ -236,7 +236,7 @@ namespace GameServer
             On<RequestXianshiXianliangPaiming_C2S>((s, m) =>
             {
                 var r = Acts.Values.Where(a => a.Type == 12).SelectMany(a => a.Rows).FirstOrDefault(x => x.Batch == m.Batch);
-                var paid = r == null ? new List<RequestXianshiXianliangPaimingInfo>() : Payments.Where(p => p.IsProcessed && new DateTime(p.PayTime).Date == ServerNow.Date && new DateTime(p.PayTime).TimeOfDay >= SlotStart(r) && new DateTime(p.PayTime).TimeOfDay < SlotEnd(r))
+                var paid = r == null ? new List<RequestXianshiXianliangPaimingInfo>() : Payments.Where(p => p.IsProcessed && p.PayTime >= (ServerNow.Date + SlotStart(r)).Ticks && p.PayTime < (ServerNow.Date + SlotEnd(r)).Ticks)
                     .Select(p => new RequestXianshiXianliangPaimingInfo { UserName = U1.Name, Time = p.PayTime }).ToList();
                 if (paid.Count > 0) s.Send(new RequestXianshiXianliangPaiming_S2C { Batch = m.Batch, RequestXianshiXianliangPaimingInfoList = paid });
             });
