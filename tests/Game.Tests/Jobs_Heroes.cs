@@ -80,17 +80,22 @@ public class HeroJobs
     }
 
     [Fact]
-    public void J17_AdvanceThenShortOfCoinsForTheNextReadsCoinsShort()
+    public void J17_AdvanceThenShortOfStonesOrCoinsRefuses()
     {
-        // Six slots at level 10 meet the gear of the first two advances (jinjie 5, then 10); 1500 coins pay the first (1000), not the second (1500).
-        using var s = Roster(new[] { "Huobi.10001=1500" }.Concat(Enumerable.Range(51001, 6).Select(t => "Equip." + t + "=381,10")).ToArray());
+        // Six slots at level 10 on Zhao Yun and Ma Chao meet the gear of the first two advances (jinjie 5, then 10). 10 advance
+        // stones (21001) and 1500 coins pay Zhao Yun's first (5 and 1000), not his second (10 and 1500), nor then Ma Chao's first.
+        using var s = Roster(new[] { "Huobi.10001=1500", "Item.21001=10" }.Concat(Enumerable.Range(51001, 6).SelectMany(t => new[] { "Equip." + t + "=381,10", "Equip." + t + "=382,10" })).ToArray());
         s.Click(Owned);
         s.WaitFor("BaoWuBtn/Btn5/LabelLevel: lv10");
         s.Click("UIWuJiang/BG/WJ/BtnJinJie");
-        s.WaitFor("UIJinJie/BG/CaiLiao/Number1: 1000");
+        s.WaitFor("UIJinJie/BG/CaiLiao/Number: 10/5");
         s.Click("UIWuJiang/BG/UIJinJie/BG/BtnJinJie");
         s.WaitFor("UIJinJie/BG/Wujiang2/Bt/WJName: 趙雲+1");
-        s.WaitFor("UIJinJie/BG/CaiLiao/Number1: 1500");
+        s.WaitFor("UIJinJie/BG/CaiLiao/Number: 5/10");
+        Assert.Contains("button UIWuJiang/BG/UIJinJie/BG/BtnJinJie [disabled]", s.Screen);
+        s.Click("UIWuJiang/BG/BtnRight");
+        s.WaitFor("UIJinJie/BG/Wujiang1/Bt/WJName: 馬超");
+        s.WaitFor("UIJinJie/BG/CaiLiao/Number: 5/5");
         s.Click("UIWuJiang/BG/UIJinJie/BG/BtnJinJie");
         s.WaitFor("銅錢不足");
         Assert.Equal(381, s.Server.Received.OfType<WujiangJinjie_C2S>().Single().WujiangID);
