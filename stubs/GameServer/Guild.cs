@@ -109,16 +109,7 @@ namespace GameServer
                     JoinOther(s, g);
                 s.Send(new GuildInviteVerifyResult_S2C { GuildId = m.GuildId });
             });
-            On<RequestGuildRank_C2S>((s, m) =>
-            {
-                var all = OtherGuilds.Values.Select(g => new GuildRank { GuildInfo = g, WeekGuildExp = g.Level * 100 }).ToList();
-                if (Guild.GuildId != 0 && !OtherGuilds.ContainsKey(Guild.GuildId)) all.Add(new GuildRank { GuildInfo = GuildBrief(), WeekGuildExp = (int)Guild.Exp });
-                all = all.OrderByDescending(r => r.WeekGuildExp).ToList();
-                for (int i = 0; i < all.Count; i++) all[i].Rank = i + 1;
-                // The lord's guild's standing bid is the Rank -1 entry the ranking shows as the current bid.
-                if (Bids.Any(b => b.GuildInfo.GuildId == Guild.GuildId && Guild.GuildId != 0)) all.Add(new GuildRank { GuildInfo = GuildBrief(), WeekGuildExp = (int)Guild.Exp, Rank = -1 });
-                s.Send(new GuildRank_S2C { GuildRanks = all });
-            });
+            On<RequestGuildRank_C2S>((s, m) => s.Send(GuildRanks()));
             On<RequestGuildInfo_C2S>((s, m) =>
             {
                 if (Guild.GuildId == 0) return;
@@ -230,7 +221,20 @@ namespace GameServer
                 for (int i = 0; i < ranked.Count; i++) ranked[i].GuildRank = i;
                 s.Send(new InitGuildInfo_S2C { GuildInfo = Guild });
                 s.Send(new GuildBidRank_S2C { GuildBidList = ranked });
+                s.Send(GuildRanks()); // the client asks for the ranking only while it holds none, so a ranking opened before the bid gets its Rank -1 entry here
             });
+        }
+
+        // The guild ranking: the other guilds and the lord's by week exp, and the lord's guild's standing bid as the Rank -1
+        // entry the ranking shows as the current bid.
+        GuildRank_S2C GuildRanks()
+        {
+            var all = OtherGuilds.Values.Select(g => new GuildRank { GuildInfo = g, WeekGuildExp = g.Level * 100 }).ToList();
+            if (Guild.GuildId != 0 && !OtherGuilds.ContainsKey(Guild.GuildId)) all.Add(new GuildRank { GuildInfo = GuildBrief(), WeekGuildExp = (int)Guild.Exp });
+            all = all.OrderByDescending(r => r.WeekGuildExp).ToList();
+            for (int i = 0; i < all.Count; i++) all[i].Rank = i + 1;
+            if (Bids.Any(b => b.GuildInfo.GuildId == Guild.GuildId && Guild.GuildId != 0)) all.Add(new GuildRank { GuildInfo = GuildBrief(), WeekGuildExp = (int)Guild.Exp, Rank = -1 });
+            return new GuildRank_S2C { GuildRanks = all };
         }
 
         // The monsters of a guild dungeon (slots Enemy11-16 of GuildfubenConfig, fight IDs 0-5) with their HP left.

@@ -181,6 +181,9 @@ public class GuildJobs
     public void J57_BidForTheCityWithYuanbao(string money, bool placed)
     {
         using var s = Hub("ServerHour=12", money);
+        s.Click("UIGHScene/bg/BtnPaiHangBang"); // the ranking opened before the bid (the client asks for it only while it holds none)
+        s.WaitFor("GongHui/top/none: 本聯盟暫未參與競價");
+        s.Click("UIPaiHangBang/BG/BtnClose");
         s.Click("UIGHScene/bg/BtnDaTing");
         s.Click("UIGongHui/mian/part1/BtnGHGuanLi");
         s.Click("UIGongHui/TC_GuanLi/bg/btn/BtnJingJiaPaiMing");
@@ -192,7 +195,7 @@ public class GuildJobs
             s.WaitFor("bg2/WoDeGongHui: 100");
             s.WaitFor("YuanBao/number: 400");
             Assert.Contains("bg3/Input/Label: 110", s.Screen);
-            // The hub's ranking shows the standing bid's guild as the current bid.
+            // The hub's ranking, opened before, shows the standing bid's guild as the current bid.
             s.Click("UIJingJia/bg/BtnClose");
             s.Click("UIGongHui/mian/BtnClose");
             s.Click("UIGHScene/bg/BtnPaiHangBang");
