@@ -81,7 +81,7 @@ namespace GameServer
             // Payment.<order>=yuanbao[,HH:MM]: a ChongZhiConfig offer of that many yuanbao paid today, now or at that time (the client sums its records by the offer's gold and PayTime).
             var offer = kind == "Payment" ? Table("ChongZhiConfig").FirstOrDefault(r => N(r, "gold") + N(r, "ZengSongYuanBao") == int.Parse(v[0])) : null;
             long paidAt = kind == "Payment" && v.Length > 1 ? (ServerNow.Date + TimeSpan.Parse(v[1])).Ticks : ServerNow.Ticks;
-            if (kind == "Payment") { Payments.Add(new UserPayInfo { OrderId = id, IsProcessed = true, AmountYuanbao = int.Parse(v[0]), ProductId = N(offer, "ChongZhiIDHao"), Amount = N(offer, "ChongZhiJinE"), PayStartTime = paidAt, PayTime = paidAt }); U2.LeiJiChongZhiYuanBaoShu += int.Parse(v[0]); Bump("RechargeDays"); }
+            if (kind == "Payment") { if (!Payments.Any(p => p.IsProcessed && new DateTime(p.PayTime).Date == new DateTime(paidAt).Date)) Bump("RechargeDays"); Payments.Add(new UserPayInfo { OrderId = id, IsProcessed = true, AmountYuanbao = int.Parse(v[0]), ProductId = N(offer, "ChongZhiIDHao"), Amount = N(offer, "ChongZhiJinE"), PayStartTime = paidAt, PayTime = paidAt }); U2.LeiJiChongZhiYuanBaoShu += int.Parse(v[0]); }
             if (kind == "OtherGuild") SeedGuild(id, value);
             if (kind == "Jinyan") Jinyans.Add(new Jinyan { ChannelType = id, TillTime = ServerNow.AddMinutes(int.Parse(value)).ToBinary() });
             if (kind == "Huodong") SeedHuodong(id, value);

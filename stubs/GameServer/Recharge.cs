@@ -28,10 +28,10 @@ namespace GameServer
             {
                 var pay = Payments.FirstOrDefault(p => p.OrderId.ToString() == m.OrderId && !p.IsProcessed);
                 if (pay == null || string.IsNullOrEmpty(m.PlatformOrderId) || !PlatformPaid.Contains(m.PlatformOrderId) || m.Amount != pay.Amount || Payments.Any(p => p.PlatformOrderId == m.PlatformOrderId)) return;
+                if (!Payments.Any(p => p.IsProcessed && new DateTime(p.PayTime).Date == ServerNow.Date)) Bump("RechargeDays"); // a day counts once, however many payments it holds
                 pay.IsProcessed = true; pay.PlatformOrderId = m.PlatformOrderId; pay.PayTime = ServerNow.Ticks;
                 Gain(s, 10002, pay.AmountYuanbao);
                 Add2(s, "LeiJiChongZhiYuanBaoShu", pay.AmountYuanbao);
-                Bump("RechargeDays");
                 s.Send(new UpdateDayDayRechage_S2C { DoneData = Count("RechargeDays") });
                 Set1(s, "VIP", U1.VIP + pay.AmountYuanbao);
                 s.Send(new PayInfo_S2C { PayInfos = Payments.Where(p => p.IsProcessed).ToList() });

@@ -280,11 +280,12 @@ public class RewardJobs
     public void J38_DailyRechargeInvestAndGrowthPlanPayOut()
     {
         const string Rows = "UIHuoDong/UIQianDao/DengLu/Scroll View/JiangLiGrid/";
-        using var s = GameSession.InTown("Payment.1=60", "Huobi.10002=200");
+        using var s = GameSession.InTown("Payment.1=60", "Payment.2=60", "Huobi.10002=200"); // two payments today count one recharge day
         s.Click("UIMainHUD/Buttons/BtnHuoDong");
         s.WaitFor("UIHuoDong/ScrollView/Grid/Item010");
         s.Click("UIHuoDong/ScrollView/Grid/Item005");
         s.WaitFor(Rows + "Item002/Tital: 第2天儲值即可領取"); // each row names its day (NameConfig 10000357)
+        Assert.DoesNotContain("pre_TChuode", s.Screen); // the reward popup waits for a claim
         s.Click(Rows + "Item001/BtnLingQu");
         s.WaitFor("JinBi/number: 6000");
         Assert.DoesNotContain(Rows + "Item002/BtnLingQu", s.Screen);
