@@ -329,7 +329,7 @@ public class RewardJobs
         s.WaitFor(Sale + "Btn1/Label: 10:00-11:00");
         Assert.Contains(Sale + "Btn2/Label: 12:00-14:00", s.Screen);
         s.Click(Sale + "Btn2");
-        s.WaitFor(NameManager.FindNameById(70239));
+        s.WaitFor("該時段結束後公佈名單");
         s.Click(Sale + "Btn1");
         s.WaitFor(Sale + "TC_CZTime/bg/time1: 10:30");
         Assert.Contains(Sale + "TC_CZTime/bg/name1: Hero", s.Screen);
