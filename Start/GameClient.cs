@@ -56,7 +56,7 @@ public static class GameClient
         foreach (var t in Object.FindObjectsOfType<Transform>())
             if (t.name == path && !t.IsChildOf(UIRoot))
             {
-                var c = t.GetComponentInParent<Collider>();
+                var c = Array.Find(t.GetComponentsInParent<Collider>(true), x => x.enabled); // Unity's touch ignores a disabled collider
                 return c != null ? c.gameObject : t.gameObject;
             }
         return null;

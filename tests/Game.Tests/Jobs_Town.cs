@@ -44,8 +44,7 @@ public class TownJobs
     {
         using var s = GameSession.InTown();
         var npc = PawnManager.Instance.FindNPC(fuc);
-        GameClient.Wait(2); // a player looks round the town first
-        Assert.True(GameClient.Click(model));
+        Assert.True(GameClient.Click(model)); // in the frame the town appears, when the model's own collider is just disabled
         s.WaitFor(shown, 10);
         Assert.InRange(Vector3.Distance(PawnManager.MainPlayer.transform.position, npc.transform.position), 0.5f, 2f); // stops short of the NPC
     }
