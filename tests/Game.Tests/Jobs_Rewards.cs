@@ -280,11 +280,12 @@ public class RewardJobs
     public void J38_DailyRechargeInvestAndGrowthPlanPayOut()
     {
         const string Rows = "UIHuoDong/UIQianDao/DengLu/Scroll View/JiangLiGrid/";
-        using var s = GameSession.InTown("Payment.1=60", "Huobi.10002=200");
+        using var s = GameSession.InTown("Payment.1=60", "Payment.2=60", "Huobi.10002=200"); // two payments today count one recharge day
         s.Click("UIMainHUD/Buttons/BtnHuoDong");
         s.WaitFor("UIHuoDong/ScrollView/Grid/Item010");
         s.Click("UIHuoDong/ScrollView/Grid/Item005");
         s.WaitFor(Rows + "Item002/Tital: 第2天儲值即可領取"); // each row names its day (NameConfig 10000357)
+        Assert.DoesNotContain("pre_TChuode", s.Screen); // the reward popup waits for a claim
         s.Click(Rows + "Item001/BtnLingQu");
         s.WaitFor("JinBi/number: 6000");
         Assert.DoesNotContain(Rows + "Item002/BtnLingQu", s.Screen);
@@ -328,7 +329,7 @@ public class RewardJobs
         s.WaitFor(Sale + "Btn1/Label: 10:00-11:00");
         Assert.Contains(Sale + "Btn2/Label: 12:00-14:00", s.Screen);
         s.Click(Sale + "Btn2");
-        s.WaitFor(NameManager.FindNameById(70239));
+        s.WaitFor("該時段結束後公佈名單");
         s.Click(Sale + "Btn1");
         s.WaitFor(Sale + "TC_CZTime/bg/time1: 10:30");
         Assert.Contains(Sale + "TC_CZTime/bg/name1: Hero", s.Screen);
