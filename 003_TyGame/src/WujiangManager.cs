@@ -162,8 +162,10 @@ public class WujiangManager
     public void HandleReceivedInitPlayer(ixtador.Init_Wujiang_S2C obj, object data)
     {
         // Clear must come first: CreatePlayerLocal returns null for any ID already in the roster,
-        // so without it every hero kept from an earlier init would be rejected.
+        // so without it every hero kept from an earlier init would be rejected. The line-ups hold
+        // that roster's pawns and go with it; InitLoginDataFinish fills them again.
         m_PawnObjDict.Clear();
+        m_DicFightPawns.Clear();
         // The assist refresh gets the raw message entry, so it runs even when CreatePlayerLocal
         // returned null.
         for (int i = 0; i < obj.Players.Count; i++)

@@ -223,8 +223,8 @@ public class ToolsJobs
     }
 
     // After the town's first groups the first stage's guide leads into chapter 1's first stage (10001); Zhang Fei's
-    // skill talk comes in that fight, its end saves the guide, and the stage's closing talk leads to the result. The
-    // second stage (10002) then has its target tip and its own closing talk before its result.
+    // skill talk comes in that fight, its end saves the guide, and the stage's closing talk leads to the result. After a
+    // relog the second stage (10002) has its target tip and its own closing talk before its result.
     [Fact]
     public void J61_TheFirstStageGuideIsSavedAfterTheFirstStageAndTheSecondStageEndsWithItsResult()
     {
@@ -252,6 +252,11 @@ public class ToolsJobs
         Assert.Equal(10001, s.Server.State<UserInfo2_S2C>().MaxFubenID);
 
         s.Click("UIBattleResult/BackGround/BtQueRen");
+        s.WaitFor("== UIMainHUD", 30);
+        OpenSettings(s);
+        s.Click("UISheZhi/BtnXiuGaiMiMa"); // a relog: the new session's lineup holds each hero once (issue 49 item 2)
+        Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains("== UIMainHUD"), 5), s.Screen);
+        s.Click("UILogin/Buttons/BtnQuickGame");
         s.WaitFor("== UIMainHUD", 30);
         s.Click("UIMainHUD/Buttons/BtnZhanChang");
         s.Click("UIFuben/bg/GuanKa/BG1/ScrollView/GuankaItems/pre_guanka_fuben(Clone)#2");
