@@ -135,7 +135,7 @@ public class CampaignJobs
     [Fact]
     public void J13_PauseAndQuitSendsBattleQuitAndGoesBackToTown()
     {
-        using var s = GameSession.InTown(Player);
+        using var s = GameSession.InTown(Player.Concat(new[] { "UserInfo_S2C.Weiming=1000" }).ToArray()); // 伍長, VIP 0
         ToLineup(s);
         s.Click(Heroes + "/Bt");
         s.Click(Heroes + "#2/Bt");
@@ -145,6 +145,12 @@ public class CampaignJobs
         s.Click("UIFightSelect/BtnAuto");
         s.Click("UIFightSelect/BtBegin");
         s.WaitFor("== UIBattleHUD");
+        s.WaitFor("UIBattleHUD/OtherObj/BtnSpeed");
+        s.Click("UIBattleHUD/OtherObj/BtnSpeed"); // x2 from 伍長 (CanShuConfig 298)
+        s.WaitFor("BtnSpeed/speed = btn_x2");
+        s.Click("UIBattleHUD/OtherObj/BtnSpeed"); // x3 asks for 爵位 3 or VIP 1 (295, 296): refused, back to x1
+        s.WaitFor("3倍速需要爵位達到3或VIP1");
+        Assert.Contains("BtnSpeed/speed = btn_x1", s.Screen);
         s.Click("UIBattleHUD/BtnPause");
         Assert.True(ClientTime.IsPause);
         s.Click("UIBattleHUD/PauseDialogBG/Grid/Btn2");
