@@ -337,7 +337,7 @@ public class ToolsJobs
     [Fact]
     public void J63_TheArenaFightIsComputedOffScreenAndALossLeadsToBecomeStronger()
     {
-        using var s = GameSession.InTown("UserInfo_S2C.Weiming=3000", "Wujiang.382=1", "Wujiang.383=1", "Wujiang.384=1", "Huobi.10012=10"); // 什長, the arena's unlock rank (CanShuConfig 213)
+        using var s = GameSession.InTown("UserInfo_S2C.Weiming=3000", "Wujiang.382=1", "Wujiang.383=1", "Wujiang.384=1", "Huobi.10012=10", "Other.bot1=Bot One|300|0|4000"); // 什長, the arena's unlock rank (CanShuConfig 213); the first opponent's team outlevels three Lv1 heroes
         s.Click("UIMainHUD/Buttons/BtnJJC");
         s.WaitFor("UIJJC/BG/JJC/wanjia/PlayerGrid/Target000/Name: ");
         s.Click("UIJJC/BG/JJC/wanjia/PlayerGrid/Target000/BtnTiaoZhan");
