@@ -86,14 +86,19 @@ public class RewardJobs
     [Fact]
     public void J35_ClaimsAFinishedAchievementAndItsNextStageFollows()
     {
-        using var s = GameSession.InTown("UserInfo_S2C.Weiming=1000", "Task.200001=1,5", "Task.200002=1,1"); // 伍長, the daily tasks' unlock rank (CanShuConfig 214)
+        using var s = GameSession.InTown("UserInfo_S2C.Weiming=2990", "Task.200001=1,5", "Task.200002=1,1"); // 伍長 (the daily tasks' unlock rank, CanShuConfig 214), 10 short of 什長
         s.Click("UIMainHUD/Buttons/BtnRenWu");
         s.WaitFor(TaskRow + "/bg2/info: 累計通關副本5次");
         s.Click(TaskRow);
         s.WaitFor("YuanBao/number: 120");
         s.WaitFor("累計通關副本10次");
         Assert.Equal(200001, s.Server.Received.OfType<GetTaskReward_C2S>().Single().ID);
-        Assert.Equal(1010, s.Server.State<UserInfo_S2C>().Weiming); // the seeded 1000 and the reward's 10
+        Assert.Equal(3000, s.Server.State<UserInfo_S2C>().Weiming); // the seeded 2990 and the reward's 10
+        // The reward's weiming make the lord 什長: the rank-up popup shows the old and the new rank, and closes.
+        s.WaitFor("label pre_ZGLevelup(Clone)/bg1/dengji/2: 3");
+        Assert.Contains("label pre_ZGLevelup(Clone)/bg1/dengji/1: 2", s.Screen);
+        s.Click("pre_ZGLevelup(Clone)/BtnClose");
+        Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains("pre_ZGLevelup"), 2));
         s.Click("UIRenWu/BG/BtnRiChang");
         s.Click("UIRenWu/BG/BtnChengjiu");
         Assert.Contains("toggle UIRenWu/BG/BtnRiChang [off]", s.Screen);

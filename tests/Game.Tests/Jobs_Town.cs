@@ -67,6 +67,17 @@ public class TownJobs
         s.Click("TC_PlayerInfo(Clone)/BtnGHYaoQing");
         Assert.True(UnityHost.RunUntil(() => s.Server.Received.OfType<GuildInvite_C2S>().Any(), 5));
         Assert.Equal("Bot One", s.Server.Received.OfType<GuildInvite_C2S>().Single().TargetUserName);
+        s.Click("TC_PlayerInfo(Clone)/BtnClose");
+        // Two players standing together, as the bots' wander (every 100-300 s) may leave them: a long press lists both
+        // names, and the chosen one's card opens.
+        PlayerPawnManager.FindOtherPlayer("bot2").transform.position = bot.transform.position;
+        Assert.True(GameClient.Press("Bot One", 1));
+        s.WaitFor("label pre_NameGrid(Clone)/NPC/Grid/Bot Two/name: Bot Two", 10);
+        Assert.Contains("label pre_NameGrid(Clone)/NPC/Grid/Bot One/name: Bot One", s.Screen);
+        s.Click("pre_NameGrid(Clone)/NPC/Grid/Bot Two");
+        s.WaitFor("label TC_PlayerInfo(Clone)/bg/PlayerName: Bot Two");
+        Assert.DoesNotContain("pre_NameGrid", s.Screen);
+        s.Click("TC_PlayerInfo(Clone)/BtnClose");
         s.Server.OtherLeaves("bot2");
         Assert.True(UnityHost.RunUntil(() => PlayerPawnManager.FindOtherPlayer("bot2") == null, 5));
         GameClient.Wait(0.2f);
