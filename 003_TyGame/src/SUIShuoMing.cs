@@ -96,7 +96,7 @@ public class SUIShuoMing : SGMonoBehaviour
 		{
 			ShuoMingCanShuID = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.JJCGuiZeShuoMing);
 		}
-		else if (FromPanel.GetType() == typeof(SUIQiandaoSprite))
+		else if (FromPanel.GetType() == typeof(SUIYueQianDaoPanel))
 		{
 			ShuoMingCanShuID = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.QianDaoJiangLiShuoMing);
 		}

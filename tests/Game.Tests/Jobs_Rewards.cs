@@ -69,6 +69,11 @@ public class RewardJobs
         s.Click("UIMainHUD/Buttons/BtnYueQianDao");
         s.WaitFor("QianDaoCiShu: 9/10");
         Assert.Contains("UIYueQianDao/JiangLi/BtnLingQu [disabled]", s.Screen);
+        // The rules (說明, CanShuConfig 145) tell how a missed day is made up.
+        s.Click("UIYueQianDao/BtnShuoMing");
+        s.WaitFor("label TC_ShuoMing(Clone)/Scroll View/Label: 簽到：每天可簽到一次");
+        s.Click("TC_ShuoMing(Clone)/BtnClose");
+        Assert.DoesNotContain("TC_ShuoMing", s.Screen);
         s.Click("UIYueQianDao/BtnBuQian");
         s.WaitFor("花費10元寶補簽一天");
         s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
