@@ -197,8 +197,15 @@ namespace GameServer
             SetHero(s, w, "Exp", exp2);
         }
 
-        // The weiming (rank points) and the rank it gives come from UserConfig, as the client reads them.
-        void Weiming(Session s, int by) { if (by > 0) Set1(s, "Weiming", U1.Weiming + by); }
+        // The weiming (rank points) and the rank it gives come from UserConfig, as the client reads them; each rank newly
+        // reached grants its xingdongli (stamina) before the new weiming is sent, as the client's rank-up popup reads it.
+        void Weiming(Session s, int by)
+        {
+            if (by <= 0) return;
+            int gain = Table("UserConfig").Where(r => N(r, "ID") > Juewei() && N(r, "ID") <= JueweiOf(U1.Weiming + by)).Sum(r => N(r, "xingdongli"));
+            if (gain > 0) Add2(s, "Xingdongli", gain);
+            Set1(s, "Weiming", U1.Weiming + by);
+        }
 
         int Juewei() { return JueweiOf(U1.Weiming); }
 

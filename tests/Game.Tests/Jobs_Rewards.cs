@@ -99,11 +99,18 @@ public class RewardJobs
         s.WaitFor("累計通關副本10次");
         Assert.Equal(200001, s.Server.Received.OfType<GetTaskReward_C2S>().Single().ID);
         Assert.Equal(3000, s.Server.State<UserInfo_S2C>().Weiming); // the seeded 2990 and the reward's 10
-        // The reward's weiming make the lord 什長: the rank-up popup shows the old and the new rank, and closes.
+        // The reward's weiming make the lord 什長: the rank-up popup shows the old and the new rank and the stamina the
+        // rank grants (the seeded 60 and UserConfig 3's 120), and closes; the tip of what opened at 什長 follows.
         s.WaitFor("label pre_ZGLevelup(Clone)/bg1/dengji/2: 3");
         Assert.Contains("label pre_ZGLevelup(Clone)/bg1/dengji/1: 2", s.Screen);
+        Assert.Contains("label pre_ZGLevelup(Clone)/bg1/tili/1: 60", s.Screen);
+        Assert.Contains("label pre_ZGLevelup(Clone)/bg1/tili/2: 180", s.Screen);
         s.Click("pre_ZGLevelup(Clone)/BtnClose");
         Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains("pre_ZGLevelup"), 2));
+        s.WaitFor("pre_Open(Clone)/bg/bg1/info: 競技場、列傳、掠奪已開啟");
+        GameClient.Wait(1.5f); // a tap closes the tip only after its first second
+        s.Click("pre_Open(Clone)/BtnBack");
+        Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains("pre_Open"), 2));
         s.Click("UIRenWu/BG/BtnRiChang");
         s.Click("UIRenWu/BG/BtnChengjiu");
         Assert.Contains("toggle UIRenWu/BG/BtnRiChang [off]", s.Screen);
