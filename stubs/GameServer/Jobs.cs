@@ -81,7 +81,7 @@ namespace GameServer
             // Payment.<order>=yuanbao[,HH:MM]: a ChongZhiConfig offer of that many yuanbao paid today, now or at that time (the client sums its records by the offer's gold and PayTime).
             var offer = kind == "Payment" ? Table("ChongZhiConfig").FirstOrDefault(r => N(r, "gold") + N(r, "ZengSongYuanBao") == int.Parse(v[0])) : null;
             long paidAt = kind == "Payment" && v.Length > 1 ? (ServerNow.Date + TimeSpan.Parse(v[1])).Ticks : ServerNow.Ticks;
-            if (kind == "Payment") { if (!Payments.Any(p => p.IsProcessed && new DateTime(p.PayTime).Date == new DateTime(paidAt).Date)) Bump("RechargeDays"); Payments.Add(new UserPayInfo { OrderId = id, IsProcessed = true, AmountYuanbao = int.Parse(v[0]), ProductId = N(offer, "ChongZhiIDHao"), Amount = N(offer, "ChongZhiJinE"), PayStartTime = paidAt, PayTime = paidAt }); U2.LeiJiChongZhiYuanBaoShu += int.Parse(v[0]); }
+            if (kind == "Payment") { CountRechargeDay(); Payments.Add(new UserPayInfo { OrderId = id, IsProcessed = true, AmountYuanbao = int.Parse(v[0]), ProductId = N(offer, "ChongZhiIDHao"), Amount = N(offer, "ChongZhiJinE"), PayStartTime = paidAt, PayTime = paidAt }); U2.LeiJiChongZhiYuanBaoShu += int.Parse(v[0]); }
             if (kind == "OtherGuild") SeedGuild(id, value);
             if (kind == "Jinyan") Jinyans.Add(new Jinyan { ChannelType = id, TillTime = ServerNow.AddMinutes(int.Parse(value)).ToBinary() });
             if (kind == "Huodong") SeedHuodong(id, value);
@@ -202,7 +202,8 @@ namespace GameServer
         void Weiming(Session s, int by)
         {
             if (by <= 0) return;
-            int gain = Table("UserConfig").Where(r => N(r, "ID") > Juewei() && N(r, "ID") <= JueweiOf(U1.Weiming + by)).Sum(r => N(r, "xingdongli"));
+            int from = Juewei(), to = JueweiOf(U1.Weiming + by);
+            int gain = Table("UserConfig").Where(r => N(r, "ID") > from && N(r, "ID") <= to).Sum(r => N(r, "xingdongli"));
             if (gain > 0) Add2(s, "Xingdongli", gain);
             Set1(s, "Weiming", U1.Weiming + by);
         }

@@ -28,7 +28,7 @@ namespace GameServer
             {
                 var pay = Payments.FirstOrDefault(p => p.OrderId.ToString() == m.OrderId && !p.IsProcessed);
                 if (pay == null || string.IsNullOrEmpty(m.PlatformOrderId) || !PlatformPaid.Contains(m.PlatformOrderId) || m.Amount != pay.Amount || Payments.Any(p => p.PlatformOrderId == m.PlatformOrderId)) return;
-                if (!Payments.Any(p => p.IsProcessed && new DateTime(p.PayTime).Date == ServerNow.Date)) Bump("RechargeDays"); // a day counts once, however many payments it holds
+                CountRechargeDay();
                 pay.IsProcessed = true; pay.PlatformOrderId = m.PlatformOrderId; pay.PayTime = ServerNow.Ticks;
                 Gain(s, 10002, pay.AmountYuanbao);
                 Add2(s, "LeiJiChongZhiYuanBaoShu", pay.AmountYuanbao);
@@ -37,5 +37,8 @@ namespace GameServer
                 s.Send(new PayInfo_S2C { PayInfos = Payments.Where(p => p.IsProcessed).ToList() });
             });
         }
+
+        // A day of recharge counts once, however many payments it holds: the first processed payment of today counts it.
+        void CountRechargeDay() { if (!Payments.Any(p => p.IsProcessed && new DateTime(p.PayTime).Date == ServerNow.Date)) Bump("RechargeDays"); }
     }
 }
