@@ -90,11 +90,14 @@ public class SUIShuoMing : SGMonoBehaviour
 
 	private void RefreshShuoMingInfo()
 	{
-		// Matches on the exact runtime type, so subclasses fall through. An unlisted panel reuses
-		// the previous ShuoMingCanShuID, which is 0 before any match.
+		// Matches on the exact runtime type, so subclasses fall through.
 		if (FromPanel.GetType() == typeof(SUIJJCPanel))
 		{
 			ShuoMingCanShuID = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.JJCGuiZeShuoMing);
+		}
+		else if (FromPanel.GetType() == typeof(SUILueduo))
+		{
+			ShuoMingCanShuID = (int)ConfigHelper.GetCommonConfigValue(CommonConfig.LueDuoGuiZeShuoMing);
 		}
 		else if (FromPanel.GetType() == typeof(SUIYueQianDaoPanel))
 		{

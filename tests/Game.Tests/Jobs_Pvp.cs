@@ -77,7 +77,8 @@ public class PlunderJobs
         Assert.Equal(55, s.Server.State<UserInfo2_S2C>().Xingdongli);
     }
 
-    // With the free raids used up and too little stamina, the confirmed raid goes no further.
+    // The rules popup, opened before any other help, states the plunder rules (CanShuConfig 133). With the free raids
+    // used up and too little stamina, the confirmed raid goes no further.
     [Fact]
     public void RaidBeyondFreeCountNeedsStamina()
     {
@@ -85,6 +86,11 @@ public class PlunderJobs
         s.Click("UIMainHUD/Buttons/BtnLueDuo");
         s.WaitFor(Targets + "Target000/Name: ");
         Assert.Contains("UILueDuo/BG/JJC/bg3/Label: 免費掠奪：0/5", s.Screen);
+        s.Click("UILueDuo/BG/JJC/bg3/BtnShuoMing");
+        s.WaitFor("label TC_ShuoMing(Clone)/Scroll View/Label: 掠奪：");
+        Assert.Contains("每次掠奪消耗5點行動力", s.Screen);
+        Assert.Contains("可在對戰記錄中領取2點行動力", s.Screen);
+        s.Click("TC_ShuoMing(Clone)/BtnClose");
         s.Click(Targets + "Target000/BtnTiaoZhan");
         s.WaitFor("免費掠奪次數已用完，是否消耗5點體力進行掠奪?");
         s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
