@@ -99,6 +99,21 @@ public class CampaignJobs
         Assert.Empty(s.Server.Received.OfType<BattleRequest_C2S>());
     }
 
+    [Theory]
+    [InlineData(100, 6, "GridMyTeam/FightSelectItem(Clone)#6 \"Lv10\"")]
+    [InlineData(0, 5, "爵位達到3開啟!\\nVIP等級達到1開啟")]
+    public void J12_TheSixthSlotOpensAtRank3AndVip1(int vip, int placed, string shown) // CanShuConfig 125, 126
+    {
+        using var s = GameSession.InTown(Player.Concat(new[] { "Wujiang.383=10", "Wujiang.385=10", "Wujiang.103=10", "UserInfo_S2C.Weiming=3000", "UserInfo_S2C.VIP=" + vip }).ToArray());
+        ToLineup(s);
+        s.Click("UIFightSelect/pre_team/GridMyTeam/FightSelectItem(Clone)#6"); // locked: the tip; open and empty: nothing
+        foreach (var i in new[] { "", "#2", "#3", "#4", "#5", "#6" }) s.Click(Heroes + i + "/Bt");
+        s.WaitFor(shown);
+        s.Click("UIFightSelect/BtBegin");
+        s.WaitFor("UIFightSelect/BtnAuto");
+        Assert.Equal(placed, s.Server.Received.OfType<BattleRequest_C2S>().Single().WujiangIDList.Count);
+    }
+
     [Fact]
     public void J12_J13_J14_WinTheStageAndSeeItsResult()
     {
