@@ -46,7 +46,7 @@ namespace GameServer
                 new InitUserLevelRewards_S2C { LevelRewardList = LevelRewards.Select(r => new UserLevelReward { RewardID = r }).ToList() },
                 new InitYueQiandaoLeijiLingqu_S2C { YueQiandaoLeijiLingquIDList = SignPrizes }, new InitVIPXiangouLibao_S2C { List = Table("VIPConfig").Select(r => VipPacks.FirstOrDefault(p => p.Level == N(r, "Level")) ?? new VIPXiangouLibao { Level = N(r, "Level") }).ToList() },
                 new InitXianliangShopData_S2C { ShopDataList = ShopData }, new InitShopItem_S2C { ShopItems = Table("ShangChengConfig").Select(r => new ShopItem { ID = N(r, "ID") }).ToList() }, new InitShopReset_S2C { ShopResetList = ShopResets },
-                new InitChoujiang_S2C { Choujiangs = Draws }, new InitJiuguan_S2C { WujiangIDList = tavern }, new InitLianwuchang_S2C { FubenIDList = Lianwuchang },
+                new InitChoujiang_S2C { Choujiangs = Draws }, SoulHeroes(), new InitJiuguan_S2C { WujiangIDList = tavern }, new InitLianwuchang_S2C { FubenIDList = Lianwuchang },
                 new InitSanzudingli_S2C { SanzudingliList = Sanzu.Values.ToList() }, new Liezhuan_S2C { LiezhuanFubens = Liezhuan.Values.ToList() },
                 new InitLadderFuben_S2C { Fubens = Ladder }, new InitLadderBuff_S2C { Buffs = LadderBuffs },
                 new InitJingjichangJifenIsget_S2C { JifenIsgetList = JifenTaken.Select(j => new JingjichangJifenIsget { Jifen = j }).ToList() },

@@ -62,6 +62,14 @@ namespace GameServer
         // The tavern's offer (JiuGuanConfig keys, the panel's three cards), rolled at start so that the login sends it.
         void RollTavern() { tavern = Table("JiuGuanConfig").OrderBy(r => rng.Next()).Take(SeedInt("JiuguanCount", 3)).Select(r => N(r, "JiuGuanWuJiangID")).ToList(); }
 
+        // The soul box's featured heroes (sent at login): its drop table's heroes, the first half the week's (Seq 0), the rest
+        // the day's (Seq 1); the panel reads each hero as HunposhiID - 10000.
+        InitChoujiangHunxia_S2C SoulHeroes()
+        {
+            var ids = DropRows(N(Row("ItemRewardConfig", "ShiWenJiangLiChongLei", 7), "DiaoLaBiaoIDHao")).Where(r => r.Item3 == "ItemDropWujiangConfig").Select(r => N(r.Item2, "DiaoLaWuJiangID")).ToList();
+            return new InitChoujiangHunxia_S2C { List = ids.Select((id, i) => new HunxiaWujiangHunposhi { Seq = i * 2 / ids.Count, HunposhiID = 10000 + id }).ToList() };
+        }
+
         int DrawCount(int type) { return Draws.Where(d => d.Type == type).Sum(d => d.Count); }
 
         void RegisterShops()
@@ -89,7 +97,8 @@ namespace GameServer
                 s.Send(new InitChoujiang_S2C { Choujiangs = Draws });
                 var row = isFree ? free[0] : cost;
                 var rows = DropRows(N(row, "DiaoLaBiaoIDHao"));
-                var got = Enumerable.Range(0, ten ? 10 : Math.Max(1, N(row, "SuiJiHuoDeShuLiang", 1))).Select(i => Pick(rows, rng)).Where(g => g != null).ToList();
+                // A soul box (7, 8) gives six items: a ten is ten boxes of six.
+                var got = Enumerable.Range(0, (ten ? 10 : Math.Max(1, N(row, "SuiJiHuoDeShuLiang", 1))) * (type == 7 || type == 8 ? 6 : 1)).Select(i => Pick(rows, rng)).Where(g => g != null).ToList();
                 // The guarantees the labels name: the first single draw and every tenth (silver 3 stars, gold 4), and every ten
                 // draw (silver 4, gold 5): one hero of the draw's hero rows (or any drop table's) at that many stars.
                 int stars = type == 7 || type == 8 ? 0 : (type <= 2 || type == 5 ? 3 : 4) + (ten ? 1 : 0);

@@ -48,6 +48,34 @@ public class LotteryJob
         s.WaitFor("== UIChongZhi");
         Assert.Empty(UnityHost.Errors);
     }
+
+    // At VIP 1 the soul box column names the week's and the day's heroes; a soul single gives six items and its "ten
+    // again" ten boxes of six.
+    [Fact]
+    public void SoulDrawShowsItsHeroesAndATenInTenBoxesOfSix()
+    {
+        using var s = GameSession.InTown("UserInfo_S2C.VIP=100", "Huobi.10002=3100", "Wujiang.381=1", "Wujiang.382=1", "Wujiang.383=1", "Wujiang.384=1");
+        s.Click("UIMainHUD/Buttons/BtnLianDan");
+        s.WaitFor("== UIChouJiang");
+        const string Soul = "UIChouJiang/BG/ZunDanLuBG/Scroll View/2/", Hero = "/Bt/WJName: ", Result = "UIChouJiang/BG/TC_goumai/";
+        foreach (var name in new[] { "ItemGridZunTOP/Pre_HunXiaWujiangItem(Clone)" + Hero + "黃忠", "ItemGridZunTOP/Pre_HunXiaWujiangItem(Clone)#2" + Hero + "趙雲",
+            "ItemGridZunBottom/Pre_HunXiaWujiangItem(Clone)" + Hero + "馬超", "ItemGridZunBottom/Pre_HunXiaWujiangItem(Clone)#2" + Hero + "諸葛亮" })
+            Assert.Contains(Soul + name, s.Screen);
+        UnityHost.Errors.Clear();
+        s.Click(Soul + "BtnKaiQi1");
+        // The box's rows are heroes, owned here: each one drawn shows the hero panel (soul stones instead), closed as it comes.
+        System.Func<bool> shown = () => !GameClient.Click("UIHuoDeWuJiang/BG/BtnQueRen") && UICamera.FindByPath(GameClient.UIRoot, Result + "BtnBuy10").activeInHierarchy;
+        Assert.True(UnityHost.RunUntil(shown, 30));
+        Assert.Equal(6, s.Screen.Split('\n').Count(l => l.Contains(Result + "ItemGrid1/") && l.Contains("/bg/ItemName: ")));
+        s.Click(Result + "BtnBuy10");
+        Assert.True(UnityHost.RunUntil(() => !UICamera.FindByPath(GameClient.UIRoot, Result + "BtnBuy10").activeInHierarchy, 5));
+        Assert.True(UnityHost.RunUntil(shown, 120));
+        var boxes = s.Screen.Split('\n').Where(l => l.Contains(Result + "ScrollView/ItemGrid2/Pre_ZhiZun(Clone)")).ToList();
+        Assert.Equal(Enumerable.Range(1, 10).Select(i => i.ToString()), boxes.Where(l => l.Contains("/times: ")).Select(l => l.Split(": ")[1]));
+        Assert.Equal(60, boxes.Count(l => l.Contains("/bg/ItemName: ")));
+        Assert.Equal(3100 - 300 - 2800, s.Server.Money(10002));
+        Assert.Empty(UnityHost.Errors);
+    }
 }
 
 public class MerchantShopJob
