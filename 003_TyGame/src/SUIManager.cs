@@ -266,5 +266,11 @@ public class SUIManager : SGMonoBehaviour
         if (t == typeof(SUIBattleHUDPanel) && PawnManager.MainPlayer.m_FightType == EFightType.XinShou)
             Instance.ShowUIPanel<SUIFightSelectPanel>();
         Instance.ShowUIPanel(t);
+        // A rank gained in a fight, when no HUD was there to show its popup (PlayerPawn), shows it back in town.
+        if (t == typeof(SUIMainHUDPanel) && SUIBattleResultPanel.IsNeedShowZGLevelUp)
+        {
+            SUIBattleResultPanel.IsNeedShowZGLevelUp = false;
+            SUIMessageBox.ShowJZLevelup();
+        }
     }
 }
