@@ -122,6 +122,7 @@ public class CampaignJobs
         Assert.True(result.Result);
         Assert.Equal(3, result.StarNum);
         s.WaitFor("ItemNumber: 100");
+        Assert.DoesNotContain("StarShuoMing", s.Screen); // a three-star win opens no star note
         Assert.Contains("jingyantiao1/shuzi: 50", s.Screen);
         s.Click("UIBattleResult/BackGround/BtQueRen");
         s.WaitFor("== UIMainHUD");
@@ -130,6 +131,29 @@ public class CampaignJobs
         Assert.Equal(10002, PawnManager.MainPlayer.UserInfo2.MaxFubenID);
         Assert.Equal(3, PawnManager.MainPlayer.FubenManager.GetBossFubenStar(10002));
         Assert.Equal(5100, s.Server.Money(10001));
+    }
+
+    // Stage 10006's enemies are Lv12: a lineup whose front hero (381) is Lv1 loses it, and its two Lv20 heroes win.
+    [Fact]
+    public void J14_AWinWithAHeroLostHasFewerStarsAndOpensTheStarNote()
+    {
+        using var s = GameSession.InTown("Wujiang.381=1", "Wujiang.382=20", "Wujiang.384=20", "UserInfo2_S2C.MaxFubenID=10005");
+        OpenStage(s, Stages + "#6");
+        s.Click("UIEnemyInfo/bg/BtnNext");
+        s.WaitFor(Heroes + "#3/Bt");
+        s.Click(Heroes + "/Bt");
+        s.Click(Heroes + "#2/Bt");
+        s.Click(Heroes + "#3/Bt");
+        s.Click("UIFightSelect/BtBegin");
+        s.WaitFor("UIFightSelect/BtnAuto");
+        s.Click("UIFightSelect/BtnAuto");
+        s.Click("UIFightSelect/BtBegin");
+        s.WaitFor("UIBattleResult/BackGround/BtQueRen", 60);
+        var result = s.Server.Received.OfType<BattleResult_C2S>().Single();
+        Assert.Equal(10006, s.Server.Received.OfType<BattleRequest_C2S>().Single().FuBenID);
+        Assert.True(result.Result);
+        Assert.True(result.StarNum < 3, "stars: " + result.StarNum);
+        s.WaitFor("StarShuoMing/shuoming: 勝利\\n有武將陣亡");
     }
 
     [Fact]
