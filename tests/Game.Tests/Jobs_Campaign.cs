@@ -138,6 +138,7 @@ public class CampaignJobs
         Assert.Equal(3, result.StarNum);
         s.WaitFor("ItemNumber: 100");
         Assert.DoesNotContain("StarShuoMing", s.Screen); // a three-star win opens no star note
+        Assert.DoesNotContain("TC_WorldBoss", s.Screen); // nor the world boss's panel
         Assert.Contains("jingyantiao1/shuzi: 50", s.Screen);
         s.Click("UIBattleResult/BackGround/BtQueRen");
         s.WaitFor("== UIMainHUD");

@@ -212,6 +212,7 @@ public class WorldBossJobs
         // The coins: the boss's base (WorldBossConfig), CanShuConfig 189 per rank and 190 per root of the damage; back in town the HUD has them.
         int coins = 100 + 100 + (int)(System.Math.Sqrt(damage) * 10);
         s.WaitFor("UIBattleResult/BackGround/GridItem/pre_item_vs/ItemNumber: " + coins + "\n");
+        s.WaitFor("UIBattleResult/TC_WorldBoss/bg/shanghai: ");
         s.WaitFor("UIBattleResult/BackGround/BtQueRen");
         s.Click("UIBattleResult/BackGround/BtQueRen");
         s.WaitFor("BtnPlusTongQian/JinBi/number: " + (5000 + coins), 60);
