@@ -149,6 +149,18 @@ public class CampaignJobs
         Assert.Equal(5100, s.Server.Money(10001));
     }
 
+    // The first three heroes in, Begin, then the fight on auto.
+    static void FightThreeOnAuto(GameSession s)
+    {
+        s.Click(Heroes + "/Bt");
+        s.Click(Heroes + "#2/Bt");
+        s.Click(Heroes + "#3/Bt");
+        s.Click("UIFightSelect/BtBegin");
+        s.WaitFor("UIFightSelect/BtnAuto");
+        s.Click("UIFightSelect/BtnAuto");
+        s.Click("UIFightSelect/BtBegin");
+    }
+
     // Stage 10006's enemies are Lv12: a lineup whose front hero (381) is Lv1 loses it, and its two Lv20 heroes win.
     [Fact]
     public void J14_AWinWithAHeroLostHasFewerStarsAndOpensTheStarNote()
@@ -157,13 +169,7 @@ public class CampaignJobs
         OpenStage(s, Stages + "#6");
         s.Click("UIEnemyInfo/bg/BtnNext");
         s.WaitFor(Heroes + "#3/Bt");
-        s.Click(Heroes + "/Bt");
-        s.Click(Heroes + "#2/Bt");
-        s.Click(Heroes + "#3/Bt");
-        s.Click("UIFightSelect/BtBegin");
-        s.WaitFor("UIFightSelect/BtnAuto");
-        s.Click("UIFightSelect/BtnAuto");
-        s.Click("UIFightSelect/BtBegin");
+        FightThreeOnAuto(s);
         s.WaitFor("UIBattleResult/BackGround/BtQueRen", 60);
         var result = s.Server.Received.OfType<BattleResult_C2S>().Single();
         Assert.Equal(10006, s.Server.Received.OfType<BattleRequest_C2S>().Single().FuBenID);
@@ -177,13 +183,7 @@ public class CampaignJobs
     {
         using var s = GameSession.InTown(Player.Concat(new[] { "UserInfo_S2C.Weiming=1000" }).ToArray()); // 伍長, VIP 0
         ToLineup(s);
-        s.Click(Heroes + "/Bt");
-        s.Click(Heroes + "#2/Bt");
-        s.Click(Heroes + "#3/Bt");
-        s.Click("UIFightSelect/BtBegin");
-        s.WaitFor("UIFightSelect/BtnAuto");
-        s.Click("UIFightSelect/BtnAuto");
-        s.Click("UIFightSelect/BtBegin");
+        FightThreeOnAuto(s);
         s.WaitFor("== UIBattleHUD");
         s.WaitFor("UIBattleHUD/OtherObj/BtnSpeed");
         s.Click("UIBattleHUD/OtherObj/BtnSpeed"); // x2 from 伍長 (CanShuConfig 298)
