@@ -97,8 +97,8 @@ namespace GameServer
                 s.Send(new InitChoujiang_S2C { Choujiangs = Draws });
                 var row = isFree ? free[0] : cost;
                 var rows = DropRows(N(row, "DiaoLaBiaoIDHao"));
-                // A soul box (7, 8) gives six items: a ten is ten boxes of six.
-                var got = Enumerable.Range(0, (ten ? 10 : Math.Max(1, N(row, "SuiJiHuoDeShuLiang", 1))) * (type == 7 || type == 8 ? 6 : 1)).Select(i => Pick(rows, rng)).Where(g => g != null).ToList();
+                // A draw gives its row's SuiJiHuoDeShuLiang items (a soul box six), a ten ten times that.
+                var got = Enumerable.Range(0, (ten ? 10 : 1) * Math.Max(1, N(row, "SuiJiHuoDeShuLiang", 1))).Select(i => Pick(rows, rng)).Where(g => g != null).ToList();
                 // The guarantees the labels name: the first single draw and every tenth (silver 3 stars, gold 4), and every ten
                 // draw (silver 4, gold 5): one hero of the draw's hero rows (or any drop table's) at that many stars.
                 int stars = type == 7 || type == 8 ? 0 : (type <= 2 || type == 5 ? 3 : 4) + (ten ? 1 : 0);
