@@ -78,9 +78,9 @@ public class CampaignJobs
         Assert.Empty(s.Server.Received.OfType<BattleRequest_C2S>());
     }
 
-    static void ToLineup(GameSession s)
+    static void ToLineup(GameSession s, string stage = "#2")
     {
-        OpenStage(s, Stages + "#2");
+        OpenStage(s, Stages + stage);
         s.Click("UIEnemyInfo/bg/BtnNext");
         s.WaitFor(Heroes + "#3/Bt");
     }
@@ -166,9 +166,7 @@ public class CampaignJobs
     public void J14_AWinWithAHeroLostHasFewerStarsAndOpensTheStarNote()
     {
         using var s = GameSession.InTown("Wujiang.381=1", "Wujiang.382=20", "Wujiang.384=20", "UserInfo2_S2C.MaxFubenID=10005");
-        OpenStage(s, Stages + "#6");
-        s.Click("UIEnemyInfo/bg/BtnNext");
-        s.WaitFor(Heroes + "#3/Bt");
+        ToLineup(s, "#6");
         FightThreeOnAuto(s);
         s.WaitFor("UIBattleResult/BackGround/BtQueRen", 60);
         var result = s.Server.Received.OfType<BattleResult_C2S>().Single();
@@ -176,6 +174,26 @@ public class CampaignJobs
         Assert.True(result.Result);
         Assert.True(result.StarNum < 3, "stars: " + result.StarNum);
         s.WaitFor("StarShuoMing/shuoming: 勝利\\n有武將陣亡");
+    }
+
+    [Fact]
+    public void J14_J35_ARankGainedInAStageFightShowsItsPopupBackInTown()
+    {
+        // 5 short of 什長: stage 10002's win gives 10 weiming (FubenConfig ShengliJunzhuWeiming)
+        using var s = GameSession.InTown(Player.Concat(new[] { "UserInfo_S2C.Weiming=2995" }).ToArray());
+        ToLineup(s);
+        FightThreeOnAuto(s);
+        s.WaitFor("UIBattleResult/BackGround/BtQueRen", 60);
+        Assert.Equal(3005, s.Server.State<UserInfo_S2C>().Weiming);
+        s.Click("UIBattleResult/BackGround/BtQueRen");
+        s.WaitFor("== UIMainHUD");
+        // Back in town the popup shows the old and the new rank, and its close is followed by the tip of what opened at 什長.
+        s.WaitFor("label pre_ZGLevelup(Clone)/bg1/dengji/2: 3");
+        Assert.Contains("label pre_ZGLevelup(Clone)/bg1/dengji/1: 2", s.Screen);
+        s.Click("pre_ZGLevelup(Clone)/BtnClose");
+        Assert.True(UnityEngine.UnityHost.RunUntil(() => !s.Screen.Contains("pre_ZGLevelup"), 2));
+        s.WaitFor("pre_Open(Clone)/bg/bg1/info: 競技場、列傳、掠奪已開啟");
+        Assert.Empty(UnityEngine.UnityHost.Errors);
     }
 
     [Fact]

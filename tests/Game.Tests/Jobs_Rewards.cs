@@ -118,36 +118,6 @@ public class RewardJobs
     }
 
     [Fact]
-    public void J14_J35_ARankGainedInAStageFightShowsItsPopupBackInTown()
-    {
-        // 5 short of 什長: stage 10002's win gives 10 weiming (FubenConfig ShengliJunzhuWeiming)
-        using var s = GameSession.InTown("UserInfo_S2C.Weiming=2995", "Wujiang.381=10", "Wujiang.382=10", "Wujiang.384=10", "UserInfo2_S2C.MaxFubenID=10001");
-        const string Heroes = "UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)";
-        s.Click("UIMainHUD/Buttons/BtnZhanChang");
-        s.WaitFor("虎牢關");
-        s.Click("UIFuben/bg/GuanKa/BG1/ScrollView/GuankaItems/pre_guanka_fuben(Clone)#2");
-        s.WaitFor("== UIEnemyInfo");
-        s.Click("UIEnemyInfo/bg/BtnNext");
-        s.WaitFor(Heroes + "#3/Bt");
-        foreach (var hero in new[] { "", "#2", "#3" }) s.Click(Heroes + hero + "/Bt");
-        s.Click("UIFightSelect/BtBegin");
-        s.WaitFor("UIFightSelect/BtnAuto");
-        s.Click("UIFightSelect/BtnAuto");
-        s.Click("UIFightSelect/BtBegin");
-        s.WaitFor("UIBattleResult/BackGround/BtQueRen", 60);
-        Assert.Equal(3005, s.Server.State<UserInfo_S2C>().Weiming);
-        s.Click("UIBattleResult/BackGround/BtQueRen");
-        s.WaitFor("== UIMainHUD");
-        // Back in town the popup shows the old and the new rank, and its close is followed by the tip of what opened at 什長.
-        s.WaitFor("label pre_ZGLevelup(Clone)/bg1/dengji/2: 3");
-        Assert.Contains("label pre_ZGLevelup(Clone)/bg1/dengji/1: 2", s.Screen);
-        s.Click("pre_ZGLevelup(Clone)/BtnClose");
-        Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains("pre_ZGLevelup"), 2));
-        s.WaitFor("pre_Open(Clone)/bg/bg1/info: 競技場、列傳、掠奪已開啟");
-        Assert.Empty(UnityHost.Errors);
-    }
-
-    [Fact]
     public void J35_AnUnfinishedTaskIsNotClaimedAndGoOpensItsPanel()
     {
         using var s = GameSession.InTown("Task.200002=1,1");
