@@ -153,7 +153,8 @@ namespace GameServer
         bool TakeItem(Session s, Item it, int count)
         {
             if (it == null || count <= 0 || it.Count < count) return false;
-            if (it.Count > count) { SetItem(s, it, "Count", it.Count - count); return true; }
+            SetItem(s, it, "Count", it.Count - count); // an emptied stack reads 0 first, for every panel that holds it
+            if (it.Count > 0) return true;
             Items.Remove(it);
             s.Send(new DeleteItem_S2C { GUID = L(it.GUID) });
             return true;

@@ -46,8 +46,16 @@ namespace GameServer
         {
             if (g.HuobiID > 0) Gain(s, g.HuobiID, g.Count);
             else if (g.WujiangID > 0 && Hero(g.WujiangID) == null) AddHero(s, g.WujiangID, g.Quality);
-            else if (g.WujiangID > 0) Gain(s, N(Row("PawnInfoConfig", "ID", g.WujiangID), "HunBoDan", 0), SeedInt("HunposhiForOwnedHero", 10));
+            else if (g.WujiangID > 0) Gain(s, N(Row("PawnInfoConfig", "ID", g.WujiangID), "HunBoDan", 0), OwnedHeroStones(g.WujiangID, g.Quality));
             else GiveItem(s, g.TemplateID, g.Count, g.Quality, g.Level);
+        }
+
+        // An owned hero drawn again becomes the soul stones WujiangManager.GetPawnZhesuanHunposhi shows: its Lunhui rows'
+        // stones from lunhui 0 to the draw's, times the CanShuConfig rate of that lunhui (148 at 0, 154-158 at 1-5, else 0).
+        int OwnedHeroStones(int id, int lunhui)
+        {
+            int stones = Table("Lunhui").Where(r => N(r, "ID") == id && N(r, "Quality") <= lunhui).Sum(r => N(r, "LunHuiRuQiuWuJiangHunBoDan"));
+            return lunhui < 0 || lunhui > 5 ? 0 : (int)(stones * CanshuF(lunhui == 0 ? 148 : 153 + lunhui));
         }
 
         static readonly Dictionary<int, string> PriceColumn = new Dictionary<int, string> { { 10001, "TongqianPrice" }, { 10002, "YuanbaoPrice" }, { 10004, "ZizhongPrice" }, { 10006, "RongyuPrice" }, { 10007, "GongxianPrice" }, { 10008, "GongxunPrice" }, { 10013, "ShengwangPrice" } };

@@ -64,6 +64,16 @@ public class HeroJobs
         Assert.Equal(381, s.Server.Received.OfType<UseItemWithYuanbao_C2S>().Single().TargetWuJiangID);
         // 40 pills of 100 exp and 200 yuanbao of 10 exp make the 6000 exp from level 10 to 15.
         Assert.Equal(800, s.Server.Money(10002));
+        // In the same visit, with the pills spent, Lv15 to 17 (1500 + 1600 exp) is paid in yuanbao alone.
+        s.Click("UIWuJiang/BG/WJ/BtnShengJi");
+        s.WaitFor("TC_JingYanDan/bg/Level: 16");
+        s.Click("UIWuJiang/BG/TC_JingYanDan/bg/Level/BtnUp");
+        s.WaitFor("TC_JingYanDan/bg/Level: 17");
+        s.Click("UIWuJiang/BG/TC_JingYanDan/bg/BtnQueRen");
+        s.WaitFor("是否花費310元寶兌換3100點經驗？");
+        s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
+        s.WaitFor("shuxing/Level: 17");
+        Assert.Equal(490, s.Server.Money(10002));
     }
 
     [Fact]

@@ -8,21 +8,26 @@ public class LotteryJob
 {
     const string Silver = "UIChouJiang/BG/YinDanLuBG/Scroll View/2/", Gold = "UIChouJiang/BG/JinDanLuBG/Scroll View/2/";
 
-    // The first silver draw gives the three-star hero its label promises; the label then counts down to the next.
+    // The first silver draw gives the three-star hero its label promises, here an owned one: it comes as the soul stones
+    // of its Lunhui rows 0-2 (10 + 20 + 30), which the roster then counts. The label then counts down to the next.
     [Fact]
-    public void FreeSilverDrawGivesTheFirstDrawsThreeStarHero()
+    public void FreeSilverDrawGivesTheFirstDrawsThreeStarHeroAsSoulStonesWhenOwned()
     {
-        using var s = GameSession.InTown();
+        using var s = GameSession.InTown("Wujiang.381=1", "Wujiang.382=1", "Wujiang.383=1", "Wujiang.384=1");
         s.Click("UIMainHUD/Buttons/BtnLianDan");
         s.WaitFor("== UIChouJiang");
         Assert.Contains("首次抽取必得三星武將", s.Screen);
         UnityHost.Errors.Clear();
         s.Click(Silver + "BtnKaiQi1");
-        s.WaitFor("== UIHuoDeWuJiang");
+        s.WaitFor("UIHuoDeWuJiang/BG/have: 已擁有該武將，自動轉換為60個魂魄石");
         Assert.Equal(1, s.Server.Received.OfType<Choujiang_C2S>().Single().ChoujiangType);
-        Assert.Equal(2, s.Server.Heroes.Single().Lunhui);
         s.Click("UIHuoDeWuJiang/BG/BtnQueRen");
+        s.WaitFor("TC_goumai/ItemGrid/pre_item_get(Clone)/bg/ItemNumber: 60");
+        s.Click("UIChouJiang/BG/TC_goumai/BtnQueRen");
         s.WaitFor("再抽9次必得三星武將");
+        s.Click("UIChouJiang/BG/BtnClose");
+        s.Click("UIMainHUD/Buttons/BtnJiNeng");
+        s.WaitFor("/EXPBar/Label: 魂魄石  60/20");
         Assert.Empty(UnityHost.Errors);
     }
 
