@@ -1086,6 +1086,10 @@ public class FubenManager
     {
         _dicBossFubenStar.Clear();
         _dicEliteFubenCishu.Clear();
+        _dicEliteResetFubenCishu.Clear();
+        foreach (var key in m_DictBossFuBen.Keys.ToList()) m_DictBossFuBen[key] = 0;
+        MaxFuben = null;
+        MaxEliteFuben = null;
         _dicSanzuDingliFubenCount.Clear();
         _dicSanzuDingliChongzhiCount.Clear();
         _dicLiezhuanCishuToday.Clear();
