@@ -130,7 +130,7 @@ public class GameFormula
                     RealPawnAttrib.CritNum = AttrAddPassiveSkill(Skill);                        // 暴击伤害
                     break;
                 case EffectType.ET_CritProp: //暴击率
-                    RealPawnAttrib.CritProp += AttrAddPassiveSkill(Skill);                      // 暴击率
+                    RealPawnAttrib.CritProp += AttrAddPassiveSkill(Skill) / 10000f;             // 暴击率
                     break;
                 case EffectType.ET_HP: //生命
                     RealPawnAttrib.MaxHP += AttrAddPassiveSkill(Skill);                         // 最大生命
