@@ -111,9 +111,9 @@ public class GameTool
         else if (fromMillSeconds > 0)
             baseTime += TimeSpan.FromMilliseconds(fromMillSeconds);
 
-        // If now is before baseTime the division truncates toward zero, and the result can then be
-        // later than a full period away.
-        int cur = (int)((DateTime.Now - baseTime).TotalSeconds / second);
+        // If now is before baseTime the division is floored, so the result is never later than a
+        // full period away.
+        int cur = (int)Math.Floor((DateTime.Now - baseTime).TotalSeconds / second);
 
         DateTime tmp = baseTime + TimeSpan.FromSeconds((cur + 1) * second);
         return tmp - DateTime.Now;
