@@ -308,6 +308,7 @@ class BattleDrop
 
     static void GuoguanZhanjiangResult_S2C_Received(GuoguanZhanjiangResult_S2C obj, object data)
     {
+        GuoguanZhanjiangResult_S2C.Received -= GuoguanZhanjiangResult_S2C_Received;
         SUIProcessing.Disable();
         SUIManager.Instance.ShowUIPanel(typeof(SUIBattleResultPanel));
     }
