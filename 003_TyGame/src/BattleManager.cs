@@ -96,14 +96,12 @@ internal class BattleManager
             return m_listMonster.Where(m => !m.Dead).ToList();
         else
         {
-            // The combined list is cached in m_listAllFightPlayer. It is rebuilt only when it is
-            // empty or holds more entries than the current fighters plus assists. A cache with the
-            // same or fewer entries is returned as it is.
+            // The combined list is cached in m_listAllFightPlayer. It is rebuilt whenever its
+            // contents differ from the current fighters followed by the assists.
             int num = m_listFightPlayer.Count + ListFightAssistPlayer.Count;
             if (num > 0)
             {
-                if (m_listAllFightPlayer.Count > num ||
-                    m_listAllFightPlayer.Count == 0)
+                if (!m_listAllFightPlayer.SequenceEqual(m_listFightPlayer.Concat(ListFightAssistPlayer)))
                 {
                     m_listAllFightPlayer.Clear();
                     m_listAllFightPlayer.AddRange(m_listFightPlayer);
@@ -311,7 +309,7 @@ internal class BattleManager
         // args[1] carries the pawn that died. A side's all-dead flag is set only when every pawn
         // in the checked list is dead; one living pawn returns early.
         PawnData deathPawn = args[1] as PawnData;
-        if (deathPawn.pawnType == PlayerType.PT_Monster)
+        if (deathPawn.pawnType == PlayerType.PT_Player)
         {
             foreach (PawnData pd in ListFightPlayer)
             {
@@ -322,7 +320,7 @@ internal class BattleManager
             }
             BattleStage.AllPlayerDead = true;
         }
-        else if (deathPawn.pawnType == PlayerType.PT_Player)
+        else if (deathPawn.pawnType == PlayerType.PT_Monster)
         {
             foreach (PawnData monster in ListMonster)
             {
@@ -1338,8 +1336,10 @@ internal class BattleManager
         {
             for (int i = 0; i < ListPlayer.Count; i++)
             {
-                // Every pawn in ListPlayer needs a BTSlot here. The stored value is the 1-based
+                // Pawns without a BTSlot are skipped. The stored value is the 1-based
                 // SlotID that AutoBattleSelectPlayerLastFight decodes.
+                if (ListPlayer[i].BTSlot == null)
+                    continue;
                 dicPawnIdSlotId[ListPlayer[i].WuJiang.ID] = ListPlayer[i].BTSlot.SlotID;
             }
             SetLocaldataZhenxing(PawnManager.MainPlayer.m_FightType, dicPawnIdSlotId);
