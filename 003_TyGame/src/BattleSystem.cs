@@ -691,7 +691,8 @@ public class BattleSystem : MonoBehaviour {
         if (distance > m_CurSelect.m_stateMachine.AttackDistance + 1.0f)
             return;
 
-        if (m_CurSelect.m_PawnData.m_stateMachine.AttackTarget.OwnerPawn != monster)
+        if (m_CurSelect.m_PawnData.m_stateMachine.AttackTarget == null
+            || m_CurSelect.m_PawnData.m_stateMachine.AttackTarget.OwnerPawn != monster)
         {
             monster.Choose();
         }
@@ -726,8 +727,9 @@ public class BattleSystem : MonoBehaviour {
                     // The selected pawn's position is saved first because the first SwapPlayer
                     // call moves it.
                     Vector3 temp = m_CurSelect.transform.position;
+                    BattleSlot tempSlot = m_CurSelect.m_PawnData.BTSlot;
                     m_CurSelect.SwapPlayer(target.transform.position, target.m_PawnData.BTSlot);
-                    target.SwapPlayer(temp, m_CurSelect.m_PawnData.BTSlot);
+                    target.SwapPlayer(temp, tempSlot);
                 }
                 else
                 {
@@ -807,6 +809,8 @@ public class BattleSystem : MonoBehaviour {
                 if (DataTemplate<PawnInfoConfig>.GetData(PawnManager.MainPlayer.FubenManager.GetGuildFubenBossID()) == null)
                     return false;
                 break;
+            default:
+                return false;
         }
 
         // Shows the talk 0.5 s later. ShowBossFightTalkBegin cancels the repeat on its first call,
