@@ -25,7 +25,7 @@ public class BuffInfo
     private PawnDataZuHeJi m_AttackerZuHeJi = null;    // BUFF来源
     private float      m_InvTimer = 0;           // Buff周期
     /// <summary>
-    /// DeltaValue1 and DeltaValue2 sum every change returned for BuffEffect1 and BuffEffect2 so
+    /// DeltaValue1 and DeltaValue2 hold the last change returned for BuffEffect1 and BuffEffect2 so
     /// DeActive can subtract them. Both are zeroed on each activation and deactivation.
     /// </summary>
     private float      DeltaValue1 = 0;          // BUFF方式1.2改变的值
@@ -289,9 +289,10 @@ public class BuffInfo
     /// <summary>
     /// Returns the change to record in the delta. The TempValue argument is overwritten before use
     /// in every case. Stat cases write base plus change into the real attribute, so repeated calls
-    /// overwrite rather than add up.
+    /// overwrite rather than add up; the derived stats of Str, Dex and Int get only the difference
+    /// from LastValue, the change recorded before.
     /// </summary>
-    private float ChangedAttribValue( bool bOnce, ixtador.Enums.EffectType Type, float TempValue )
+    private float ChangedAttribValue( bool bOnce, ixtador.Enums.EffectType Type, float TempValue, float LastValue )
     {
         // Level-scaled amount: OnceDamage 10, OnceDamageAdd 5 and SkillLevel 3 give 20. At level 1
         // only the base counts.
@@ -310,7 +311,7 @@ public class BuffInfo
                 Value *= Skill.DamType == ixtador.Enums.DamageType.DT_Heal ? 1 : -1;
                 TempValue += Value;
                 m_Owner.RealPawnAttrib.Str = (int)TempValue;
-                GameFormula.RefreshPawnAttrib( m_Owner.RealPawnAttrib, m_Owner.WuJiang.InfoConfig.MainType, (int)Value, 0, 0, true );
+                GameFormula.RefreshPawnAttrib( m_Owner.RealPawnAttrib, m_Owner.WuJiang.InfoConfig.MainType, (int)Value - (int)LastValue, 0, 0, true );
             } break;
             case ixtador.Enums.EffectType.ET_Dex:
             {
@@ -319,7 +320,7 @@ public class BuffInfo
                 Value *= Skill.DamType == ixtador.Enums.DamageType.DT_Heal ? 1 : -1;
                 TempValue += Value;
                 m_Owner.RealPawnAttrib.Dex = (int)TempValue;
-                GameFormula.RefreshPawnAttrib( m_Owner.RealPawnAttrib, m_Owner.WuJiang.InfoConfig.MainType, 0, (int)Value, 0, true );
+                GameFormula.RefreshPawnAttrib( m_Owner.RealPawnAttrib, m_Owner.WuJiang.InfoConfig.MainType, 0, (int)Value - (int)LastValue, 0, true );
             } break;
             case ixtador.Enums.EffectType.ET_Int:
             {
@@ -328,7 +329,7 @@ public class BuffInfo
                 Value *= Skill.DamType == ixtador.Enums.DamageType.DT_Heal ? 1 : -1;
                 TempValue += Value;
                 m_Owner.RealPawnAttrib.Int = (int)TempValue;
-                GameFormula.RefreshPawnAttrib( m_Owner.RealPawnAttrib, m_Owner.WuJiang.InfoConfig.MainType, 0, 0, (int)Value, true );
+                GameFormula.RefreshPawnAttrib( m_Owner.RealPawnAttrib, m_Owner.WuJiang.InfoConfig.MainType, 0, 0, (int)Value - (int)LastValue, true );
             } break;
             case ixtador.Enums.EffectType.ET_HP:
             {
@@ -430,7 +431,7 @@ public class BuffInfo
             } break;
             case ixtador.Enums.EffectType.ET_SkillNum:  // 忽视物防 
             {
-                // Nothing is changed, but Value is still returned and added to the delta, which
+                // Nothing is changed, but Value is still returned and recorded in the delta, which
                 // DeActive ignores for this type.
                 TempValue = 0;
             } break;
@@ -471,7 +472,7 @@ public class BuffInfo
                     TempValue += Value;
                     m_Owner.RealPawnAttrib.HPStolen = (int)TempValue;
                 } break;
-            // Unsupported types return 0 and leave the delta unchanged.
+            // Unsupported types return 0.
             default:
             {
                 TempValue = 0;
@@ -488,20 +489,20 @@ public class BuffInfo
 
         if( bEffect1 )
         {
-            Value = ChangedAttribValue( bOnce, Skill.BuffEffect1, TempValue );
+            Value = ChangedAttribValue( bOnce, Skill.BuffEffect1, TempValue, DeltaValue1 );
         }
         else
         {
-            Value = ChangedAttribValue( bOnce, Skill.BuffEffect2, TempValue );
+            Value = ChangedAttribValue( bOnce, Skill.BuffEffect2, TempValue, DeltaValue2 );
         }
 
         if( bEffect1 )
         {
-            DeltaValue1 += Value;
+            DeltaValue1 = Value;
         }
         else
         {
-            DeltaValue2 += Value;
+            DeltaValue2 = Value;
         }
     }
 
