@@ -52,11 +52,10 @@ public class ChatManager
         xitonggonggao gonggaoConfig = DataTemplate<xitonggonggao>.GetData(obj.ID);
         if (gonggaoConfig == null) return;
 
-        string statment = string.Empty;
-        // With no args the text stays empty, and the empty string is still queued.
+        string statment = NameManager.FindNameById(gonggaoConfig.GongGaoNaRong);
+        // With no args the template text is used as it is.
         if (obj.args.Count > 0)
         {
-            statment = NameManager.FindNameById(gonggaoConfig.GongGaoNaRong);
             for (int jj = 0; jj < obj.args.Count; jj++)
             {
                 switch (obj.args[jj].ParseType)
