@@ -46,10 +46,10 @@ public class ChenghaoManager
         var chenghao = new Chenghao();
         chenghao.ChenghaoID = 0;
         ClientChenghaoNoUse = new ClientChenghao(chenghao);
-        // Add throws if key 0 already exists, so InitDataCompleted must not run twice without
-        // LogOutClearData in between. A config row with id 0 would replace this entry through the
+        // The indexer replaces any existing key 0 entry, so InitDataCompleted may run again after
+        // LogOutClearData. A config row with id 0 would replace this entry through the
         // indexer.
-        DicClientChenghao.Add(0, ClientChenghaoNoUse);
+        DicClientChenghao[0] = ClientChenghaoNoUse;
 
         IEnumerable<ChenghaoInfoConfig> chenghaoInfoGroup = DataTemplate<ChenghaoInfoConfig>.GetAllData();
         foreach (ChenghaoInfoConfig chenghaoInfo in chenghaoInfoGroup)
