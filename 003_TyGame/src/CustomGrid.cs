@@ -280,7 +280,7 @@ public class CustomGrid : MonoBehaviour
         // visible.
         if (tempScroll.movement == UIScrollView.Movement.Vertical)
         {
-            if (tempPos.y < (tempPanel.finalClipRegion.y - tempPanel.finalClipRegion.z))
+            if (tempPos.y < (tempPanel.finalClipRegion.y - tempPanel.finalClipRegion.w))
             {
                 if (index == -1)
                 {
