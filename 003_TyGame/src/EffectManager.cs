@@ -534,7 +534,7 @@ public class EffectManager
             parLaunch.m_vecDir = actor.Rotation * Quaternion.Euler(launchData.m_RotAngle) * Vector3.forward;
         }
 
-        if (launchData.m_bDestoy)
+        if (launchData.m_bDestoy && target != null)
         {
             // This writes into the shared launch data, so the distance carries over to later
             // launches that use the same data.
