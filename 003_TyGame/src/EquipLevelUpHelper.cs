@@ -102,9 +102,8 @@ public static class EquipLevelUpHelper
 
             List<KeyValuePair<long, Item>> list;
             int suipianCount;
-            // This tests the item's current level, not nextLevel, so the same branch is taken on
-            // every loop pass.
-            if (item == null || item.Level == itemInfoConfig.PinZhiYingXiangDengJiShangWen)
+            // Fragments are needed only for the compose step or the step that crosses the quality cap.
+            if ((item == null && nextLevel == 1) || nextLevel - 1 == itemInfoConfig.PinZhiYingXiangDengJiShangWen)
             {
                 int suipianId = conf.BaoWuSuiPianID;
                 // Only stacks whose ParentWuJiangID is 0 count toward the fragments held.
