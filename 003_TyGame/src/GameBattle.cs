@@ -24,7 +24,7 @@ class GameBattle
     {
         // The test uses only the projected position, so a pawn hidden behind other geometry still
         // counts as seen.
-        Vector3 pos = WorldCamera.WorldToViewportPoint(actor.transform.position);
+        Vector3 pos = WorldCamera.WorldToScreenPoint(actor.transform.position);
 
         return IsPosInScreenReally(pos);  
     }
