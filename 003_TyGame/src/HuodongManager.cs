@@ -150,11 +150,13 @@ public class FriendManager
             // Both arguments must have a non-null UserInfo. An entry with a null inner UserInfo
             // sorts after the other one.
             if (x.UserInfo.UserInfo == null)
-                return 1;
+                return y.UserInfo.UserInfo == null ? 0 : 1;
             if (y.UserInfo.UserInfo == null)
                 return -1;
             if (x.UserInfo.UserInfo.VIP > y.UserInfo.UserInfo.VIP)
                 return -1;
+            if (x.UserInfo.UserInfo.VIP < y.UserInfo.UserInfo.VIP)
+                return 1;
             if (x.UserInfo.UserInfo.Weiming > y.UserInfo.UserInfo.Weiming)
                 return -1;
             if (x.UserInfo.UserInfo.VIP == y.UserInfo.UserInfo.VIP && x.UserInfo.UserInfo.Weiming == y.UserInfo.UserInfo.Weiming)
