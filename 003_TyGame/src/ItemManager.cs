@@ -277,6 +277,8 @@ public class ItemManager
 		AddItem_S2C.Received -= HandleAddItemReceived;
 		DeleteItem_S2C.Received -= HandleDeleteReceived;
 		UpdateItem_S2C.Received -= HandleUpdateItemReceived;
+		InitChoujiang_S2C.Received -= InitChoujiang_S2C_Received;
+		InitShopItem_S2C.Received -= InitShopItem_S2C_Received;
 	}
 
 	public static void ItemSlotsNumberChange()
