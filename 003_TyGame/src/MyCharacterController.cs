@@ -168,6 +168,12 @@ public class MyCharacterController : MonoBehaviour
         {
             while (true)
             {
+                if (param.m_target == null)
+                {
+                    m_velocity = Vector3.zero;
+                    break;
+                }
+
                 Vector3 moveDir = param.m_target.transform.position - transform.position;
                 moveDir.y = 0;
                 float dis = moveDir.magnitude;
