@@ -189,7 +189,7 @@ public class NPC : Pawn {
                 {
                     // Too far away: walk to the NPC, stopping 1 unit short, and open the function
                     // on arrival.
-                    PawnManager.MainPlayer.MoveToPosNavMesh(transform.localPosition, ShowNPCFuc, 1);
+                    PawnManager.MainPlayer.MoveToPosNavMesh(transform.position, ShowNPCFuc, 1);
                 }
 
                 Pressed = false;
