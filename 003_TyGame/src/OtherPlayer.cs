@@ -155,6 +155,7 @@ public class OtherPlayer : Actor
             // The wander target keeps the current height and stops 0.2 units short.
             Vector3 temp = PosRandManager.GetRandPos();
             MoveToPosNavMesh(new Vector3(temp.x, transform.position.y, temp.z), null, 0.2f);
+            MoveTime = SGameTool.NextRandInt(100, 300);
         }
     }
 
@@ -190,7 +191,7 @@ public class OtherPlayer : Actor
         }
 
         // Arrival means a complete path with nothing left to travel.
-        if (m_NMAgent.pathStatus == UnityEngine.NavMeshPathStatus.PathComplete && m_NMAgent.remainingDistance <=0)
+        if (m_NMAgent.pathStatus == UnityEngine.NavMeshPathStatus.PathComplete && m_NMAgent.remainingDistance <= m_NMAgent.stoppingDistance)
         {
             if (m_ReachCallBack != null)
             {
@@ -224,6 +225,7 @@ public class OtherPlayer : Actor
         }
 
         m_StartPos = transform.position;
+        bNavMesh = false;
 
         // Stops deltaDis short of the target. For example, dis 10, deltaDis 1 and speed 3 give 3
         // s, the offset scaled to 9 units and a velocity of 3 along it.
@@ -304,6 +306,7 @@ public class OtherPlayer : Actor
         }
 
         m_StartPos = transform.position;
+        bNavMesh = false;
 
         m_NeedTime = (dis - deltaDis) / m_fSpeed;
 
@@ -367,6 +370,10 @@ public class OtherPlayer : Actor
     {
         if (m_PlayerState == EPlayerState.EPS_MOVE)
         {
+            if (bNavMesh && m_NMAgent != null)
+            {
+                m_NMAgent.ResetPath();
+            }
             m_PlayerState = EPlayerState.EPS_IDLE;
         }
     }
@@ -554,6 +561,7 @@ public class OtherPlayer : Actor
                     }
                 }
 
+                _progressTime += RealTime.deltaTime;
                 yield return 0;
             }
 
