@@ -529,7 +529,7 @@ public abstract class Pawn : Actor
                     yield return 0;
                 }
                 _progressTime += RealTime.deltaTime * BattleSystem.FightAnimSpeed;
-                if (m_PawnData.ShowBigSkill == 1)
+                if (m_PawnData != null && m_PawnData.ShowBigSkill == 1)
                 {
                     if (_progressTime < MyAnimController.BigSkillBigTime)
                     {
