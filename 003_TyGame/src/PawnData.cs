@@ -900,7 +900,7 @@ public class PawnData
         // one hit reaction plays and one threshold's worth is taken off. For example, with MaxHP
         // 1000, a threshold of 0.1 and hits of 60, the second hit brings the total to 120, plays
         // the reaction and leaves 20.
-        if (nDamage / RealPawnAttrib.MaxHP <= BattleSystem.DamageDaduanOfBloodPercent)
+        if ((-nDamage) / (float)RealPawnAttrib.MaxHP <= BattleSystem.DamageDaduanOfBloodPercent)
         {
             m_fDamNum -= (nDamage);
             if ((m_fDamNum / RealPawnAttrib.MaxHP) > BattleSystem.DamageDaduanOfBloodPercent)
@@ -1130,7 +1130,7 @@ public class PawnData
             v = skill.SkillHPStolenPerc * 0.01f;
         }
 
-        int finalHeal = (int)(v*nDamage);
+        int finalHeal = (int)(v*-nDamage);
         // Lifesteal never raises HP above MaxHP.
         CurHP = Math.Min((long)RealPawnAttrib.MaxHP, finalHeal + CurHP);
 
@@ -1164,7 +1164,7 @@ public class PawnData
 
 		mp *= MpFactor;
 		
-		if (Resume == 0 && !CanGrowMP() && mp == 0)
+		if (Resume == 0 && !CanGrowMP() && mp >= 0)
 			return;
 		
 		_mp += mp;
