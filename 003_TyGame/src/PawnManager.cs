@@ -709,7 +709,7 @@ public class PawnManager : MonoBehaviour
 
     public List<NPC> FindOtherNPCByPos(Vector3 FindPos,float CheckDis = 2.0f)
     {
-		return m_dictNPC.Values.Where(item => { return Vector3.Distance(item.gameObject.transform.position, FindPos) < CheckDis * CheckDis; }).ToList();
+		return m_dictNPC.Values.Where(item => { return (item.gameObject.transform.position - FindPos).sqrMagnitude < CheckDis * CheckDis; }).ToList();
     }
 
     /// <summary>
