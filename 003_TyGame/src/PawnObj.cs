@@ -57,10 +57,10 @@ public class PawnObj
 			Pawn			= wujiang;
 		}
 		
-		// RefreshPawnInfomation ends by computing attributes, so the attributes are computed
-		// before RefreshPawnSkill fills the skill slots.
-		RefreshPawnInfomation();
+		// RefreshPawnSkill fills the skill slots first, so the attributes computed at the end of
+		// RefreshPawnInfomation include the passive skill.
 		RefreshPawnSkill();
+		RefreshPawnInfomation();
     }
     public int Level
     {
@@ -299,6 +299,10 @@ public class PawnObj
                 {
                     return 1;
                 }
+                else if (a.FightNum < b.FightNum)
+                {
+                    return -1;
+                }
             }
             //按主属性 力量》智力》魔法
             if ((int)a.Pawn.InfoConfig.MainType < (int)b.Pawn.InfoConfig.MainType)
@@ -326,7 +330,7 @@ public class PawnObj
             }
             else
             {
-                return 0;
+                return a.Pawn.InfoConfig.ID > b.Pawn.InfoConfig.ID ? 1 : 0;
             }
 
         }
@@ -372,7 +376,7 @@ public class WujiangCompare : IComparer<Wujiang>, IComparer<ArenaWuJiang>
         }
         else
         {
-            return 0;
+            return a.InfoConfig.ID > b.InfoConfig.ID ? 1 : 0;
         }
     }	
 	
