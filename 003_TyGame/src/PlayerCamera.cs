@@ -23,6 +23,7 @@ public class CameraInterpolation
         m_TotalTime = Vector3.Magnitude(m_TargetPos) / m_InterSpeed;
         m_TotalTime = m_TotalTime > 0.5f ? 0.5f : m_TotalTime <= 0.0f ? 0.5f : m_TotalTime;
         m_CurTime = 0.0f;
+        m_bIploEnd = false;
         if (m_Transform == null)
         {
             m_Transform = new GameObject("CamInterp").transform;
@@ -277,7 +278,7 @@ public class CameraModeBattleSelect : CameraMode
         // CurFOV is shared by every instance because it is static.
         CurFOV.SetCameraFOV(EnterFOV);
         PawnLoc = CamOwner.Target.LookPosition();
-        m_CamRot = CamOwner.Target.transform.rotation * Quaternion.Euler(CurFOV.m_OrbDistance, CurFOV.m_Yaw, 0.0f);
+        m_CamRot = CamOwner.Target.transform.rotation * Quaternion.Euler(CurFOV.m_Pitch, CurFOV.m_Yaw, 0.0f);
         m_CamForward = m_CamRot * Vector3.forward;
         m_CamPos = PawnLoc - m_CamForward * CurFOV.m_OrbDistance;
     }
@@ -286,7 +287,7 @@ public class CameraModeBattleSelect : CameraMode
     {
         PawnLoc = CamOwner.Target.LookPosition();
 
-        m_CamRot = CamOwner.Target.transform.rotation * Quaternion.Euler(CurFOV.m_OrbDistance, CurFOV.m_Yaw, 0.0f);
+        m_CamRot = CamOwner.Target.transform.rotation * Quaternion.Euler(CurFOV.m_Pitch, CurFOV.m_Yaw, 0.0f);
         m_CamForward = m_CamRot * Vector3.forward;
         m_CamPos = PawnLoc - m_CamForward * CurFOV.m_OrbDistance;
     }
@@ -309,11 +310,11 @@ public class CameraModeEffect : CameraMode
         _cameraPawn = CamOwner.Target;
         PawnLoc = _cameraPawn.LookPosition();
 
-        if(string.IsNullOrEmpty(Param))
-            return;
-
         if (_animator == null)
             _animator = CamOwner.CameraObject.GetComponent<Animator>();
+
+        if(string.IsNullOrEmpty(Param))
+            return;
 
         _animator.Play(Param, 0, 0f);
         // A small manual step applies the clip's first pose in the same frame instead of waiting
@@ -474,7 +475,7 @@ public class CameraModeFollow : CameraMode
         PawnLoc = CamOwner.Target.LookPosition();
 
         CurFOV.SetCameraFOV(EnterFOV);
-        m_CamRot = CamOwner.Target.transform.rotation * Quaternion.Euler(CurFOV.m_OrbDistance, CurFOV.m_Yaw, 0.0f);
+        m_CamRot = CamOwner.Target.transform.rotation * Quaternion.Euler(CurFOV.m_Pitch, CurFOV.m_Yaw, 0.0f);
         m_CamForward = m_CamRot * Vector3.forward;
         m_CamPos = PawnLoc - m_CamForward * CurFOV.m_OrbDistance;
 
