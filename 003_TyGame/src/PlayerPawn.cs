@@ -1533,7 +1533,7 @@ public class PlayerPawn : OtherPlayer
 
 	public bool CheckCurFubenXingDongLi(int Count = 1)
 	{
-		return this.UserInfo2.Xingdongli >= 0 && this.UserInfo2.Xingdongli * Count >= this.FubenManager.SelectFuben.CostXingdongli;
+		return this.UserInfo2.Xingdongli >= 0 && this.UserInfo2.Xingdongli >= this.FubenManager.SelectFuben.CostXingdongli * Count;
 	}
 
 	internal void ReStartInitGame()
