@@ -112,10 +112,14 @@ namespace SG
                 _lblItemHave.text = count + NameManager.FindNameById(10000082);
 
                 // With no route config the method returns with the header filled, and the grid
-                // rows keep the state the previous call gave them.
+                // rows are hidden.
                 ItemPath itemPath = ItemPathManager.GetItemPath(item.TemplateID, item.Quality, item.Level);
                 if (itemPath == null)
                 {
+                    for (int i = 0; i < _grid.transform.childCount; i++)
+                    {
+                        _grid.transform.GetChild(i).SetActiveByNGUITools(false);
+                    }
                     return;
                 }
                 List<Tuple<int, int>> lstPath = GetLujing(itemPath);
