@@ -187,9 +187,9 @@ public class SGameZipLib
         }
 		Globals.LogSelfWrite ("UnZipFile      Ready      " + zipFileStream + "  " + zipFilePath + unZipDir + CreatNewDir, string.Empty);
 		ZipEntry theEntry = null;
-        // Every entry must resolve inside this root. Both it and each entry's folder are built as
-        // the archive's directory plus unZipDir.
-        string extractRoot = Path.GetDirectoryName(zipFilePath) + unZipDir;
+        // Every entry must resolve inside this root. It is the created unZipDir, or the archive's
+        // directory when no new folder is made; each entry's folder is built on it.
+        string extractRoot = CreatNewDir ? unZipDir : Path.GetDirectoryName(zipFilePath) + unZipDir;
         try
         {
             using (ZipInputStream s = new ZipInputStream(zipFileStream))
@@ -205,7 +205,7 @@ public class SGameZipLib
                         theEntry.Size + "  " + 
                         theEntry.CompressionMethod + "\n";
 					Globals.LogSelfWrite ("UnZipFile      theEntry      ", string.Empty);
-                    string directoryName = Path.GetDirectoryName(zipFilePath) + unZipDir + Path.GetDirectoryName(theEntry.Name);
+                    string directoryName = extractRoot + Path.GetDirectoryName(theEntry.Name);
                     string fileName = Path.GetFileName(theEntry.Name);
                     // Entries whose resolved path leaves extractRoot, for example names containing
                     // "..", are skipped without an error.
