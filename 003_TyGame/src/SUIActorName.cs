@@ -70,7 +70,7 @@ class SUIActorName : SUIFloatingElement
             if (op != null)
             {
                 int ChenghaoID = op.GetUserInfo().Chenghao;
-                ClientChenghao clientChenghao = ChenghaoManager.ListClientChenghao.FirstOrDefault(item => item.Chenghao.ChenghaoID == ChenghaoID);
+                ClientChenghao clientChenghao = ChenghaoManager.ListClientChenghao.FirstOrDefault(item => item.Chenghao != null && item.Chenghao.ChenghaoID == ChenghaoID);
                 string chenghao = string.Empty;
                 if (clientChenghao != null && clientChenghao.Chenghao != null && clientChenghao.Chenghao.ChenghaoInfoConfig != null)
                 {
