@@ -499,7 +499,7 @@ public class SUIBianQiangPanel : SUIPanelMobile
     {
         // Takes the last matching row in table order, so rows for a hero are expected to be listed
         // with ascending zhuangbei1.
-        jinjie jinjie = DataTemplate<jinjie>.GetAllData().Last(item => (item.ID == WuJiangId && (item.zhuangbei1 <= level)));
+        jinjie jinjie = DataTemplate<jinjie>.GetAllData().LastOrDefault(item => (item.ID == WuJiangId && (item.zhuangbei1 <= level)));
         if (jinjie == null)
         {
             return -1;
