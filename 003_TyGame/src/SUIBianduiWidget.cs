@@ -268,7 +268,7 @@ public class SUIBianduiWidget : SUIWidget
     /// </summary>
     public void SetBtnAllSelectEnable(bool enable)
     {
-        _btnTiaozheng.isEnabled = enable;
+        _btnTiaozheng.isEnabled = enable && _isActiveAllSelect;
         if (_isActiveAllSelect)
         {
             _lblBtnTiaozheng.text = NameManager.FindNameById(enable ? 70222 : 100001158);
