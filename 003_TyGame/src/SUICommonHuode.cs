@@ -29,6 +29,7 @@ public class SUICommonHuode : MonoBehaviour {
     void OnDestroy()
     {
         UIButton_btnConfirm.Clicked -= UIButton_btnConfirm_Clicked;
+        ixtador.InitChoujiangItem_S2C.Received -= InitChoujiangItem_S2C_Received;
         OnDestroyComponents();
     }
 
