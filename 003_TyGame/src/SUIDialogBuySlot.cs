@@ -27,8 +27,8 @@ class SUIDialogBuySlot : SUIDialogConfirm
     public void ShowGuoKuSlotBuy(int Number = 1, bool Force = false)
     {
         this.gameObject.SetActive(true);
-        // Without Force, the count left from the last use is kept; Awake starts it at 1.
-        m_BuySlotNum = Force ? Number : m_BuySlotNum;
+        // Without Force, the count left from the last use is kept unless it reached zero; Awake starts it at 1.
+        m_BuySlotNum = (Force || m_BuySlotNum < 1) ? Number : m_BuySlotNum;
         RefreshBuySlotNum();
     }
 
