@@ -135,14 +135,15 @@ public class SUIDianjinshou : SGMonoBehaviour {
     /// </summary>
     void HandleMoneyChanged(params object[] args) {
         // Init runs first so that the count, the labels and _data match the state after the
-        // exchange. The tip below compares against that reloaded row.
+        // exchange. The tip below compares against the row of the exchange just made.
+        YuanbaoHuanTongqian exchanged = _data;
         Init();
         // args[0] must be a boxed int, because the cast is unchecked.
         int money = (int)args[0];
         if (_data != null) {
             // The god-of-wealth effect shows only when the amount received is strictly greater
-            // than Tongqian1 of the row reloaded by Init.
-            if (money > _data.Tongqian1) {
+            // than Tongqian1 of the row used for the exchange just made.
+            if (money > exchanged.Tongqian1) {
                 _caishen.SetActiveByNGUITools(true);
             }
             _tipsAlpha.enabled = true;
