@@ -183,7 +183,7 @@ public class SUIEnemyInfoPanel : SUIPanelMobile
 
     private void InitYuanZhengEnemy()
     {
-        if (SUIYuanZhenPanel.CurGGZJObject == null) { return; }
+        if (SUIYuanZhenPanel.CurGGZJObject == null || SUIYuanZhenPanel.CurGGZJObject.EnemyUser == null) { return; }
 
         List<ArenaWuJiang> listArenaWujiang = SUIYuanZhenPanel.CurGGZJObject.EnemyUser.WujiangList;
         List<ixtador.GuoguanZhanjiangWujiang> listGuoGuaZhanJiangWuJiang = SUIYuanZhenPanel.CurGGZJObject.ListEnemyWujiang;
@@ -801,6 +801,8 @@ public class SUIEnemyInfoPanel : SUIPanelMobile
         _dicSaodangHuobi.Clear();
         _dicSaodangHuobiEwai.Clear();
         _logCount = 0;
+        _index = 0;
+        _saodangDisplayCount = 0;
 
         //清理上次的动画
         foreach (TweenPosition tw in _listTween)
