@@ -106,8 +106,14 @@ public class SUIFightSelectSub : SGMonoBehaviour
         {
             _preFightSelecItem = BundleManager.Instance.LoadResource("Pre_Fuben", "FightSelectItem", false, typeof(GameObject)) as GameObject;
         }
-        // When the panel already exists, Awake does not run again, so the pawn rows, team copy and
-        // mode-dependent layout from the first showing are kept.
+        // Awake does not run again on an existing panel, so it is replaced to rebuild the pawn
+        // rows, team copy and mode-dependent layout for this showing.
+        if (GameObj != null)
+        {
+            Destroy(GameObj);
+            GameObj = null;
+            Instance = null;
+        }
         if (GameObj == null)
         {
             GameObj = Instantiate(PreObj) as GameObject;
@@ -123,7 +129,7 @@ public class SUIFightSelectSub : SGMonoBehaviour
     }
 
     /// <summary>
-    /// Hide keeps the panel and its rows for the next showing. Close destroys it.
+    /// Hide deactivates the panel; the next showing builds it anew. Close destroys it.
     /// </summary>
     public static void HideFightSelectSub()
     {
