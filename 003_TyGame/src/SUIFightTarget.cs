@@ -108,6 +108,7 @@ public class SUIFightTarget : SGMonoBehaviour
 
     public static void ShowFightTarget(LueduoTarget Target, SUIPanelMobile FromPanel)
     {
+        PawnManager.MainPlayer.m_FightType = EFightType.Lueduo;
         if (Instance == null)
         {
             InitUIFightTarget();
@@ -115,9 +116,8 @@ public class SUIFightTarget : SGMonoBehaviour
 
         if (Instance != null)
         {
-            // ShowBtn reads m_FightType as it stands before this call, and ShowCurLueDuoTarget
-            // sets EFT_INVASION only afterwards. So the button layout follows whatever fight type
-            // was set before.
+            // m_FightType is set to Lueduo above, so ShowBtn lays out the back/challenge
+            // buttons for the raid view.
             Instance.ShowBtn();
             
             CurLueDuoTarget = Target; // 当前略夺界面展示的玩家
