@@ -19,8 +19,8 @@ public class SUIFightWujiangSelectItem : SGMonoBehaviour
     private GameObject _prefabStar = null;
 
     /// <summary>
-    /// Set true only by the expedition init, when the saved HP is zero or less. No method here sets
-    /// it back to false.
+    /// Set true only by the expedition init, when the saved HP is zero or less. That init clears
+    /// it first.
     /// </summary>
     private bool Dead;
 
@@ -197,6 +197,7 @@ public class SUIFightWujiangSelectItem : SGMonoBehaviour
     {
         // Stored first because the HP ratio below reads WuJiang when PawnObj is null.
         this.WuJiang = wujiang;
+        Dead = false;
 
         UISprite_Sprite.spriteName = wujiang.InfoConfig.HeadIcon1;
         UISprite_Background.spriteName = SUITool.GetPawnBiankuang(wujiang.Jinjie);
