@@ -275,8 +275,9 @@ public class SUIFuMoPanel : SUIPanelMobile {
         {
             if (_ItemBtn[i] == null)
                 continue;
-            // This adds another handler on every call, because the handler is not removed first
-            // the way the close buttons are.
+            // Remove-then-add keeps exactly one handler per slot button, the way the close buttons
+            // are handled.
+            _ItemBtn[i].Clicked -= BtnChoosePawnItem;
             _ItemBtn[i].Clicked += BtnChoosePawnItem;
             // The slot button carries its item, possibly null, in AssistID.Item, and
             // BtnChoosePawnItem reads it back from there.
@@ -590,9 +591,9 @@ public class SUIFuMoPanel : SUIPanelMobile {
     {
         UILabel_tips1.SetActiveByNGUITools(false);
         UILabel_tongqianCount.SetActiveByNGUITools(true);
-        // The repeat stops when the level is at the cap, when the level equals the number of
-        // config rows, or when every owned unit of this material is already queued.
-        if (_ItemfumoLevel == _ItemMaxfumoLevel ||_ItemfumoLevel== _listFuMoItem.Count || GetUseItemCount(_CurItemWidget.Item.GUID) >= _CurItemWidget.Item.Count)
+        // The repeat stops when no item is selected, when the level is at the cap, when the level
+        // equals the number of config rows, or when every owned unit of this material is already queued.
+        if (_currentItem == null || _ItemfumoLevel == _ItemMaxfumoLevel ||_ItemfumoLevel== _listFuMoItem.Count || GetUseItemCount(_CurItemWidget.Item.GUID) >= _CurItemWidget.Item.Count)
         {
             _isAddItemFuMoExp = false;
             CancelInvoke("BtnItemAddExpFuMo");
