@@ -518,6 +518,10 @@ public class SUIFubenPanel : SUIPanelMobile
 					{
 					if(configs[i].ID == 10009)
 					{
+                        if (_OldGuankaVip != null)
+                        {
+                            Destroy(_OldGuankaVip);
+                        }
                         var preOldGuankaVip = Instantiate(_preGuankaVip) as GameObject;
                         _OldGuankaVip = preOldGuankaVip;
                         preOldGuankaVip.transform.parent = preFubenWidget.transform;
