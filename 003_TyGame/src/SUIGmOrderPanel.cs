@@ -300,6 +300,10 @@ public class SUIGmOrderPanel : SUIPanelMobile
         if (gridItemFilterScrollViewGo != null)
         {
             GameObject.Destroy(gridItemFilterScrollViewGo);
+            foreach (Transform child in Container_Items.transform)
+            {
+                GameObject.Destroy(child.gameObject);
+            }
         }
 
         ButtonTag btnTag = null;
