@@ -465,6 +465,7 @@ public class SUIGuangHuanPanel : SUIPanelMobile
     void UIButton_BtnChongZhi_Clicked(GameObject go)
     {
         UIPanel_TC.SetActiveByNGUITools(true);
+        SelectGeZiID = SelectPawn.Pawn.zhenFa.ZhenfageID;
         // The dialog's nine slots are built on the first open only. Later opens just refresh them,
         // so they are never duplicated.
         if (!bChongZhi)
