@@ -150,8 +150,8 @@ public class SUIGuildMemberWidget : SUIWidget
         {
             // The avatar template is looked up with key 1, then key 2. If both miss, the main
             // player's own head is shown, while the request layout falls back to an empty sprite.
-            UserDefine userDefine = DataTemplate<UserDefine>.GetData(MemberInfoChange.UserInfo.Head, 1);
-            if (userDefine == null)
+            UserDefine userDefine = MemberInfoChange.UserInfo == null ? null : DataTemplate<UserDefine>.GetData(MemberInfoChange.UserInfo.Head, 1);
+            if (userDefine == null && MemberInfoChange.UserInfo != null)
             { userDefine = DataTemplate<UserDefine>.GetData(MemberInfoChange.UserInfo.Head, 2); }
             _spriteGuildIcon.spriteName = userDefine == null ? PawnManager.MainPlayer.UserDefine.Head : userDefine.Head;
 
@@ -173,7 +173,7 @@ public class SUIGuildMemberWidget : SUIWidget
             {
                 _lblPosition.text = SUITool.GetGuildPositionName(MemberInfoChange.MemberInfo.MemberPosition);
                 // LastLoginTime is read as DateTime ticks.
-                _lblLastLoginTime.text = GetLastLoginTime(new DateTime(MemberInfoChange.UserInfo.LastLoginTime));
+                _lblLastLoginTime.text = MemberInfoChange.UserInfo == null ? string.Empty : GetLastLoginTime(new DateTime(MemberInfoChange.UserInfo.LastLoginTime));
                 _lblGongxian.text = MemberInfoChange.MemberInfo.WeekGuildExp.ToString();
                 _lblFubenCishu.text = MemberInfoChange.MemberInfo.WeekGuildFubenCishu.ToString();
             }
