@@ -144,10 +144,9 @@ public class SUIGuildPanel : SUIPanelMobile
         UIButton_btnPresidentAddFriend.Clicked += UIButton_btnVicePresidentAddFriend_Clicked;
         UIButton_btnVicePresidentAddFriend.Clicked += UIButton_btnVicePresidentAddFriend_Clicked;
         UIButton_btnVicePresidentSiliao.Clicked += UIButton_btnVicePresidentSiliao_Clicked;
-        // The member grid's whisper and add-friend buttons already carry their own handlers from
-        // above, so these extra subscriptions make one click run both.
+        // The member grid's add-friend button carries its own checked handler from above. Its
+        // whisper button also opens the chat through the vice-president handler.
         UIButton_btnMemberSiliao.Clicked += UIButton_btnVicePresidentSiliao_Clicked;
-        UIButton_btnMemberAddFriend.Clicked += UIButton_btnVicePresidentAddFriend_Clicked;
 
 
 
@@ -484,9 +483,10 @@ public class SUIGuildPanel : SUIPanelMobile
         UILabel_lblGuildID.text = _curGuildInfo.GuildId.ToString();
         UILabel_lblGuildLevel.text = GuildManager.CurrentGuildLevel.ToString();
         // Exp reads as current over the next level's requirement, looked up at CurrentGuildLevel +
-        // 1, for example 300/1200.
-        UILabel_lblGuildExp.text = GuildManager.CurrentGuildExp.ToString() + "/" +
-        GuildManager.DicGuildLevelConfig[(GuildManager.CurrentGuildLevel + 1)].Exp;
+        // 1, for example 300/1200. Without a next level only the current exp shows.
+        UILabel_lblGuildExp.text = GuildManager.DicGuildLevelConfig.ContainsKey(GuildManager.CurrentGuildLevel + 1)
+            ? GuildManager.CurrentGuildExp.ToString() + "/" + GuildManager.DicGuildLevelConfig[(GuildManager.CurrentGuildLevel + 1)].Exp
+            : GuildManager.CurrentGuildExp.ToString();
         // Members read as count over the current level's cap, for example 18/30.
         UILabel_lblGuildMemberNum.text = GuildManager.DicGuildMember.Count +
                                                  "/" +
