@@ -357,7 +357,7 @@ public class SUIHaoyouPanel : SUIPanelMobile
         }
 
         var gridFriend = UIGrid_gridFriendAdd.gameObject;
-        InitFriendListView(gridFriend, PawnManager.MainPlayer.FriendManager.FriendsRecommended, 2);
+        InitFriendListView(gridFriend, PawnManager.MainPlayer.FriendManager.FriendsRecommended ?? new List<Friend>(), 2);
     }
 
     private void InitFriendRequestList()
