@@ -502,9 +502,9 @@ public class SUIHuoDongPanel : SUIPanelMobile
         bool IsNeedReset = false;
         bool JianCha = false;
         bool IsNew = false;
-        // Each _huodongTime entry's Index is the tab's position in _listHuoDong. The code below
-        // also uses it as the position in _listHuodongTab and in the grid's children, so all three
-        // are only meaningful while they stay in the same order InitHuoDongTab built.
+        // Each _huodongTime entry's Index is the tab's position in _listHuoDong when it was built.
+        // The code below finds the current position from the tab itself, and relies on
+        // _listHuoDong, _listHuodongTab and the grid's children keeping the order InitHuoDongTab built.
         for (i = 0; i < _huodongTime.Count; ++i)
         {
             // Ranking activities also count as ended when HuoDongPHBGuoQiJianCha says their claim
@@ -519,7 +519,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
             {
                 // Checked before removal. If the open tab is the one going away, the first
                 // remaining tab is selected afterwards.
-                if (_curSelectHuodongTab == _listHuodongTab[_huodongTime[i].Index])
+                if (_curSelectHuodongTab == _huodongTime[i].Item)
                 {
                     IsNew = true;
                 }
@@ -529,13 +529,15 @@ public class SUIHuoDongPanel : SUIPanelMobile
                     DctHuodongTab.Remove(_huodongTime[i].HuodongId);
                 }
 
-                _listHuoDong.RemoveAt(_huodongTime[i].Index);
-                _listHuodongTab.RemoveAt(_huodongTime[i].Index);
+                int removedIndex = _listHuodongTab.IndexOf(_huodongTime[i].Item);
+                _listHuoDong.RemoveAt(removedIndex);
+                _listHuodongTab.RemoveAt(removedIndex);
 
-                // The grid child at the same index is destroyed so that the grid and the lists
+                // The tab's own grid child is destroyed so that the grid and the lists
                 // keep one order.
-                Destroy(UIGrid_Grid.transform.GetChild(_huodongTime[i].Index).gameObject);
+                Destroy(_huodongTime[i].Item.gameObject);
                 _huodongTime.RemoveAt(i);
+                --i;
                 IsNeedReset = true;
                 JianCha = false;
 
@@ -1053,7 +1055,8 @@ public class SUIHuoDongPanel : SUIPanelMobile
         UIScrollView_ScrollView.transform.localPosition = _vectorScrollViewLocation;
         UIScrollView_ScrollView.panel.clipOffset = _vectorScrollViewOffset;
         SUIHuoDongMingItem item = _listHuodongTab.FirstOrDefault(i => i.HuoDong.HuoDongType == CurShowType);
-        SUITool.ScrollIntoChild(UIScrollView_ScrollView, UIGrid_Grid, item.transform); 
+        if (item != null)
+            SUITool.ScrollIntoChild(UIScrollView_ScrollView, UIGrid_Grid, item.transform); 
     }
 
     /// <summary>
@@ -1100,6 +1103,9 @@ public class SUIHuoDongPanel : SUIPanelMobile
     /// </summary>
     private void CheckHuoDongObj()
     {
+        if (_curSelectHuodongTab == null)
+            return;
+
         //判断遥钱树 图标显示
         CheckYaoQianShu();
 
@@ -1740,6 +1746,7 @@ public class SUIHuoDongPanel : SUIPanelMobile
 
                     if (n < HdD.SimpleHuodongDatas.Count)
                     {
+                        HuoDongRefreshInfo.Index = n;
                         LstReward_items = HdD.SimpleHuodongDatas[n].RewardItems;
                         LstReward_money = HdD.SimpleHuodongDatas[n].RewardMoneys;
 
