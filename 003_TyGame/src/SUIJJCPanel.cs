@@ -709,7 +709,7 @@ public class SUIJJCPanel : SUIPanelMobile
     /// </summary>
     private void UpdateJJCItems()
     {
-        if (ArenaUserList == null) return;
+        if (ArenaUserList == null || TargetItems == null) return;
         int UserNumber = ArenaUserList.Count;
 
         ixtador.ArenaUser tempArenaUser;
@@ -1086,7 +1086,7 @@ public class SUIJJCPanel : SUIPanelMobile
 
         UILabel_TongQianLQ.text = JingjichangRewardsManager.StrTongQian;
 
-        UILabel_LabelRongYu.text = JingjichangRewardsManager.StrSuiPian;
+        UILabel_SuiPianLQ.text = JingjichangRewardsManager.StrSuiPian;
 
         #region 加载配置数据
 
@@ -1156,7 +1156,7 @@ public class SUIJJCPanel : SUIPanelMobile
     private void UpdateJJCJiangLiReward()
     {
         UIButton_BtnLingQuJL.SetActiveByNGUITools(false);
-        UISprite_get.SetActiveByNGUITools(JinJiChangInfo.IsGetReward);
+        UISprite_get.SetActiveByNGUITools(JinJiChangInfo != null && JinJiChangInfo.IsGetReward);
         SUIJJCJifenWidget.LingJianglist.Clear();
         var data = DataTemplate<ixtador.JJCPointConfig>.GetAllData().ToList();
         if (data != null)
