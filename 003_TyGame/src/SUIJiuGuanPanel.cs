@@ -160,7 +160,7 @@ class SUIJiuGuanPanel : SUIPanelMobile
 
     private void RequestRefreshWuJiang()
     {
-        bool haveMoney = PawnManager.MainPlayer.YuanBao.Count > m_ShuaXinYuanBao;
+        bool haveMoney = PawnManager.MainPlayer.YuanBao.Count >= m_ShuaXinYuanBao;
 
         if (haveMoney)
         {
@@ -211,11 +211,11 @@ class SUIJiuGuanPanel : SUIPanelMobile
         bool haveMoney = false;
         if (sUIJiuGuanItem.JiuGuanConfig.zhaomuhuobi == 1)
         {
-            haveMoney = PawnManager.MainPlayer.YuanBao.Count > sUIJiuGuanItem.JiuGuanConfig.BiYong;
+            haveMoney = PawnManager.MainPlayer.YuanBao.Count >= sUIJiuGuanItem.JiuGuanConfig.BiYong;
         }
         else if (sUIJiuGuanItem.JiuGuanConfig.zhaomuhuobi == 2)
         {
-            haveMoney = PawnManager.MainPlayer.Money.Count > sUIJiuGuanItem.JiuGuanConfig.BiYong;
+            haveMoney = PawnManager.MainPlayer.Money.Count >= sUIJiuGuanItem.JiuGuanConfig.BiYong;
         }
 
         if (haveMoney)
