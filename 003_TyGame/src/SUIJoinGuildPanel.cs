@@ -242,7 +242,10 @@ public class SUIJoinGuildPanel : SUIPanelMobile
         UnityEngine_Transform_trGuildCreate.SetActiveByNGUITools(false);
         UnityEngine_Transform_trGuildSearch.SetActiveByNGUITools(false);
         UILabel_lblTip.text = NameManager.FindNameById(70005);
-        RefreshGrid(GuildManager.ListGuildRank, true);
+        if (GuildManager.ListGuildRank != null)
+        {
+            RefreshGrid(GuildManager.ListGuildRank, true);
+        }
     }
 
     void InitGuildSearch()
@@ -260,10 +263,13 @@ public class SUIJoinGuildPanel : SUIPanelMobile
         UIScrollView_scrollviewGuild.SetActiveByNGUITools(false);
         UnityEngine_Transform_trGuildCreate.SetActiveByNGUITools(false);
         UnityEngine_Transform_trGuildSearch.SetActiveByNGUITools(false);
-        // ListGuildInvites must be non-null here. It can be empty when reached from the invite
+        // ListGuildInvites can be null or empty when reached from the invite
         // tab, which picks the empty-state tip.
-        UILabel_lblTip.text = GuildManager.ListGuildInvites.Count <= 0 ? NameManager.FindNameById(70007) : NameManager.FindNameById(70006);
-        RefreshGrid(GuildManager.ListGuildInvites, false);
+        UILabel_lblTip.text = GuildManager.ListGuildInvites == null || GuildManager.ListGuildInvites.Count <= 0 ? NameManager.FindNameById(70007) : NameManager.FindNameById(70006);
+        if (GuildManager.ListGuildInvites != null)
+        {
+            RefreshGrid(GuildManager.ListGuildInvites, false);
+        }
     }
     void InitGuildCreate()
     {
