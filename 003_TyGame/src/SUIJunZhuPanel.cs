@@ -319,7 +319,14 @@ public class SUIJunZhuPanel : SUIPanelMobile
         List<PawnObj> pawnlist = PawnManager.MainPlayer.GetPlayers();
         PawnObj head = pawnlist.Where(item => item.PawnID == PawnManager.MainPlayer.GetUserInfo().Head).FirstOrDefault();
         this.GetComp<UISprite>("BG/JunZhuTouXiangBG").spriteName = SUITool.GetPawnBiankuang(0);
-        UILabel_DangQianXingXiang.text = NameManager.FindNameById(10000096) + NameManager.FindNameById(head.PawnInfo.Name);
+        if (head != null)
+        {
+            UILabel_DangQianXingXiang.text = NameManager.FindNameById(10000096) + NameManager.FindNameById(head.PawnInfo.Name);
+        }
+        else
+        {
+            UILabel_DangQianXingXiang.text = NameManager.FindNameById(10000096) + NameManager.FindNameById(PawnManager.MainPlayer.GetUserInfo().Head);
+        }
 
         // The picker is closed once the new portrait arrives.
         this.GetComp<UnityEngine.Transform>("BG/JunZhuHeadView").SetActiveByNGUITools(false);
