@@ -387,7 +387,7 @@ public class SUILiaoTianPanel : SUIPanelMobile
                 UISprite_yuanbaoLiaotian.spriteName = item.ItemInfoConfig.DaoJuTuBiaoZiYuan;
                 UIButton_BtnFaSongLiaotian.isEnabled = true;
             }
-            else
+            else if (UIToggle_BtnGongGaoLiaotian.value && PawnManager.MainPlayer.ItemManager.FindItemByID(21001) == null)
             {
                 var itemInfoConfig = DataTemplate<ItemInfoConfig>.GetAllData().Where(item1 => item1.DaoJuIDHao == 21001).FirstOrDefault();
 
