@@ -203,7 +203,7 @@ public class SUILoadingPanel : SUIPanelMobile
         get { return m_pgVisible; }
         set
         {
-            this.SetActiveByNGUITools( value );
+            m_Progress.SetActiveByNGUITools( value );
             m_pgVisible = value;
         }
     }
