@@ -430,20 +430,26 @@ public class SUILoginPanel : SUIPanelMobile
             case 1:
                 //成功
                 break;
-            // Code 2 sends the player to character creation. Codes 1 and -1, and any unknown code,
-            // take no action here.
+            // Code 2 sends the player to character creation. Code 1 takes no action here; code -1
+            // and any unknown code bring the login button back.
             case 2:
                 Register();
                 IsLoging = false;
                 break;
             case -1:
                 //帐号密码错误              
+                IsLoging = false;
+                SUIProcessing.Disable();
+                LoginFaildBack();
                 break;
             case 3:
                 //禁止登录服务器
                 PlayerPawn.ForceQuit();
                 break;
             default:
+                IsLoging = false;
+                SUIProcessing.Disable();
+                LoginFaildBack();
                 break;
         }
     }
