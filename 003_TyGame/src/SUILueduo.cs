@@ -206,8 +206,8 @@ public class SUILueduo : SUIPanelMobile
     }
 
     /// <summary>
-    /// The fight opens only when Xingdongli is strictly above the cost. With a cost of 5, stamina
-    /// of 5 or less returns without opening the fight.
+    /// The fight opens only when Xingdongli is at least the cost. With a cost of 5, stamina
+    /// of 4 or less returns without opening the fight.
     /// </summary>
     void MakeSureUserTiLiLueDuo()
     {
@@ -217,7 +217,7 @@ public class SUILueduo : SUIPanelMobile
         }
         else
         {
-            if (PawnManager.MainPlayer.UserInfo2.Xingdongli > LueDuoXiaoHaoTiLi)
+            if (PawnManager.MainPlayer.UserInfo2.Xingdongli >= LueDuoXiaoHaoTiLi)
             {
                 Instance.RefreshTiaoZhanInfos();
             }
