@@ -581,7 +581,7 @@ public class SUIMainHUDPanel : SUIPanelMobile
         UIButton_btnZhanChang.Clicked -= BtnFubenClick;
         UIButton_btnGuoku.Clicked -= BtnGuokuClick;
         UIButton_btnJiNeng.Clicked -= BtnDianJiangTaiClick;
-        UIButton_btnGmOrder.Clicked -= BtnGmOrderClick;
+        if (UIButton_btnGmOrder != null) UIButton_btnGmOrder.Clicked -= BtnGmOrderClick;
         UIButton_btnLianDan.Clicked -= BtnChoujiangClick;
         UIButton_btnOpen.Clicked -= BtnOpenButtons;
         UIButton_btnPlusTongQian.Clicked -= BtnTongqianClick;
@@ -1891,14 +1891,14 @@ public class SUIMainHUDPanel : SUIPanelMobile
     }
 
     /// <summary>
-    /// The label's text is swapped on the first frame its y rotation reads 180, while the label is
-    /// turned away. The flag is then cleared, so one click swaps the text once.
+    /// The label's text is swapped on the first frame its y rotation is within 90 degrees of 180,
+    /// while the label is turned away. The flag is then cleared, so one click swaps the text once.
     /// </summary>
     public void UpdateZhangDouLiChang()
     {
         if (IsZhangDouLi)
         {
-            if(UILabel_lblZhandouli.transform.localRotation.eulerAngles.y==180)
+            if (Mathf.Abs(Mathf.DeltaAngle(UILabel_lblZhandouli.transform.localRotation.eulerAngles.y, 180f)) < 90f)
             {
                 switch (ZhanDouLi_Change)
                 {
