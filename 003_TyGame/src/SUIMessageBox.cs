@@ -279,12 +279,12 @@ public class SUIMessageBox : SGMonoBehaviour
     }
 
     /// <summary>
-    /// Same template and call as ShowSUIToolLevelup but with no Instance check, so Instance must
+    /// Same call as ShowSUIToolLevelup but with the one-key template and no Instance check, so Instance must
     /// already exist.
     /// </summary>
     public static void ShowSUIlevelupOnekeySpe(SUIAnchorType anchor = SUIAnchorType.Center, UIWidget anchorWidget = null, float delayDestroy = 1f, System.Action onDestroy = null)
     {
-        GameObject go = Instantiate(PreSUIToolLevelUp) as GameObject;
+        GameObject go = Instantiate(_preLevelUpOnekey) as GameObject;
         go.transform.parent = Instance.transform;
         go.transform.localScale = Vector3.one;
         SUIToolLevelUp = go.GetComponent<SUIToolLevelUp>();
