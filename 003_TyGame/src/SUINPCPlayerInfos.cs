@@ -87,7 +87,7 @@ public class SUINPCPlayerInfos : SGMonoBehaviour
             // Only the shortfall is created. With 2 pooled rows and 5 players, 3 new rows are
             // made.
             var item = Instantiate(PreNameObj) as GameObject;
-            item.transform.parent = UIGrid_NPCGrid.transform;
+            item.transform.parent = UIGrid_OtherGrid.transform;
             item.transform.localScale = Vector3.one;
             var itemBtn = item.GetComponent<UIButton>();
             itemBtn.Clicked += OtherButton_Clicked;
@@ -253,6 +253,8 @@ public class SUINPCPlayerInfos : SGMonoBehaviour
                 btn.Clicked -= OtherButton_Clicked;
             }
         }
+        ListNPCNames.Clear();
+        ListOtherNames.Clear();
     }
 
     void Update()
