@@ -33,13 +33,14 @@ public class SUINoobGuideBtn : SGMonoBehaviour
     void BtnClick_Clicked(GameObject go)
     {
         gameObject.SetActive(false);
+        if (_pause)
+        {
+            _pause = false;
+            ClientTime.Play();
+        }
         if (_handleClick != null)
         {
             _handleClick();
-        }
-        if (_pause)
-        {
-            ClientTime.Play();
         }
     }
 
