@@ -150,7 +150,7 @@ public class SUIPawnWidget : SGMonoBehaviour {
             _spriteHeadUnGet.SetActiveByNGUITools(false);
 
             _trKezhuangbei.SetActiveByNGUITools(SUIWuJiangPanel.IsPawnKejinjieOrKelunhui(_pawn));
-            _trKezhuangbei.SetActiveByNGUITools(WujiangLevelUpHelper.CheckWujiangJiNengShengJi(_pawn));
+            if (WujiangLevelUpHelper.CheckWujiangJiNengShengJi(_pawn)) _trKezhuangbei.SetActiveByNGUITools(true);
             if (!SUIWuJiangPanel.IsPawnKejinjieOrKelunhui(_pawn))
             {
                 for (int i = 0; i < 6; i++)
@@ -195,6 +195,7 @@ public class SUIPawnWidget : SGMonoBehaviour {
                 _gridStar.transform.GetChild(i).SetActiveByNGUITools(i < _pawn.Pawn.Lunhui + 1);
             }
             // Lets UIGrid lay out only the active stars on its next update.
+            _gridStar.SetActiveByNGUITools(true);
             _gridStar.repositionNow = true;
         }
         else
