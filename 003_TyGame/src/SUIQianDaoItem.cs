@@ -1390,9 +1390,10 @@ public class SUIQianDaoItem : SGMonoBehaviour
         }
 
 
-        // The handler removes itself after any message, so it reacts to only one property change
-        // per subscription.
-        ixtador.UserInfo2Changed_S2C.Received -= new ixtador.UserInfo2Changed_S2C.ReceiveHandler(UserInfo2Changed);
+        // The handler removes itself after the property 8 message, so it reacts to only one
+        // action-point change per subscription.
+        if (iType == 8)
+            ixtador.UserInfo2Changed_S2C.Received -= new ixtador.UserInfo2Changed_S2C.ReceiveHandler(UserInfo2Changed);
     }
 
     public bool UpperLimitCheck()
