@@ -274,8 +274,12 @@ public class SUIRenWuPanel : SUIPanelMobile
         b.GetComponent<UIButton>().Clicked -= BtnLingjiang;
         if (c.GetStatus() == 1)
         {
-            // Each claimable row bound here adds its (ID, XuLiHao) pair to the one-key list.
-            LingquRenwuIdList.Add(new Tuple<int, int>(_listTask[taskIndex].ID, _listTask[taskIndex].XuLiHao));
+            // Each claimable row bound here adds its (ID, XuLiHao) pair to the one-key list once.
+            Tuple<int, int> pair = new Tuple<int, int>(_listTask[taskIndex].ID, _listTask[taskIndex].XuLiHao);
+            if (!LingquRenwuIdList.Contains(pair))
+            {
+                LingquRenwuIdList.Add(pair);
+            }
             b.GetComponent<UIButton>().Clicked += BtnLingjiang;
             e.SetActiveByNGUITools(true);
             f.SetActiveByNGUITools(false);
@@ -607,6 +611,11 @@ public class SUIRenWuPanel : SUIPanelMobile
                             // tip list keeps one entry per remaining task for the count check
                             // below.
                             _LingquListInfo.Add(d);
+                            _oldRenwuIdList.Add(c);
+                        }
+                        else
+                        {
+                            _LingquListInfo.Add(string.Empty);
                             _oldRenwuIdList.Add(c);
                         }
                         // Counts match once every remaining entry has a tip string; only then does
