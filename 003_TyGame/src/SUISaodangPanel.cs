@@ -274,7 +274,9 @@ public class SUISaodangPanel : SUIPanelMobile
         {
             _indexofTotalSaodang = index / countAll;
             indexItemInSaodang = index % countAll;
-            dicData = _dicEnd;
+            if (indexItemInSaodang == 0 || indexItemInSaodang > _countMonster + _countEwai) dicData = _dicEnd;
+            else if (indexItemInSaodang <= _countMonster) dicData = _dicMonster;
+            else dicData = _dicEwai;
         }
         else if (_isHasMonster && _isHasEwai)
         {
@@ -284,17 +286,26 @@ public class SUISaodangPanel : SUIPanelMobile
             // under the following run's key.
             if (indexItemInSaodang == 0) dicData = _dicEwai;
             else if (indexItemInSaodang <= _countMonster) dicData = _dicMonster;
+            else dicData = _dicEwai;
+        }
+        else if (_isHasMonster)
+        {
+            _indexofTotalSaodang = index / countAll;
+            indexItemInSaodang = index % countAll;
+            dicData = _dicMonster;
         }
 
         // A null ItemList becomes an empty list so the run still gets a key. The dictionary
         // indexers in DisplaySaodang throw on a missing key.
+        // A run's last standard battle is filed under that run itself.
+        if (indexItemInSaodang == 0 && dicData == _dicMonster) _indexofTotalSaodang--;
         SetData(dicData, obj.ItemList == null ? new List<ChoujiangItem>() : obj.ItemList);
 
-        // The index steps back by one so DisplaySaodang draws the row of the run that just closed,
-        // then it is restored.
+        // The index steps back by one (unless already done) so DisplaySaodang draws the row of the
+        // run that just closed, then it is restored.
         if (indexItemInSaodang == 0)
         {
-            _indexofTotalSaodang--;
+            if (dicData != _dicMonster) _indexofTotalSaodang--;
             DisplaySaodang();
             _indexofTotalSaodang++;
         }
@@ -384,13 +395,14 @@ public class SUISaodangPanel : SUIPanelMobile
 
     /// <summary>
     /// Fills the row at _indexofTotalSaodang. Rows below _countTotalSaodang show one run's standard
-    /// rewards. The next _countEwai rows show extra totals, then the final totals. Each call raises
-    /// the count of rows Update may reveal.
+    /// rewards. The next _countEwai rows show extra totals, then the final totals. Each call that
+    /// fills a row raises the count of rows Update may reveal.
     /// </summary>
     private void DisplaySaodang()
     {
         int cicuTotal = _countTotalSaodang + _countEwai + _countEnd;
         int index = _indexofTotalSaodang;
+        if (index >= cicuTotal) return;
 
 
         //只且显示
@@ -419,7 +431,7 @@ public class SUISaodangPanel : SUIPanelMobile
             //额外战斗时      
             labelJunZhu.gameObject.SetActiveByNGUITools(false);
             labelFightCount.text = NameManager.FindNameById(10000069);                     //额外战斗：
-            labelNoItemTip.gameObject.SetActiveByNGUITools(_dicEwai[index].Count == 0);
+            labelNoItemTip.gameObject.SetActiveByNGUITools(_dicEwai.Values.All(l => l.Count == 0));
 
             //相对应的物体
             this.SetSingleSaodang(obj.Find("ItemGrid").GetComponent<UIGrid>(), GetData(_dicEwai));
@@ -429,7 +441,7 @@ public class SUISaodangPanel : SUIPanelMobile
             //最终战斗时
             labelJunZhu.gameObject.SetActiveByNGUITools(false);
             labelFightCount.text = NameManager.FindNameById(10000069);                     //额外战斗：
-            labelNoItemTip.gameObject.SetActiveByNGUITools(_dicEwai[index].Count == 0);
+            labelNoItemTip.gameObject.SetActiveByNGUITools(_dicEnd.Values.All(l => l.Count == 0));
 
             //相对应的物体
             this.SetSingleSaodang(obj.Find("ItemGrid").GetComponent<UIGrid>(), GetData(_dicEnd));
@@ -466,6 +478,10 @@ public class SUISaodangPanel : SUIPanelMobile
                 uiItem.InitItemWidget(new ixtador.Item { TemplateID = item.Key.Item1, Quality = item.Key.Item2, Level = item.Key.Item3, Count = item.Value });
             }
             count++;
+        }
+        for (int j = dic.Count; j < grid.transform.childCount; j++)
+        {
+            grid.transform.GetChild(j).gameObject.SetActiveByNGUITools(false);
         }
         grid.repositionNow = true;
     }
