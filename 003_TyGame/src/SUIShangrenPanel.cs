@@ -205,13 +205,19 @@ public  class SUIShangrenPanel :SUIPanelMobile
                 
         }
         // While this check holds, the chosen shop is skipped and the search recurses in the same
-        // direction. The check does not depend on the shop just chosen.
-        if (SUIManager.GetShangRenLevel() > PawnManager.MainPlayer.Juewei.ID)
+        // direction. The check does not depend on the shop just chosen, so the search stops after
+        // one full round of shops.
+        if (SUIManager.GetShangRenLevel() > PawnManager.MainPlayer.Juewei.ID && _skippedShopCount < ListShopType.Length)
         {
+            _skippedShopCount++;
             Index = (int)ShowShangrenType;
             GetNextEnableShop(Index,plus);
         }
+        _skippedShopCount = 0;
     }
+
+    //本次查找已跳过的商店数
+    private static int _skippedShopCount = 0;
 
     void UIButton_BtnLeft_Clicked(GameObject go)
     {
