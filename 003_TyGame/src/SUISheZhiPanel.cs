@@ -174,8 +174,8 @@ public class SUISheZhiPanel : SUIPanelMobile
 
     void UISlider_SliderChanged()
     {
-        // The slider maps to 0–20 by truncation, e.g. 0.47 gives 9, and only 1.0 gives 20.
-        int tarNumber = (int)(UISlider_Slider.value * 20);
+        // The slider maps to 0 through the pawn manager's maximum by truncation, and only 1.0 gives the maximum.
+        int tarNumber = (int)(UISlider_Slider.value * PlayerPawnManager.MaxOtherPlayerNum);
         // If the drag ends on the same count, nothing is applied or saved.
         if (MaxOtherPlayerNumber != tarNumber)
         {
