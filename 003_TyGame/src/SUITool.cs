@@ -734,7 +734,7 @@ class SUITool
             // view, stopping at the first line.
             if (totalPotision == curPosition)
             {
-                curPosition = (totalPotision - visableCount) + 1;
+                curPosition = Math.Max(1, (totalPotision - visableCount) + 1);
 
             }
             else if (totalPotision > curPosition)
@@ -1072,7 +1072,7 @@ class SUITool
             {
                 Sprite.spriteName = Star;
             }
-            else if (i == IntNum && i < TativeNum)
+            else if (i == IntNum && TativeNum % 2 == 1)
             {
                 Sprite.spriteName = HalfStar;
             }
