@@ -245,8 +245,8 @@ public class SUIVipPanel : SUIPanelMobile
                             // Text between a pair of '$' is read as a property name on VIPConfig
                             // and swapped for that property's value. For example "$X$ times", with
                             // X = 5, becomes "5 times". A name that matches no property is dropped
-                            // without output. The property's value is only written once the next
-                            // plain character arrives.
+                            // without output. The property's value is written when the next
+                            // plain character arrives, or after the loop at the end of the text.
                             PropertyInfo property = vip.GetType().GetProperty(proStr.ToString());
                             if (property != null)
                             {
@@ -258,6 +258,15 @@ public class SUIVipPanel : SUIPanelMobile
 
                         vDesc.Append(chars[i]);
                     }
+                }
+            }
+
+            if (proStr.Length > 0)
+            {
+                PropertyInfo property = vip.GetType().GetProperty(proStr.ToString());
+                if (property != null)
+                {
+                    vDesc.Append(property.GetValue(vip, null).ToString());
                 }
             }
 
@@ -342,13 +351,14 @@ public class SUIVipPanel : SUIPanelMobile
     private void UIButton_btnRight_Clicked(GameObject go)
     {
         // Right steps to a higher tier (lower index) and stops at the top tier, 0.
+        int previousIndex = _currentVipIndex;
         _currentVipIndex = _currentVipIndex <= 1 ? 0 : _currentVipIndex - 1;
 
         // A tier is shown only when the player's own level is at least its ViewLimitVIP. If it is
         // not, the step is undone and the view is not refreshed.
         if (Convert.ToInt32(UILabel_lblVipCur.text) < _listVip[_currentVipIndex].ViewLimitVIP)
         {
-            _currentVipIndex++;
+            _currentVipIndex = previousIndex;
             return;
         }
         this.RefreshVip();
