@@ -280,10 +280,10 @@ public partial class SUIWuJiangPanel : SUIPanelMobile
             UnityEngine_Transform_pre_tx_tips01JiNeng.SetActiveByNGUITools(!UIPanel_UIJinJie.gameObject.activeInHierarchy && _isSkillAdd);
 
 
-            // Widgets beyond the first four are hidden.
-            for (int s = _min; s < UnityEngine_Transform_trSkillGrid.childCount; s++)
+            // Widgets showing a skill are shown, and the rest are hidden.
+            for (int s = 0; s < UnityEngine_Transform_trSkillGrid.childCount; s++)
             {
-                UnityEngine_Transform_trSkillGrid.GetChild(s).SetActiveByNGUITools(false);
+                UnityEngine_Transform_trSkillGrid.GetChild(s).SetActiveByNGUITools(s < i);
             }
         }
     }
