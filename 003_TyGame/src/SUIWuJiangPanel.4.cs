@@ -87,7 +87,7 @@ public partial class SUIWuJiangPanel : SUIPanelMobile
             _OddExp = _Explevelup;
             for (int i = 0; i < _ExpItemlist.Count; i++)
             {
-                if (_OddExp >= _ExpItemlist[i].ItemAttributeConfig.wujiangjingyanzhi01)
+                if (_OddExp > 0)
                 {
                     int num = _OddExp / _ExpItemlist[i].ItemAttributeConfig.wujiangjingyanzhi01;
                     if (_OddExp % _ExpItemlist[i].ItemAttributeConfig.wujiangjingyanzhi01 > 0)
