@@ -558,6 +558,8 @@ public partial class SUIWuJiangPanel : SUIPanelMobile
 
     void UIButton_BtnDown_Clicked(GameObject go)
     {
+        if (_Datelevel <= _pawn.Level + 1)
+            return;
         _Datelevel--;
         _Explevelup = GetUpLevelNeedExp(_Datelevel);
         InitShengji();
@@ -565,6 +567,8 @@ public partial class SUIWuJiangPanel : SUIPanelMobile
 
     void UIButton_BtnUp_Clicked(GameObject go)
     {
+        if (_Datelevel >= PawnManager.MainPlayer.Juewei.WujiangMaxLevel)
+            return;
         _Datelevel++;
         _Explevelup = GetUpLevelNeedExp(_Datelevel);
         InitShengji();
