@@ -84,6 +84,11 @@ public class SUIWuJiangType : SGMonoBehaviour
 			}
 		}
 		this.UILabel_Text.text = SUITool.GetSlotPosName(num);
+		if (_pawn.Pawn.zhenFa == null)
+		{
+			this.UILabel_info.text = NameManager.FindNameById(41000 + num);
+			return;
+		}
 		// Aura entries are matched first by aura ID from zhenFa, then by its level.
 		List<GuanghuanConfig> list = DataTemplate<GuanghuanConfig>.GetAllData().Where((GuanghuanConfig item) => item.GuanghuanID == _pawn.Pawn.zhenFa.GuangHuanID).ToList<GuanghuanConfig>();
 		GuanghuanConfig config = list.Where((GuanghuanConfig info) => info.GuanghuanLevel == _pawn.Pawn.zhenFa.Level).FirstOrDefault<GuanghuanConfig>();
