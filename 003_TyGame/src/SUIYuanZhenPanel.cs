@@ -148,9 +148,8 @@ public class SUIYuanZhenPanel : SUIPanelMobile
 
     private void RefreshYuanZhenItems()
     {
-        // Iterates up to MaxGGZJCount, not the list size, so the list must hold at least that many
-        // widgets.
-        for (int i = 0; i < FubenManager.MaxGGZJCount; i++)
+        // Iterates up to MaxGGZJCount or the list size, whichever is smaller.
+        for (int i = 0; i < FubenManager.MaxGGZJCount && i < ListChuangGuanItems.Count; i++)
         {
             SUIGuankaYuanzhengWidget CurItem = ListChuangGuanItems[i];
             if (CurItem != null)
