@@ -1,6 +1,7 @@
 using ixtador;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Ty;
 using UnityEngine;
 using TyGame;
@@ -40,6 +41,8 @@ public class SUIYueQianDaoPanel : SUIPanelMobile
     static void InitYueQiandaoLeijiLingqu_S2C_Received(ixtador.InitYueQiandaoLeijiLingqu_S2C obj, object data)
     {
         bool update = false;
+        // IDs no longer in the server list are dropped, so a new month shows its tiers unclaimed.
+        bool removed = ListJiangLi.RemoveAll(id => !obj.YueQiandaoLeijiLingquIDList.Contains(id)) > 0;
         // Only IDs not seen before are added, so a repeated message causes no refresh and no
         // second reward popup.
         foreach (int i in obj.YueQiandaoLeijiLingquIDList)
@@ -60,6 +63,10 @@ public class SUIYueQianDaoPanel : SUIPanelMobile
             {
                 Instance.ShowReturnItem(LeijiQianDaoDays);
             }
+            RefreshJiangLi();
+        }
+        else if (removed)
+        {
             RefreshJiangLi();
         }
     }
@@ -272,6 +279,10 @@ public class SUIYueQianDaoPanel : SUIPanelMobile
 
     private void ShowReturnItem(YueQiandaoAwards qiandao)
     {
+        if (qiandao == null)
+        {
+            return;
+        }
         ShowReturnItem(qiandao.AwardsType, qiandao);
     }
 
