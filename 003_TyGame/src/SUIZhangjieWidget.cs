@@ -55,8 +55,8 @@ public class SUIZhangjieWidget : SGMonoBehaviour
                     _lbl.color = Color.red;
                     return;
                 }
-                // Clearing the final stage of the last elite entry counts as everything done. This
-                // and the other early returns skip setting MapBG at the end.
+                // Clearing the final stage of the last elite entry counts as everything done. The
+                // other early return skips setting MapBG at the end.
                 var eliteKvp = FubenManager.DicFubenElite.LastOrDefault();
                 FubenConfig lastFubenElite = null;
                 foreach (var fuben in eliteKvp.Value)
@@ -66,6 +66,7 @@ public class SUIZhangjieWidget : SGMonoBehaviour
                 if (fubenConfig == lastFubenElite)
                 {
                     _lbl.color = Color.green;
+                    MapBG.spriteName = FubenMapConfig.zhangjieditu;
                     return;
                 }
                 // Elite stage IDs step by 1 and ordinary ones by 2, e.g. ordinary 10105 leads to
