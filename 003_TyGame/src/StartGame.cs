@@ -93,7 +93,7 @@ public class StartGame : MonoBehaviour
 
     public DateTime GetServerNow()
     {
-        int now = (int)(mServerStartTime + Time.time - mServerBaseTime);
+        int now = (int)(mServerBaseTime + Time.time - mServerStartTime);
         DateTime time = LocalLogic.ConvertFromUnixTimestamp(now);
         time = TimeZone.CurrentTimeZone.ToLocalTime(time);
         return time;
