@@ -111,6 +111,10 @@ public class SUIChoujiangItem : SGMonoBehaviour
                     if (pawn == null)
                     {
                         ClientLog.Log("pawn ID:" + choujiangItem.WujiangID);
+                        InitItem(null);
+                        _trBigTx.SetActiveByNGUITools(isShowTx);
+                        _spriteTx.SetActiveByNGUITools(isShowTx);
+                        return;
                     }
                     _spriteItemIcon.atlas = SUIMainHUDPanel.HeadAtlas;
                     _spriteItemIcon.spriteName = pawn.HeadIcon1;
