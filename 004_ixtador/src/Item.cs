@@ -537,7 +537,7 @@ namespace ixtador
             if (columns.Contains("ChildIndex"))
                 _ChildIndex = (int)ChangeType(row["ChildIndex"], typeof(int));
             if (columns.Contains("Data"))
-                _Data = (byte[])row["Data"];
+                _Data = row.IsNull("Data") ? null : (byte[])row["Data"];
         }
 
         /// <summary>
