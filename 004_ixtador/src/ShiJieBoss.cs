@@ -49,10 +49,9 @@ namespace ixtador
 		{
 			get 
 			{
-				// The check is on the handler, but the Wujiang is only created when BossConfig
-				// returns a config. If the handler returns null, reading PawnInfoID throws. Once
-				// built it is cached and never rebuilt, even if BossID changes.
-				if(_wujiang == null && HandleGetWorldBossConfig != null)
+				// The Wujiang is only created when BossConfig returns a config; otherwise null is
+				// returned. Once built it is cached and never rebuilt, even if BossID changes.
+				if(_wujiang == null && this.BossConfig != null)
 				{
 					// The boss hero is built from the config, not from the serialized BossPawnID.
 					// Property initializers run the setters, so change events fire while it is
