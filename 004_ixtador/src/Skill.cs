@@ -22,8 +22,8 @@ namespace ixtador
 		}
 
 		/// <summary>
-		/// Only a Level change (property ID 2) drops the cached config; an ID change keeps it, so a
-		/// reused object can still hold the config of its old ID.
+		/// An ID or Level change (property ID 1 or 2) drops the cached config, so the next read
+		/// looks it up again.
 		/// </summary>
 		private static void Skill_PropertyChanged(object sender, int propertyID, string propertyName, object propertyValue)
 		{
@@ -31,6 +31,7 @@ namespace ixtador
 			if (skill == null) return;
 			switch (propertyID)
 			{
+				case 1:
 				case 2:
 					skill.pawnSkillConfig = null;
 					break;
