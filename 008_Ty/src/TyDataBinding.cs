@@ -286,6 +286,11 @@ namespace Ty
             ClearBindingFromIndex(-1);
         }
 
+        private void OnDestroy()
+        {
+            ClearBinding();
+        }
+
         /// <summary>
         /// 获取属性信息的时候查询字典缓存
         /// </summary>
