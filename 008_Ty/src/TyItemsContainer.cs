@@ -110,6 +110,11 @@ namespace Ty
             }
         }
 
+        private void OnDestroy()
+        {
+            ClearSourceCollectionRefrence();
+        }
+
         private void UpdateItemsFinish()
         {
             try
@@ -278,8 +283,13 @@ namespace Ty
                                 {
                                     // The existing child is kept and rebound to the new item
                                     // instead of being recreated.
-                                    dic_obj_go[e.NewItems[i]] = tmpGo;
+                                    dic_obj_go[newItem] = tmpGo;
                                     SetDataContext(tmpGo, newItem);
+                                }
+                                else
+                                {
+                                    UnityEngine.Object.DestroyImmediate(tmpGo);
+                                    UpdateItemsFinish();
                                 }
                             }
                         }
