@@ -215,6 +215,21 @@ public class HeroJobs
         Assert.Equal(new[] { 381, 382, 384 }, add.ListWujiangID.OrderBy(i => i));
     }
 
+    // Combo 9101 needs heroes 101, 102 and 105, none of them owned: its pick-all button stays off; 9382 (381, 382) has it.
+    [Fact]
+    public void J16_AComboWithHeroesNotOwnedCannotBePickedWhole()
+    {
+        using var s = Roster();
+        s.Click("UIDianJiangTai/BG/Buttons/BtnBianDui");
+        s.Click("UIDianJiangTai/BtnBianJiDuiWu");
+        s.WaitFor("UIFightSelect/BG/Buttons/BtnYuanFen");
+        s.Click("UIFightSelect/BG/Buttons/BtnYuanFen");
+        const string combos = "UIFightSelect/BG/Scroll View/GridYuanFen/pre_biandui(Clone)";
+        s.WaitFor("button " + combos + "#2/BtnTiaoZheng");
+        Assert.Contains("button " + combos + "/BtnTiaoZheng \"", s.Screen);
+        Assert.Contains("button " + combos + "#2/BtnTiaoZheng [disabled]", s.Screen);
+    }
+
     [Fact]
     public void J16_AnEmptySquadNameIsRefused()
     {
