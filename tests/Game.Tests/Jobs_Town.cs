@@ -71,9 +71,9 @@ public class TownJobs
         // names, and the chosen one's card opens.
         PlayerPawnManager.FindOtherPlayer("bot2").transform.position = bot.transform.position;
         Assert.True(GameClient.Press("Bot One", 1));
-        s.WaitFor("label pre_NameGrid(Clone)/NPC/Grid/Bot Two/name: Bot Two", 10);
-        Assert.Contains("label pre_NameGrid(Clone)/NPC/Grid/Bot One/name: Bot One", s.Screen);
-        s.Click("pre_NameGrid(Clone)/NPC/Grid/Bot Two");
+        s.WaitFor("label pre_NameGrid(Clone)/Other/Grid/Bot Two/name: Bot Two", 10);
+        Assert.Contains("label pre_NameGrid(Clone)/Other/Grid/Bot One/name: Bot One", s.Screen);
+        s.Click("pre_NameGrid(Clone)/Other/Grid/Bot Two");
         s.WaitFor("label TC_PlayerInfo(Clone)/bg/PlayerName: Bot Two");
         Assert.DoesNotContain("pre_NameGrid", s.Screen);
         s.Click("TC_PlayerInfo(Clone)/BtnClose");
