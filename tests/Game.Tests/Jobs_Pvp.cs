@@ -98,6 +98,19 @@ public class PlunderJobs
         Assert.DoesNotContain("TC_FightTarget(Clone)/BG/BtnTiaoZhan", s.Screen);
         Assert.Empty(s.Server.Received.OfType<LueduoRequest_C2S>());
     }
+
+    // Stamina equal to the raid's cost (CanShuConfig 131) is enough: the confirmed raid opens the target's card.
+    [Fact]
+    public void RaidWithStaminaEqualToItsCostGoesOn()
+    {
+        using var s = GameSession.InTown("UserInfo_S2C.Weiming=3000", "UserInfo2_S2C.LueduoCount=5", "UserInfo2_S2C.Xingdongli=5"); // 什長: plunder unlocks (CanShuConfig 216)
+        s.Click("UIMainHUD/Buttons/BtnLueDuo");
+        s.WaitFor(Targets + "Target000/Name: ");
+        s.Click(Targets + "Target000/BtnTiaoZhan");
+        s.WaitFor("免費掠奪次數已用完，是否消耗5點體力進行掠奪?");
+        s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
+        s.WaitFor("TC_FightTarget(Clone)/BG/BtnTiaoZhan", 2);
+    }
 }
 
 public class ArenaJobs
