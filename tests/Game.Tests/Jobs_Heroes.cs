@@ -76,6 +76,22 @@ public class HeroJobs
         Assert.Equal(490, s.Server.Money(10002));
     }
 
+    // A target below what the pills held reach: the 100-exp pills run out 200 short, so a 500-exp pill makes it up.
+    [Fact]
+    public void J17_ALowerTargetTakesALargerPillWhenTheSmallOnesRunOut()
+    {
+        using var s = Roster("Item.32001=8", "Item.32002=3");
+        s.Click(Owned);
+        s.WaitFor("shuxing/Level: 10");
+        s.Click("UIWuJiang/BG/WJ/BtnShengJi");
+        s.WaitFor("TC_JingYanDan/bg/Level: 12");
+        s.Click("UIWuJiang/BG/TC_JingYanDan/bg/Level/BtnDown");
+        s.WaitFor("TC_JingYanDan/bg/Level: 11");
+        s.WaitFor("item2/number2: x1/3");
+        s.Click("UIWuJiang/BG/TC_JingYanDan/bg/BtnQueRen");
+        Assert.True(UnityEngine.UnityHost.RunUntil(() => PawnManager.MainPlayer.FindPlayer(381).Level == 11, 10));
+    }
+
     [Fact]
     public void J17_GearComposeShortOfFragmentsRefuses()
     {
