@@ -122,6 +122,17 @@ public class GuildJobs
         NoErrors(s);
     }
 
+    // A guild at the top level (GuildLevelConfig's last row) has no next level to show its exp against.
+    [Fact]
+    public void J55_HallOfATopLevelGuildIsFilled()
+    {
+        using var s = Hub("GuildInfo.Exp=20000");
+        s.Click("UIGHScene/bg/BtnDaTing");
+        s.WaitFor("mian/part1/GHNumber: 1/");
+        Assert.Contains("mian/part1/GHEXP: 9999\n", s.Screen);
+        NoErrors(s);
+    }
+
     [Fact]
     public void J55_PresidentInvitesAMember()
     {
