@@ -351,10 +351,8 @@ namespace ixtador
             if (coll.Contains("IsAttack")) _IsAttack = (bool)ChangeType(row["IsAttack"], typeof(bool));
             if (coll.Contains("Lueduo")) _Lueduo = (int)ChangeType(row["Lueduo"], typeof(int));
             if (coll.Contains("IsGetAward")) _IsGetAward = (bool)ChangeType(row["IsGetAward"], typeof(bool));
-            // The cell must already hold a byte[]. This value does not go through ChangeType, so a
-            // DBNull or any other type makes the cast throw InvalidCastException.
-            if (coll.Contains("AttackData")) _AttackData = (byte[])row["AttackData"];
-            if (coll.Contains("DefenceData")) _DefenceData = (byte[])row["DefenceData"];
+            if (coll.Contains("AttackData")) _AttackData = row.IsNull("AttackData") ? null : (byte[])row["AttackData"];
+            if (coll.Contains("DefenceData")) _DefenceData = row.IsNull("DefenceData") ? null : (byte[])row["DefenceData"];
         }
         public override void FillDataRowBySelf(ref DataRow row)
         {
