@@ -301,7 +301,7 @@ using UnityEngine;
     public static List<OtherPlayer> FindOtherPlayersByPos(Vector3 FindPos, float CheckDis)
     {
         // Entries whose GameObject has already been destroyed are skipped.
-        return m_DictOtherPlayers.Values.Where(item => item.gameObject != null && Vector3.Distance(item.gameObject.transform.position, FindPos) < CheckDis * CheckDis).ToList();
+        return m_DictOtherPlayers.Values.Where(item => item.gameObject != null && (item.gameObject.transform.position - FindPos).sqrMagnitude < CheckDis * CheckDis).ToList();
     }
 
     public static List<PlotPlayer> ListPlotPlayer
