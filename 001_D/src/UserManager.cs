@@ -466,7 +466,7 @@ public class UserManager
                 attr.CritNum = AttrAdd(attr.CritNum, pawnSkill, false);
                 break;
             case Enums.EffectType.ET_CritProp:
-                attr.CritProp = AttrAdd(attr.CritProp, pawnSkill, false);
+                attr.CritProp += AttrAdd(0, pawnSkill, false) / 10000f;
                 break;
             case Enums.EffectType.ET_HP:
                 attr.MaxHP = AttrAdd(attr.MaxHP, pawnSkill, false);
