@@ -18,7 +18,7 @@ public class SUINoobGuideBtn2 : SGMonoBehaviour
     }
 
     /// <summary>
-    /// Unlike SUINoobGuideBtn, time resumes before the callback runs.
+    /// As in SUINoobGuideBtn, time resumes before the callback runs.
     /// </summary>
     private void BtnClick_Clicked(GameObject go)
     {
