@@ -389,7 +389,10 @@ public class SUIFightSelectPanel : SUIPanelMobile
             // FightWujiangItems holds one item per hero in _listAllPawns. Indexing it by
             // _listCurrentPawns is only valid while the current list is a subset of _listAllPawns,
             // as every filter here keeps it.
-            FightWujiangItems[i].ReInitSelectItem(_listCurrentPawns[i]);
+            if (PawnManager.MainPlayer.m_FightType == EFightType.GuoguanZhanjiang)
+                FightWujiangItems[i].InitYuanZhengItem(_listCurrentPawns[i], SUIYuanZhenPanel.CurGGZJObject.ListWujiang, BtnSelectDisplayPawn);
+            else
+                FightWujiangItems[i].ReInitSelectItem(_listCurrentPawns[i]);
             FightWujiangItems[i].Select = _listFightPawns.Contains(_listCurrentPawns[i]);
             FightWujiangItems[i].SetActiveByNGUITools(true);
             _dicPawnSelect[_listCurrentPawns[i]] = FightWujiangItems[i];
