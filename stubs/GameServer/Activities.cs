@@ -1,4 +1,4 @@
-// Stand-in for the game's server: tasks, sign-in, welfare and rewards (J35-J40, J42, J43) from RenWuChengJiuConfig,
+// Stand-in for the game's server: tasks, sign-in, welfare and rewards from RenWuChengJiuConfig,
 // lianxudenglu, XinrenJiangliConfig, ZaixianJiangliConfig, ZhaocaijinbaoConfig, NewChengzhangjijinConfig,
 // LevelRewardConfig, CarnivalLineConfig and VIPConfig; tasks are seeded as `Task.ID=Xuhao,Data` and gift codes as
 // `GiftCode.CODE=10002:100,900100:1`. The server's own activities (the HuodongData type 1 list: cumulative sign-in,

@@ -1,4 +1,4 @@
-// Stand-in for the game's server: town walk, stamina (J07-J09) and the campaign battle loop (J10-J14): stage
+// Stand-in for the game's server: town walk, stamina and the campaign battle loop: stage
 // requests with a drop seed, sweeps, results with stamina, rank points, hero exp and drops from FubenConfig and the
 // ItemDrop tables, elite resets, star chests and recruiting a defeated hero.
 using System;

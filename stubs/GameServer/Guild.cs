@@ -1,4 +1,4 @@
-// Stand-in for the game's server: guilds (J53-J57). The player's guild is GuildInfo (seedable as `GuildInfo.X=`
+// Stand-in for the game's server: guilds. The player's guild is GuildInfo (seedable as `GuildInfo.X=`
 // lines); other guilds are seeded as `OtherGuild.ID=Name|Level|Members[|inviting player id]` and accept join requests at once; seeded
 // other players join when invited. Positions: 4 is the president (GuildPositionType), who holds every right (PositionRightConfig).
 using System;

@@ -1,4 +1,4 @@
-// Stand-in for the game's server: heroes and their growth (J15-J19, J24): summon and advance, squads, level by exp
+// Stand-in for the game's server: heroes and their growth: summon and advance, squads, level by exp
 // items or yuanbao, equipment compose and level-up, war flags and drums, aura slots and strategist skills, with the
 // costs of the tables the client reads (Lunhui, jinjie, PawnInfoConfig, ItemInfoConfig, PawnUpdateConfig,
 // AssistInfoConfig, SlotLevelConfig, JunshiSkill).

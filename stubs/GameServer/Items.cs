@@ -1,5 +1,5 @@
-// Stand-in for the game's server: the bag and what is done with items (J09 stamina card, J17 exp items and equipping,
-// J20-J23): use, sell, bag slots, gems, refine, evolve, enchant and the fate wheel, priced by ItemAttribConfig,
+// Stand-in for the game's server: the bag and what is done with items (the stamina card, exp items and equipping):
+// use, sell, bag slots, gems, refine, evolve, enchant and the fate wheel, priced by ItemAttribConfig,
 // ItemInfoConfig, FateWheelConfig and CanShuConfig.
 using System;
 using System.Collections.Generic;

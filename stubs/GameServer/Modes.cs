@@ -1,4 +1,4 @@
-// Stand-in for the game's server: the other PvE modes (J48-J52). Training ground, biographies and hero challenge fight
+// Stand-in for the game's server: the other PvE modes. Training ground, biographies and hero challenge fight
 // through BattleRequest_C2S (Battle.cs) and keep their counts here; the expedition keeps HP and MP between stages
 // (guoguanzhanjiang); the trial tower keeps stars per floor, its buffs (LadderBuffConfig) and sweeps.
 using System;

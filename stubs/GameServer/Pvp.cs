@@ -1,4 +1,4 @@
-// Stand-in for the game's server: arena, plunder, world boss and rankings (J44-J47) against the seeded other players
+// Stand-in for the game's server: arena, plunder, world boss and rankings against the seeded other players
 // (Social.cs); the fights themselves are computed by the client, the server keeps ranks, counts, cooldowns, records
 // and the boss's HP. The boss is seeded as `ShiJieBoss.BossPawnID/BossCurHP/BossMaxHP` lines.
 using System;
@@ -133,7 +133,7 @@ namespace GameServer
             });
             On<ArenaFightResult_C2S>((s, m) =>
             {
-                if (arenaTarget == null) { s.Send(new ArenaFightResult_S2C()); return; } // a spar with a friend (J32) stakes nothing
+                if (arenaTarget == null) { s.Send(new ArenaFightResult_S2C()); return; } // a spar with a friend stakes nothing
                 var o = Others[arenaTarget];
                 Pay(s, 10012, Canshu(166, 0));
                 Pay(s, 10011, 1); // the attempts left, the currency the panel shows

@@ -1,4 +1,4 @@
-// Stand-in for the game's server: recharge orders (J41). RequestOrderId gets an order id for a ChongZhiConfig
+// Stand-in for the game's server: recharge orders. RequestOrderId gets an order id for a ChongZhiConfig
 // offer. RequestPay credits yuanbao only for an order it issued, with the offer's amount and a platform trade
 // number that the payment platform's record (PlatformPaid) holds as paid. Nothing fills that record here (the billing
 // stand-in answers unpaid), so nothing is ever paid unless a test fills it with the trade its billing stand-in paid.

@@ -1,5 +1,5 @@
-// Stand-in for the game's server: lord profile titles and skills (J17 skill tab, J26), saved lineups, feedback (J59),
-// the tutorial mask (J61) and GM commands (J62). A GM command's name is GMConfig's Func of its ID (or a seed line
+// Stand-in for the game's server: lord profile titles and skills (the skill tab), saved lineups, feedback,
+// the tutorial mask and GM commands. A GM command's name is GMConfig's Func of its ID (or a seed line
 // `GM.ID=Name`): AddHuobi(id, n), AddItem(template, n), AddWujiang(id), SetVIP(n), SetXingdongli(n), AddWeiming(n),
 // SetMaxFubenID(n).
 using System;

@@ -1,4 +1,4 @@
-// Stand-in for the game's server: draws and shops (J27-J31): the lottery of ItemRewardConfig, the tavern of
+// Stand-in for the game's server: draws and shops: the lottery of ItemRewardConfig, the tavern of
 // JiuGuanConfig, the mall of ShangChengConfig, the merchant shops whose tiles the client rolls from each tile's
 // DropSeed (the same generator: SRandom is the Knuth generator that System.Random uses for a seed) and buying coins
 // by YuanbaoHuanTongqian.

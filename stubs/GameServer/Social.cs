@@ -1,4 +1,4 @@
-// Stand-in for the game's server: the other players and the social jobs (J08, J32-J34). The other players are
+// Stand-in for the game's server: the other players and the social features. The other players are
 // seeded as `Other.ID=Name|Weiming|VIP|Power[|minutes since last login]` lines and act as simple bots: they accept friend requests and return
 // gifted stamina. Mails are seeded as `Mail.ID=Title|Content|10002:50,900100:2` (currency or item id:count).
 using System;
