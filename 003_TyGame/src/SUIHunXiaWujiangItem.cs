@@ -63,7 +63,7 @@ public class SUIHunXiaWujiangItem : MonoBehaviour {
         }
         UISprite_Sprite.spriteName = PawnInfoConfig_WJ.HeadIcon1;
         UILabel_WJName.text = NameManager.FindNameById(PawnInfoConfig_WJ.Name);
-        UILabel_WJName.color = SUITool.GetPawnNameColor((int)0);
+        UILabel_WJName.color = SUITool.GetPawnNameColor(0);
         UISprite_Background.spriteName = ("ui_txk01");
         // Types other than these three keep the previous type icon.
         if (PawnInfoConfig_WJ.MainType == ixtador.Enums.PawnMainType.PMT_Str)

@@ -186,7 +186,7 @@ public class SUIHuodeWujiangPanel : SUIPanelMobile
             UILabel_baojibeishu.text = SUITool.GetAttrValueDesc(curCactheWujiangAttribConfig.CritNum);
             UILabel_fashuqiangdu.text = SUITool.GetAttrValueDesc(curCactheWujiangAttribConfig.MFactor);
             // The level always shows 1.
-            UILabel_Level.text = SUITool.GetAttrValueDesc(((float)1)); ;
+            UILabel_Level.text = SUITool.GetAttrValueDesc(1f);
             UILabel_minjie.text = SUITool.GetAttrValueDesc(curCactheWujiangAttribConfig.Dex);
             UILabel_mofafangyu.text = SUITool.GetAttrValueDesc(curCactheWujiangAttribConfig.MDef);
             UILabel_mofahuifu.text = SUITool.GetAttrValueDesc(curCactheWujiangAttribConfig.MPReSpeed);
