@@ -34,7 +34,7 @@ public static class GameClient
         UnityHost.CreatePlaceholder("GameLogic").AddComponent<GameLogic>();
         UnityHost.CreatePlaceholder("PlayerInput").AddComponent<PlayerInput>();
         // The town's ground (its art is missing): a flat collider on the Ground layer; the rest stays placeholder.
-        UnityHost.RegisterScene("ZC_001", () =>
+        UnityHost.RegisterScene(Constant.TownScene, () =>
         {
             UnityHost.PlaceholderScene = true;
             new GameObject("Ground", typeof(MeshCollider)).layer = MWLayers.Ground;

@@ -2832,7 +2832,7 @@ public partial class GameLogic : MonoBehaviour
     private static void FightChanged(object[] objs)
     {
         LocalLogic.SetGameState((LocalLogic.GameState.GAME_IN_Public));
-        Globals.Instance.SceneManager.ChangeScene("ZC_001", true, typeof(SUIMainHUDPanel));
+        Globals.Instance.SceneManager.ChangeScene(Constant.TownScene, true, typeof(SUIMainHUDPanel));
 
         EventManager.UnSubscribe(SCEvent.UI_CloseHuodeWuJiang, FightChanged);
     }
