@@ -1,4 +1,4 @@
-// Rules that depend on the enum values of issue 6: CommonConfig members are CanShuConfig row ids, tutorial groups are bits.
+// Rules that depend on the enum values: CommonConfig members are CanShuConfig row ids, tutorial groups are bits.
 using System;
 using System.Collections.Generic;
 using System.IO;

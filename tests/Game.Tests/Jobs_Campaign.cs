@@ -1,4 +1,4 @@
-// Jobs J10-J14 (issue 14) from the start: campaign map and star chests, stage info and sweep, lineup, battle, result.
+// Jobs run from the start: campaign map and star chests, stage info and sweep, lineup, battle, result.
 // The player has cleared the tutorial stage 10001; 10002 is the next stage, 10003 is locked, 20001 is elite.
 using System;
 using System.Linq;
@@ -20,7 +20,7 @@ public class CampaignJobs
     }
 
     [Fact]
-    public void J10_CampaignMapShowsTheReachedStagesAndClaimsAStarChest()
+    public void CampaignMapShowsTheReachedStagesAndClaimsAStarChest()
     {
         using var s = GameSession.InTown(Player.Concat(new[] { "BossFuben.10001=3" }).ToArray());
         s.Click("UIMainHUD/Buttons/BtnZhanChang");
@@ -34,7 +34,7 @@ public class CampaignJobs
     }
 
     [Fact]
-    public void J10_LockedNormalAndEliteStagesRefuseWithTheirMessage()
+    public void LockedNormalAndEliteStagesRefuseWithTheirMessage()
     {
         using var s = GameSession.InTown(Player);
         s.Click("UIMainHUD/Buttons/BtnZhanChang");
@@ -47,7 +47,7 @@ public class CampaignJobs
     }
 
     [Fact]
-    public void J11_StageInfoSweepsOnceWithATicket()
+    public void StageInfoSweepsOnceWithATicket()
     {
         using var s = GameSession.InTown(Player.Concat(new[] { "BossFuben.10002=3", "Item.36001=2" }).ToArray());
         OpenStage(s, Stages + "#2");
@@ -65,7 +65,7 @@ public class CampaignJobs
     }
 
     [Fact]
-    public void J11_SweepingAStageWithoutThreeStarsRefuses()
+    public void SweepingAStageWithoutThreeStarsRefuses()
     {
         using var s = GameSession.InTown(Player.Concat(new[] { "UserInfo2_S2C.MaxFubenID=10002", "BossFuben.10002=3", "Item.36001=2" }).ToArray());
         OpenStage(s, Stages + "#2"); // a three-star stage first, then back: the next stage shows its own info
@@ -86,7 +86,7 @@ public class CampaignJobs
     }
 
     [Fact]
-    public void J12_BeginWithFewerThanThreeHeroesRefuses()
+    public void BeginWithFewerThanThreeHeroesRefuses()
     {
         using var s = GameSession.InTown(Player.Select(x => x.Replace("381=10", "381=12")).ToArray());
         ToLineup(s);
@@ -102,7 +102,7 @@ public class CampaignJobs
     [Theory]
     [InlineData(100, 6, "GridMyTeam/FightSelectItem(Clone)#6 \"Lv10\"")]
     [InlineData(0, 5, "爵位達到3開啟!\\nVIP等級達到1開啟")]
-    public void J12_TheSixthSlotOpensAtRank3AndVip1(int vip, int placed, string shown) // CanShuConfig 125, 126
+    public void TheSixthSlotOpensAtRank3AndVip1(int vip, int placed, string shown) // CanShuConfig 125, 126
     {
         using var s = GameSession.InTown(Player.Concat(new[] { "Wujiang.383=10", "Wujiang.385=10", "Wujiang.103=10", "UserInfo_S2C.Weiming=3000", "UserInfo_S2C.VIP=" + vip }).ToArray());
         ToLineup(s);
@@ -115,7 +115,7 @@ public class CampaignJobs
     }
 
     [Fact]
-    public void J12_J13_J14_WinTheStageAndSeeItsResult()
+    public void WinTheStageAndSeeItsResult()
     {
         using var s = GameSession.InTown(Player.Concat(new[] { "UserInfo_S2C.Weiming=1000" }).ToArray()); // 伍長: the training ground it opens at the end unlocks (CanShuConfig 212)
         ToLineup(s);
@@ -163,7 +163,7 @@ public class CampaignJobs
 
     // Stage 10006's enemies are Lv12: a lineup whose front hero (381) is Lv1 loses it, and its two Lv20 heroes win.
     [Fact]
-    public void J14_AWinWithAHeroLostHasFewerStarsAndOpensTheStarNote()
+    public void AWinWithAHeroLostHasFewerStarsAndOpensTheStarNote()
     {
         using var s = GameSession.InTown("Wujiang.381=1", "Wujiang.382=20", "Wujiang.384=20", "UserInfo2_S2C.MaxFubenID=10005");
         ToLineup(s, "#6");
@@ -177,7 +177,7 @@ public class CampaignJobs
     }
 
     [Fact]
-    public void J14_J35_ARankGainedInAStageFightShowsItsPopupBackInTown()
+    public void ARankGainedInAStageFightShowsItsPopupBackInTown()
     {
         // 5 short of 什長: stage 10002's win gives 10 weiming (FubenConfig ShengliJunzhuWeiming)
         using var s = GameSession.InTown(Player.Concat(new[] { "UserInfo_S2C.Weiming=2995" }).ToArray());
@@ -197,7 +197,7 @@ public class CampaignJobs
     }
 
     [Fact]
-    public void J13_PauseAndQuitSendsBattleQuitAndGoesBackToTown()
+    public void PauseAndQuitSendsBattleQuitAndGoesBackToTown()
     {
         using var s = GameSession.InTown(Player.Concat(new[] { "UserInfo_S2C.Weiming=1000" }).ToArray()); // 伍長, VIP 0
         ToLineup(s);

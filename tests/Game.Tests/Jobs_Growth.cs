@@ -1,4 +1,4 @@
-// Jobs J20-J26 (issue 16) run from the start: blacksmith, enchant, fate wheel, bag, strategist, combos, lord profile.
+// Jobs run from the start: blacksmith, enchant, fate wheel, bag, strategist, combos, lord profile.
 using System.Linq;
 using ixtador;
 using UnityEngine;

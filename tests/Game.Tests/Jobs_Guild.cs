@@ -1,4 +1,4 @@
-// Jobs J53-J57 (issue 23) run from the start: join or create a guild, guild hub, hall and offering, dungeon, bidding.
+// Jobs run from the start: join or create a guild, guild hub, hall and offering, dungeon, bidding.
 using System.Linq;
 using ixtador;
 using static ixtador.Enums;
@@ -21,7 +21,7 @@ public class GuildJobs
     static void NoErrors(GameSession s) { Assert.True(UnityHost.Errors.Count == 0, string.Join("\n", UnityHost.Errors)); }
 
     [Fact]
-    public void J53_JoinAGuildFromTheRanking()
+    public void JoinAGuildFromTheRanking()
     {
         using var s = GameSession.InTown("OtherGuild.7=Qunxiong|3|12");
         s.Click(Hud);
@@ -46,7 +46,7 @@ public class GuildJobs
 
     // A guild whose member invited the lord is listed under invitations; accepting joins it.
     [Fact]
-    public void J53_AcceptAGuildsInvitation()
+    public void AcceptAGuildsInvitation()
     {
         using var s = GameSession.InTown("OtherGuild.8=Wei|2|5|bot1");
         s.Click(Hud);
@@ -63,7 +63,7 @@ public class GuildJobs
     [Theory]
     [InlineData(500, true)]
     [InlineData(100, false)]
-    public void J53_CreateAGuildCostsYuanbao(int yuanbao, bool created)
+    public void CreateAGuildCostsYuanbao(int yuanbao, bool created)
     {
         using var s = GameSession.InTown("Huobi.10002=" + yuanbao);
         s.Click(Hud);
@@ -88,7 +88,7 @@ public class GuildJobs
     }
 
     [Fact]
-    public void J54_HubClaimsTheDailyExpReward()
+    public void HubClaimsTheDailyExpReward()
     {
         using var s = Hub("GuildInfo.Exp=1200", "GuildInfo.TodayGuildExp=600");
         s.WaitFor("Progress Bar/exp: 600/1000");
@@ -102,7 +102,7 @@ public class GuildJobs
     }
 
     [Fact]
-    public void J55_HallOfferingOncePerDay()
+    public void HallOfferingOncePerDay()
     {
         using var s = Hub("GuildInfo.Exp=1200", "GuildInfo.TodayGuildExp=600");
         s.Click("UIGHScene/bg/BtnDaTing");
@@ -124,7 +124,7 @@ public class GuildJobs
 
     // A guild at the top level (GuildLevelConfig's last row) has no next level to show its exp against.
     [Fact]
-    public void J55_HallOfATopLevelGuildIsFilled()
+    public void HallOfATopLevelGuildIsFilled()
     {
         using var s = Hub("GuildInfo.Exp=20000");
         s.Click("UIGHScene/bg/BtnDaTing");
@@ -134,7 +134,7 @@ public class GuildJobs
     }
 
     [Fact]
-    public void J55_PresidentInvitesAMember()
+    public void PresidentInvitesAMember()
     {
         using var s = Hub("Other.u2=Bob|10|1|500");
         s.Click("UIGHScene/bg/BtnDaTing");
@@ -153,7 +153,7 @@ public class GuildJobs
     }
 
     [Fact]
-    public void J56_DungeonBuysAnAttemptAndWinsAFight()
+    public void DungeonBuysAnAttemptAndWinsAFight()
     {
         const string Heroes = "UIFightSelect/BG/Scroll View/Grid/WujiangSelectItem(Clone)";
         using var s = Hub("UserInfo2_S2C.GuildFubenNum=0", "Wujiang.381=10", "Wujiang.382=10", "Wujiang.384=10");
@@ -189,7 +189,7 @@ public class GuildJobs
     [Theory]
     [InlineData("Huobi.10002=500", true)]
     [InlineData("Huobi.10002=50", false)]
-    public void J57_BidForTheCityWithYuanbao(string money, bool placed)
+    public void BidForTheCityWithYuanbao(string money, bool placed)
     {
         using var s = Hub("ServerHour=12", money);
         s.Click("UIGHScene/bg/BtnPaiHangBang"); // the ranking opened before the bid (the client asks for it only while it holds none)

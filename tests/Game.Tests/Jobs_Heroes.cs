@@ -1,4 +1,4 @@
-// Jobs J15-J19 (issue 15) from the start: hero roster and summon, squads, hero detail, war flags, auras.
+// Jobs run from the start: hero roster and summon, squads, hero detail, war flags, auras.
 // The player owns heroes 381, 382 and 384; hero 383 is summoned from its soul stones (Huobi 13383) for 1000 coins.
 using System;
 using System.Linq;
@@ -20,7 +20,7 @@ public class HeroJobs
     }
 
     [Fact]
-    public void J15_RosterSummonsAHeroFromItsSoulStones()
+    public void RosterSummonsAHeroFromItsSoulStones()
     {
         using var s = Roster();
         Assert.Contains("PreTemplate(Clone)#2/SpriteLevel/LabelLevel: Lv10", s.Screen);
@@ -35,7 +35,7 @@ public class HeroJobs
     }
 
     [Fact]
-    public void J15_SummonWithoutEnoughCoinsRefuses()
+    public void SummonWithoutEnoughCoinsRefuses()
     {
         using var s = Roster("Huobi.10001=500");
         s.Click(Summonable);
@@ -45,7 +45,7 @@ public class HeroJobs
     }
 
     [Fact]
-    public void J17_HeroDetailLevelsUpWithExpItemsAndGold()
+    public void HeroDetailLevelsUpWithExpItemsAndGold()
     {
         using var s = Roster("Item.32001=40", "Huobi.10002=1000");
         s.Click(Owned);
@@ -78,7 +78,7 @@ public class HeroJobs
 
     // A target below what the pills held reach: the 100-exp pills run out 200 short, so a 500-exp pill makes it up.
     [Fact]
-    public void J17_ALowerTargetTakesALargerPillWhenTheSmallOnesRunOut()
+    public void ALowerTargetTakesALargerPillWhenTheSmallOnesRunOut()
     {
         using var s = Roster("Item.32001=8", "Item.32002=3");
         s.Click(Owned);
@@ -93,7 +93,7 @@ public class HeroJobs
     }
 
     [Fact]
-    public void J17_GearComposeShortOfFragmentsRefuses()
+    public void GearComposeShortOfFragmentsRefuses()
     {
         using var s = Roster("Item.20001=2"); // the empty weapon slot's 51001 needs 5 of fragment 20001
         s.Click(Owned);
@@ -106,7 +106,7 @@ public class HeroJobs
     }
 
     [Fact]
-    public void J17_AdvanceThenShortOfStonesOrCoinsRefuses()
+    public void AdvanceThenShortOfStonesOrCoinsRefuses()
     {
         // Six slots at level 10 on Zhao Yun and Ma Chao meet the gear of the first two advances (jinjie 5, then 10). 10 advance
         // stones (21001) and 1500 coins pay Zhao Yun's first (5 and 1000), not his second (10 and 1500), nor then Ma Chao's first.
@@ -140,7 +140,7 @@ public class HeroJobs
     }
 
     [Fact]
-    public void J18_WarFlagStarUpgradeSendsZhanguShengji()
+    public void WarFlagStarUpgradeSendsZhanguShengji()
     {
         using var s = WarFlags("20");
         Assert.Contains("pre_ZhanQi_Star(Clone)/suipian: 20/5", s.Screen);
@@ -153,7 +153,7 @@ public class HeroJobs
     }
 
     [Fact]
-    public void J18_WarFlagUpgradeShortOfFragmentsRefuses()
+    public void WarFlagUpgradeShortOfFragmentsRefuses()
     {
         using var s = WarFlags("2");
         s.Click("UIZhanQi/TC_Upgrade/bg2/ScrollViewLevelUp/pre_ZhanQi_Star(Clone)/Button");
@@ -175,7 +175,7 @@ public class HeroJobs
     }
 
     [Fact]
-    public void J19_AuraSlotLevelsUpWithZhenfaLevelUp()
+    public void AuraSlotLevelsUpWithZhenfaLevelUp()
     {
         using var s = Auras();
         Assert.Contains("BtnShengJi/tongqian: 100", s.Screen);
@@ -187,7 +187,7 @@ public class HeroJobs
     }
 
     [Fact]
-    public void J19_AuraSwapLandsOnTheHeroAndASlotResetRestoresItsFirstHalo()
+    public void AuraSwapLandsOnTheHeroAndASlotResetRestoresItsFirstHalo()
     {
         using var s = Auras();
         s.Click("UIGuangHuan/bg/ScrollView/Grid/Item001/Button");
@@ -221,7 +221,7 @@ public class HeroJobs
     }
 
     [Fact]
-    public void J16_ANewSquadIsNamedAndSavedWithBianduiAdd()
+    public void ANewSquadIsNamedAndSavedWithBianduiAdd()
     {
         using var s = NewSquad();
         Assert.True(GameClient.Type("UIDianJiangTai/TC_name/Input", "Wei"));
@@ -233,7 +233,7 @@ public class HeroJobs
 
     // Combo 9101 needs heroes 101, 102 and 105, none of them owned: its pick-all button stays off; 9382 (381, 382) has it.
     [Fact]
-    public void J16_AComboWithHeroesNotOwnedCannotBePickedWhole()
+    public void AComboWithHeroesNotOwnedCannotBePickedWhole()
     {
         using var s = Roster();
         s.Click("UIDianJiangTai/BG/Buttons/BtnBianDui");
@@ -247,7 +247,7 @@ public class HeroJobs
     }
 
     [Fact]
-    public void J16_AnEmptySquadNameIsRefused()
+    public void AnEmptySquadNameIsRefused()
     {
         using var s = NewSquad();
         GameClient.Type("UIDianJiangTai/TC_name/Input", "");

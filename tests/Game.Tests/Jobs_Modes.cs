@@ -1,4 +1,4 @@
-// Jobs J48-J52 (issue 22) run from the start: training ground, biographies, hero challenge, expedition, trial tower.
+// Jobs run from the start: training ground, biographies, hero challenge, expedition, trial tower.
 // Each mode is opened as a person does: the HUD's extra-modes button walks the hero to the mode's NPC in town.
 using System.Linq;
 using ixtador;
@@ -65,7 +65,7 @@ public class TrainingGroundJobs
         s.PickThreeAndBegin(shown);
         Assert.Contains(s.Server.Received.OfType<BattleRequest_C2S>().Single().FuBenID, new[] { 30001, 30004 });
         if (fought > 0) return;
-        const string Auto = "UIBattleHUD/OtherObj/PlayerHead/AutoBattle_on"; // J13: auto fight shows its state by its face
+        const string Auto = "UIBattleHUD/OtherObj/PlayerHead/AutoBattle_on"; // auto fight shows its state by its face
         s.WaitFor("UIFightSelect/BtnAuto"); // the deploy screen comes over the battle HUD; deployed by hand, auto is off
         s.Click("UIFightSelect/BtBegin");
         s.WaitFor("sprite " + Auto + "/OFF = btn_auto_off");

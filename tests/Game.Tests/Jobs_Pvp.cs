@@ -1,4 +1,4 @@
-// Jobs J44-J47 (issue 21): arena and records, plunder, world boss, rankings, run from the start as a person would.
+// Jobs: arena and records, plunder, world boss, rankings, run from the start as a person would.
 using System.Linq;
 using ixtador;
 using UnityEngine;
@@ -130,7 +130,7 @@ public class ArenaJobs
     // The HUD walks the lord to the arena NPC; a challenge is computed off-screen and reported, costing energy and an attempt.
     // After a loss the arena waits (CanShuConfig 309): the server refuses the next challenge and the tooltip tells so.
     [Fact]
-    public void J44_ArenaChallengeIsComputedAndRecordedAndRefusedAfterALoss()
+    public void ArenaChallengeIsComputedAndRecordedAndRefusedAfterALoss()
     {
         using var s = OpenArena(1, "Huobi.10012=10"); // heroes of level 1 lose to Bot One
         Assert.Contains(Jjc + "bg3/JingLi: 10/10", s.Screen);

@@ -1,4 +1,4 @@
-// Jobs J35-J40 (issue 19): tasks, carnival, monthly sign-in, activity centre, level and first-recharge rewards,
+// Jobs: tasks, carnival, monthly sign-in, activity centre, level and first-recharge rewards,
 // run from the start as a person would.
 using System.Linq;
 using ixtador;
@@ -8,7 +8,7 @@ using Xunit;
 public class RewardJobs
 {
     [Fact]
-    public void J39_ClaimsTheReachedLevelsRewardThenShowsTheNextUnreachedOne()
+    public void ClaimsTheReachedLevelsRewardThenShowsTheNextUnreachedOne()
     {
         using var s = GameSession.InTown();
         s.Click("UIMainHUD/Buttons/BtnDengJi");
@@ -21,7 +21,7 @@ public class RewardJobs
     }
 
     [Fact]
-    public void J40_WithoutARechargeTheClaimIsOffAndRechargeOpensTheRechargePanel()
+    public void WithoutARechargeTheClaimIsOffAndRechargeOpensTheRechargePanel()
     {
         SUIShouChongPanel._IsChongzhichenggong = false; // a static of the client process, set by an earlier test's login
         using var s = GameSession.InTown();
@@ -33,7 +33,7 @@ public class RewardJobs
     }
 
     [Fact]
-    public void J40_AfterARechargeTheRewardIsClaimedOnce()
+    public void AfterARechargeTheRewardIsClaimedOnce()
     {
         using var s = GameSession.InTown("Payment.1=60");
         s.Click("UIMainHUD/Buttons/BtnShouChong");
@@ -47,7 +47,7 @@ public class RewardJobs
     }
 
     [Fact]
-    public void J37_OpensAfterLoginWhenUnclaimedAndSignsTodayOnce()
+    public void OpensAfterLoginWhenUnclaimedAndSignsTodayOnce()
     {
         using var s = GameSession.InTown("UserInfo2_S2C.YueQiandaoLingjiangToday=0");
         // It opens at login, or when the login notice is closed if that came first.
@@ -63,7 +63,7 @@ public class RewardJobs
     }
 
     [Fact]
-    public void J37_MakesUpAMissedDayForYuanbaoAndClaimsTheTenDayPrize()
+    public void MakesUpAMissedDayForYuanbaoAndClaimsTheTenDayPrize()
     {
         using var s = GameSession.InTown("UserInfo2_S2C.YueQiandaoCishu=9");
         s.Click("UIMainHUD/Buttons/BtnYueQianDao");
@@ -89,7 +89,7 @@ public class RewardJobs
     const string TaskRow = "UIRenWu/BG/RenWu/Scroll View/RenWuGrid/PreTemplate(Clone)";
 
     [Fact]
-    public void J35_ClaimsAFinishedAchievementAndItsNextStageFollows()
+    public void ClaimsAFinishedAchievementAndItsNextStageFollows()
     {
         using var s = GameSession.InTown("UserInfo_S2C.Weiming=2990", "Task.200001=1,5", "Task.200002=1,1"); // 伍長 (the daily tasks' unlock rank, CanShuConfig 214), 10 short of 什長
         s.Click("UIMainHUD/Buttons/BtnRenWu");
@@ -118,7 +118,7 @@ public class RewardJobs
     }
 
     [Fact]
-    public void J35_AnUnfinishedTaskIsNotClaimedAndGoOpensItsPanel()
+    public void AnUnfinishedTaskIsNotClaimedAndGoOpensItsPanel()
     {
         using var s = GameSession.InTown("Task.200002=1,1");
         s.Click("UIMainHUD/Buttons/BtnRenWu");
@@ -134,7 +134,7 @@ public class RewardJobs
 
     // A campaign task goes to the campaign's first stage, not to the recruiting of a recruit task.
     [Fact]
-    public void J35_GoOfACampaignTaskGoesToTheCampaign()
+    public void GoOfACampaignTaskGoesToTheCampaign()
     {
         using var s = GameSession.InTown("Task.200001=1,1");
         SUIFubenPanel.TiaoZhuanFuben = null;
@@ -160,7 +160,7 @@ public class RewardJobs
     }
 
     [Fact]
-    public void J36_ClaimsEveryGoalThenTheProgressPrize()
+    public void ClaimsEveryGoalThenTheProgressPrize()
     {
         using var s = OpenCarnival("Task.400001=1,1", "Task.400002=1,5");
         s.Click(Goals + "Item001/BtnLingQu");
@@ -178,7 +178,7 @@ public class RewardJobs
     }
 
     [Fact]
-    public void J36_TheProgressPrizeWaitsForAllGoalsAndGoOpensTheGoalsPanel()
+    public void TheProgressPrizeWaitsForAllGoalsAndGoOpensTheGoalsPanel()
     {
         using var s = OpenCarnival("Task.400001=1,1", "Task.400002=1,2");
         s.Click(Goals + "Item001/BtnLingQu");
@@ -202,7 +202,7 @@ public class RewardJobs
     }
 
     [Fact]
-    public void J38_ShakesTheMoneyTreeForCoins()
+    public void ShakesTheMoneyTreeForCoins()
     {
         using var s = OpenMoneyTree();
         Assert.Contains("UIHuoDong/TC_YaoQianShu/bg/use: 10", s.Screen);
@@ -215,7 +215,7 @@ public class RewardJobs
     }
 
     [Fact]
-    public void J38_ClaimsTodaysNewbieGiftOnce()
+    public void ClaimsTodaysNewbieGiftOnce()
     {
         const string Day1 = "UIHuoDong/UIQianDao/DengLu/Scroll View/JiangLiGrid/Item001/BtnLingQu";
         using var s = GameSession.InTown("UserInfo2_S2C.XinrenLingjiangID=1");
@@ -230,7 +230,7 @@ public class RewardJobs
     }
 
     [Fact]
-    public void J38_ClaimsTheVipDailyPackOfTheVipLevel()
+    public void ClaimsTheVipDailyPackOfTheVipLevel()
     {
         const string Vip1 = "UIHuoDong/UIQianDao/DengLu/Scroll View/JiangLiGrid/Item001/";
         using var s = GameSession.InTown("UserInfo_S2C.VIP=100");
@@ -248,7 +248,7 @@ public class RewardJobs
 
     // The server's activities are tabs after the built-in ones: a level gift is claimed once at its rank, a higher one is not offered; the sign-in gift's day 1 once.
     [Fact]
-    public void J38_ServerActivityLevelGiftAtItsRankAndSignInDay1AreClaimedOnce()
+    public void ServerActivityLevelGiftAtItsRankAndSignInDay1AreClaimedOnce()
     {
         const string Rows = "UIHuoDong/UIQianDao/DengLu/Scroll View/JiangLiGrid/";
         using var s = GameSession.InTown("Huodong.102=3|Level gifts|1:1:10001*2000;2:5:10002*100");
@@ -275,7 +275,7 @@ public class RewardJobs
 
     // The meal stamina (HuodongConfig 1-3) is claimed inside its hours, once.
     [Fact]
-    public void J38_MealStaminaIsClaimedInItsHoursOnce()
+    public void MealStaminaIsClaimedInItsHoursOnce()
     {
         const string Rows = "UIHuoDong/UIQianDao/DengLu/Scroll View/JiangLiGrid/";
         using var s = GameSession.InTown("ServerHour=12");
@@ -294,7 +294,7 @@ public class RewardJobs
     // After a recharge the daily-recharge tab pays its first day's reward (chengzhangjijinConfig); the invest tab
     // (ZhaocaijinbaoConfig) takes its cost and returns between its least and most; the growth plan is bought.
     [Fact]
-    public void J38_DailyRechargeInvestAndGrowthPlanPayOut()
+    public void DailyRechargeInvestAndGrowthPlanPayOut()
     {
         const string Rows = "UIHuoDong/UIQianDao/DengLu/Scroll View/JiangLiGrid/";
         using var s = GameSession.InTown("Payment.1=60", "Payment.2=60", "Huobi.10002=200"); // two payments today count one recharge day
@@ -320,7 +320,7 @@ public class RewardJobs
 
     // The online reward (ZaixianJiangliConfig) is offered once its minutes are reached and paid from its drop.
     [Fact]
-    public void J38_OnlineRewardIsClaimedWhenItsTimeIsReached()
+    public void OnlineRewardIsClaimedWhenItsTimeIsReached()
     {
         const string Rows = "UIHuoDong/UIQianDao/DengLu/Scroll View/JiangLiGrid/";
         using var s = GameSession.InTown("UserInfo2_S2C.ZaixianJiangliLeijiSeconds=60");
@@ -336,7 +336,7 @@ public class RewardJobs
     // The flash sale's slots read their hours; one that is over lists the payments made in it with their times, one
     // still open only says so.
     [Fact]
-    public void J38_FlashSaleSlotListsThePaymentsMadeInIt()
+    public void FlashSaleSlotListsThePaymentsMadeInIt()
     {
         const string Sale = "UIHuoDong/TC_ShuangBei/";
         using var s = GameSession.InTown("ServerHour=12", "Payment.1=60,10:30", "Payment.2=60,11:15", "Payment.3=60", "Huodong.104=12|Flash sale|1:1011;2:1214");
@@ -357,7 +357,7 @@ public class RewardJobs
 
     // The wheel's ten draws cost yuanbao and grant the rewards of the slots drawn.
     [Fact]
-    public void J38_WheelTenDrawsGrantTheirSlots()
+    public void WheelTenDrawsGrantTheirSlots()
     {
         using var s = GameSession.InTown("Huodong.103=14|Wheel|" + string.Join(";", Enumerable.Range(1, 8).Select(i => i + ":0:10001*100")));
         s.Click("UIMainHUD/Buttons/BtnHuoDong");
@@ -370,7 +370,7 @@ public class RewardJobs
     }
 
     [Fact]
-    public void J38_NoShakeIsSentOnceTodaysUsesAreSpent()
+    public void NoShakeIsSentOnceTodaysUsesAreSpent()
     {
         using var s = OpenMoneyTree("UserInfo2_S2C.DianjinshouCishu=2");
         s.WaitFor("TC_YaoQianShu/bg/ci: 0/2");

@@ -1,4 +1,4 @@
-// Jobs J01-J06 (issue 12): launch, login, character creation, loading, notice, main HUD, run from the start.
+// Jobs: launch, login, character creation, loading, notice, main HUD, run from the start.
 using System.Linq;
 using ixtador;
 using UnityEngine;
@@ -18,7 +18,7 @@ public class SessionJobs
     static void NoErrors() { Assert.True(UnityHost.Errors.Count == 0, string.Join("\n", UnityHost.Errors)); }
 
     [Fact]
-    public void J01_J02_LaunchShowsLoginWithServerPicksItAndBackAsksToQuit()
+    public void LaunchShowsLoginWithServerPicksItAndBackAsksToQuit()
     {
         using var s = AtLogin();
         Assert.Contains("label UILogin/BG1/version: 版本：1.0.0", s.Screen);
@@ -46,7 +46,7 @@ public class SessionJobs
     }
 
     [Fact]
-    public void J02_PicksTheSecondServerAndQuickGameLogsInToTown()
+    public void PicksTheSecondServerAndQuickGameLogsInToTown()
     {
         using var s = AtLogin("UserInfo_S2C.Name=Hero", "Server.2=Second|1");
         s.WaitFor("XiTongText");
@@ -64,7 +64,7 @@ public class SessionJobs
     }
 
     [Fact]
-    public void J02_J04_NoServerOffersRetryWhileLoadingShowsTips()
+    public void NoServerOffersRetryWhileLoadingShowsTips()
     {
         using var s = AtLogin();
         s.Server.Stop();
@@ -79,7 +79,7 @@ public class SessionJobs
     }
 
     [Fact]
-    public void J03_CreateCharacterRefusesEmptyAndTakenNamesThenEntersTown()
+    public void CreateCharacterRefusesEmptyAndTakenNamesThenEntersTown()
     {
         using var s = AtLogin();
         s.Click(Quick);
@@ -118,7 +118,7 @@ public class SessionJobs
     }
 
     [Fact]
-    public void J04_LoadingShowsOnLoginAndHidesInTown()
+    public void LoadingShowsOnLoginAndHidesInTown()
     {
         using var s = AtLogin("UserInfo_S2C.Name=Hero");
         Assert.DoesNotContain("== UILoading", s.Screen);
@@ -129,7 +129,7 @@ public class SessionJobs
     }
 
     [Fact]
-    public void J05_NoticeShowsServerTextAtLoginAndFromHudAndTheBannerRolls()
+    public void NoticeShowsServerTextAtLoginAndFromHudAndTheBannerRolls()
     {
         LocalLogic.QueueGundongGonggaoFromServer.Clear(); // banner lines that earlier sessions left in the client's static queue
         using var s = AtLogin("UserInfo_S2C.Name=Hero", "Notice=Server upkeep at noon.", "GongGao.1=2|Drops|Double drops|All week|Stages drop twice|Daily", "Banner.1=Double drops tonight.");
@@ -157,7 +157,7 @@ public class SessionJobs
     }
 
     [Fact]
-    public void J06_HudShowsWhatTheServerSent()
+    public void HudShowsWhatTheServerSent()
     {
         using var s = GameSession.InTown("UserInfo_S2C.Name=Liu Bei", "UserInfo_S2C.Weiming=1500", "UserInfo_S2C.VIP=150",
             "Huobi.10001=2345678", "Huobi.10002=321", "UserInfo2_S2C.Xingdongli=42", "Mail.1=Hi|Welcome");

@@ -1,4 +1,4 @@
-// Jobs J41-J43 (issue 20): recharge, VIP and packs, gift code, run from the start as a person would.
+// Jobs: recharge, VIP and packs, gift code, run from the start as a person would.
 using System.Linq;
 using ixtador;
 using UnityEngine;

@@ -1,4 +1,4 @@
-// Jobs J27-J31 (issue 17) run from the start: lottery, tavern, mall, merchant shops, buying coins.
+// Jobs run from the start: lottery, tavern, mall, merchant shops, buying coins.
 using System.Linq;
 using ixtador;
 using UnityEngine;

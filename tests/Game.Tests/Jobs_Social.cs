@@ -1,4 +1,4 @@
-// Jobs J32-J34 (issue 18): friends and sparring, chat, mail, run from the start as a person would.
+// Jobs: friends and sparring, chat, mail, run from the start as a person would.
 using System.Linq;
 using ixtador;
 using UnityEngine;
@@ -9,7 +9,7 @@ public class SocialJobs
     const string Row1 = "UIYouJian/bg/Scroll View/YJGrid/YJGridItem(Clone)/bg", Row2 = "UIYouJian/bg/Scroll View/YJGrid/YJGridItem(Clone)#2/bg";
 
     [Fact]
-    public void J34_ReadsAMailClaimsItsAttachmentAndDeletesItUntilTheBoxIsEmpty()
+    public void ReadsAMailClaimsItsAttachmentAndDeletesItUntilTheBoxIsEmpty()
     {
         using var s = GameSession.InTown("Mail.1=Title1|Content1|10002:50", "Mail.2=Title2|Content2");
         s.Click("UIMainHUD/Buttons/BtnYouJian");
@@ -35,7 +35,7 @@ public class SocialJobs
     }
 
     [Fact]
-    public void J34_DeletingAMailWithUnclaimedGoodsAsksFirst()
+    public void DeletingAMailWithUnclaimedGoodsAsksFirst()
     {
         using var s = GameSession.InTown("Mail.1=Title1|Content1|10002:50");
         s.Click("UIMainHUD/Buttons/BtnYouJian");
@@ -55,7 +55,7 @@ public class SocialJobs
     }
 
     [Fact]
-    public void J33_SendsToTheWorldChannelWithBannedWordsStarredAndSeesItBack()
+    public void SendsToTheWorldChannelWithBannedWordsStarredAndSeesItBack()
     {
         using var s = GameSession.InTown();
         s.Click("UIMainHUD/liaotian/BtnLiaoTian");
@@ -78,7 +78,7 @@ public class SocialJobs
 
     // In a guild, a message to the guild channel comes back on it.
     [Fact]
-    public void J33_GuildMessageIsSeenBack()
+    public void GuildMessageIsSeenBack()
     {
         using var s = GameSession.InTown("GuildInfo.GuildId=9", "GuildInfo.GuildName=Shu");
         s.Click("UIMainHUD/liaotian/BtnLiaoTian");
@@ -92,7 +92,7 @@ public class SocialJobs
     }
 
     [Fact]
-    public void J33_AnEmptyMessageOrOneSentWhileMutedIsRefused()
+    public void AnEmptyMessageOrOneSentWhileMutedIsRefused()
     {
         using var s = GameSession.InTown("Jinyan.3=30");
         s.Click("UIMainHUD/liaotian/BtnLiaoTian");
@@ -110,7 +110,7 @@ public class SocialJobs
     const string Bob = "UIHaoYou/FriendList/Scroll View/Grid/pre_haoyou(Clone)/friend/";
 
     [Fact]
-    public void J32_AddsAPlayerGivesAndCollectsStaminaAndDeletesHim()
+    public void AddsAPlayerGivesAndCollectsStaminaAndDeletesHim()
     {
         using var s = GameSession.InTown("UserInfo_S2C.Weiming=1000", "Other.2=Bob|10|1|500|4330"); // 伍長, the friends' unlock rank (CanShuConfig 215)
         s.Click("UIMainHUD/Buttons/BtnHaoYou");
@@ -143,7 +143,7 @@ public class SocialJobs
     }
 
     [Fact]
-    public void J32_SparsWithAFriend()
+    public void SparsWithAFriend()
     {
         using var s = GameSession.InTown("UserInfo_S2C.Weiming=1000", "Other.2=Bob|10|1|500", "Wujiang.381=10", "Wujiang.382=10", "Wujiang.383=10"); // 伍長: friends unlock (CanShuConfig 215)
         s.Click("UIMainHUD/Buttons/BtnHaoYou");

@@ -1,4 +1,4 @@
-// Jobs J58-J63 (issue 24): settings, feedback, become stronger, beginner tutorial, GM menu, test tools, run from the start.
+// Jobs: settings, feedback, become stronger, beginner tutorial, GM menu, test tools, run from the start.
 using System.Linq;
 using ixtador;
 using UnityEngine;
@@ -15,7 +15,7 @@ public class ToolsJobs
     }
 
     [Fact]
-    public void J58_SettingsTurnsMusicOffKeepsItAndChangingPasswordLogsOut()
+    public void SettingsTurnsMusicOffKeepsItAndChangingPasswordLogsOut()
     {
         using var s = GameSession.InTown();
         OpenSettings(s);
@@ -34,7 +34,7 @@ public class ToolsJobs
     }
 
     [Fact]
-    public void J58_ResumingTheAppBringsBackTheSavedSwitchesAndTheFeedbackEntryReplacesSettings()
+    public void ResumingTheAppBringsBackTheSavedSwitchesAndTheFeedbackEntryReplacesSettings()
     {
         using var s = GameSession.InTown();
         OpenSettings(s);
@@ -54,7 +54,7 @@ public class ToolsJobs
     }
 
     [Fact]
-    public void J59_FeedbackIsSentAndTheServerAnswerIsShown()
+    public void FeedbackIsSentAndTheServerAnswerIsShown()
     {
         using var s = GameSession.InTown();
         s.Click("UIMainHUD/Buttons/BtnFanKui");
@@ -69,7 +69,7 @@ public class ToolsJobs
     }
 
     [Fact]
-    public void J59_ShortTextAndASecondSendWithinThreeMinutesAreRefused()
+    public void ShortTextAndASecondSendWithinThreeMinutesAreRefused()
     {
         using var s = GameSession.InTown();
         s.Click("UIMainHUD/Buttons/BtnFanKui");
@@ -90,7 +90,7 @@ public class ToolsJobs
     }
 
     [Fact]
-    public void J60_BecomeStrongerShowsTheScoreAndTipsAndGoOpensThePanelOfTheTip()
+    public void BecomeStrongerShowsTheScoreAndTipsAndGoOpensThePanelOfTheTip()
     {
         using var s = GameSession.InTown("Wujiang.381=10", "Wujiang.382=10", "Wujiang.383=10");
         s.Click("UIMainHUD/Buttons/BtnPowerUp");
@@ -108,7 +108,7 @@ public class ToolsJobs
     }
 
     [Fact]
-    public void J60_EachCategoryScoresFromThePlayersState()
+    public void EachCategoryScoresFromThePlayersState()
     {
         using var s = GameSession.InTown("UserInfo2_S2C.LueduoCount=7");
         s.Click("UIMainHUD/Buttons/BtnPowerUp");
@@ -123,7 +123,7 @@ public class ToolsJobs
     }
 
     [Fact]
-    public void J61_AnUndoneGroupRunsItsStepsAndItsEndIsSentToTheServer()
+    public void AnUndoneGroupRunsItsStepsAndItsEndIsSentToTheServer()
     {
         using var s = GameSession.InTown("UserInfo2_S2C.Xinshouzhiyin=-2");
         s.WaitFor("Hero主公，董卓大軍已到城下！");
@@ -144,7 +144,7 @@ public class ToolsJobs
     const string Talk = "UIHighLight/pre_TCGuanKaLabel(Clone)/BtnEnter";
 
     [Fact]
-    public void J61_ANewAccountGoesFromCreationThroughTheScriptedFirstBattleIntoTheTown()
+    public void ANewAccountGoesFromCreationThroughTheScriptedFirstBattleIntoTheTown()
     {
         using var s = new GameSession("UserInfo2_S2C.Xinshouzhiyin=0");
         Assert.True(UnityHost.RunUntil(() => SUILoginPanel.currentSelectItem != null && s.Screen.Contains("UILogin/Buttons/BtnQuickGame\n"), 20), s.Screen);
@@ -201,7 +201,7 @@ public class ToolsJobs
     }
 
     [Fact]
-    public void J61_AfterTheFirstBattleTheTownPlaysTheNextGroupFromItsTableRows()
+    public void AfterTheFirstBattleTheTownPlaysTheNextGroupFromItsTableRows()
     {
         using var s = GameSession.InTown("UserInfo2_S2C.Xinshouzhiyin=3");
         s.WaitFor("主公初臨戰陣，這位將軍願追隨主公！");
@@ -226,7 +226,7 @@ public class ToolsJobs
     // skill talk comes in that fight, its end saves the guide, and the stage's closing talk leads to the result. After a
     // relog the second stage (10002) has its target tip and its own closing talk before its result.
     [Fact]
-    public void J61_TheFirstStageGuideIsSavedAfterTheFirstStageAndTheSecondStageEndsWithItsResult()
+    public void TheFirstStageGuideIsSavedAfterTheFirstStageAndTheSecondStageEndsWithItsResult()
     {
         using var s = GameSession.InTown("UserInfo2_S2C.Xinshouzhiyin=31", "Wujiang.314=1", "Wujiang.118=1", "Wujiang.312=1"); // the groups up to Chengjiu done, their heroes at level 1 as a new account has them (at 5 a third of the fights ended before Zhang Fei's skill talk)
         s.WaitFor("主公，帶領武將們出征吧！");
@@ -254,7 +254,7 @@ public class ToolsJobs
         s.Click("UIBattleResult/BackGround/BtQueRen");
         s.WaitFor("== UIMainHUD", 30);
         OpenSettings(s);
-        s.Click("UISheZhi/BtnXiuGaiMiMa"); // a relog: the new session's lineup holds each hero once (issue 49 item 2)
+        s.Click("UISheZhi/BtnXiuGaiMiMa"); // a relog: the new session's lineup holds each hero once
         Assert.True(UnityHost.RunUntil(() => !s.Screen.Contains("== UIMainHUD"), 5), s.Screen);
         s.Click("UILogin/Buttons/BtnQuickGame");
         s.WaitFor("== UIMainHUD", 30);
@@ -278,7 +278,7 @@ public class ToolsJobs
     }
 
     [Fact]
-    public void J61_APlayerWithEveryGroupDoneGetsNoGuide()
+    public void APlayerWithEveryGroupDoneGetsNoGuide()
     {
         using var s = GameSession.InTown("UserInfo2_S2C.Xinshouzhiyin=-1");
         GameClient.Wait(1);
@@ -297,7 +297,7 @@ public class ToolsJobs
     const string GmParams = "UIGmOrder/BG/Container_SecondMenu/GM_SecondMenu(Clone)/Container_Parameters/GM_Sprite_Parameters(Clone)/";
 
     [Fact]
-    public void J62_GmMenuAddsCurrencyThroughTheServer()
+    public void GmMenuAddsCurrencyThroughTheServer()
     {
         using var s = GameSession.InTown();
         Assert.DoesNotContain("BtnGmOrder", s.Screen);
@@ -314,7 +314,7 @@ public class ToolsJobs
     }
 
     [Fact]
-    public void J62_ATableParameterIsPickedFromItsFilteredListAndAnEmptyNumberSendsNothing()
+    public void ATableParameterIsPickedFromItsFilteredListAndAnEmptyNumberSendsNothing()
     {
         using var s = GameSession.InTown();
         OpenGm(s);
@@ -340,7 +340,7 @@ public class ToolsJobs
     }
 
     [Fact]
-    public void J63_TheArenaFightIsComputedOffScreenAndALossLeadsToBecomeStronger()
+    public void TheArenaFightIsComputedOffScreenAndALossLeadsToBecomeStronger()
     {
         using var s = GameSession.InTown("UserInfo_S2C.Weiming=3000", "Wujiang.382=1", "Wujiang.383=1", "Wujiang.384=1", "Huobi.10012=10", "Other.bot1=Bot One|300|0|4000"); // 什長, the arena's unlock rank (CanShuConfig 213); the first opponent's team outlevels three Lv1 heroes
         s.Click("UIMainHUD/Buttons/BtnJJC");

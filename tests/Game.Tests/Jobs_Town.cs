@@ -1,4 +1,4 @@
-// Jobs J07-J09 (issue 13): town walk and NPC functions, other players, buy stamina, run from the start.
+// Jobs: town walk and NPC functions, other players, buy stamina, run from the start.
 using System.Linq;
 using ixtador;
 using UnityEngine;
@@ -13,7 +13,7 @@ public class TownJobs
     static bool Near(Vector3 a, float x, float z) { return Mathf.Abs(a.x - x) < 0.5f && Mathf.Abs(a.z - z) < 0.5f; }
 
     [Fact]
-    public void J07_TapOnGroundWalksAndSendsPositionAtMostEveryFiveSeconds()
+    public void TapOnGroundWalksAndSendsPositionAtMostEveryFiveSeconds()
     {
         using var s = GameSession.InTown();
         var me = PawnManager.MainPlayer;
@@ -40,7 +40,7 @@ public class TownJobs
     [InlineData(ENPCFucType.ENPCFT_Task, "NPC_renwu", "== UIRenWu")]
     [InlineData(ENPCFucType.ENPCFT_Store, "NPC_shangren", "== UIAllShangRen")]
     [InlineData(ENPCFucType.ENPCFT_ZhanLiuJiang, "NPC_zhanliujiang", "功能尚未開放")]
-    public void J07_ClickNpcWalksThereAndOpensItsFunction(ENPCFucType fuc, string model, string shown)
+    public void ClickNpcWalksThereAndOpensItsFunction(ENPCFucType fuc, string model, string shown)
     {
         using var s = GameSession.InTown();
         var npc = PawnManager.Instance.FindNPC(fuc);
@@ -50,7 +50,7 @@ public class TownJobs
     }
 
     [Fact]
-    public void J08_OtherPlayersInTownOfferFriendAndGuildInviteAndLeave()
+    public void OtherPlayersInTownOfferFriendAndGuildInviteAndLeave()
     {
         using var s = GameSession.InTown("UserInfo_S2C.Weiming=1000", "GuildInfo.GuildId=9", "GuildInfo.GuildName=Shu", "Other.bot1=Bot One|300|0|2000", "Other.bot2=Bot Two|150|0|1200"); // 伍長, the friends' unlock rank (CanShuConfig 215)
         s.WaitFor("label NameManager/Bot Two/"); // shown on entering town, before any walk
@@ -85,7 +85,7 @@ public class TownJobs
     }
 
     [Fact]
-    public void J09_BuyStaminaFromHudPlus()
+    public void BuyStaminaFromHudPlus()
     {
         using var s = GameSession.InTown("UserInfo2_S2C.Xingdongli=30", "Huobi.10002=100");
         s.Click("UIMainHUD/XingDongLi/Btn");
@@ -101,7 +101,7 @@ public class TownJobs
     [Theory]
     [InlineData("UserInfo2_S2C.BuyXingdongliNumToday=1", "今日購買次數已用完，提升VIP等級可增加次數")]
     [InlineData("UserInfo2_S2C.Xingdongli=950", "行動力將超過上限，無法購買")]
-    public void J09_RefusedAtVipDayLimitOrCap(string seed, string message)
+    public void RefusedAtVipDayLimitOrCap(string seed, string message)
     {
         using var s = GameSession.InTown(seed);
         s.Click("UIMainHUD/XingDongLi/Btn");
@@ -110,7 +110,7 @@ public class TownJobs
     }
 
     [Fact]
-    public void J09_TooFewYuanbaoOffersRechargeInsteadOfBuying()
+    public void TooFewYuanbaoOffersRechargeInsteadOfBuying()
     {
         using var s = GameSession.InTown("Huobi.10002=20");
         s.Click("UIMainHUD/XingDongLi/Btn");
@@ -121,7 +121,7 @@ public class TownJobs
     }
 
     [Fact]
-    public void J09_StaminaCardOfferedWhenAStageNeedsStamina()
+    public void StaminaCardOfferedWhenAStageNeedsStamina()
     {
         using var s = GameSession.InTown("UserInfo2_S2C.Xingdongli=0", "Item.34001=2");
         s.Click("UIMainHUD/Buttons/BtnZhanChang");
