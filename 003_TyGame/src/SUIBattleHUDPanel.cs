@@ -688,7 +688,7 @@ public class SUIBattleHUDPanel : SUIPanelMobile
         SUIFightSelectPanel.Instance.CanDestroy = true;
         LocalLogic.SetGameState(LocalLogic.GameState.GAME_IN_Public);
 
-        Globals.Instance.SceneManager.ChangeScene("ZC_001", true, typeof(SUIMainHUDPanel));
+        Globals.Instance.SceneManager.ChangeScene(Constant.TownScene, true, typeof(SUIMainHUDPanel));
         // The server is told only in online play, and fight types not listed send nothing. For
         // DengTa the expected reply type is registered before the request is sent.
         if (!LocalLogic.LocalGame)

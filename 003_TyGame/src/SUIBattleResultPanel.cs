@@ -1195,7 +1195,7 @@ public class SUIBattleResultPanel : SUIPanelMobile
             SUIFightSelectPanel.Instance.CanDestroy = true;
         }
         LocalLogic.SetGameState( LocalLogic.GameState.GAME_IN_Public );
-        Globals.Instance.SceneManager.ChangeScene( "ZC_001", true, typeof( SUIMainHUDPanel ) );
+        Globals.Instance.SceneManager.ChangeScene( Constant.TownScene, true, typeof( SUIMainHUDPanel ) );
         BattleStage.EndBattleStage( );
     }
 

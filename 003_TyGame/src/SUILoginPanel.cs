@@ -494,7 +494,7 @@ public class SUILoginPanel : SUIPanelMobile
             SetDataAfterLoginFinished();
             LocalLogic.SetGameState(LocalLogic.GameState.GAME_IN_Public);
             GameLogic.Instance.ValidateNoobGuide();
-            Globals.Instance.SceneManager.ChangeScene("ZC_001", true, typeof(SUIMainHUDPanel));
+            Globals.Instance.SceneManager.ChangeScene(Constant.TownScene, true, typeof(SUIMainHUDPanel));
             SUILoadingPanel.Instance.Visible = false;
             EventManager.Notify((SCEvent)66);
             IsLoging = false;
