@@ -68,8 +68,8 @@ public class PawnManager : MonoBehaviour
 		m_monsterPrefab = null;
 		m_NPCPrefab = null;
 
-        EventManager.Subscribe((SCEvent)SCEvent.Battle_Start, new Handler(OnBeginBattle));
-        EventManager.Subscribe((SCEvent)SCEvent.Battle_End, new Handler(OnOverBattle));
+        EventManager.Subscribe(SCEvent.Battle_Start, new Handler(OnBeginBattle));
+        EventManager.Subscribe(SCEvent.Battle_End, new Handler(OnOverBattle));
     }
 
     private void OnOverBattle(object[] args)
@@ -82,8 +82,8 @@ public class PawnManager : MonoBehaviour
 	
 	void OnDestroy()
 	{
-        EventManager.UnSubscribe((SCEvent)SCEvent.Battle_Start, new Handler(OnBeginBattle));
-        EventManager.UnSubscribe((SCEvent)SCEvent.Battle_End, new Handler(OnOverBattle));
+        EventManager.UnSubscribe(SCEvent.Battle_Start, new Handler(OnBeginBattle));
+        EventManager.UnSubscribe(SCEvent.Battle_End, new Handler(OnOverBattle));
     }
     #endregion
     private GameObject ActorObj
@@ -663,7 +663,7 @@ public class PawnManager : MonoBehaviour
     /// </summary>
     public void InitBattlePawnManager()
     {
-        EventManager.Subscribe((SCEvent)SCEvent.Pawn_Disappear, OnActorDisappear);
+        EventManager.Subscribe(SCEvent.Pawn_Disappear, OnActorDisappear);
         if (m_listMonster == null)
         {
             m_listMonster = new List<Monster>();
@@ -704,7 +704,7 @@ public class PawnManager : MonoBehaviour
 
     public void EndBattlePawnManager()
     {
-        EventManager.UnSubscribe((SCEvent)SCEvent.Pawn_Disappear, OnActorDisappear);
+        EventManager.UnSubscribe(SCEvent.Pawn_Disappear, OnActorDisappear);
     }
 
     public List<NPC> FindOtherNPCByPos(Vector3 FindPos,float CheckDis = 2.0f)

@@ -107,7 +107,7 @@ public class SUIEnemyInfoPanel : SUIPanelMobile
         UIButton_EliteChongzhiCishu.Clicked += UIButton_EliteChongzhiCishu_Clicked;
 
         // Unsubscribed in OnDestroy.
-        EventManager.Subscribe((SCEvent)SCEvent.EliteFuben_RefreshCiShu, RefreshChongZhiCiShi);
+        EventManager.Subscribe(SCEvent.EliteFuben_RefreshCiShu, RefreshChongZhiCiShi);
     }
 
     protected override void Start()
@@ -132,7 +132,7 @@ public class SUIEnemyInfoPanel : SUIPanelMobile
         ixtador.InitDropHuobi_S2C.Received -= InitDropHuobi_S2C_Received;
         ixtador.BattleSaodangResult_S2C.Received -= BattleSaodangResult_S2C_Received;
 
-        EventManager.UnSubscribe((SCEvent)SCEvent.EliteFuben_RefreshCiShu, RefreshChongZhiCiShi);
+        EventManager.UnSubscribe(SCEvent.EliteFuben_RefreshCiShu, RefreshChongZhiCiShi);
         // With Instance null, the static entry points do nothing.
         Instance = null;
         PreEnemyItem = null;

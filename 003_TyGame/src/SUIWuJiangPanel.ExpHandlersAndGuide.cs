@@ -488,8 +488,8 @@ public partial class SUIWuJiangPanel : SUIPanelMobile
         UIButton_BtnQuXiao.Clicked -= UIButton_BtnQuXiao_Clicked;
         UIButton_BtnMaxLevel.Clicked -= UIButton_BtnMaxLevel_Clicked;
 
-        EventManager.UnSubscribe((SCEvent)SCEvent.Wujiang_ExpUp, HandleWujiangLevelUp);
-        EventManager.UnSubscribe((SCEvent)SCEvent.Wujiang_JinJie, HandleRefreshJinjie);
+        EventManager.UnSubscribe(SCEvent.Wujiang_ExpUp, HandleWujiangLevelUp);
+        EventManager.UnSubscribe(SCEvent.Wujiang_JinJie, HandleRefreshJinjie);
         EventManager.UnSubscribe((SCEvent)(SCEvent.Wujiang_LevelUp), HandleWujiangLevelUp);
 
         _prefabWjType = null;
