@@ -1,4 +1,4 @@
-// Battle of part 003: a computed fight between two lineups from table rows, a pawn's states through an attack,
+// Battle of TyGame: a computed fight between two lineups from table rows, a pawn's states through an attack,
 // and bonds (YuanFenManager). The rows are Assets/Tables/PawnInfoConfig, PawnAttribConfig, PawnSkillConfig, YuanfenConfig.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Core of part 003: the network frame both ways, panel opening/closing, and the feature unlock gate.
+// Core of TyGame: the network frame both ways, panel opening/closing, and the feature unlock gate.
 using System;
 using System.IO;
 using System.Net;

@@ -105,10 +105,10 @@ public class TableTests
     public void EveryTextIdTheCodeNamesHasAText()
     {
         string root = AppContext.BaseDirectory;
-        while (!Directory.Exists(Path.Combine(root, "003_TyGame"))) root = Path.GetDirectoryName(root);
+        while (!Directory.Exists(Path.Combine(root, "TyGame"))) root = Path.GetDirectoryName(root);
         var texts = File.ReadAllLines(Path.Combine(root, "Assets", "Tables", "NameConfig.txt")).Skip(1)
             .Select(l => l.Split('\t')).Where(c => c.Length > 2 && c[2].Length > 0).Select(c => c[0]).ToHashSet();
-        var ids = new[] { "001_D", "003_TyGame" }.SelectMany(d => Directory.GetFiles(Path.Combine(root, d), "*.cs", SearchOption.AllDirectories))
+        var ids = new[] { "D", "TyGame" }.SelectMany(d => Directory.GetFiles(Path.Combine(root, d), "*.cs", SearchOption.AllDirectories))
             .SelectMany(f => System.Text.RegularExpressions.Regex.Matches(File.ReadAllText(f), @"FindNameById\(\s*\(?\s*(\d+)\s*\)?\s*\)"))
             .Select(m => m.Groups[1].Value).Distinct().ToList();
         Assert.True(ids.Count > 600, ids.Count.ToString());
