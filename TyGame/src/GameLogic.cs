@@ -3287,7 +3287,7 @@ public partial class GameLogic : MonoBehaviour
                 SUIToolTipManager.ShowNoobGuideBtn2(text, btnPos, bgPos, InvokeNextStep1, IsNoobPause, true);
                 break;
             case 7:
-                SUIToolTipManager.ShowNoobGuideBtn2(text, btnPos, bgPos, InvokeNextStep, false, false);
+                SUIToolTipManager.ShowNoobGuideBtn2(text, btnPos, bgPos, InvokeNextStep1, false, false);
                 break;
             case 8:
             {
@@ -3319,7 +3319,7 @@ public partial class GameLogic : MonoBehaviour
             || NoobGroup1 == NoobGuideGroup.Shangchang6Group;
         if (!isBattleGroup)
         {
-            DoNoobGuideCommonEnd();
+            NoobGuideCommonGroupEnd1();
         }
     }
 

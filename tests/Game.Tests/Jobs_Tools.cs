@@ -239,9 +239,16 @@ public class ToolsJobs
         s.WaitFor("UIFightSelect/BtnAuto");
         Assert.Equal(10001, PawnManager.MainPlayer.SelectFubenID);
         Assert.Empty(s.Server.Received.OfType<UpdateXinshouzhiyin_C2S>());
+        // A battle group's bare tip (type 7) ahead of Zhang Fei's skill talk: its tap moves the battle guide on to the talk.
+        var xiaozhao = NoobGuideManager.GetNoobGuideSteps(NoobGuideGroup.ZhandouXiaozhao).Single();
+        NoobGuideManager._dicNoobGuide[(long)NoobGuideGroup.ZhandouXiaozhao] = new System.Collections.Generic.List<NoobGuideConfig> {
+            new NoobGuideConfig { Group = xiaozhao.Group, Step = 1, Type = 7, Description = xiaozhao.Description },
+            new NoobGuideConfig { Group = xiaozhao.Group, Step = 2, IsOver = 1, Type = 1, TalkHalfHead = xiaozhao.TalkHalfHead, IsTalkHeadLeft = xiaozhao.IsTalkHeadLeft, Biaoqing = xiaozhao.Biaoqing, Description = xiaozhao.Description } };
         s.Click("UIFightSelect/BtnAuto");
         s.Click("UIFightSelect/BtBegin");
-        s.WaitFor("張飛可以釋放技能了！", 30);
+        s.WaitFor("button UIHighLight/pre_XinShou05(Clone)/Button", 30);
+        s.Click("UIHighLight/pre_XinShou05(Clone)/Button");
+        s.WaitFor("張飛可以釋放技能了！", 10);
         s.Click(Talk);
         s.WaitFor("首戰告捷，主公威武！", 90);
         Assert.True(UnityHost.RunUntil(() => s.Server.Received.OfType<UpdateXinshouzhiyin_C2S>().Any(m => m.Step == (long)NoobGuideGroup.Fuben0101Group), 5));
