@@ -949,6 +949,7 @@ public class SUIPaiHangBangPanel : SUIPanelMobile
 
     private void UIToggle_BtnGHHuoYue_Clicked(GameObject go)
     {
+        CurShowPHBID = Paihangbang.Guild_Gongxian;
         InitGuildPaihangbang();
     }
 

@@ -30,7 +30,7 @@ public class RankingJobs
     [Fact]
     public void ArenaBoardIsRequestedAgainAndOrderedByRank()
     {
-        using var s = GameSession.InTown("Other.u2=Guan|5|0|3000");
+        using var s = GameSession.InTown("Other.u2=Guan|5|0|3000", "GuildInfo.GuildId=9", "GuildInfo.GuildName=Shu");
         s.Click("UIMainHUD/Buttons/BtnPaiHangBang");
         s.WaitFor(Grid + "YXBItem000/headbg/Name: Guan");
         s.Click("UIPaiHangBang/BG/LeiBie/Scroll View/Grid/BtnJJCJiFen");
@@ -41,6 +41,14 @@ public class RankingJobs
         Assert.Contains(Grid + "YXBItem003/headbg/Name: Hero", s.Screen);
         Assert.Contains("toggle UIPaiHangBang/BG/LeiBie/Scroll View/Grid/BtnZhanDouLiAll [off]", s.Screen);
         Assert.Equal(3, s.Server.Received.OfType<RequestPaihangbang_C2S>().Count(m => m.PaihangbangID == (int)Paihangbang.Jingjichang_Jifen));
+        // The guild tab, chosen while the arena board's answer is still on its way, keeps the guild's row when it comes.
+        s.Click("UIPaiHangBang/BG/LeiBie/Scroll View/Grid/BtnGHHuoYue");
+        s.WaitFor("UIPaiHangBang/BG/my/headbg/Name: Shu");
+        s.Click("UIPaiHangBang/BG/LeiBie/Scroll View/Grid/BtnJJCJiFen");
+        s.Click("UIPaiHangBang/BG/LeiBie/Scroll View/Grid/BtnGHHuoYue");
+        Assert.True(UnityHost.RunUntil(() => s.Server.Received.OfType<RequestPaihangbang_C2S>().Count(m => m.PaihangbangID == (int)Paihangbang.Jingjichang_Jifen) == 4, 5));
+        GameClient.Wait(1);
+        Assert.Contains("UIPaiHangBang/BG/my/headbg/Name: Shu", s.Screen);
     }
 }
 
