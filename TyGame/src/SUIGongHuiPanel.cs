@@ -154,7 +154,7 @@ public class SUIGongHuiPanel : SUIPanelMobile
 
     private void UIButton_btnGuildExpRewardFirst_Clicked(GameObject go)
     {
-        float percent = GuildManager.CurrentGuildInfo.Exp / ConfigHelper.GetCommonConfigValue(CommonConfig.GuildExpMaxPerDay);
+        float percent = GuildManager.CurrentGuildInfo.TodayGuildExp / ConfigHelper.GetCommonConfigValue(CommonConfig.GuildExpMaxPerDay);
 
         // Below the threshold the click does nothing; the client sends no request and shows no
         // feedback.
@@ -165,14 +165,14 @@ public class SUIGongHuiPanel : SUIPanelMobile
     }
     private void UIButton_btnGuildExpRewardSecond_Clicked(GameObject go)
     {
-        float percent = GuildManager.CurrentGuildInfo.Exp / ConfigHelper.GetCommonConfigValue(CommonConfig.GuildExpMaxPerDay);
+        float percent = GuildManager.CurrentGuildInfo.TodayGuildExp / ConfigHelper.GetCommonConfigValue(CommonConfig.GuildExpMaxPerDay);
 
         if (percent >= 0.5f)
             GuildRequestExpReward_C2S.Send(GuildExpRewardType.FiftyPercentReward);
     }
     private void UIButton_btnGuildExpRewardThird_Clicked(GameObject go)
     {
-        float percent = GuildManager.CurrentGuildInfo.Exp / ConfigHelper.GetCommonConfigValue(CommonConfig.GuildExpMaxPerDay);
+        float percent = GuildManager.CurrentGuildInfo.TodayGuildExp / ConfigHelper.GetCommonConfigValue(CommonConfig.GuildExpMaxPerDay);
 
         if (percent >= 1)
             GuildRequestExpReward_C2S.Send(GuildExpRewardType.HundredPercentReward);
