@@ -29,50 +29,50 @@ public class UserFightManager
     {
         if (guanghuan == null)
             return;
-        // Flat values are added as is and ignore AddFactor. Percent values scale the base and flip
-        // sign on removal: base 200 at 15 percent adds 30, or subtracts 30 when Add is false.
+        // Flat values are added as is and percent values scale the base; both flip sign on removal:
+        // base 200 at 15 percent adds 30, or subtracts 30 when Add is false.
         bool isFlat = (guanghuan.ValueType1 == Enums.NumAddType.NAT_Num);
         switch (guanghuan.AttribType1)
         {
             case Enums.PawnAttribType.PAT_Str:
                 // Integer stats are truncated toward zero after scaling; the two crit stats keep
                 // fractions.
-                tempAttrib.Str += (int)(isFlat ? guanghuan.Value1 : BaseAttrib.Str * guanghuan.Value1 * AddFactor / 100f);
+                tempAttrib.Str += (int)(isFlat ? guanghuan.Value1 * AddFactor : BaseAttrib.Str * guanghuan.Value1 * AddFactor / 100f);
                 break;
             // Intelligence points go to Dex here and agility points to Int; RefreshPawnAttrib
             // receives them in that order.
             case Enums.PawnAttribType.PAT_Int:
-                tempAttrib.Dex += (int)(isFlat ? guanghuan.Value1 : BaseAttrib.Dex * guanghuan.Value1 * AddFactor / 100f);
+                tempAttrib.Dex += (int)(isFlat ? guanghuan.Value1 * AddFactor : BaseAttrib.Dex * guanghuan.Value1 * AddFactor / 100f);
                 break;
             case Enums.PawnAttribType.PAT_Dex:
-                tempAttrib.Int += (int)(isFlat ? guanghuan.Value1 : BaseAttrib.Int * guanghuan.Value1 * AddFactor / 100f);
+                tempAttrib.Int += (int)(isFlat ? guanghuan.Value1 * AddFactor : BaseAttrib.Int * guanghuan.Value1 * AddFactor / 100f);
                 break;
             case Enums.PawnAttribType.PAT_HP:
-                tempAttrib.MaxHP += (int)(isFlat ? guanghuan.Value1 : BaseAttrib.MaxHP * guanghuan.Value1 * AddFactor / 100f);
+                tempAttrib.MaxHP += (int)(isFlat ? guanghuan.Value1 * AddFactor : BaseAttrib.MaxHP * guanghuan.Value1 * AddFactor / 100f);
                 break;
             case Enums.PawnAttribType.PAT_PAtt:
-                tempAttrib.PAtt += (int)(isFlat ? guanghuan.Value1 : BaseAttrib.PAtt * guanghuan.Value1 * AddFactor / 100f);
+                tempAttrib.PAtt += (int)(isFlat ? guanghuan.Value1 * AddFactor : BaseAttrib.PAtt * guanghuan.Value1 * AddFactor / 100f);
                 break;
             case Enums.PawnAttribType.PAT_PDef:
-                tempAttrib.PDef += (int)(isFlat ? guanghuan.Value1 : BaseAttrib.PDef * guanghuan.Value1 * AddFactor / 100f);
+                tempAttrib.PDef += (int)(isFlat ? guanghuan.Value1 * AddFactor : BaseAttrib.PDef * guanghuan.Value1 * AddFactor / 100f);
                 break;
             case Enums.PawnAttribType.PAT_MAtt:
-                tempAttrib.MFactor += (int)(isFlat ? guanghuan.Value1 : BaseAttrib.MFactor * guanghuan.Value1 * AddFactor / 100f);
+                tempAttrib.MFactor += (int)(isFlat ? guanghuan.Value1 * AddFactor : BaseAttrib.MFactor * guanghuan.Value1 * AddFactor / 100f);
                 break;
             case Enums.PawnAttribType.PAT_MDef:
-                tempAttrib.MDef += (int)(isFlat ? guanghuan.Value1 : BaseAttrib.MDef * guanghuan.Value1 * AddFactor / 100f);
+                tempAttrib.MDef += (int)(isFlat ? guanghuan.Value1 * AddFactor : BaseAttrib.MDef * guanghuan.Value1 * AddFactor / 100f);
                 break;
             case Enums.PawnAttribType.PAT_HPRe:
-                tempAttrib.HPReSpeed += (int)(isFlat ? guanghuan.Value1 : BaseAttrib.HPReSpeed * guanghuan.Value1 * AddFactor / 100f);
+                tempAttrib.HPReSpeed += (int)(isFlat ? guanghuan.Value1 * AddFactor : BaseAttrib.HPReSpeed * guanghuan.Value1 * AddFactor / 100f);
                 break;
             case Enums.PawnAttribType.PAT_MPRe:
-                tempAttrib.MPReSpeed += (int)(isFlat ? guanghuan.Value1 : BaseAttrib.MPReSpeed * guanghuan.Value1 * AddFactor / 100f);
+                tempAttrib.MPReSpeed += (int)(isFlat ? guanghuan.Value1 * AddFactor : BaseAttrib.MPReSpeed * guanghuan.Value1 * AddFactor / 100f);
                 break;
             case Enums.PawnAttribType.PAT_CritPro:
-                tempAttrib.CritProp += (isFlat ? guanghuan.Value1 : BaseAttrib.CritProp * guanghuan.Value1 * AddFactor / 100f);
+                tempAttrib.CritProp += (isFlat ? guanghuan.Value1 * AddFactor : BaseAttrib.CritProp * guanghuan.Value1 * AddFactor / 100f);
                 break;
             case Enums.PawnAttribType.PAT_CritNum:
-                tempAttrib.CritNum += (isFlat ? guanghuan.Value1 : BaseAttrib.CritNum * guanghuan.Value1 * AddFactor / 100f);
+                tempAttrib.CritNum += (isFlat ? guanghuan.Value1 * AddFactor : BaseAttrib.CritNum * guanghuan.Value1 * AddFactor / 100f);
                 break;
             default:
                 break;
