@@ -10,7 +10,7 @@ public class PawnStateCreator : IStateCreator
     { }
 
     /// <summary>
-    /// Returns a fresh instance on every call. ADJUST and any other value not listed throw
+    /// Returns a fresh instance on every call. Any value not listed throws
     /// NotImplementedException.
     /// </summary>
     public override IState Create(StateMachine.EState state)
@@ -41,6 +41,8 @@ public class PawnStateCreator : IStateCreator
                 return new PawnStateWin(m_stateMachine);
             case StateMachine.EState.GATHER:
                 return new PawnStateGather(m_stateMachine);
+            case StateMachine.EState.ADJUST:
+                return new PawnStateAdjustPos(m_stateMachine);
 
             // A new EState value needs a case here before it can be created through this creator.
             default:
