@@ -19,7 +19,7 @@ public class UIActorCatch : SGMonoBehaviour
     {
         // For the same prefab, the existing model is reused and only its animation restarts;
         // weapons are not attached again on this path.
-        if(Prefab == prefab)
+        if(Prefab == prefab && m_CatchActor != null)
         {
             if (GetMode)
                 m_CatchPlayer.InitActorGetModel();
@@ -209,8 +209,9 @@ internal class UICatchActor : Actor
         {
             m_animCtrl.m_animation.CrossFade(CurAnimPlayed, .1f);
             
-            // This check runs once, right after CrossFade; this branch makes no later completion
-            // call.
+            // Waits until the clip stops (a Once clip ends rewound), then makes the completion call.
+            while (m_animCtrl.m_animation.isPlaying)
+                yield return 0;
             if (CurrState.normalizedTime < 1.0f && OnComplete != null && !m_animCtrl.m_animation.isPlaying)
             {
                 OnComplete(this);
