@@ -553,11 +553,12 @@ public class BuffInfo
     }
 
 	/// <summary>
-	/// Same as the other Active, but SkillLevel is not looked up here. It keeps the value from this
-	/// instance's last activation, or 1 for a new one.
+	/// Same as the other Active, but SkillLevel is not looked up here: a combo skill has no level,
+	/// so it counts as level 1.
 	/// </summary>
 	internal void Active( PawnData Owner, PawnDataZuHeJi attacker )
 	{
+        SkillLevel = 1;
         DeltaValue1 = 0;
         DeltaValue2 = 0;
         m_bActived  = true;

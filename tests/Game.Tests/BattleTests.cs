@@ -124,6 +124,24 @@ public class BattleTests
     }
 
     [Fact]
+    public void AShieldReusedByAComboTakesLevelOneNotTheLastAttackersSkillLevel()
+    {
+        LoadShippedTables();
+        BattleManager.InitBattlePawnManager();
+        PawnData attacker = Pawn(381, PlayerType.PT_Player, 3, 0);
+        PawnData target = Pawn(383, PlayerType.PT_Monster, -3, 0);
+        attacker.PawnSkill[0].Level = 3;
+        // Pool 100 at level 1, plus 50 for each level above it.
+        var shield = new PawnSkillConfig { ID = attacker.PawnSkill[0].ID, BuffType = Enums.BuffType.OffsetDam, OnceDamage = 100, OnceDamageAdd = 50 };
+
+        target.m_BuffManager.ActiveBuff(shield, attacker);
+        Assert.Equal(0, target.m_BuffManager.GetOffsetDamBuff().CheckOffsetDamage(-150));
+        target.m_BuffManager.ActiveBuff(shield, PawnDataZuHeJi.PlayerIns);
+        Assert.Equal(-50, target.m_BuffManager.GetOffsetDamBuff().CheckOffsetDamage(-150));
+        BattleManager.EndBattlePawnManager();
+    }
+
+    [Fact]
     public void YuanFenManagerFindsABondOnlyWhenAllItsHeroesAreInTheLineup()
     {
         LoadShippedTables();
