@@ -5,7 +5,7 @@ using System.Linq;
 using UnityEngine;
 
 /// <summary>
-/// Returns null for null or empty input, and the whole list when Count is at least its size.
+/// Returns null for null input, and the whole list when it is empty or Count is at least its size.
 /// Otherwise it returns Count picks without repeats. Items are compared with Contains, so there
 /// must be at least Count distinct values.
 /// </summary>
@@ -21,7 +21,7 @@ public static class SGameTool1
         List<T> l = list.ToList();
 
         if (l.Count <= 0)
-            return null;
+            return l;
 
         if (l.Count <= Count)
         {

@@ -120,6 +120,11 @@ public class BattleTests
         Assert.Equal(StateMachine.EState.DEAD, target.m_stateMachine.CurStateEnum);
         for (int i = 0; i < 30 && !target.Destroy; i++) target.OnUpdate(0.1f, 0.1f);
         Assert.True(target.Destroy);
+
+        // A random-enemy skill with no enemy left finds no target.
+        attacker.m_stateMachine.CheckSkillHitTarget(new PawnSkillConfig { ID = attack.ID, TargetType = Enums.SkillTarget.Rand, SkillEffectType = Enums.SkillEffectType.Single });
+        Assert.Empty(attacker.m_stateMachine.SkillTargets);
+        Assert.Null(attacker.m_stateMachine.HitTarget);
         BattleManager.EndBattlePawnManager();
     }
 
