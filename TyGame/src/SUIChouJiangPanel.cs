@@ -271,13 +271,6 @@ public class SUIChouJiangPanel : SUIPanelMobile
                 else
                 {
                     _tongqianNextfreeNeedSecond = 0;
-                    _tongqianRemainFreeTimes--;
-                    // The count is clamped so the "== 0" branches above take over once no free
-                    // draws remain.
-                    if (_tongqianRemainFreeTimes < 0)
-                    {
-                        _tongqianRemainFreeTimes = 0;
-                    }
                 }
             }
         }
@@ -646,8 +639,11 @@ public class SUIChouJiangPanel : SUIPanelMobile
 
             Choujiang_C2S.Send((int)_currentChoujiangType);
         }
-
-
+        else
+        {
+            // No request goes out now, so no result will clear the guard.
+            _isDoingChoujiang = false;
+        }
     }
 
     void PlayChouJiangSound()
@@ -693,6 +689,7 @@ public class SUIChouJiangPanel : SUIPanelMobile
         // can change while the bag dialog was open.
         if (ItemManager.CheckGuokuShangxian(item_Number) && ItemManager.CheckGuokuRongliang(item_Number) && ValidateKaiqi())
         {
+            _isDoingChoujiang = true;
             UserInfoChanged_S2C.Received += HandleUserinfoChangedReceived;
             
             SUIProcessing.Enable(NameManager.FindNameById(10000058), true);
@@ -744,7 +741,7 @@ public class SUIChouJiangPanel : SUIPanelMobile
         {
             _currentChoujiangType = ChoujiangType.Money;
         }
-        else if (PawnManager.MainPlayer.Money.Count >= _tongqianEverOneTimes)
+        else
         {
             _currentChoujiangType = ChoujiangType.MoneyDanchou;
         }

@@ -10,15 +10,23 @@ public class LotteryJob
 
     // The first silver draw gives the three-star hero its label promises, here an owned one: it comes as the soul stones
     // of its Lunhui rows 0-2 (10 + 20 + 30), which the roster then counts. The label then counts down to the next.
+    // The storage is full: the draw first offers the missing slot; turned down, the button offers it again, and once
+    // the slot is bought the draw goes on.
     [Fact]
     public void FreeSilverDrawGivesTheFirstDrawsThreeStarHeroAsSoulStonesWhenOwned()
     {
-        using var s = GameSession.InTown("Wujiang.381=1", "Wujiang.382=1", "Wujiang.383=1", "Wujiang.384=1");
+        using var s = GameSession.InTown("Wujiang.381=1", "Wujiang.382=1", "Wujiang.383=1", "Wujiang.384=1", "UserInfo2_S2C.MaxItemsCount=1", "Item.34001=1");
         s.Click("UIMainHUD/Buttons/BtnLianDan");
         s.WaitFor("== UIChouJiang");
         Assert.Contains("首次抽取必得三星武將", s.Screen);
         UnityHost.Errors.Clear();
         s.Click(Silver + "BtnKaiQi1");
+        s.WaitFor("GUI/pre_BuySlotDialog(Clone)/bg/KaiQiGeShu/bg/Number: 1");
+        s.Click("GUI/pre_BuySlotDialog(Clone)/bg/BtnCancel");
+        Assert.DoesNotContain("pre_BuySlotDialog", s.Screen);
+        s.Click(Silver + "BtnKaiQi1");
+        s.WaitFor("GUI/pre_BuySlotDialog(Clone)/bg/KaiQiGeShu/bg/Number: 1");
+        s.Click("GUI/pre_BuySlotDialog(Clone)/bg/BtnQueRen");
         s.WaitFor("UIHuoDeWuJiang/BG/have: 已擁有該武將，自動轉換為60個魂魄石");
         Assert.Equal(1, s.Server.Received.OfType<Choujiang_C2S>().Single().ChoujiangType);
         s.Click("UIHuoDeWuJiang/BG/BtnQueRen");
@@ -31,10 +39,11 @@ public class LotteryJob
         Assert.Empty(UnityHost.Errors);
     }
 
+    // No free copper draw is left today and the copper is short of a paid one (ItemRewardConfig row 9, 10000).
     [Fact]
     public void FreeGoldDrawShowsTheNewHeroAndTenGoldDrawsWithoutYuanbaoOfferRecharge()
     {
-        using var s = GameSession.InTown();
+        using var s = GameSession.InTown("UserInfo2_S2C.MoneyChoujiangMumToday=5");
         s.Click("UIMainHUD/Buttons/BtnLianDan");
         s.WaitFor("== UIChouJiang");
         UnityHost.Errors.Clear();
@@ -46,11 +55,34 @@ public class LotteryJob
         Assert.Contains(new[] { 381, 382, 383, 384 }, id => id == s.Server.Heroes.Single().ID);
         s.Click("UIHuoDeWuJiang/BG/BtnQueRen");
         int sent = s.Server.Received.Count;
+        // The copper single after the gold draw is a copper draw: short of copper, it says so and sends nothing.
+        s.Click(Silver + "BtnKaiQi1");
+        s.WaitFor(NameManager.FindNameById(10000057));
+        Assert.Equal(sent, s.Server.Received.Count);
         s.Click(Gold + "BtnKaiQi10");
         s.WaitFor("元寶不足，是否前往儲值？");
         Assert.Equal(sent, s.Server.Received.Count);
         s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
         s.WaitFor("== UIChongZhi");
+        Assert.Empty(UnityHost.Errors);
+    }
+
+    // One free copper draw is left today, its 600 s countdown (ItemRewardConfig row 5) nearly run out: when it ends the
+    // column offers that draw, and the copper single takes it free.
+    [Fact]
+    public void CopperCountdownEndingOffersTheDaysLastFreeDraw()
+    {
+        using var s = GameSession.InTown("UserInfo2_S2C.MoneyChoujiangMumToday=4");
+        PawnManager.MainPlayer.ItemManager.Choujiang[ChoujiangType.Money] = new Choujiang { Type = 1, Time = System.DateTime.Now.AddSeconds(-598).Ticks };
+        s.Server.Draws.Add(new Choujiang { Type = 1, Count = 4, Time = System.DateTime.Now.AddSeconds(-600).Ticks });
+        s.Click("UIMainHUD/Buttons/BtnLianDan");
+        const string Tip2 = "UIChouJiang/BG/YinDanLuBG/Scroll View/1/Tip2: ";
+        s.WaitFor(Tip2 + "後免費");
+        UnityHost.Errors.Clear();
+        s.WaitFor(Tip2 + "1/5");
+        s.Click(Silver + "BtnKaiQi1");
+        Assert.True(UnityHost.RunUntil(() => s.Server.State<UserInfo2_S2C>().MoneyChoujiangMumToday == 5, 5));
+        Assert.Equal(1, s.Server.Received.OfType<Choujiang_C2S>().Single().ChoujiangType);
         Assert.Empty(UnityHost.Errors);
     }
 
