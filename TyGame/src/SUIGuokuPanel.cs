@@ -743,9 +743,6 @@ public class SUIGuokuPanel : SUIPanelMobile
         newItem.transform.localScale = Vector3.one;
         newItem.name = SUITool.CreateItemName("ItemSlot", 3, Index);
 		m_ListItems.Add(newItem);
-		// m_ListItems is re-sorted by the same keys after every add, so positions in the list
-		// follow item quality and rank rather than creation order.
-		m_ListItems = m_ListItems.OrderByDescending(item => item.m_ItemInfo.pinzhi01).OrderBy(item => item.m_ItemInfo.GuokuRank).ToList();
 	}
 
     private static void RefreshGuokuItems()
