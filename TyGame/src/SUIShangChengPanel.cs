@@ -153,7 +153,7 @@ public class SUIShangChengPanel : SUIPanelMobile
 		}
 		m_nShowIndex = p;
 
-		ListShopItems = PawnManager.MainPlayer.ItemManager.m_ListShopItem0;
+		ListShopItems = p == (int)SHOW.REMAI ? PawnManager.MainPlayer.ItemManager.m_ListShopItem0 : PawnManager.MainPlayer.ItemManager.m_ListShopItems;
 		if( null == ListShopItems)
 			return;
 
