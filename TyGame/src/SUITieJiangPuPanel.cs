@@ -111,20 +111,21 @@ public class SUITieJiangPuPanel : SUIPanelMobile
 			// Walks the merge levels, subtracting each level's requirement from the gem's stored
 			// energy plus pending energy. The requirement for step i is read from entry i + 1.
 			// Example: Exp 30, pending 120, entries needing 100 then 200: 150 > 100 leaves 50,
-			// then 50 < 200, so the slot shows entry 1's level and 50/200.
+			// then 50 < 200, so the slot shows entry 1's level and 50/200. The step to the last entry
+			// keeps all energy left, so reaching or passing the top level shows as a full bar there.
 			int lvNengliangMax;
 			num += _currentBaoshiUpNum;
-			for (int i = 0; i < _listBaoshiLevelUp.Count; i++)
+			for (int i = 0; i + 1 < _listBaoshiLevelUp.Count; i++)
 			{
 				lvNengliangMax = _listBaoshiLevelUp[i + 1].XiangQianBaoDanShengJiRuQiuNengLiangZhi;
-				if (num > lvNengliangMax)
+				if (num > lvNengliangMax && i + 2 < _listBaoshiLevelUp.Count)
 				{
 					num -= lvNengliangMax;
 					continue;
 				}
 
 				// 如果到达当前等级满级，判定为达到下一等级0/0
-				if (num == lvNengliangMax && i + 1 < _listBaoshiLevelUp.Count)
+				if (num == lvNengliangMax && i + 2 < _listBaoshiLevelUp.Count)
 				{
 					lblLevel.text = "Lv" + _listBaoshiLevelUp[i + 1].BaoWuDengJi;
 					lvNengliangMax = _listBaoshiLevelUp[i + 2].XiangQianBaoDanShengJiRuQiuNengLiangZhi;
