@@ -217,6 +217,7 @@ public class SUIFightSelectPanel : SUIPanelMobile
         RequestArenaFight_S2C.Received -= HandleRequestArenaFightReceived;
         LueduoRequest_S2C.Received -= LueduoRequest_S2CReceived;
         GuoguanZhanjiangRequestResult_S2C.Received -= HandleGuoguanZhanjiangRequestResultReceived;
+        LadderFubenBattleRequestResult_S2C.Received -= LadderFubenBattleRequestResult_S2C_Received;
         ShiJieBossFightRequest_S2C.Received -= HandleShiJieBossFightRequest_S2C_Received;
         ShiJieBossFightResult_S2C.Received -= HandleShiJieBossFightResult_S2C_Received;
 
@@ -1682,7 +1683,10 @@ public class SUIFightSelectPanel : SUIPanelMobile
     bool CheckFightSelectJJC()
     {
         if (PawnManager.MainPlayer.GetHuoBi(10012).Count < (int)ConfigHelper.GetCommonConfigValue(CommonConfig.Jingli_JingjichangCost))
+        {
+            _isClickedBtnFight = false;
             return false;
+        }
 
         return CheckCommonFightSelect(MakeSureFightSelectJJC);
     }

@@ -218,6 +218,13 @@ public class TrialTowerJobs
         s.Click("UITa/bg/Position/Item000/BtnBG");
         s.WaitFor("Item2/zhandouli: 361");
         s.Click("UITa/TC_Select/Item2/BtnTiaoZhan2");
+        s.WaitFor("== UIFightSelect"); // backed out of once, the line-up leaves no fight behind
+        s.Click("UIFightSelect/BtnBack");
+        s.WaitFor("== UITa");
+        GameClient.Wait(1);
+        s.Click("UITa/bg/Position/Item000/BtnBG");
+        s.WaitFor("Item2/zhandouli: 361");
+        s.Click("UITa/TC_Select/Item2/BtnTiaoZhan2");
         s.PickThreeAndBegin();
         Assert.Equal(600001, s.Server.Received.OfType<LadderFubenBattleRequest_C2S>().Single().FuBenID);
         s.FightToResult("pre_item_get(Clone)/bg/ItemNumber: 50");
