@@ -95,10 +95,10 @@ public partial class SUIPaTaPanel : SUIPanelMobile
                                                                              obj.Fubens[i].LadderFubenConfig
                                                                                 .QingLiJiangLi).ToList();
             var goldenGZ = alllist.FirstOrDefault(item => item.DiaoLaHuoBiIDHao == 10008);
-            gongxun += goldenGZ.DiaoLaShuLiang;
-            // The entry with DiaoLaJiLue 30 is added only when this floor's roll is at least 30.
+            gongxun += goldenGZ == null ? 0 : goldenGZ.DiaoLaShuLiang;
+            // The entry with DiaoLaJiLue 30 is added only when this floor's roll is at most 30.
             var goldenRD = alllist.FirstOrDefault(item =>
-                item.DiaoLaHuoBiIDHao == 10001 && item.DiaoLaJiLue == 30 && ran >= item.DiaoLaJiLue);
+                item.DiaoLaHuoBiIDHao == 10001 && item.DiaoLaJiLue == 30 && ran <= item.DiaoLaJiLue);
             if (goldenRD != null)
             {
                 golden += goldenRD.DiaoLaShuLiang;

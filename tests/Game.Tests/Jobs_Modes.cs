@@ -230,6 +230,22 @@ public class TrialTowerJobs
         s.FightToResult("pre_item_get(Clone)/bg/ItemNumber: 50");
     }
 
+    // After a reset the sweep clears the three-star floors and shows their stars and copper (drop 960001: 50 a floor).
+    [Fact]
+    public void SweepAfterAResetShowsTheSweptFloors()
+    {
+        using var s = GameSession.InTown(Rank, "LadderFuben.600001=3", "LadderFuben.600002=3", "LadderFuben.600003=3");
+        s.Open("BtnShiLianZhiTa", "UITa");
+        s.Click("UITa/bg/cishu/BtnChongZhi");
+        s.WaitFor("是否花費30元寶重置無盡試煉？");
+        s.Click("GUI/pre_TC01(Clone)/bg/BtnQueRen");
+        s.WaitFor("UITa/bg/cishu: 0/1");
+        s.Click("UITa/bg/BtnSaoDang");
+        s.WaitFor("UITa/TC_SaoDang/bg/ceng: 3");
+        Assert.Contains("UITa/TC_SaoDang/bg/star: 9", s.Screen);
+        Assert.Contains("UITa/TC_SaoDang/bg/tongqian: 150", s.Screen);
+    }
+
     [Theory]
     [InlineData(1, "StarNum: 0/3")]
     [InlineData(2, "星星不足")]
