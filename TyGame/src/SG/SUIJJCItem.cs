@@ -118,7 +118,7 @@ namespace SG
             LbVip.text = VipManager.GetCurrentVip(LueDuoTarget.UserInfo.VIP).Level.ToString();
             try
             {
-                jingjichangpaiming paiming = DataTemplate<jingjichangpaiming>.GetAllData().Where(item => item.MingCi == JJCTarget.Paiming && item.ChenHaoID > 0).FirstOrDefault();
+                jingjichangpaiming paiming = DataTemplate<jingjichangpaiming>.GetAllData().Where(item => item.MingCi == LueDuoTarget.UserInfo.JingJiChangPaiMing && item.ChenHaoID > 0).FirstOrDefault();
                 if (paiming != null)
                 {
                     _trChenghao.SetActiveByNGUITools(true);
