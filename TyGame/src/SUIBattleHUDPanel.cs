@@ -416,6 +416,7 @@ public class SUIBattleHUDPanel : SUIPanelMobile
         // m_nFightCount is zero-based, and the label shows the 1-based wave as "current/max". The
         // round banner appears only from the second wave onward.
         int fightCount = BattleStage.Instance.m_nFightCount + 1;
+        _player = BattleManager.ListFightPlayer.FirstOrDefault();
         UILabel_FightCount.text = fightCount + "/" + BattleStage.MaxFightCount;
         if (fightCount > 1)
         {
