@@ -249,7 +249,7 @@ public class SUIGuildMemberWidget : SUIWidget
                                   SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70075), SUIAnchorType.Center);
                                   break;
         case GuildJoinVerifyResultType.GJV_GuildContributionNotEnough:// 仙盟贡献不够
-                                   SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70075), SUIAnchorType.Center);
+                                   SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70424), SUIAnchorType.Center);
                                    break;
         case GuildJoinVerifyResultType.JoinNotVerified: // 拒绝成功								   
                                    SUIMessageBox.ShowSUIToolTipFloatingUp(NameManager.FindNameById(70074), SUIAnchorType.Center);
