@@ -41,7 +41,7 @@ namespace Ty
 
         /// <summary>
         /// Also the key source of dic_obj_go, so items are looked up by their own equality, and
-        /// equal items share one entry.
+        /// equal items share one entry; removing or replacing an item without its entry rebuilds all.
         /// </summary>
         ICollection sourceCollection;
         /// <summary>
@@ -223,13 +223,13 @@ namespace Ty
                     UpdateItems();
                     break;
                 case NotifyCollectionChangedAction.Remove:
-                    //如果删除对象里面有null就更新全部
+                    //如果删除对象里面有null或没有映射的对象就更新全部
                     bool isNullRemoved = false;
-                    // A null key cannot be looked up in the dictionary, so a removed null forces a
-                    // full rebuild.
+                    // A null key cannot be looked up in the dictionary, and an item whose entry an equal
+                    // item took has none, so either forces a full rebuild.
                     foreach (var item in e.OldItems)
                     {
-                        if (item == null)
+                        if (item == null || !dic_obj_go.ContainsKey(item))
                         {
                             UpdateItems();
                             isNullRemoved = true;
@@ -259,7 +259,7 @@ namespace Ty
                     object newItem = null;
                     for (int i = 0; i < e.OldItems.Count; ++i)
                     {
-                        if (e.OldItems[i] == null)
+                        if (e.OldItems[i] == null || !dic_obj_go.ContainsKey(e.OldItems[i]))
                         {
                             UpdateItems();
                             isSetNull = true;

@@ -29,6 +29,11 @@ public class PanelTests : IDisposable
         Assert.Equal("b", Ty.TyDataContext.GetOrCreate(grid.transform.GetChild(0)).DataContext);
         list.Clear();
         Assert.Equal(0, grid.transform.childCount);
+        list.Add("d"); list.Add("d"); // equal items share one map entry
+        list[0] = "e"; list[1] = "f";
+        Assert.Equal("f", Ty.TyDataContext.GetOrCreate(grid.transform.GetChild(1)).DataContext);
+        list.Add("f"); list.Remove("f"); list.Remove("f");
+        Assert.Equal(1, grid.transform.childCount);
     }
 
     [Fact]
