@@ -150,10 +150,13 @@ using UnityEngine;
                     }
                     m_DictLoadedPlayers[obj.IDList[i]] = obj.OtherUsers[i];
                 }
-                // Compared against the cached info, which a position-only update does not replace.
+                // Compared against the cached info, whose position is refreshed here so a later
+                // return to it is seen as a change too.
                 if (m_other.UserInfo.PositionX != obj.OtherUsers[i].UserInfo.PositionX || m_other.UserInfo.PositionZ != obj.OtherUsers[i].UserInfo.PositionZ)
                 {
                     PositionChange = true;
+                    m_other.UserInfo.PositionX = obj.OtherUsers[i].UserInfo.PositionX;
+                    m_other.UserInfo.PositionZ = obj.OtherUsers[i].UserInfo.PositionZ;
                 }
             }
 
@@ -378,7 +381,7 @@ using UnityEngine;
     {
         foreach (PlotPlayer player in ListPlotPlayer)
         {
-            UnityEngine.Object.Destroy(player);
+            UnityEngine.Object.Destroy(player.gameObject);
         }
         // Cleared after the loop because a List cannot be modified during foreach.
         ListPlotPlayer.Clear();

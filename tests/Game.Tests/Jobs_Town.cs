@@ -85,6 +85,32 @@ public class TownJobs
     }
 
     [Fact]
+    public void OtherPlayerWalkingAwayAndBackReturnsToTheFirstSpot()
+    {
+        using var s = GameSession.InTown("Other.bot1=Bot One|300|0|2000");
+        s.WaitFor("label NameManager/Bot One/");
+        var bot = PlayerPawnManager.FindOtherPlayer("bot1");
+        var at = s.Server.Others["bot1"].UserInfo; // at (-8, 4); each move of ours brings every other player's place
+        at.PositionX = 0;
+        TapGround(4, 15);
+        Assert.True(UnityHost.RunUntil(() => Near(bot.transform.position, 0, 4), 10));
+        at.PositionX = -8;
+        GameClient.Wait(5);
+        TapGround(6, 10);
+        Assert.True(UnityHost.RunUntil(() => Near(bot.transform.position, -8, 4), 10));
+    }
+
+    [Fact]
+    public void ClearingPlotPlayersRemovesTheirObjects()
+    {
+        using var s = GameSession.InTown(); // as the first battle's end clears them before it leaves for the town
+        var plot = PlayerPawnManager.CreatePlotPlayer("diaochan").gameObject;
+        PlayerPawnManager.ClearPlotPlayers();
+        GameClient.Wait(0.1f);
+        Assert.True(plot == null);
+    }
+
+    [Fact]
     public void BuyStaminaFromHudPlus()
     {
         using var s = GameSession.InTown("UserInfo2_S2C.Xingdongli=30", "Huobi.10002=100");
