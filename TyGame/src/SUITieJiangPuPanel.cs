@@ -55,9 +55,9 @@ public class SUITieJiangPuPanel : SUIPanelMobile
 				return;
 			}
 			// The target level line appears only when the preview rises above the gear's current
-			// attribute level. The hero's level is appended when the target exceeds it, which
+			// level. The hero's level is appended when the target exceeds it, which
 			// BtnLianhuaClick refuses to send.
-			if (_listLianhuaItemLevelUpdate[_currentLianhuaLevelIndex].BaoWuDengJi > _currentPawnItem.ItemAttributeConfig.BaoWuDengJi)
+			if (_listLianhuaItemLevelUpdate[_currentLianhuaLevelIndex].BaoWuDengJi > _currentPawnItem.Level)
 			{
 				UILabel_lblLianhuaShuxingUpLv.text = NameManager.FindNameById(10000217) + _listLianhuaItemLevelUpdate[_currentLianhuaLevelIndex].BaoWuDengJi;
 				if (_listLianhuaItemLevelUpdate[_currentLianhuaLevelIndex].BaoWuDengJi > _currentPawn.Level)
@@ -372,9 +372,9 @@ public class SUITieJiangPuPanel : SUIPanelMobile
 		_currentLianhuaLevelIndex = 0;
 		for (int i = 0; i < _listLianhuaItemLevelUpdate.Count; i++)
 		{
-			// The current level is found by reference to the gear's attribute config. If no entry
-			// matches, the index stays at 0.
-			if (_listLianhuaItemLevelUpdate[i] == _currentPawnItem.ItemAttributeConfig)
+			// The current level is found by the gear's level. If no entry matches, the index stays
+			// at 0.
+			if (_listLianhuaItemLevelUpdate[i].BaoWuDengJi == _currentPawnItem.Level)
 			{
 				_currentLianhuaLevelIndex = i;
 				break;
@@ -590,6 +590,7 @@ public class SUITieJiangPuPanel : SUIPanelMobile
 
 		int num;
 		int exp = _currentPawnItem.Exp + _CurrentLianhuaUpdateNum - (int) updateNum;
+		bool flag = true;
 		for (int i = 0; i < _listLianhuaItemLevelUpdate.Count - 1; i++)
 		{
 			if (_currentPawnItem.Level <= _listLianhuaItemLevelUpdate[i].BaoWuDengJi)
@@ -607,14 +608,26 @@ public class SUITieJiangPuPanel : SUIPanelMobile
 					UISlider_sliderLianhua.value = (float) exp/(float) num;
 					UILabel_lblLianhuaNengliangNum.text = exp + "/" + num;
 					itemWidget.transform.Find("BtnClose").SetActiveByNGUITools(false);
+					flag = false;
 					break;
 				}
 
-				if (i > 0)
-				{
-					exp -= num;
-				}
+				exp -= num;
 			}
+		}
+		// Remaining energy beyond the last level: the preview is clamped there with a full bar
+		// and the item is still taken off the queue.
+		if (flag)
+		{
+			_currentLianhuaLevelIndex = _listLianhuaItemLevelUpdate.Count - 1;
+			var nengliang = _listLianhuaItemLevelUpdate[_currentLianhuaLevelIndex].XiangQianBaoDanShengJiRuQiuNengLiangZhi;
+			UISlider_sliderLianhua.value = 1f;
+			UILabel_lblLianhuaNengliangNum.text = nengliang + "/" + nengliang;
+			_dicLianhuaUseItems.Remove(itemWidget.ItemGUID);
+			_CurrentLianhuaUpdateNum -= (int) updateNum;
+			RemoveLianhuaItemEffect(itemWidget);
+			_dicLianhuaUseItemsEffectLoop.Remove(itemWidget);
+			itemWidget.transform.Find("BtnClose").SetActiveByNGUITools(false);
 		}
 		UIMusicManager.PlaySound(SUIMusicDef.ClickZhuangbei);
 	}
@@ -650,6 +663,7 @@ public class SUITieJiangPuPanel : SUIPanelMobile
 		UIGrid_gridItem.repositionNow = true;
 		UIScrollView_scrollItem.ResetPosition();
 		_dicLianhuaUseItems.Clear();
+		_CurrentLianhuaUpdateNum = 0;
 
 		UISprite_spriteLianhuaItemIcon.spriteName = _currentPawnItem.ItemInfoConfig.DaoJuTuBiaoZiYuan;
 		UISprite_spriteLianhuaItemBG.spriteName = SUITool.GetItemBgByPinzhi(_currentPawnItem.ItemInfoConfig);
@@ -981,7 +995,7 @@ public class SUITieJiangPuPanel : SUIPanelMobile
 				go.GetComp<UISprite>("Toggle/BG1/BaoShiIcon").spriteName = items[i].ItemInfoConfig.DaoJuTuBiaoZiYuan;
 				go.GetComp<UISprite>("Toggle/BG1").spriteName = SUITool.GetItemBgByPinzhi(items[i].ItemInfoConfig);
 				go.GetComp<UILabel>("Toggle/BaoShiLevel").text = "Lv:" + items[i].Level;
-				var nengliangNeedMax = DataTemplate<ixtador.ItemAttribConfig>.GetData(items[i].TemplateID, items[i].Level + 1).XiangQianBaoDanShengJiRuQiuNengLiangZhi;
+				var nengliangNeedMax = (DataTemplate<ixtador.ItemAttribConfig>.GetData(items[i].TemplateID, items[i].Level + 1) ?? items[i].ItemAttributeConfig).XiangQianBaoDanShengJiRuQiuNengLiangZhi;
 				go.GetComp<UISlider>("Toggle/Progress Bar").value = (float) items[i].Exp/(float) nengliangNeedMax;
 				go.GetComp<UILabel>("Toggle/Progress Bar/Label").text = items[i].Exp + "/" + nengliangNeedMax;
 
@@ -1142,7 +1156,7 @@ public class SUITieJiangPuPanel : SUIPanelMobile
 					toggle.GetComp<UISprite>("BG1/BaoShiIcon").spriteName = itemWidget.m_ItemInfo.DaoJuTuBiaoZiYuan;
 					toggle.GetComp<UISprite>("BG1").spriteName = SUITool.GetItemBgByPinzhi(itemWidget.m_ItemInfo);
 					toggle.GetComp<UILabel>("BaoShiLevel").text = "Lv:" + itemWidget.Item.Level;
-					var nengliangNeedMax = DataTemplate<ixtador.ItemAttribConfig>.GetData(itemWidget.Item.TemplateID, itemWidget.Item.Level + 1).XiangQianBaoDanShengJiRuQiuNengLiangZhi;
+					var nengliangNeedMax = (DataTemplate<ixtador.ItemAttribConfig>.GetData(itemWidget.Item.TemplateID, itemWidget.Item.Level + 1) ?? itemWidget.Item.ItemAttributeConfig).XiangQianBaoDanShengJiRuQiuNengLiangZhi;
 					toggle.GetComp<UISlider>("Progress Bar").value = (float) itemWidget.Item.Exp/(float) nengliangNeedMax;
 					toggle.GetComp<UILabel>("Progress Bar/Label").text = itemWidget.Item.Exp + "/" + nengliangNeedMax;
 

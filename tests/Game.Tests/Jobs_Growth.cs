@@ -254,4 +254,50 @@ public class BlacksmithJob
         s.WaitFor(Jinhua + "suibianBG/ItemHeadBG/have: 4");
         Assert.Contains("button " + Jinhua + "BtnJinHua [disabled]", s.Screen);
     }
+
+    const string Lianhua = "UITieJiangPu/BG/TC_lianhua/ItemInfo/", Feed = "UITieJiangPu/BG/bg2/Scroll View/ItemGrid/pre_item_vs(Clone)";
+
+    [Fact]
+    public void RefinePreviewCountsOnlyTheQueuedFeed()
+    {
+        // Gear at lv1 (lv2 needs 20, lv3 30); a 51001 feeds 10, each other kind 5.
+        using var s = GameSession.InTown("Wujiang.385=10", "Equip.51001=385", "Item.51001=1", "Item.51002=1", "Item.51003=1", "Item.51004=1", "Item.51005=1");
+        s.Click("UIMainHUD/Buttons/BtnTTT");
+        s.WaitFor("UITieJiangPu/BG/WuJiang/BaoWuBtn/Btn0/LabelLevel: lv1");
+        s.Click("UITieJiangPu/BG/WuJiang/BaoWuBtn/Btn0");
+        foreach (var w in new[] { "", "#2", "#3", "#4", "#5" }) s.Click(Feed + w + "/bgk");
+        Assert.Contains(Lianhua + "ItemNengLiangBar/Number: 10/30", s.Screen);
+        s.Click(Feed + "#5/BtnClose");
+        Assert.Contains(Lianhua + "ItemNengLiangBar/Number: 5/30", s.Screen);
+        s.Click(Lianhua + "BtnLianHua");
+        s.WaitFor(Lianhua + "ItemLevel/Label: 2");
+        s.Click(Feed + "#5/bgk"); // after the refine only this feed is queued: 5 stored + 5
+        Assert.Contains(Lianhua + "ItemNengLiangBar/Number: 10/30", s.Screen);
+        Assert.Contains(Lianhua + "bg2/NengLiang: +5", s.Screen);
+        Assert.DoesNotContain(Lianhua + "ShuXingUP", s.Screen); // no level rise previewed
+        s.Click("UITieJiangPu/BG/WuJiang/BaoWuBtn/Btn0"); // reopened on the lv2 gear
+        Assert.Contains(Lianhua + "ItemNengLiangBar/Number: 5/30", s.Screen);
+        Assert.Empty(UnityHost.Errors);
+    }
+
+    [Fact]
+    public void MergingASocketedGemToItsTopLevelRedrawsTheSocket()
+    {
+        const string Xiangqian = "UITieJiangPu/BG/TC_xiangqian/ItemInfo/", Socket = Xiangqian + "BaoShiGrid/pre_BaoShi(Clone)/Toggle";
+        using var s = GameSession.InTown("Wujiang.385=1", "Equip.51001=385", "Item.61001=16");
+        s.Click("UIMainHUD/Buttons/BtnTTT");
+        s.WaitFor("UITieJiangPu/BG/WuJiang/BaoWuBtn/Btn0/LabelLevel: lv1");
+        s.Click("UITieJiangPu/BG/Buttons/BtnXiangQian");
+        s.Click("UITieJiangPu/BG/WuJiang/BaoWuBtn/Btn0");
+        s.Click(Socket);
+        s.Click(Feed + "/bgk");
+        s.Click(Xiangqian + "BtnXiangQian");
+        s.WaitFor(Feed + "/ItemNumber: 15");
+        s.Click(Socket);
+        for (int i = 0; i < 15; i++) s.Click(Feed + "/bgk"); // 15 x 10: lv1 to lv5 (the top) takes 140
+        s.Click(Xiangqian + "BtnRongHe");
+        s.WaitFor(Socket + "/BaoShiLevel: Lv:5");
+        Assert.Contains(Socket + "/Progress Bar/Label: 10/50", s.Screen);
+        Assert.Empty(UnityHost.Errors);
+    }
 }
