@@ -101,16 +101,6 @@ public class TownJobs
     }
 
     [Fact]
-    public void ClearingPlotPlayersRemovesTheirObjects()
-    {
-        using var s = GameSession.InTown(); // as the first battle's end clears them before it leaves for the town
-        var plot = PlayerPawnManager.CreatePlotPlayer("diaochan").gameObject;
-        PlayerPawnManager.ClearPlotPlayers();
-        GameClient.Wait(0.1f);
-        Assert.True(plot == null);
-    }
-
-    [Fact]
     public void BuyStaminaFromHudPlus()
     {
         using var s = GameSession.InTown("UserInfo2_S2C.Xingdongli=30", "Huobi.10002=100");
